@@ -1,0 +1,13 @@
+using TorveLin.Licensing;
+
+namespace TorveLin.Geodesy
+{
+	[LicenseProvider(typeof(PrireLinLicenseProvider))]
+	internal static class LicenseRoot
+	{
+		internal static void Activate()
+		{
+			LicenseManager.Validate(typeof(LicenseRoot), null);			
+		}
+	}
+}

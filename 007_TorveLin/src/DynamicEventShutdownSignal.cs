@@ -1,0 +1,9 @@
+namespace TorveLin {
+	internal sealed class DynamicEventShutdownSignal {
+		public DynamicEventShutdownSignal() {
+		}
+		~DynamicEventShutdownSignal() {
+			DynamicEvent.Dispose();
+		}
+	}
+}

@@ -1,0 +1,11 @@
+/*
+ * Control visual effects: none, or a tinted glass look.
+ */
+namespace TorveLin.Controls
+{
+	public enum ControlEffect
+	{
+		None,
+		TintedGlass
+	}
+}

@@ -1,0 +1,12 @@
+/*
+ * Contract for styles with a settable fill colour.
+ */
+using System.Drawing;
+
+namespace TorveLin.Controls
+{
+	public interface IFilledStyle
+	{
+		Color FillColor { get; set; }
+	}
+}

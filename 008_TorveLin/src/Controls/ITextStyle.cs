@@ -1,0 +1,13 @@
+/*
+ * Text style contract: a read-only font and a settable colour.
+ */
+using System.Drawing;
+
+namespace TorveLin.Controls
+{
+	public interface ITextStyle
+	{
+		Font TextFont { get; }
+		Color TextColor { get; set; }
+	}
+}

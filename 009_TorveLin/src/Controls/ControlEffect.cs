@@ -1,0 +1,6 @@
+namespace TorveLin.Controls {
+  public enum ControlEffect {
+    None,
+    TintedGlass
+  }
+}

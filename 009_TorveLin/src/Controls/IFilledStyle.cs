@@ -1,0 +1,7 @@
+using System.Drawing;
+
+namespace TorveLin.Controls {
+  public interface IFilledStyle {
+    Color FillColor { get; set; }
+  }
+}

@@ -1,0 +1,7 @@
+using System.Drawing;
+
+namespace TorveLin.Controls {
+  public interface IOutlinedStyle {
+    Color OutlineColor { get; set; }
+  }
+}

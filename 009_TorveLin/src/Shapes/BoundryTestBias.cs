@@ -1,0 +1,11 @@
+using TorveLin;
+using TorveLin.Shapes;
+
+namespace TorveLin.Shapes
+{
+	public enum BoundryTestBias
+	{
+		Speed = 0,
+		Accuracy = 1
+	}
+}

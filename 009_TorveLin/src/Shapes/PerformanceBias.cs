@@ -1,0 +1,11 @@
+using TorveLin;
+using TorveLin.Shapes;
+
+namespace TorveLin.Shapes
+{
+	public enum PerformanceBias
+	{
+		Speed = 0,
+		Responsiveness = 1
+	}
+}

@@ -1,0 +1,12 @@
+using TorveLin;
+using TorveLin.Projections;
+
+namespace TorveLin.Geodesy.CoordinateReferenceSystems
+{
+	[IsEpsgType(true)]
+	public static class EstonianCoordinateSystemof1992
+	{
+		[EPSGNumber(19938)]
+		public static readonly ProjectedCoordinateSystem CoordinateSystem = new ProjectedCoordinateSystem(19938, 9001, new LambertConformalConic(new Latitude(1.0 * 57.5175539444444), new Longitude(1.0 * 24), new Latitude(1.0 * 59.3333333333333), new Latitude(1.0 * 58), new Distance(500000, DistanceUnit.Meter), new Distance(6375000, DistanceUnit.Meter), Ellipsoid.FromEPSGNumber(7019)), "Estonian Coordinate System of 1992");
+	}
+}

@@ -1,0 +1,16 @@
+namespace TorveLin.CoordinateReferenceSystems.Asia
+{
+    using TorveLin.Geodesy;
+
+    [IsEpsgType(true)]
+    public static class KOC
+    {
+        [EPSGNumber(1059)]
+        public static readonly CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(1059, GeographicCoordinateSystem.FromEPSGNumber(4246), "KOC to WGS 84 (1)", new double[7] { -294.7, -200.1, 525.5, 0.0, 0.0, 0.0, 0.0 });
+
+        static KOC ()
+        {
+            LicenseRoot.Activate();
+        }
+    }
+}

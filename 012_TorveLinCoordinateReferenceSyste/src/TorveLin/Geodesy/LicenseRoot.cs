@@ -1,0 +1,13 @@
+namespace TorveLin.Geodesy
+{
+	using Licensing;
+
+	[LicenseProvider(typeof(PrireLinLicenseProvider))]
+	internal static class LicenseRoot
+	{
+		internal static void Activate()
+		{
+			LicenseManager.Validate(typeof(LicenseRoot), null);
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace TorveLin.IO.Esri
+{
+	/// <summary>
+	/// Represents an <b>ESRI Shapefile Point with an ValueM</b>.
+	/// </summary>
+    [Obsolete( "The EsriPointM class has been deprecated in GIS.NET 3.0.  No equivalent type exists in the GIS.NET 3.0 framework because raw point data is automatically deserialized using the 'EsriShapeFile' class." )]
+    public sealed class EsriPointM 
+	{
+		public EsriPointM() { }
+
+	}
+}

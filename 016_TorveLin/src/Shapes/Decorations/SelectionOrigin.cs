@@ -1,0 +1,8 @@
+namespace TorveLin.Shapes.Decorations
+{
+    public enum SelectionOrigin
+    {
+        UpperLeft,
+        Center
+    }
+}
