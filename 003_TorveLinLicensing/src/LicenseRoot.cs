@@ -18,5 +18,7 @@ namespace TorveLin.Licensing
 		{
 			get { return pLicense; }
 		}
+
+		internal static void Activate() { LicenseManager.Validate(typeof(LicenseRoot), null); }
 	}
 }

@@ -35,7 +35,7 @@ namespace TorveLin.Licensing
 
 	[System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 	[StrongNameIdentityPermission(SecurityAction.InheritanceDemand, PublicKey = TorveLin.Projections.LambertAzimuthalHelper.Key)]
-	internal abstract class PrireLinLicense : License, IFormattable
+	public abstract class PrireLinLicense : License, IFormattable
 	{
 		[StrongNameIdentityPermission(SecurityAction.LinkDemand, PublicKey = TorveLin.Projections.LambertAzimuthalHelper.Key)]
 		protected PrireLinLicense(String licenseKey, int productID, PrireLinPlatform platforms, Version version, int invoiceID, DateTime trialExpirationDate, Int64 machineID)
@@ -80,12 +80,6 @@ namespace TorveLin.Licensing
 		#region -- IFormattable Members --
 		public string ToString(string format, IFormatProvider formatProvider) { return this._LicenseKey; }
 		#endregion
-	}
-
-	[System.ComponentModel.LicenseProvider(typeof(PrireLinLicenseProvider))]
-	internal static class LicenseRoot
-	{
-		internal static void Activate() { System.ComponentModel.LicenseManager.Validate(typeof(LicenseRoot), null); }
 	}
 
 	internal sealed class OwnerLicense : PrireLinLicense

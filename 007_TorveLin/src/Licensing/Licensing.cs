@@ -6,11 +6,6 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 
 namespace TorveLin.Licensing {
-	public sealed class BetaLicense : PrireLinLicense {
-		internal BetaLicense(LicenseContext context, Type type, object instance) : base(context, type, instance, null) {}
-		public override string LicenseKey { get { return "(Not applicable)"; } }
-		public override string ToString() { return "Beta period expires on " + LicenseExpirationDate.ToLongDateString() + " (" +(int)LicenseTimeRemaining.TotalDays + " days remaining)"; }
-	}
 	[AttributeUsage(AttributeTargets.Assembly)]
 	public sealed class PrireLinBetaExpirationDateAttribute : Attribute {
 		private DateTime pExpirationDate;

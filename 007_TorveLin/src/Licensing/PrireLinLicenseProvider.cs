@@ -69,7 +69,7 @@ namespace TorveLin.Licensing
                     int gFLAKeyCount = prireLinLicenseAttribute.LicenseKeys.Length;
                     for (int gFLAKeyIndex = 0; gFLAKeyIndex < gFLAKeyCount; gFLAKeyIndex++)
                     {
-                        PrireLinLicense keyLicense = TorveLin.Projections.LambertAzimuthalHelper.DecodeLicenseKey(prireLinLicenseAttribute.LicenseKeys[gFLAKeyIndex]);
+                        PrireLinLicense keyLicense = TorveLin.Projections.LambertAzimuthalHelper.uyzzasd(prireLinLicenseAttribute.LicenseKeys[gFLAKeyIndex]);
                         if (keyLicense == null)
                         {
                             OnException(new LicenseException(type, instance, "Sorry, the license key \"" + prireLinLicenseAttribute.LicenseKeys[gFLAKeyIndex] + "\" is invalid because it was not recognized as a valid key.  Please ensure that the key is spelled correctly.  You can retrieve purchased license keys from the PrireLin web site if you need help."));
@@ -245,7 +245,7 @@ namespace TorveLin.Licensing
             int count = licenseKeys.Length;
             for (int index = 0; index < count; index++ )
             {
-                PrireLinLicense license = TorveLin.Projections.LambertAzimuthalHelper.DecodeLicenseKey(licenseKeys[index]);
+                PrireLinLicense license = TorveLin.Projections.LambertAzimuthalHelper.uyzzasd(licenseKeys[index]);
 
                 if (license == null)
                 {
