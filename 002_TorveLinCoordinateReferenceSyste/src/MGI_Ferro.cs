@@ -16,8 +16,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31282, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(31),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / Austria Central Zone");
 
@@ -29,8 +29,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31283, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(34),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / Austria East Zone");
 
@@ -42,8 +42,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31252, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(31),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(-5000000, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(-5000000, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / Austria GK Central Zone");
 
@@ -55,8 +55,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31253, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(34),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(-5000000, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(-5000000, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / Austria GK East Zone");
 
@@ -68,8 +68,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31251, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(28),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(-5000000, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(-5000000, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / Austria GK West Zone");
 
@@ -81,8 +81,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31281, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(28),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / Austria West Zone");
 
@@ -94,8 +94,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31288, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(28),
-					new Distance(150000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(150000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / M28");
 
@@ -107,8 +107,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31289, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(31),
-					new Distance(450000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(450000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / M31");
 
@@ -120,8 +120,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(31290, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(34),
-					new Distance(750000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(750000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1, Ellipsoid.FromEPSGNumber(7004)),
 				@"MGI (Ferro) / M34");
 

@@ -17,8 +17,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(18121, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(9),
-					new Distance(1500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(1500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996, Ellipsoid.FromEPSGNumber(7022)),
 				@"Monte Mario / Italy zone 1");
 
@@ -30,8 +30,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(18122, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					Latitude.Empty, new Longitude(15),
-					new Distance(2520000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(2520000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996, Ellipsoid.FromEPSGNumber(7022)),
 				@"Monte Mario / Italy zone 2");
 

@@ -16,8 +16,8 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
 			new ProjectedCoordinateSystem(29902, 9001,
 				new TorveLin.Projections.TransverseMercator(
 					new Latitude(53.5), new Longitude(-8),
-					new Distance(200000, DistanceUnit.Meter),
-					new Distance(250000, DistanceUnit.Meter),
+					new Distance(200000, DistanceUnit.Meters),
+					new Distance(250000, DistanceUnit.Meters),
 					1.000035, Ellipsoid.FromEPSGNumber(7002)), @"TM65 / Irish Grid");
 
 		/// <summary>

@@ -38,8 +38,8 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 				new Mercator(
 					Latitude.Empty,
 					new Longitude(110d),
-					new Distance(3900000d, DistanceUnit.Metre),
-					new Distance(900000d, DistanceUnit.Metre),
+					new Distance(3900000d, DistanceUnit.Meters),
+					new Distance(900000d, DistanceUnit.Meters),
 					(double)0.997000,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
@@ -53,8 +53,8 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(109d),
-					new Distance(500000d, DistanceUnit.Metre),
-					new Distance(10000000d, DistanceUnit.Metre),
+					new Distance(500000d, DistanceUnit.Meters),
+					new Distance(10000000d, DistanceUnit.Meters),
 					(double)0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
@@ -68,8 +68,8 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(105d),
-					new Distance(500000d, DistanceUnit.Metre),
-					new Distance(10000000d, DistanceUnit.Metre),
+					new Distance(500000d, DistanceUnit.Meters),
+					new Distance(10000000d, DistanceUnit.Meters),
 					(double)0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
@@ -83,8 +83,8 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(111d),
-					new Distance(500000d, DistanceUnit.Metre),
-					new Distance(10000000d, DistanceUnit.Metre),
+					new Distance(500000d, DistanceUnit.Meters),
+					new Distance(10000000d, DistanceUnit.Meters),
 					(double)0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
@@ -98,8 +98,8 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(117d),
-					new Distance(500000d, DistanceUnit.Metre),
-					new Distance(10000000d, DistanceUnit.Metre),
+					new Distance(500000d, DistanceUnit.Meters),
+					new Distance(10000000d, DistanceUnit.Meters),
 					(double)0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),

@@ -55,8 +55,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(105),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 48");
 
@@ -73,8 +73,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(111),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 49");
 
@@ -91,8 +91,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(117),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 50");
 
@@ -109,8 +109,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(123),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 51");
 
@@ -127,8 +127,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(129),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 52");
 
@@ -145,8 +145,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(135),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 53");
 
@@ -163,8 +163,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(141),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 54");
 
@@ -181,8 +181,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(147),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 55");
 
@@ -199,8 +199,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(153),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 56");
 
@@ -217,8 +217,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(159),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 57");
 
@@ -235,8 +235,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(165),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7003)), "AGD84 / AMG zone 58");
         #endregion

@@ -48,8 +48,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                     new Longitude(48.00000000000001),
                     new Latitude(17),
                     new Latitude(33),
-                    new Distance(0.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(0.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7022)), "Ain el Abd / Aramco Lambert");
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(51),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Ain el Abd / Bahrain Grid");
 
@@ -99,8 +99,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(33),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Ain el Abd / UTM zone 36N");
 
@@ -125,8 +125,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(39),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Ain el Abd / UTM zone 37N");
 
@@ -151,8 +151,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(45),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Ain el Abd / UTM zone 38N");
 
@@ -177,8 +177,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(51),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Ain el Abd / UTM zone 39N");
 
@@ -203,8 +203,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(57),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Ain el Abd / UTM zone 40N");
         #endregion

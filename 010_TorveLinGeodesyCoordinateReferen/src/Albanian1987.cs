@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(21),
-                    new Distance(4500000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(4500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     1,
                     Ellipsoid.FromEPSGNumber(7024)), "Albanian 1987 / Gauss-Kruger zone 4");
         #endregion

@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(-14.266666666666667),
                     new Longitude(-170),
-                    new Distance(152400.30480061, DistanceUnit.Meter),
-                    new Distance(95169.3116586233, DistanceUnit.Meter),
+                    new Distance(152400.30480061, DistanceUnit.Meters),
+                    new Distance(95169.3116586233, DistanceUnit.Meters),
                     1,
                     Ellipsoid.FromEPSGNumber(7008)), "American Samoa 1962 / American Samoa Lambert");
         #endregion

@@ -47,8 +47,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new ObliqueStereographicAlternative(
                     new Latitude(52.156160555555554),
                     new Longitude(5.387638888888889),
-                    new Distance(155000.0, DistanceUnit.Meter),
-                    new Distance(463000.0, DistanceUnit.Meter),
+                    new Distance(155000.0, DistanceUnit.Meters),
+                    new Distance(463000.0, DistanceUnit.Meters),
                     0.9999079000000001,
                     Ellipsoid.FromEPSGNumber(7004)), "Amersfoort / RD New");
 
@@ -73,8 +73,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new ObliqueStereographicAlternative(
                     new Latitude(52.156160555555554),
                     new Longitude(5.387638888888889),
-                    new Distance(0.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(0.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9999079000000001,
                     Ellipsoid.FromEPSGNumber(7004)), "Amersfoort / RD Old");
         #endregion

@@ -43,8 +43,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(64.5),
                     new Longitude(-40),
-                    new Distance(0.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(0.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     1,
                     Ellipsoid.FromEPSGNumber(7022)), "Ammassalik 1958 / Greenland zone 7 east");
         #endregion

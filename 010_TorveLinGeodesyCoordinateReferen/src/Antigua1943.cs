@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(-62),
-                    new Distance(400000.0, DistanceUnit.Meter),
-                    new Distance(0.0, DistanceUnit.Meter),
+                    new Distance(400000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     0.9995,
                     Ellipsoid.FromEPSGNumber(7012)), "Antigua 1943 / British West Indies Grid");
         #endregion

@@ -39,8 +39,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(-51),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Aratu / UTM zone 22S");
 
@@ -57,8 +57,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(-45),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Aratu / UTM zone 23S");
 
@@ -75,8 +75,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(-39),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7022)), "Aratu / UTM zone 24S");
         #endregion

@@ -45,8 +45,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(21),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7013)), "Arc 1950 / UTM zone 34S");
 
@@ -63,8 +63,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(27),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7013)), "Arc 1950 / UTM zone 35S");
 
@@ -81,8 +81,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(33),
-                    new Distance(500000.0, DistanceUnit.Meter),
-                    new Distance(10000000.0, DistanceUnit.Meter),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(10000000.0, DistanceUnit.Meters),
                     0.9996,
                     Ellipsoid.FromEPSGNumber(7013)), "Arc 1950 / UTM zone 36S");
         #endregion

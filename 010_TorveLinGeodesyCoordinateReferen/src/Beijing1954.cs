@@ -8,6 +8,7 @@
  * easting. The last four fields are seven-value transformations from the geographic system with
  * EPSG number 4214, and no field reads another.
  */
+using System;
 using TorveLin.Projections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems {
@@ -33,8 +34,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
                 new TransverseMercator(
                     Latitude.Empty,
                     new Longitude(102),
-                    new Distance(500000.0, DistanceUnit.Metre),
-                    new Distance(0.0, DistanceUnit.Metre),
+                    new Distance(500000.0, DistanceUnit.Meters),
+                    new Distance(0.0, DistanceUnit.Meters),
                     1, 
                     Ellipsoid.FromEPSGNumber(7024)),
                     "Beijing 1954 / 3-degree Gauss-Kruger CM 102E");
@@ -52,8 +53,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(105),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 105E");
@@ -71,8 +72,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(108),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 108E");
@@ -88,8 +89,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(111),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 111E");
@@ -106,8 +107,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(114),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 114E");
@@ -124,8 +125,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(117),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 117E");
@@ -142,8 +143,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(120),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 120E");
@@ -159,8 +160,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(123),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 123E");
@@ -176,8 +177,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(126),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 126E");
@@ -193,8 +194,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(129),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 129E");
@@ -210,8 +211,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(132),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 132E");
@@ -227,8 +228,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(135),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 135E");
@@ -245,8 +246,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(75),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 75E");
@@ -262,8 +263,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(78),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 78E");
@@ -280,8 +281,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(81),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 81E");
@@ -297,8 +298,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(84),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 84E");
@@ -314,8 +315,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(87),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 87E");
@@ -331,8 +332,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(90),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 90E");
@@ -349,8 +350,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(93),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 93E");
@@ -366,8 +367,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(96),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 96E");
@@ -383,8 +384,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(99),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger CM 99E");
@@ -402,8 +403,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(75),
-                new Distance(25500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(25500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 25");
@@ -419,8 +420,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(78),
-                new Distance(26500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(26500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 26");
@@ -437,8 +438,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(81),
-                new Distance(27500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(27500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 27");
@@ -455,8 +456,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(84),
-                new Distance(28500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(28500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 28");
@@ -472,8 +473,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(87),
-                new Distance(29500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(29500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 29");
@@ -489,8 +490,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(90),
-                new Distance(30500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(30500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 30");
@@ -506,8 +507,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(93),
-                new Distance(31500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(31500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 31");
@@ -523,8 +524,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(96),
-                new Distance(32500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(32500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 32");
@@ -540,8 +541,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(99),
-                new Distance(33500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(33500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 33");
@@ -557,8 +558,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(102),
-                new Distance(34500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(34500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 34");
@@ -575,8 +576,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(105),
-                new Distance(35500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(35500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 35");
@@ -591,8 +592,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(108),
-                new Distance(36500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(36500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 36");
@@ -608,8 +609,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(111),
-                new Distance(37500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(37500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 37");
@@ -625,8 +626,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(114),
-                new Distance(38500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(38500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 38");
@@ -642,8 +643,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(117),
-                new Distance(39500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(39500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 39");
@@ -660,8 +661,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(120),
-                new Distance(40500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(40500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 40");
@@ -676,8 +677,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(123),
-                new Distance(41500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(41500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 41");
@@ -693,8 +694,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(126),
-                new Distance(42500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(42500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 42");
@@ -710,8 +711,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(129),
-                new Distance(43500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(43500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 43");
@@ -726,8 +727,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(132),
-                new Distance(44500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(44500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 44");
@@ -743,8 +744,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(135),
-                new Distance(45500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(45500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / 3-degree Gauss-Kruger zone 45");
@@ -761,8 +762,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(105),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 105E");
@@ -778,8 +779,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(111),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 111E");
@@ -795,8 +796,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(117),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 117E");
@@ -812,8 +813,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(123),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 123E");
@@ -828,8 +829,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(129),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 129E");
@@ -845,8 +846,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(135),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 135E");
@@ -862,8 +863,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(75),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 75E");
@@ -878,8 +879,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(81),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 81E");
@@ -895,8 +896,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(87),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 87E");
@@ -911,8 +912,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(93),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 93E");
@@ -928,8 +929,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(99),
-                new Distance(500000.0, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(500000.0, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger CM 99E");
@@ -946,8 +947,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(75),
-                new Distance(13500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(13500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 13");
@@ -962,8 +963,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(81),
-                new Distance(14500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(14500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 14");
@@ -979,8 +980,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(87),
-                new Distance(15500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(15500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 15");
@@ -995,8 +996,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(93),
-                new Distance(16500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(16500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 16");
@@ -1012,8 +1013,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(99),
-                new Distance(17500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(17500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 17");
@@ -1029,8 +1030,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(105),
-                new Distance(18500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(18500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 18");
@@ -1045,8 +1046,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(111),
-                new Distance(19500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(19500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 19");
@@ -1061,8 +1062,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(117),
-                new Distance(20500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(20500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 20");
@@ -1078,8 +1079,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(123),
-                new Distance(21500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(21500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 21");
@@ -1094,8 +1095,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(129),
-                new Distance(22500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(22500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 22");
@@ -1111,8 +1112,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(135),
-                new Distance(23500000, DistanceUnit.Metre),
-                new Distance(0.0, DistanceUnit.Metre),
+                new Distance(23500000, DistanceUnit.Meters),
+                new Distance(0.0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7024)),
                 "Beijing 1954 / Gauss-Kruger zone 23");

@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-57),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "CSG67 / UTM zone 21N");
@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-51),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "CSG67 / UTM zone 22N");

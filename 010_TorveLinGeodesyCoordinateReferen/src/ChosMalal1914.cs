@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-90),
                 new Longitude(-69),
-                new Distance(2500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(2500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Chos Malal 1914 / Argentina zone 2");

@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(45),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Combani 1950 / UTM zone 38S");

@@ -12,62 +12,62 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// GR96 / UTM zone 18N
 		/// </summary>
 		[EPSGNumber(16018)]
-		public static readonly ProjectedCoordinateSystem UTMZone18N = new ProjectedCoordinateSystem(16018, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-75), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 18N");
+		public static readonly ProjectedCoordinateSystem UTMZone18N = new ProjectedCoordinateSystem(16018, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-75), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 18N");
 		/// <summary>
 		/// GR96 / UTM zone 19N
 		/// </summary>
 		[EPSGNumber(16019)]
-		public static readonly ProjectedCoordinateSystem UTMZone19N = new ProjectedCoordinateSystem(16019, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 19N");
+		public static readonly ProjectedCoordinateSystem UTMZone19N = new ProjectedCoordinateSystem(16019, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 19N");
 		/// <summary>
 		/// GR96 / UTM zone 20N
 		/// </summary>
 		[EPSGNumber(16020)]
-		public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(16020, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 20N");
+		public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(16020, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 20N");
 		/// <summary>
 		/// GR96 / UTM zone 21N
 		/// </summary>
 		[EPSGNumber(16021)]
-		public static readonly ProjectedCoordinateSystem UTMZone21N = new ProjectedCoordinateSystem(16021, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 21N");
+		public static readonly ProjectedCoordinateSystem UTMZone21N = new ProjectedCoordinateSystem(16021, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 21N");
 		/// <summary>
 		/// GR96 / UTM zone 22N
 		/// </summary>
 		[EPSGNumber(16022)]
-		public static readonly ProjectedCoordinateSystem UTMZone22N = new ProjectedCoordinateSystem(16022, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-51), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 22N");
+		public static readonly ProjectedCoordinateSystem UTMZone22N = new ProjectedCoordinateSystem(16022, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-51), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 22N");
 		/// <summary>
 		/// GR96 / UTM zone 23N
 		/// </summary>
 		[EPSGNumber(16023)]
-		public static readonly ProjectedCoordinateSystem UTMZone23N = new ProjectedCoordinateSystem(16023, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-45), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 23N");
+		public static readonly ProjectedCoordinateSystem UTMZone23N = new ProjectedCoordinateSystem(16023, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-45), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 23N");
 		/// <summary>
 		/// GR96 / UTM zone 24N
 		/// </summary>
 		[EPSGNumber(16024)]
-		public static readonly ProjectedCoordinateSystem UTMZone24N = new ProjectedCoordinateSystem(16024, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-39), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 24N");
+		public static readonly ProjectedCoordinateSystem UTMZone24N = new ProjectedCoordinateSystem(16024, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-39), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 24N");
 		/// <summary>
 		/// GR96 / UTM zone 25N
 		/// </summary>
 		[EPSGNumber(16025)]
-		public static readonly ProjectedCoordinateSystem UTMZone25N = new ProjectedCoordinateSystem(16025, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-33), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 25N");
+		public static readonly ProjectedCoordinateSystem UTMZone25N = new ProjectedCoordinateSystem(16025, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-33), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 25N");
 		/// <summary>
 		/// GR96 / UTM zone 26N
 		/// </summary>
 		[EPSGNumber(16026)]
-		public static readonly ProjectedCoordinateSystem UTMZone26N = new ProjectedCoordinateSystem(16026, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-27), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 26N");
+		public static readonly ProjectedCoordinateSystem UTMZone26N = new ProjectedCoordinateSystem(16026, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-27), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 26N");
 		/// <summary>
 		/// GR96 / UTM zone 27N
 		/// </summary>
 		[EPSGNumber(16027)]
-		public static readonly ProjectedCoordinateSystem UTMZone27N = new ProjectedCoordinateSystem(16027, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-21), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 27N");
+		public static readonly ProjectedCoordinateSystem UTMZone27N = new ProjectedCoordinateSystem(16027, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-21), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 27N");
 		/// <summary>
 		/// GR96 / UTM zone 28N
 		/// </summary>
 		[EPSGNumber(16028)]
-		public static readonly ProjectedCoordinateSystem UTMZone28N = new ProjectedCoordinateSystem(16028, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-15), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 28N");
+		public static readonly ProjectedCoordinateSystem UTMZone28N = new ProjectedCoordinateSystem(16028, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-15), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 28N");
 		/// <summary>
 		/// GR96 / UTM zone 29N
 		/// </summary>
 		[EPSGNumber(16029)]
-		public static readonly ProjectedCoordinateSystem UTMZone29N = new ProjectedCoordinateSystem(16029, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-9), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 29N");
+		public static readonly ProjectedCoordinateSystem UTMZone29N = new ProjectedCoordinateSystem(16029, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-9), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "GR96 / UTM zone 29N");
 		/// <summary>
 		/// GR96 to WGS 84 (1)
 		/// </summary>
@@ -84,7 +84,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Grand Cayman 1959 / UTM zone 17N
 		/// </summary>
 		[EPSGNumber(16017)]
-		public static readonly ProjectedCoordinateSystem UTMZone17N = new ProjectedCoordinateSystem(16017, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-81), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7008)), "Grand Cayman 1959 / UTM zone 17N");
+		public static readonly ProjectedCoordinateSystem UTMZone17N = new ProjectedCoordinateSystem(16017, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-81), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7008)), "Grand Cayman 1959 / UTM zone 17N");
 		/// <summary>
 		/// Grand Cayman 1959 to WGS 84 (1)
 		/// </summary>
@@ -101,7 +101,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Grand Comoros / UTM zone 38S
 		/// </summary>
 		[EPSGNumber(16138)]
-		public static readonly ProjectedCoordinateSystem UTMZone38S = new ProjectedCoordinateSystem(16138, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(45), new Distance(500000, (DistanceUnit)(1)), new Distance(10000000, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Grand Comoros / UTM zone 38S");
+		public static readonly ProjectedCoordinateSystem UTMZone38S = new ProjectedCoordinateSystem(16138, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(45), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Grand Comoros / UTM zone 38S");
 	}
 	/// <summary>
 	/// Grenada 1953 
@@ -113,7 +113,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Grenada 1953 / British West Indies Grid
 		/// </summary>
 		[EPSGNumber(19942)]
-		public static readonly ProjectedCoordinateSystem BritishWestIndiesGrid = new ProjectedCoordinateSystem(19942, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-62), new Distance(400000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9995, Ellipsoid.FromEPSGNumber(7012)), "Grenada 1953 / British West Indies Grid");
+		public static readonly ProjectedCoordinateSystem BritishWestIndiesGrid = new ProjectedCoordinateSystem(19942, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-62), new Distance(400000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9995, Ellipsoid.FromEPSGNumber(7012)), "Grenada 1953 / British West Indies Grid");
 		/// <summary>
 		/// Grenada 1953 to WGS 84 (1)
 		/// </summary>
@@ -130,7 +130,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Guadeloupe 1948 / UTM zone 20N
 		/// </summary>
 		[EPSGNumber(16020)]
-		public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(16020, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Guadeloupe 1948 / UTM zone 20N");
+		public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(16020, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Guadeloupe 1948 / UTM zone 20N");
 		/// <summary>
 		/// Guadeloupe 1948 to WGS 84 (2)
 		/// </summary>
@@ -152,12 +152,12 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Guam 1963 / Guam SPCS
 		/// </summary>
 		[EPSGNumber(15400)]
-		public static readonly ProjectedCoordinateSystem GuamSPCS = new ProjectedCoordinateSystem(15400, 9001, new TorveLin.Projections.AzimuthalEquidistant(new Latitude(13.4724663611111), new Longitude(144.7654175), new Distance(50000, (DistanceUnit)(1)), new Distance(50000, (DistanceUnit)(1)), Ellipsoid.FromEPSGNumber(7008)), "Guam 1963 / Guam SPCS");
+		public static readonly ProjectedCoordinateSystem GuamSPCS = new ProjectedCoordinateSystem(15400, 9001, new TorveLin.Projections.AzimuthalEquidistant(new Latitude(13.4724663611111), new Longitude(144.7654175), new Distance(50000, DistanceUnit.Meters), new Distance(50000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7008)), "Guam 1963 / Guam SPCS");
 		/// <summary>
 		/// Guam 1963 / Yap Islands
 		/// </summary>
 		[EPSGNumber(15399)]
-		public static readonly ProjectedCoordinateSystem YapIslands = new ProjectedCoordinateSystem(15399, 9001, new TorveLin.Projections.AzimuthalEquidistant(new Latitude(9.54670833333333), new Longitude(138.168744444444), new Distance(40000, (DistanceUnit)(1)), new Distance(60000, (DistanceUnit)(1)), Ellipsoid.FromEPSGNumber(7008)), "Guam 1963 / Yap Islands");
+		public static readonly ProjectedCoordinateSystem YapIslands = new ProjectedCoordinateSystem(15399, 9001, new TorveLin.Projections.AzimuthalEquidistant(new Latitude(9.54670833333333), new Longitude(138.168744444444), new Distance(40000, DistanceUnit.Meters), new Distance(60000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7008)), "Guam 1963 / Yap Islands");
 		/// <summary>
 		/// Guam to WGS 84 (1)
 		/// </summary>
@@ -174,7 +174,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Gulshan 303 / Bangladesh Transverse Mercator
 		/// </summary>
 		[EPSGNumber(16490)]
-		public static readonly ProjectedCoordinateSystem BangladeshTransverseMercator = new ProjectedCoordinateSystem(16490, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(90), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7015)), "Gulshan 303 / Bangladesh Transverse Mercator");
+		public static readonly ProjectedCoordinateSystem BangladeshTransverseMercator = new ProjectedCoordinateSystem(16490, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(90), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7015)), "Gulshan 303 / Bangladesh Transverse Mercator");
 		/// <summary>
 		/// Gulshan 303 to WGS 84 (1)
 		/// </summary>
@@ -191,17 +191,17 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Hanoi 1972 / Gauss-Kruger zone 18
 		/// </summary>
 		[EPSGNumber(16218)]
-		public static readonly ProjectedCoordinateSystem Gauss_KrugerZone18 = new ProjectedCoordinateSystem(16218, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(18500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7024)), "Hanoi 1972 / Gauss-Kruger zone 18");
+		public static readonly ProjectedCoordinateSystem Gauss_KrugerZone18 = new ProjectedCoordinateSystem(16218, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(18500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7024)), "Hanoi 1972 / Gauss-Kruger zone 18");
 		/// <summary>
 		/// Hanoi 1972 / Gauss-Kruger zone 19
 		/// </summary>
 		[EPSGNumber(16219)]
-		public static readonly ProjectedCoordinateSystem Gauss_KrugerZone19 = new ProjectedCoordinateSystem(16219, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(111), new Distance(19500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7024)), "Hanoi 1972 / Gauss-Kruger zone 19");
+		public static readonly ProjectedCoordinateSystem Gauss_KrugerZone19 = new ProjectedCoordinateSystem(16219, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(111), new Distance(19500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7024)), "Hanoi 1972 / Gauss-Kruger zone 19");
 		/// <summary>
 		/// Hanoi 1972 / GK 106 NE
 		/// </summary>
 		[EPSGNumber(16586)]
-		public static readonly ProjectedCoordinateSystem GK106NE = new ProjectedCoordinateSystem(16586, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(106), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7024)), "Hanoi 1972 / GK 106 NE");
+		public static readonly ProjectedCoordinateSystem GK106NE = new ProjectedCoordinateSystem(16586, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(106), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7024)), "Hanoi 1972 / GK 106 NE");
 		/// <summary>
 		/// Hanoi 1972 to WGS 84 (1)
 		/// </summary>
@@ -218,52 +218,52 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Hartebeesthoek94 / Lo15
 		/// </summary>
 		[EPSGNumber(17515)]
-		public static readonly ProjectedCoordinateSystem Lo15 = new ProjectedCoordinateSystem(17515, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(15), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo15");
+		public static readonly ProjectedCoordinateSystem Lo15 = new ProjectedCoordinateSystem(17515, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(15), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo15");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo17
 		/// </summary>
 		[EPSGNumber(17517)]
-		public static readonly ProjectedCoordinateSystem Lo17 = new ProjectedCoordinateSystem(17517, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(17), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo17");
+		public static readonly ProjectedCoordinateSystem Lo17 = new ProjectedCoordinateSystem(17517, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(17), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo17");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo19
 		/// </summary>
 		[EPSGNumber(17519)]
-		public static readonly ProjectedCoordinateSystem Lo19 = new ProjectedCoordinateSystem(17519, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(19), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo19");
+		public static readonly ProjectedCoordinateSystem Lo19 = new ProjectedCoordinateSystem(17519, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(19), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo19");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo21
 		/// </summary>
 		[EPSGNumber(17521)]
-		public static readonly ProjectedCoordinateSystem Lo21 = new ProjectedCoordinateSystem(17521, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(21), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo21");
+		public static readonly ProjectedCoordinateSystem Lo21 = new ProjectedCoordinateSystem(17521, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(21), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo21");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo23
 		/// </summary>
 		[EPSGNumber(17523)]
-		public static readonly ProjectedCoordinateSystem Lo23 = new ProjectedCoordinateSystem(17523, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(23), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo23");
+		public static readonly ProjectedCoordinateSystem Lo23 = new ProjectedCoordinateSystem(17523, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(23), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo23");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo25
 		/// </summary>
 		[EPSGNumber(17525)]
-		public static readonly ProjectedCoordinateSystem Lo25 = new ProjectedCoordinateSystem(17525, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(25), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo25");
+		public static readonly ProjectedCoordinateSystem Lo25 = new ProjectedCoordinateSystem(17525, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(25), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo25");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo27
 		/// </summary>
 		[EPSGNumber(17527)]
-		public static readonly ProjectedCoordinateSystem Lo27 = new ProjectedCoordinateSystem(17527, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(27), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo27");
+		public static readonly ProjectedCoordinateSystem Lo27 = new ProjectedCoordinateSystem(17527, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(27), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo27");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo29
 		/// </summary>
 		[EPSGNumber(17529)]
-		public static readonly ProjectedCoordinateSystem Lo29 = new ProjectedCoordinateSystem(17529, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(29), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo29");
+		public static readonly ProjectedCoordinateSystem Lo29 = new ProjectedCoordinateSystem(17529, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(29), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo29");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo31
 		/// </summary>
 		[EPSGNumber(17531)]
-		public static readonly ProjectedCoordinateSystem Lo31 = new ProjectedCoordinateSystem(17531, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(31), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo31");
+		public static readonly ProjectedCoordinateSystem Lo31 = new ProjectedCoordinateSystem(17531, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(31), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo31");
 		/// <summary>
 		/// Hartebeesthoek94 / Lo33
 		/// </summary>
 		[EPSGNumber(17533)]
-		public static readonly ProjectedCoordinateSystem Lo33 = new ProjectedCoordinateSystem(17533, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(33), new Distance(0, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo33");
+		public static readonly ProjectedCoordinateSystem Lo33 = new ProjectedCoordinateSystem(17533, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(33), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7030)), "Hartebeesthoek94 / Lo33");
 		/// <summary>
 		/// Hartebeesthoek94 to WGS 84 (1)
 		/// </summary>
@@ -280,7 +280,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// HD72 / EOV
 		/// </summary>
 		[EPSGNumber(23700)]
-		public static readonly ProjectedCoordinateSystem EOV = new ProjectedCoordinateSystem(23700, 9001, new TorveLin.Projections.ObliqueMercator(new Latitude(47.1443937222222), new Longitude(19.0652384444445), new Distance(650000, (DistanceUnit)(1)), new Distance(200000, (DistanceUnit)(1)), 0.99993, 90, Ellipsoid.FromEPSGNumber(7036)), "HD72 / EOV");
+		public static readonly ProjectedCoordinateSystem EOV = new ProjectedCoordinateSystem(23700, 9001, new TorveLin.Projections.ObliqueMercator(new Latitude(47.1443937222222), new Longitude(19.0652384444445), new Distance(650000, DistanceUnit.Meters), new Distance(200000, DistanceUnit.Meters), 0.99993, 90, Ellipsoid.FromEPSGNumber(7036)), "HD72 / EOV");
 		/// <summary>
 		/// HD72 to WGS 84 (1)
 		/// </summary>
@@ -302,7 +302,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Helle 1954 / Jan Mayen Grid
 		/// </summary>
 		[EPSGNumber(19991)]
-		public static readonly ProjectedCoordinateSystem JanMayenGrid = new ProjectedCoordinateSystem(19991, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-8.5), new Distance(50000, (DistanceUnit)(1)), new Distance(-7800000, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7022)), "Helle 1954 / Jan Mayen Grid");
+		public static readonly ProjectedCoordinateSystem JanMayenGrid = new ProjectedCoordinateSystem(19991, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-8.5), new Distance(50000, DistanceUnit.Meters), new Distance(-7800000, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7022)), "Helle 1954 / Jan Mayen Grid");
 		/// <summary>
 		/// Helle 1954 to WGS 84 (1)
 		/// </summary>
@@ -331,12 +331,12 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Hito XVIII 1963 / Argentina zone 2
 		/// </summary>
 		[EPSGNumber(18032)]
-		public static readonly ProjectedCoordinateSystem ArgentinaZone2 = new ProjectedCoordinateSystem(18032, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(-90), new Longitude(-69), new Distance(2500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7022)), "Hito XVIII 1963 / Argentina zone 2");
+		public static readonly ProjectedCoordinateSystem ArgentinaZone2 = new ProjectedCoordinateSystem(18032, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(-90), new Longitude(-69), new Distance(2500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7022)), "Hito XVIII 1963 / Argentina zone 2");
 		/// <summary>
 		/// Hito XVIII 1963 / UTM zone 19S
 		/// </summary>
 		[EPSGNumber(16119)]
-		public static readonly ProjectedCoordinateSystem UTMZone19S = new ProjectedCoordinateSystem(16119, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, (DistanceUnit)(1)), new Distance(10000000, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hito XVIII 1963 / UTM zone 19S");
+		public static readonly ProjectedCoordinateSystem UTMZone19S = new ProjectedCoordinateSystem(16119, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hito XVIII 1963 / UTM zone 19S");
 		/// <summary>
 		/// Hito XVIII to WGS 84 (1)
 		/// </summary>
@@ -358,22 +358,22 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Hjorsey 1955 / Lambert 1955
 		/// </summary>
 		[EPSGNumber(19988)]
-		public static readonly ProjectedCoordinateSystem Lambert1955 = new ProjectedCoordinateSystem(19988, 9001, new TorveLin.Projections.LambertConformalConic(new Latitude(65), new Longitude(-18), new Distance(500000, (DistanceUnit)(1)), new Distance(500000, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / Lambert 1955");
+		public static readonly ProjectedCoordinateSystem Lambert1955 = new ProjectedCoordinateSystem(19988, 9001, new TorveLin.Projections.LambertConformalConic(new Latitude(65), new Longitude(-18), new Distance(500000, DistanceUnit.Meters), new Distance(500000, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / Lambert 1955");
 		/// <summary>
 		/// Hjorsey 1955 / UTM zone 26N
 		/// </summary>
 		[EPSGNumber(16026)]
-		public static readonly ProjectedCoordinateSystem UTMZone26N = new ProjectedCoordinateSystem(16026, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-27), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / UTM zone 26N");
+		public static readonly ProjectedCoordinateSystem UTMZone26N = new ProjectedCoordinateSystem(16026, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-27), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / UTM zone 26N");
 		/// <summary>
 		/// Hjorsey 1955 / UTM zone 27N
 		/// </summary>
 		[EPSGNumber(16027)]
-		public static readonly ProjectedCoordinateSystem UTMZone27N = new ProjectedCoordinateSystem(16027, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-21), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / UTM zone 27N");
+		public static readonly ProjectedCoordinateSystem UTMZone27N = new ProjectedCoordinateSystem(16027, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-21), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / UTM zone 27N");
 		/// <summary>
 		/// Hjorsey 1955 / UTM zone 28N
 		/// </summary>
 		[EPSGNumber(16028)]
-		public static readonly ProjectedCoordinateSystem UTMZone28N = new ProjectedCoordinateSystem(16028, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-15), new Distance(500000, (DistanceUnit)(1)), new Distance(0, (DistanceUnit)(1)), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / UTM zone 28N");
+		public static readonly ProjectedCoordinateSystem UTMZone28N = new ProjectedCoordinateSystem(16028, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-15), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "Hjorsey 1955 / UTM zone 28N");
 		/// <summary>
 		/// Hjorsey 1955 to WGS 84 (1)
 		/// </summary>
@@ -402,7 +402,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Hong Kong 1963 Grid System
 		/// </summary>
 		[EPSGNumber(19896)]
-		public static readonly ProjectedCoordinateSystem GridSystem = new ProjectedCoordinateSystem(19896, 9005, new TorveLin.Projections.Cassini(new Latitude(22.3121333333333), new Longitude(114.178555555556), new Distance(40243.5777184259, (DistanceUnit)(1)), new Distance(19069.9334973007, (DistanceUnit)(1)), Ellipsoid.FromEPSGNumber(7007)), "Hong Kong 1963 Grid System");
+		public static readonly ProjectedCoordinateSystem GridSystem = new ProjectedCoordinateSystem(19896, 9005, new TorveLin.Projections.Cassini(new Latitude(22.3121333333333), new Longitude(114.178555555556), new Distance(40243.5777184259, DistanceUnit.Meters), new Distance(19069.9334973007, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7007)), "Hong Kong 1963 Grid System");
 	}
 	/// <summary>
 	/// Hong Kong 1980 
@@ -426,7 +426,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Hong Kong 1980 Grid System
 		/// </summary>
 		[EPSGNumber(19978)]
-		public static readonly ProjectedCoordinateSystem GridSystem = new ProjectedCoordinateSystem(19978, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(22.3121333333333), new Longitude(114.178555555556), new Distance(836694.05, (DistanceUnit)(1)), new Distance(819069.8, (DistanceUnit)(1)), 1, Ellipsoid.FromEPSGNumber(7022)), "Hong Kong 1980 Grid System");
+		public static readonly ProjectedCoordinateSystem GridSystem = new ProjectedCoordinateSystem(19978, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(22.3121333333333), new Longitude(114.178555555556), new Distance(836694.05, DistanceUnit.Meters), new Distance(819069.8, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7022)), "Hong Kong 1980 Grid System");
 	}
 	/// <summary>
 	/// Hu Tzu Shan 

@@ -1,7 +1,3 @@
-using TorveLin.Geodesy.Datums;
-using TorveLin.Geodesy.Datums.DatumTransformations;
-using TorveLin.Geodesy.Ellipsoids;
-using TorveLin.Geodesy.Units;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems
 {

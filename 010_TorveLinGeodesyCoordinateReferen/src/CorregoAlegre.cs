@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-57),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Corrego Alegre / UTM zone 21S");
@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-51),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Corrego Alegre / UTM zone 22S");
@@ -53,8 +53,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-45),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Corrego Alegre / UTM zone 23S");
@@ -71,8 +71,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-39),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Corrego Alegre / UTM zone 24S");
@@ -89,8 +89,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-33),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Corrego Alegre / UTM zone 25S");

@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(93),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 46N");
@@ -36,8 +36,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(99),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 47N");
@@ -54,8 +54,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(99),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 47S");
@@ -72,8 +72,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(105),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 48N");
@@ -90,8 +90,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(105),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 48S");
@@ -108,8 +108,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(111),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 49N");
@@ -126,8 +126,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(111),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 49S");
@@ -144,8 +144,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(117),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 50N");
@@ -162,8 +162,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(117),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 50S");
@@ -180,8 +180,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(123),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 51N");
@@ -198,8 +198,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(123),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 51S");
@@ -216,8 +216,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(129),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 52N");
@@ -234,8 +234,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(129),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 52S");
@@ -252,8 +252,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(135),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 53S");
@@ -270,8 +270,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(141),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7030)),
             "DGN95 / UTM zone 54S");

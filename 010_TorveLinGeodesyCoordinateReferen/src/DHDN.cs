@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(6),
-                new Distance(2500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(2500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7004)),
             "DHDN / Gauss-Kruger zone 2");
@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(9),
-                new Distance(3500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(3500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7004)),
             "DHDN / Gauss-Kruger zone 3");
@@ -53,8 +53,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(12),
-                new Distance(4500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(4500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7004)),
             "DHDN / Gauss-Kruger zone 4");
@@ -71,8 +71,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(15),
-                new Distance(5500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(5500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7004)),
             "DHDN / Gauss-Kruger zone 5");
@@ -89,8 +89,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new Cassini(
                 new Latitude(52.4186482777778),
                 new Longitude(13.6272036666667),
-                new Distance(40000, DistanceUnit.Meter),
-                new Distance(10000, DistanceUnit.Meter),
+                new Distance(40000, DistanceUnit.Meters),
+                new Distance(10000, DistanceUnit.Meters),
                 Ellipsoid.FromEPSGNumber(7004)),
             "DHDN / Soldner Berlin");
 

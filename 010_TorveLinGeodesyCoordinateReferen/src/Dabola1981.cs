@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-15),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7011)),
             "Dabola 1981 / UTM zone 28N");
@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-9),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7011)),
             "Dabola 1981 / UTM zone 29N");

@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(39.6666666666667),
                 new Longitude(-8.11809388888889),
-                new Distance(180.598, DistanceUnit.Meter),
-                new Distance(-86.99, DistanceUnit.Meter),
+                new Distance(180.598, DistanceUnit.Meters),
+                new Distance(-86.99, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Datum 73 / Modified Portuguese Grid");
@@ -35,8 +35,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(-9),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Datum 73 / UTM zone 29N");

@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new Stereographic(
                 new Latitude(45.9),
                 new Longitude(25.3924658888889),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(500000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(500000, DistanceUnit.Meters),
                 0.9996667,
                 Ellipsoid.FromEPSGNumber(7022)),
             "Dealul Piscului 1933/ Stereo 33");

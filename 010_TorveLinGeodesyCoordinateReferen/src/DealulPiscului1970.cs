@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new Stereographic(
                 new Latitude(46),
                 new Longitude(25),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(500000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(500000, DistanceUnit.Meters),
                 0.99975,
                 Ellipsoid.FromEPSGNumber(7024)),
             "Dealul Piscului 1970/ Stereo 70");

@@ -17,8 +17,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new LambertConformalConicAlternative(
                 new Latitude(34.65),
                 new Longitude(37.35),
-                new Distance(300000, DistanceUnit.Meter),
-                new Distance(300000, DistanceUnit.Meter),
+                new Distance(300000, DistanceUnit.Meters),
+                new Distance(300000, DistanceUnit.Meters),
                 0.9996256,
                 Ellipsoid.FromEPSGNumber(7011)),
             "Deir ez Zor / Levant Zone");
@@ -36,8 +36,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new LambertConformalConic(
                 new Latitude(34.65),
                 new Longitude(37.35),
-                new Distance(300000, DistanceUnit.Meter),
-                new Distance(300000, DistanceUnit.Meter),
+                new Distance(300000, DistanceUnit.Meters),
+                new Distance(300000, DistanceUnit.Meters),
                 0.9996256,
                 Ellipsoid.FromEPSGNumber(7011)),
             "Deir ez Zor / Syria Lambert");
@@ -54,8 +54,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new Stereographic(
                 new Latitude(34.2),
                 new Longitude(39.15),
-                new Distance(0, DistanceUnit.Meter),
-                new Distance(0, DistanceUnit.Meter),
+                new Distance(0, DistanceUnit.Meters),
+                new Distance(0, DistanceUnit.Meters),
                 0.9995341,
                 Ellipsoid.FromEPSGNumber(7011)),
             "Deir ez Zor / Levant Stereographic");

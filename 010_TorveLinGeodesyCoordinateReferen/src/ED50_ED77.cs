@@ -7,16 +7,16 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 	public static class ED50_ED77
 	{
 		[EPSGNumber(16038)]
-		public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(16038, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 45), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 38N");
+		public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(16038, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 45), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 38N");
 
 		[EPSGNumber(16039)]
-		public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(16039, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 51), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 39N");
+		public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(16039, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 51), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 39N");
 
 		[EPSGNumber(16040)]
-		public static readonly ProjectedCoordinateSystem UTMZone40N = new ProjectedCoordinateSystem(16040, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 57), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 40N");
+		public static readonly ProjectedCoordinateSystem UTMZone40N = new ProjectedCoordinateSystem(16040, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 57), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 40N");
 
 		[EPSGNumber(16041)]
-		public static readonly ProjectedCoordinateSystem UTMZone41N = new ProjectedCoordinateSystem(16041, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 63), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 41N");
+		public static readonly ProjectedCoordinateSystem UTMZone41N = new ProjectedCoordinateSystem(16041, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 63), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ED50(ED77) / UTM zone 41N");
 
 		[EPSGNumber(15745)]
 		public static readonly CoordinateSystemTransformation Variant06 = new CoordinateSystemTransformation(15745, GeographicCoordinateSystem.FromEPSGNumber(4154), "ED50(ED77) to WGS 84 (6)", new double[] {	-123.02,	-158.95,	-168.47,	0,	0,	0,	0});

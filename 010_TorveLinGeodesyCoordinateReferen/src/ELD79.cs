@@ -7,46 +7,46 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 	public static class ELD79
 	{
 		[EPSGNumber(18245)]
-		public static readonly ProjectedCoordinateSystem LibyaZone10 = new ProjectedCoordinateSystem(18245, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 19), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 10");
+		public static readonly ProjectedCoordinateSystem LibyaZone10 = new ProjectedCoordinateSystem(18245, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 19), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 10");
 
 		[EPSGNumber(18246)]
-		public static readonly ProjectedCoordinateSystem LibyaZone11 = new ProjectedCoordinateSystem(18246, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 21), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 11");
+		public static readonly ProjectedCoordinateSystem LibyaZone11 = new ProjectedCoordinateSystem(18246, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 21), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 11");
 
 		[EPSGNumber(18247)]
-		public static readonly ProjectedCoordinateSystem LibyaZone12 = new ProjectedCoordinateSystem(18247, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 23), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 12");
+		public static readonly ProjectedCoordinateSystem LibyaZone12 = new ProjectedCoordinateSystem(18247, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 23), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 12");
 
 		[EPSGNumber(18248)]
-		public static readonly ProjectedCoordinateSystem LibyaZone13 = new ProjectedCoordinateSystem(18248, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 25), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 13");
+		public static readonly ProjectedCoordinateSystem LibyaZone13 = new ProjectedCoordinateSystem(18248, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 25), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 13");
 
 		[EPSGNumber(18240)]
-		public static readonly ProjectedCoordinateSystem LibyaZone5 = new ProjectedCoordinateSystem(18240, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 9), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 5");
+		public static readonly ProjectedCoordinateSystem LibyaZone5 = new ProjectedCoordinateSystem(18240, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 9), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 5");
 
 		[EPSGNumber(18241)]
-		public static readonly ProjectedCoordinateSystem LibyaZone6 = new ProjectedCoordinateSystem(18241, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 11), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 6");
+		public static readonly ProjectedCoordinateSystem LibyaZone6 = new ProjectedCoordinateSystem(18241, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 11), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 6");
 
 		[EPSGNumber(18242)]
-		public static readonly ProjectedCoordinateSystem LibyaZone7 = new ProjectedCoordinateSystem(18242, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 13), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 7");
+		public static readonly ProjectedCoordinateSystem LibyaZone7 = new ProjectedCoordinateSystem(18242, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 13), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 7");
 
 		[EPSGNumber(18243)]
-		public static readonly ProjectedCoordinateSystem LibyaZone8 = new ProjectedCoordinateSystem(18243, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 15), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 8");
+		public static readonly ProjectedCoordinateSystem LibyaZone8 = new ProjectedCoordinateSystem(18243, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 15), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 8");
 
 		[EPSGNumber(18244)]
-		public static readonly ProjectedCoordinateSystem LibyaZone9 = new ProjectedCoordinateSystem(18244, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 17), new Distance(200000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 9");
+		public static readonly ProjectedCoordinateSystem LibyaZone9 = new ProjectedCoordinateSystem(18244, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 17), new Distance(200000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / Libya zone 9");
 
 		[EPSGNumber(16412)]
-		public static readonly ProjectedCoordinateSystem TM12NE = new ProjectedCoordinateSystem(16412, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 12), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / TM 12 NE");
+		public static readonly ProjectedCoordinateSystem TM12NE = new ProjectedCoordinateSystem(16412, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 12), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / TM 12 NE");
 
 		[EPSGNumber(16032)]
-		public static readonly ProjectedCoordinateSystem UTMZone32N = new ProjectedCoordinateSystem(16032, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 9), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 32N");
+		public static readonly ProjectedCoordinateSystem UTMZone32N = new ProjectedCoordinateSystem(16032, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 9), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 32N");
 
 		[EPSGNumber(16033)]
-		public static readonly ProjectedCoordinateSystem UTMZone33N = new ProjectedCoordinateSystem(16033, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 15), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 33N");
+		public static readonly ProjectedCoordinateSystem UTMZone33N = new ProjectedCoordinateSystem(16033, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 15), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 33N");
 
 		[EPSGNumber(16034)]
-		public static readonly ProjectedCoordinateSystem UTMZone34N = new ProjectedCoordinateSystem(16034, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 21), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 34N");
+		public static readonly ProjectedCoordinateSystem UTMZone34N = new ProjectedCoordinateSystem(16034, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 21), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 34N");
 
 		[EPSGNumber(16035)]
-		public static readonly ProjectedCoordinateSystem UTMZone35N = new ProjectedCoordinateSystem(16035, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 27), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 35N");
+		public static readonly ProjectedCoordinateSystem UTMZone35N = new ProjectedCoordinateSystem(16035, 9001, new TransverseMercator(Latitude.Empty, new Longitude(1.0 * 27), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)), "ELD79 / UTM zone 35N");
 
 		[EPSGNumber(1861)]
 		public static readonly CoordinateSystemTransformation Variant03 = new CoordinateSystemTransformation(1861, GeographicCoordinateSystem.FromEPSGNumber(4159), "ELD79 to WGS 84 (3)", new double[] {	-114.5,	-96.1,	-151.9,	0,	0,	0,	0});

@@ -6,7 +6,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         //Iraq Zone
         [EPSGNumber(19906)]
         public static readonly ProjectedCoordinateSystem IraqZone =
-            new ProjectedCoordinateSystem (19906, 9001, new LambertConformalConic (new Latitude (32.5277777777778), new Longitude (45), new Distance (1500000, DistanceUnit.Meter), new Distance (1166200, DistanceUnit.Meter), 0.998786408, Ellipsoid.FromEPSGNumber (7012)), "FD58 / Iraq zone");
+            new ProjectedCoordinateSystem (19906, 9001, new LambertConformalConic (new Latitude (32.5277777777778), new Longitude (45), new Distance (1500000, DistanceUnit.Meters), new Distance (1166200, DistanceUnit.Meters), 0.998786408, Ellipsoid.FromEPSGNumber (7012)), "FD58 / Iraq zone");
 
         //Variant 02
         [EPSGNumber(1854)]

@@ -6,12 +6,12 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         //UTM zone 39N
         [EPSGNumber(23239)]
         public static readonly ProjectedCoordinateSystem UTMZone39N =
-            new ProjectedCoordinateSystem (23239, 9001, new TransverseMercator (Latitude.Empty, new Longitude (51), new Distance (500000, DistanceUnit.Meter), new Distance (0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber (7012)), "Fahud / UTM zone 39N");
+            new ProjectedCoordinateSystem (23239, 9001, new TransverseMercator (Latitude.Empty, new Longitude (51), new Distance (500000, DistanceUnit.Meters), new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7012)), "Fahud / UTM zone 39N");
 
         //UTM zone 40N
         [EPSGNumber(23240)]
         public static readonly ProjectedCoordinateSystem UTMZone40N =
-            new ProjectedCoordinateSystem (23240, 9001, new TransverseMercator (Latitude.Empty, new Longitude (57), new Distance (500000, DistanceUnit.Meter), new Distance (0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber (7012)), "Fahud / UTM zone 40N");
+            new ProjectedCoordinateSystem (23240, 9001, new TransverseMercator (Latitude.Empty, new Longitude (57), new Distance (500000, DistanceUnit.Meters), new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7012)), "Fahud / UTM zone 40N");
 
         //Variant 01
         [EPSGNumber(1256)]

@@ -6,7 +6,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         //UTM zone 7S
         [EPSGNumber(16107)]
         public static readonly ProjectedCoordinateSystem UTMZone7S =
-            new ProjectedCoordinateSystem (16107, 9001, new TransverseMercator (Latitude.Empty, new Longitude (-141), new Distance (500000, DistanceUnit.Meter), new Distance (10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fatu Iva 72 / UTM zone 7S");
+            new ProjectedCoordinateSystem (16107, 9001, new TransverseMercator (Latitude.Empty, new Longitude (-141), new Distance (500000, DistanceUnit.Meters), new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fatu Iva 72 / UTM zone 7S");
 
         //Variant 01
         [EPSGNumber(15772)]

@@ -6,12 +6,12 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         //UTM zone 1S
         [EPSGNumber(16101)]
         public static readonly ProjectedCoordinateSystem UTMZone1S =
-            new ProjectedCoordinateSystem (16101, 9001, new TransverseMercator (Latitude.Empty, new Longitude (-177), new Distance (500000, DistanceUnit.Meter), new Distance (10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fiji 1956 / UTM zone 1S");
+            new ProjectedCoordinateSystem (16101, 9001, new TransverseMercator (Latitude.Empty, new Longitude (-177), new Distance (500000, DistanceUnit.Meters), new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fiji 1956 / UTM zone 1S");
 
         //UTM 60S
         [EPSGNumber(16160)]
         public static readonly ProjectedCoordinateSystem UTMZone60S =
-            new ProjectedCoordinateSystem (16160, 9001, new TransverseMercator (Latitude.Empty, new Longitude (177), new Distance (500000, DistanceUnit.Meter), new Distance (10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fiji 1956 / UTM zone 60S");
+            new ProjectedCoordinateSystem (16160, 9001, new TransverseMercator (Latitude.Empty, new Longitude (177), new Distance (500000, DistanceUnit.Meters), new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fiji 1956 / UTM zone 60S");
 
         //Variant 01
         [EPSGNumber(15875)]

@@ -6,7 +6,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         //Fiji Map Grid
         [EPSGNumber(19859)]
         public static readonly ProjectedCoordinateSystem FijiMapGrid =
-            new ProjectedCoordinateSystem (19859, 9001, new TransverseMercator (new Latitude (-17), new Longitude (178.75), new Distance (2000000, DistanceUnit.Meter), new Distance (4000000, DistanceUnit.Meter), 0.99985, Ellipsoid.FromEPSGNumber (7043)), "Fiji 1986 / Fiji Map Grid");
+            new ProjectedCoordinateSystem (19859, 9001, new TransverseMercator (new Latitude (-17), new Longitude (178.75), new Distance (2000000, DistanceUnit.Meters), new Distance (4000000, DistanceUnit.Meters), 0.99985, Ellipsoid.FromEPSGNumber (7043)), "Fiji 1986 / Fiji Map Grid");
 
         //Variant 02
         [EPSGNumber(15877)]

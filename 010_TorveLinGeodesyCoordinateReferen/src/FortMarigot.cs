@@ -6,7 +6,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         //UTM zone 20N
         [EPSGNumber(16020)]
         public static readonly ProjectedCoordinateSystem UTMZone20N =
-            new ProjectedCoordinateSystem (16020, 9001, new TransverseMercator (Latitude.Empty, new Longitude (-63), new Distance (500000, DistanceUnit.Meter), new Distance (0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fort Marigot / UTM zone 20N");
+            new ProjectedCoordinateSystem (16020, 9001, new TransverseMercator (Latitude.Empty, new Longitude (-63), new Distance (500000, DistanceUnit.Meters), new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7022)), "Fort Marigot / UTM zone 20N");
 
         //Variant 01
         [EPSGNumber(1903)]

@@ -6,7 +6,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         //Greek Grid
         [EPSGNumber(19930)]
         public static readonly ProjectedCoordinateSystem GreekGrid =
-            new ProjectedCoordinateSystem (19930, 9001, new TransverseMercator (Latitude.Empty, new Longitude (24), new Distance (500000, DistanceUnit.Meter), new Distance (0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber (7019)), "GGRS87 / Greek Grid");
+            new ProjectedCoordinateSystem (19930, 9001, new TransverseMercator (Latitude.Empty, new Longitude (24), new Distance (500000, DistanceUnit.Meters), new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7019)), "GGRS87 / Greek Grid");
 
         //Variant 01
         [EPSGNumber(1272)]

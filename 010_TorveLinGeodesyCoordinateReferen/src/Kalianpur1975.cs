@@ -1,7 +1,6 @@
 #region Using Directives
 
 using TorveLin.Projections;
-using TorveLin.Transforms;
 
 #endregion
 

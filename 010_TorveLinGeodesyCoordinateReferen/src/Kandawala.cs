@@ -1,6 +1,5 @@
 #region Using Directives
 
-using TorveLin.Transforms;
 
 #endregion
 

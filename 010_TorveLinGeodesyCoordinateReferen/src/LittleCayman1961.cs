@@ -1,5 +1,3 @@
-using TorveLin.Geodesy.Authorities.Epsg;
-using TorveLin.Collections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems {
     /// <summary>

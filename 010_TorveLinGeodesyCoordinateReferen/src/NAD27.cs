@@ -21,7 +21,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26729, 9003,
                 new TransverseMercator(
                     new Latitude(30.5), new Longitude(-85.8333333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.99996,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.99996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alabama East");
 
@@ -31,7 +31,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26730, 9003,
                 new TransverseMercator(
                     new Latitude(30.0), new Longitude(-87.5),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999933333,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999933333,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alabama West");
 
@@ -41,7 +41,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 15020, 9003,
                 new AlbersEqualArea(
                     new Latitude(50), new Longitude(-154), new Latitude(55), new Latitude(65),
-                    new Distance(0.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(0.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska Albers");
 
@@ -51,7 +51,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26731, 9003,
                 new ObliqueMercator(
                     new Latitude(57), new Longitude(-133.666666666667),
-                    new Distance(5000000.001016, DistanceUnit.MetreUs), new Distance(-5000000.001016, DistanceUnit.MetreUs),
+                    new Distance(5000000.001016, DistanceUnit.Meters), new Distance(-5000000.001016, DistanceUnit.Meters),
                     0.9999, 323.1301025,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 1");
@@ -62,7 +62,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26740, 9003,
                 new LambertConformalConic(
                     new Latitude(51), new Longitude(-176), new Latitude(53.8333333333333), new Latitude(51.8333333333333),
-                    new Distance(914401.828803658, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(914401.828803658, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 10");
 
@@ -72,7 +72,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26732, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-142),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 2");
 
@@ -82,7 +82,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26733, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-146),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 3");
 
@@ -92,7 +92,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26734, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-150),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 4");
 
@@ -102,7 +102,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26735, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-154),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 5");
 
@@ -112,7 +112,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26736, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-158),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 6");
 
@@ -122,7 +122,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26737, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-162),
-                    new Distance(213360.426720853, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(213360.426720853, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 7");
 
@@ -132,7 +132,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26738, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-166),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 8");
 
@@ -142,7 +142,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26739, 9003,
                 new TransverseMercator(
                     new Latitude(54), new Longitude(-170),
-                    new Distance(182880.365760732, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(182880.365760732, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Alaska zone 9");
 
@@ -152,7 +152,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26749, 9003,
                 new TransverseMercator(
                     new Latitude(31), new Longitude(-111.916666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Arizona Central");
 
@@ -162,7 +162,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26748, 9003,
                 new TransverseMercator(
                     new Latitude(31), new Longitude(-110.166666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Arizona East");
 
@@ -172,7 +172,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26750, 9003,
                 new TransverseMercator(
                     new Latitude(31), new Longitude(-113.75),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999933333,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999933333,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Arizona West");
 
@@ -182,7 +182,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26751, 9003,
                 new LambertConformalConic(
                     new Latitude(34.3333333333334), new Longitude(-92), new Latitude(36.2333333333333), new Latitude(34.9333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Arkansas North");
 
@@ -192,7 +192,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26752, 9003,
                 new LambertConformalConic(
                     new Latitude(32.6666666666667), new Longitude(-92), new Latitude(34.7666666666667), new Latitude(33.3),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Arkansas South");
 
@@ -202,7 +202,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32064, 9003,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-99),
-                    new Distance(500000.001016002, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000.001016002, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / BLM 14N (ftUS)");
 
@@ -212,7 +212,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32065, 9003,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-93),
-                    new Distance(500000.001016002, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000.001016002, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / BLM 15N (ftUS)");
 
@@ -222,7 +222,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32066, 9003,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-87),
-                    new Distance(500000.001016002, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000.001016002, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / BLM 16N (ftUS)");
 
@@ -232,7 +232,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32067, 9003,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-81),
-                    new Distance(500000.001016002, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000.001016002, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / BLM 17N (ftUS)");
 
@@ -242,7 +242,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 10420, 9001,
                 new AlbersEqualArea(
                     Latitude.Empty, new Longitude(-120), new Latitude(34), new Latitude(40.5),
-                    new Distance(0.0, DistanceUnit.MetreUs), new Distance(-4000000.0, DistanceUnit.MetreUs),
+                    new Distance(0.0, DistanceUnit.Meters), new Distance(-4000000.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California Albers");
 
@@ -252,7 +252,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26741, 9003,
                 new LambertConformalConic(
                     new Latitude(39.3333333333334), new Longitude(-122), new Latitude(41.6666666666667), new Latitude(40),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California zone I");
 
@@ -262,7 +262,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26742, 9003,
                 new LambertConformalConic(
                     new Latitude(37.6666666666667), new Longitude(-122), new Latitude(39.8333333333333), new Latitude(38.3333333333334),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California zone II");
 
@@ -272,7 +272,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26743, 9003,
                 new LambertConformalConic(
                     new Latitude(36.5277777777778), new Longitude(-120.5), new Latitude(38.4333333333333), new Latitude(37.0666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California zone III");
 
@@ -282,7 +282,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26744, 9003,
                 new LambertConformalConic(
                     new Latitude(35.3333333333334), new Longitude(-119), new Latitude(37.25), new Latitude(36),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California zone IV");
 
@@ -292,7 +292,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26745, 9003,
                 new LambertConformalConic(
                     new Latitude(33.5277777777778), new Longitude(-118), new Latitude(35.4666666666667), new Latitude(34.0333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California zone V");
 
@@ -302,7 +302,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26746, 9003,
                 new LambertConformalConic(
                     new Latitude(32.1666666666667), new Longitude(-116.25), new Latitude(33.8833333333333), new Latitude(32.7833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California zone VI");
 
@@ -312,7 +312,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26799, 9003,
                 new LambertConformalConic(
                     new Latitude(34.1333333333333), new Longitude(-118.333333333333), new Latitude(34.4166666666667), new Latitude(33.8666666666667),
-                    new Distance(1276106.4505969, DistanceUnit.MetreUs), new Distance(1268253.00685801, DistanceUnit.MetreUs),
+                    new Distance(1276106.4505969, DistanceUnit.Meters), new Distance(1268253.00685801, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / California zone VII");
 
@@ -322,7 +322,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26754, 9003,
                 new LambertConformalConic(
                     new Latitude(37.8333333333333), new Longitude(-105.5), new Latitude(39.75), new Latitude(38.45),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Colorado Central");
 
@@ -332,7 +332,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26753, 9003,
                 new LambertConformalConic(
                     new Latitude(39.3333333333334), new Longitude(-105.5), new Latitude(39.7166666666667), new Latitude(40.7833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Colorado North");
 
@@ -342,7 +342,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26755, 9003,
                 new LambertConformalConic(
                     new Latitude(36.6666666666667), new Longitude(-105.5), new Latitude(38.4333333333333), new Latitude(37.2333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Colorado South");
 
@@ -352,7 +352,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26756, 9003,
                 new LambertConformalConic(
                     new Latitude(40.8333333333333), new Longitude(-72.75), new Latitude(41.8666666666667), new Latitude(41.2),
-                    new Distance(182880.365760732, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(182880.365760732, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Connecticut");
 
@@ -362,7 +362,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 18061, 9001,
                 new LambertConformalConic(
                     new Latitude(22.35), new Longitude(-81),
-                    new Distance(500000.0, DistanceUnit.MetreUs), new Distance(280296.016, DistanceUnit.MetreUs), 0.99993602,
+                    new Distance(500000.0, DistanceUnit.Meters), new Distance(280296.016, DistanceUnit.Meters), 0.99993602,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Cuba Norte");
 
@@ -372,7 +372,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 18062, 9001,
                 new LambertConformalConic(
                     new Latitude(20.7166666666667), new Longitude(-76.8333333333333),
-                    new Distance(500000.0, DistanceUnit.MetreUs), new Distance(229126.939, DistanceUnit.MetreUs), 0.99994848,
+                    new Distance(500000.0, DistanceUnit.Meters), new Distance(229126.939, DistanceUnit.Meters), 0.99994848,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Cuba Sur");
 
@@ -382,7 +382,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26757, 9003,
                 new TransverseMercator(
                     new Latitude(38), new Longitude(-75.4166666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999995,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999995,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Delaware");
 
@@ -392,7 +392,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26758, 9003,
                 new TransverseMercator(
                     new Latitude(24.3333333333333), new Longitude(-81),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999941177, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Florida East");
 
@@ -403,7 +403,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(29), new Longitude(-84.5),
                     new Latitude(30.75), new Latitude(29.5833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Florida North");
 
@@ -413,7 +413,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26759, 9003,
                 new TransverseMercator(
                     new Latitude(24.3333333333333), new Longitude(-82),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999941177, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Florida West");
 
@@ -423,7 +423,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26766, 9003,
                 new TransverseMercator(
                     new Latitude(30), new Longitude(-82.1666666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.9999, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Georgia East");
 
@@ -433,7 +433,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26767, 9003,
                 new TransverseMercator(
                     new Latitude(30), new Longitude(-84.1666666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.9999, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Georgia West");
 
@@ -443,7 +443,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32061, 9001,
                 new LambertConformalConic(
                     new Latitude(16.8444444444444), new Longitude(-90.3333333333333),
-                    new Distance(500000.0, DistanceUnit.MetreUs), new Distance(292209.579, DistanceUnit.MetreUs), 0.99992226,
+                    new Distance(500000.0, DistanceUnit.Meters), new Distance(292209.579, DistanceUnit.Meters), 0.99992226,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Guatemala Norte");
 
@@ -453,7 +453,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32062, 9001,
                 new LambertConformalConic(
                     new Latitude(14.9), new Longitude(-90.3333333333333),
-                    new Distance(500000.0, DistanceUnit.MetreUs), new Distance(325992.681, DistanceUnit.MetreUs), 0.99989906,
+                    new Distance(500000.0, DistanceUnit.Meters), new Distance(325992.681, DistanceUnit.Meters), 0.99989906,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Guatemala Sur");
 
@@ -463,7 +463,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26769, 9003,
                 new TransverseMercator(
                     new Latitude(41.6666666666667), new Longitude(-114),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999947368, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Idaho Central");
 
@@ -473,7 +473,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26768, 9003,
                 new TransverseMercator(
                     new Latitude(41.6666666666667), new Longitude(-112.166666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999947368, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Idaho East");
 
@@ -483,7 +483,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26770, 9003,
                 new TransverseMercator(
                     new Latitude(41.6666666666667), new Longitude(-115.75),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999933333, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Idaho West");
 
@@ -493,7 +493,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26771, 9003,
                 new TransverseMercator(
                     new Latitude(36.6666666666667), new Longitude(-88.3333333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999975,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999975,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Illinois East");
 
@@ -503,7 +503,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26772, 9003,
                 new TransverseMercator(
                     new Latitude(36.6666666666667), new Longitude(-90.1666666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999941177, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Illinois West");
 
@@ -513,7 +513,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26773, 9003,
                 new TransverseMercator(
                     new Latitude(37.5277777777778), new Longitude(-85.6666666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999966667, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Indiana East");
 
@@ -523,7 +523,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26774, 9003,
                 new TransverseMercator(
                     new Latitude(37.5277777777778), new Longitude(-87.0833333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999966667, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Indiana West");
 
@@ -533,7 +533,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26775, 9003,
                 new LambertConformalConic(
                     new Latitude(41.5), new Longitude(-93.5), new Latitude(43.2666666666667), new Latitude(42.0666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Iowa North");
 
@@ -543,7 +543,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26776, 9003,
                 new LambertConformalConic(
                     new Latitude(40), new Longitude(-93.5), new Latitude(41.7833333333333), new Latitude(40.6444444444444),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Iowa South");
 
@@ -553,7 +553,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26777, 9003,
                 new LambertConformalConic(
                     new Latitude(38.3333333333334), new Longitude(-98), new Latitude(39.7833333333333), new Latitude(38.7166666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Kansas North");
 
@@ -563,7 +563,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26778, 9003,
                 new LambertConformalConic(
                     new Latitude(36.6666666666667), new Longitude(-98.5), new Latitude(38.5666666666667), new Latitude(37.2944444444444),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Kansas South");
 
@@ -573,7 +573,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26779, 9003,
                 new LambertConformalConic(
                     new Latitude(37.5277777777778), new Longitude(-84.25), new Latitude(37.9666666666667), new Latitude(38.9666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Kentucky North");
 
@@ -583,7 +583,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26780, 9003,
                 new LambertConformalConic(
                     new Latitude(36.3333333333334), new Longitude(-85.75), new Latitude(36.7333333333333), new Latitude(37.9333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Kentucky South");
 
@@ -594,7 +594,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(30.6666666666667), new Longitude(-92.5),
                     new Latitude(31.1666666666667), new Latitude(32.6666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Louisiana North");
 
@@ -605,7 +605,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(25.6666666666667), new Longitude(-91.3333333333333),
                     new Latitude(27.8333333333333), new Latitude(26.1666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Louisiana Offshore");
 
@@ -616,7 +616,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(28.6666666666667), new Longitude(-91.3333333333333),
                     new Latitude(29.3), new Latitude(30.7),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Louisiana South");
 
@@ -626,7 +626,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26783, 9003,
                 new TransverseMercator(
                     new Latitude(43.8333333333333), new Longitude(-68.5),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Maine East");
 
@@ -636,7 +636,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26784, 9003,
                 new TransverseMercator(
                     new Latitude(42.8333333333333), new Longitude(-70.1388888888889),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999966667,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999966667,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Maine West");
 
@@ -646,7 +646,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26785, 9003,
                 new LambertConformalConic(
                     new Latitude(37.8333333333333), new Longitude(-77), new Latitude(38.3), new Latitude(39.45),
-                    new Distance(243840.487680975, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(243840.487680975, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Maryland");
 
@@ -656,7 +656,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26787, 9003,
                 new LambertConformalConic(
                     new Latitude(41), new Longitude(-70.5), new Latitude(41.2833333333333), new Latitude(41.4833333333333),
-                    new Distance(60960.1219202439, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(60960.1219202439, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Massachusetts Island");
 
@@ -666,7 +666,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26786, 9003,
                 new LambertConformalConic(
                     new Latitude(41), new Longitude(-71.5), new Latitude(41.7166666666667), new Latitude(42.6833333333333),
-                    new Distance(182880.365760732, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(182880.365760732, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Massachusetts Mainland");
 
@@ -676,7 +676,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26792, 9003,
                 new LambertConformalConic(
                     new Latitude(45), new Longitude(-94.25), new Latitude(45.6166666666667), new Latitude(47.05),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Minnesota Central");
 
@@ -686,7 +686,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26791, 9003,
                 new LambertConformalConic(
                     new Latitude(46.5), new Longitude(-93.1), new Latitude(47.0333333333333), new Latitude(48.6333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Minnesota North");
 
@@ -696,7 +696,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26793, 9003,
                 new LambertConformalConic(
                     new Latitude(43), new Longitude(-94), new Latitude(43.7833333333333), new Latitude(45.2166666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Minnesota South");
 
@@ -706,7 +706,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26794, 9003,
                 new TransverseMercator(
                     new Latitude(29.6666666666667), new Longitude(-88.8333333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.99996, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Mississippi East");
 
@@ -716,7 +716,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26795, 9003,
                 new TransverseMercator(
                     new Latitude(30.5), new Longitude(-90.3333333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999941177,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999941177,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Mississippi West");
 
@@ -726,7 +726,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26797, 9003,
                 new TransverseMercator(
                     new Latitude(35.8333333333333), new Longitude(-92.5),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999933333,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999933333,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Missouri Central");
 
@@ -736,7 +736,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26796, 9003,
                 new TransverseMercator(
                     new Latitude(35.8333333333333), new Longitude(-90.5),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999933333,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999933333,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Missouri East");
 
@@ -746,7 +746,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26798, 9003,
                 new TransverseMercator(
                     new Latitude(36.1666666666667), new Longitude(-94.5),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999941177,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999941177,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Missouri West");
 
@@ -756,7 +756,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32002, 9003,
                 new LambertConformalConic(
                     new Latitude(45.8333333333333), new Longitude(-109.5), new Latitude(47.8833333333333), new Latitude(46.45),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Montana Central");
 
@@ -766,7 +766,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32001, 9003,
                 new LambertConformalConic(
                     new Latitude(47), new Longitude(-109.5), new Latitude(48.7166666666667), new Latitude(47.85),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Montana North");
 
@@ -776,7 +776,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32003, 9003,
                 new LambertConformalConic(
                     new Latitude(44), new Longitude(-109.5), new Latitude(46.4), new Latitude(44.8666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Montana South");
 
@@ -786,7 +786,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32081, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-53),
-                    new Distance(304800.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(304800.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / MTM zone 1");
 
@@ -796,7 +796,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32082, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-56),
-                    new Distance(304800.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(304800.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / MTM zone 2");
 
@@ -806,7 +806,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32083, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-58.5),
-                    new Distance(304800.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(304800.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / MTM zone 3");
 
@@ -816,7 +816,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32084, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-61.5),
-                    new Distance(304800.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(304800.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / MTM zone 4");
 
@@ -826,7 +826,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32085, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-64.5),
-                    new Distance(304800.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(304800.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / MTM zone 5");
 
@@ -836,7 +836,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32086, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-67.5),
-                    new Distance(304800.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(304800.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / MTM zone 6");
 
@@ -846,7 +846,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32005, 9003,
                 new LambertConformalConic(
                     new Latitude(41.3333333333333), new Longitude(-100), new Latitude(41.85), new Latitude(42.8166666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Nebraska North");
 
@@ -856,7 +856,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32006, 9003,
                 new LambertConformalConic(
                     new Latitude(39.6666666666667), new Longitude(-99.5), new Latitude(40.2833333333333), new Latitude(41.7166666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Nebraska South");
 
@@ -866,7 +866,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32008, 9003,
                 new TransverseMercator(
                     new Latitude(34.75), new Longitude(-116.666666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Nevada Central");
 
@@ -876,7 +876,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32007, 9003,
                 new TransverseMercator(
                     new Latitude(34.75), new Longitude(-115.583333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Nevada East");
 
@@ -886,7 +886,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32009, 9003,
                 new TransverseMercator(
                     new Latitude(34.75), new Longitude(-118.583333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Nevada West");
 
@@ -896,7 +896,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32010, 9003,
                 new TransverseMercator(
                     new Latitude(42.5), new Longitude(-71.6666666666666),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999966667,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999966667,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New Hampshire");
 
@@ -906,7 +906,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32011, 9003,
                 new TransverseMercator(
                     new Latitude(38.8333333333333), new Longitude(-74.6666666666666),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999975,
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999975,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New Jersey");
 
@@ -916,7 +916,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32013, 9003,
                 new TransverseMercator(
                     new Latitude(31), new Longitude(-106.25),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New Mexico Central");
 
@@ -926,7 +926,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32012, 9003,
                 new TransverseMercator(
                     new Latitude(31), new Longitude(-104.333333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999909091,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999909091,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New Mexico East");
 
@@ -936,7 +936,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32014, 9003,
                 new TransverseMercator(
                     new Latitude(31), new Longitude(-107.833333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999916667,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999916667,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New Mexico West");
 
@@ -946,7 +946,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32016, 9003,
                 new TransverseMercator(
                     new Latitude(40), new Longitude(-76.5555555555556),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999375,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999375,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New York Central");
 
@@ -956,7 +956,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32015, 9003,
                 new TransverseMercator(
                     new Latitude(40), new Longitude(-74.3333333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999966667,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999966667,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New York East");
 
@@ -966,7 +966,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32018, 9003,
                 new LambertConformalConic(
                     new Latitude(40.5277777777778), new Longitude(-74), new Latitude(41.0333333333333), new Latitude(40.6666666666667),
-                    new Distance(304800.609601219, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(304800.609601219, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New York Long Island");
 
@@ -976,7 +976,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32017, 9003,
                 new TransverseMercator(
                     new Latitude(40), new Longitude(-78.5555555555556),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999375,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999375,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / New York West");
 
@@ -986,7 +986,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32019, 9003,
                 new LambertConformalConic(
                     new Latitude(33.75), new Longitude(-79), new Latitude(34.3333333333334), new Latitude(36.1666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / North Carolina");
 
@@ -996,7 +996,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32020, 9003,
                 new LambertConformalConic(
                     new Latitude(47), new Longitude(-100.5), new Latitude(47.4333333333333), new Latitude(48.7333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / North Dakota North");
 
@@ -1007,7 +1007,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(45.6666666666667), new Longitude(-100.5),
                     new Latitude(46.1833333333333), new Latitude(47.4833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / North Dakota South");
 
@@ -1018,7 +1018,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(39.6666666666667), new Longitude(-82.5),
                     new Latitude(40.4333333333333), new Latitude(41.7),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Ohio North");
 
@@ -1029,7 +1029,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(38), new Longitude(-82.5),
                     new Latitude(38.7333333333333), new Latitude(40.0333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Ohio South");
 
@@ -1039,7 +1039,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32024, 9003,
                 new LambertConformalConic(
                     new Latitude(35), new Longitude(-98), new Latitude(35.5666666666667), new Latitude(36.7666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Oklahoma North");
 
@@ -1050,7 +1050,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(33.3333333333334), new Longitude(-98),
                     new Latitude(33.9333333333333), new Latitude(35.2333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Oklahoma South");
 
@@ -1060,7 +1060,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32026, 9003,
                 new LambertConformalConic(
                     new Latitude(43.6666666666667), new Longitude(-120.5), new Latitude(44.3333333333333), new Latitude(46),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Oregon North");
 
@@ -1070,7 +1070,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32027, 9003,
                 new LambertConformalConic(
                     new Latitude(41.6666666666667), new Longitude(-120.5), new Latitude(42.3333333333333), new Latitude(44),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Oregon South");
 
@@ -1080,7 +1080,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32028, 9003,
                 new LambertConformalConic(
                     new Latitude(40.1666666666667), new Longitude(-77.75), new Latitude(40.8833333333333), new Latitude(41.95),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Pennsylvania North");
 
@@ -1090,7 +1090,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32029, 9003,
                 new LambertConformalConic(
                     new Latitude(39.3333333333334), new Longitude(-77.75), new Latitude(39.9333333333333), new Latitude(40.8277777777778),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Pennsylvania South");
 
@@ -1100,7 +1100,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32098, 9001,
                 new LambertConformalConic(
                     new Latitude(44), new Longitude(-68.5), new Latitude(60), new Latitude(46),
-                    new Distance(0.0, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(0.0, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Quebec Lambert");
 
@@ -1110,7 +1110,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32030, 9003,
                 new TransverseMercator(
                     new Latitude(41.0833333333333), new Longitude(-71.5),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9999938,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9999938,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Rhode Island");
 
@@ -1121,7 +1121,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(31.1666666666667), new Longitude(-100),
                     new Latitude(27.4166666666667), new Latitude(34.9444444444444),
-                    new Distance(914400, DistanceUnit.MetreUs), new Distance(914400, DistanceUnit.MetreUs),
+                    new Distance(914400, DistanceUnit.Meters), new Distance(914400, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Shackleford");
 
@@ -1131,7 +1131,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32031, 9003,
                 new LambertConformalConic(
                     new Latitude(33), new Longitude(-81), new Latitude(33.7666666666667), new Latitude(34.9666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / South Carolina North");
 
@@ -1142,7 +1142,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(31.8333333333333), new Longitude(-81),
                     new Latitude(32.3333333333334), new Latitude(33.6666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / South Carolina South");
 
@@ -1152,7 +1152,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32034, 9003,
                 new LambertConformalConic(
                     new Latitude(43.8333333333333), new Longitude(-100), new Latitude(44.4166666666667), new Latitude(45.6833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / South Dakota North");
 
@@ -1163,7 +1163,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(42.3333333333333), new Longitude(-100.333333333333),
                     new Latitude(42.8333333333333), new Latitude(44.4),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / South Dakota South");
 
@@ -1173,7 +1173,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 15302, 9003,
                 new LambertConformalConic(
                     new Latitude(34.6666666666667), new Longitude(-86), new Latitude(35.25), new Latitude(36.4166666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(30480.0609601219, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(30480.0609601219, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Tennessee");
 
@@ -1184,7 +1184,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 new LambertConformalConic(
                     new Latitude(29.6666666666667), new Longitude(-100.333333333333), new Latitude(30.1166666666667),
                     new Latitude(31.8833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Texas Central");
 
@@ -1194,7 +1194,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32037, 9003,
                 new LambertConformalConic(
                     new Latitude(34), new Longitude(-101.5), new Latitude(34.65), new Latitude(36.1833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Texas North");
 
@@ -1204,7 +1204,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32038, 9003,
                 new LambertConformalConic(
                     new Latitude(31.6666666666667), new Longitude(-97.5), new Latitude(32.1333333333333), new Latitude(33.9666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Texas North Central");
 
@@ -1214,7 +1214,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32041, 9003,
                 new LambertConformalConic(
                     new Latitude(25.6666666666667), new Longitude(-98.5), new Latitude(26.1666666666667), new Latitude(27.8333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Texas South");
 
@@ -1224,7 +1224,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32040, 9003,
                 new LambertConformalConic(
                     new Latitude(27.8333333333333), new Longitude(-99), new Latitude(28.3833333333333), new Latitude(30.2833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Texas South Central");
 
@@ -1234,7 +1234,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32043, 9003,
                 new LambertConformalConic(
                     new Latitude(38.3333333333334), new Longitude(-111.5), new Latitude(39.0166666666667), new Latitude(40.65),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Utah Central");
 
@@ -1244,7 +1244,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32042, 9003,
                 new LambertConformalConic(
                     new Latitude(40.3333333333334), new Longitude(-111.5), new Latitude(40.7166666666667), new Latitude(41.7833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Utah North");
 
@@ -1254,7 +1254,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32044, 9003,
                 new LambertConformalConic(
                     new Latitude(36.6666666666667), new Longitude(-111.5), new Latitude(37.2166666666667), new Latitude(38.35),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Utah South");
 
@@ -1264,7 +1264,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26710, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-123),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 10N");
 
@@ -1274,7 +1274,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26711, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-117),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 11N");
 
@@ -1284,7 +1284,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26712, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-111),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 12N");
 
@@ -1294,7 +1294,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26713, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-105),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 13N");
 
@@ -1304,7 +1304,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26714, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-99),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 14N");
 
@@ -1314,7 +1314,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26715, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-93),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 15N");
 
@@ -1324,7 +1324,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26716, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-87),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 16N");
 
@@ -1334,7 +1334,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26717, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-81),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 17N");
 
@@ -1344,7 +1344,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26718, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-75),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 18N");
 
@@ -1354,7 +1354,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26719, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-69),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 19N");
 
@@ -1364,7 +1364,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26701, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-177),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 1N");
 
@@ -1374,7 +1374,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26720, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-63),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 20N");
 
@@ -1384,7 +1384,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26721, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-57),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 21N");
 
@@ -1394,7 +1394,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26722, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-51),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 22N");
 
@@ -1404,7 +1404,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26702, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-171),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 2N");
 
@@ -1414,7 +1414,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26703, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-165),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 3N");
 
@@ -1424,7 +1424,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26704, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-159),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 4N");
 
@@ -1434,7 +1434,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 16059, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(171),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 59N");
 
@@ -1444,7 +1444,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26705, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-153),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 5N");
 
@@ -1454,7 +1454,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 16060, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(177),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 60N");
 
@@ -1464,7 +1464,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26706, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-147),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 6N");
 
@@ -1474,7 +1474,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26707, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-141),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 7N");
 
@@ -1484,7 +1484,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26708, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-135),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 8N");
 
@@ -1494,7 +1494,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 26709, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-129),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / UTM zone 9N");
 
@@ -1504,7 +1504,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32045, 9003,
                 new TransverseMercator(
                     new Latitude(42.5), new Longitude(-72.5),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     0.999964286, Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Vermont");
 
@@ -1514,7 +1514,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32046, 9003,
                 new LambertConformalConic(
                     new Latitude(37.6666666666667), new Longitude(-78.5), new Latitude(38.0333333333333), new Latitude(39.2277777777778),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Virginia North");
 
@@ -1524,7 +1524,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32047, 9003,
                 new LambertConformalConic(
                     new Latitude(36.3333333333334), new Longitude(-78.5), new Latitude(36.7666666666667), new Latitude(37.9666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Virginia South");
 
@@ -1534,7 +1534,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32048, 9003,
                 new LambertConformalConic(
                     new Latitude(47), new Longitude(-120.833333333333), new Latitude(47.5), new Latitude(48.7333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Washington North");
 
@@ -1544,7 +1544,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32049, 9003,
                 new LambertConformalConic(
                     new Latitude(45.3333333333333), new Longitude(-120.5), new Latitude(45.8333333333333), new Latitude(47.3333333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Washington South");
 
@@ -1554,7 +1554,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32050, 9003,
                 new LambertConformalConic(
                     new Latitude(38.5277777777778), new Longitude(-79.5), new Latitude(39), new Latitude(40.25),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / West Virginia North");
 
@@ -1564,7 +1564,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32051, 9003,
                 new LambertConformalConic(
                     new Latitude(37), new Longitude(-81), new Latitude(37.4833333333333), new Latitude(38.8833333333333),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / West Virginia South");
 
@@ -1574,7 +1574,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32053, 9003,
                 new LambertConformalConic(
                     new Latitude(43.8333333333333), new Longitude(-90), new Latitude(44.25), new Latitude(45.5),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wisconsin Central");
 
@@ -1584,7 +1584,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32052, 9003,
                 new LambertConformalConic(
                     new Latitude(45.1666666666667), new Longitude(-90), new Latitude(45.5666666666667), new Latitude(46.7666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wisconsin North");
 
@@ -1594,7 +1594,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32054, 9003,
                 new LambertConformalConic(
                     new Latitude(42), new Longitude(-90), new Latitude(42.7333333333333), new Latitude(44.0666666666667),
-                    new Distance(609601.219202438, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs),
+                    new Distance(609601.219202438, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters),
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wisconsin South");
 
@@ -1604,7 +1604,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 14811, 9001,
                 new TransverseMercator(
                     Latitude.Empty, new Longitude(-90),
-                    new Distance(500000, DistanceUnit.MetreUs), new Distance(-4500000, DistanceUnit.MetreUs), 0.9996,
+                    new Distance(500000, DistanceUnit.Meters), new Distance(-4500000, DistanceUnit.Meters), 0.9996,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wisconsin Transverse Mercator");
 
@@ -1614,7 +1614,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32055, 9003,
                 new TransverseMercator(
                     new Latitude(40.6666666666667), new Longitude(-105.166666666667),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999941177,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999941177,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wyoming East");
 
@@ -1624,7 +1624,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32056, 9003,
                 new TransverseMercator(
                     new Latitude(40.6666666666667), new Longitude(-107.333333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999941177,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999941177,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wyoming East Central");
 
@@ -1634,7 +1634,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32058, 9003,
                 new TransverseMercator(
                     new Latitude(40.6666666666667), new Longitude(-110.083333333333),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999941177,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999941177,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wyoming West");
 
@@ -1644,7 +1644,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 32057, 9003,
                 new TransverseMercator(
                     new Latitude(40.6666666666667), new Longitude(-108.75),
-                    new Distance(152400.30480061, DistanceUnit.MetreUs), new Distance(0.0, DistanceUnit.MetreUs), 0.999941177,
+                    new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0.0, DistanceUnit.Meters), 0.999941177,
                     Ellipsoid.FromEPSGNumber(7008)),
                 "NAD27 / Wyoming West Central");
 

@@ -26,7 +26,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17710)]
         public static readonly ProjectedCoordinateSystem MTMZone10 = new ProjectedCoordinateSystem(
             epsgNumber: 17710,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-79.5d),
@@ -42,7 +42,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17711)]
         public static readonly ProjectedCoordinateSystem MTMZone11 = new ProjectedCoordinateSystem(
             epsgNumber: 17711,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-82.5d),
@@ -58,7 +58,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17712)]
         public static readonly ProjectedCoordinateSystem MTMZone12 = new ProjectedCoordinateSystem(
             epsgNumber: 17712,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-81.0d),
@@ -74,7 +74,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17713)]
         public static readonly ProjectedCoordinateSystem MTMZone13 = new ProjectedCoordinateSystem(
             epsgNumber: 17713,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-84.0d),
@@ -90,7 +90,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17714)]
         public static readonly ProjectedCoordinateSystem MTMZone14 = new ProjectedCoordinateSystem(
             epsgNumber: 17714,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-87.0d),
@@ -106,7 +106,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17715)]
         public static readonly ProjectedCoordinateSystem MTMZone15 = new ProjectedCoordinateSystem(
             epsgNumber: 17715,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-90.0d),
@@ -122,7 +122,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17716)]
         public static readonly ProjectedCoordinateSystem MTMZone16 = new ProjectedCoordinateSystem(
             epsgNumber: 17716,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-93.0d),
@@ -138,7 +138,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17717)]
         public static readonly ProjectedCoordinateSystem MTMZone17 = new ProjectedCoordinateSystem(
             epsgNumber: 17717,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-96.0d),
@@ -154,7 +154,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17708)]
         public static readonly ProjectedCoordinateSystem MTMZone8 = new ProjectedCoordinateSystem(
             epsgNumber: 17708,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-73.5d),
@@ -170,7 +170,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17709)]
         public static readonly ProjectedCoordinateSystem MTMZone9 = new ProjectedCoordinateSystem(
             epsgNumber: 17709,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-76.5d),
@@ -186,7 +186,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16015)]
         public static readonly ProjectedCoordinateSystem UTMZone15N = new ProjectedCoordinateSystem(
             epsgNumber: 16015,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-93.0d),
@@ -202,7 +202,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16016)]
         public static readonly ProjectedCoordinateSystem UTMZone16N = new ProjectedCoordinateSystem(
             epsgNumber: 16016,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-87.0d),
@@ -218,7 +218,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16017)]
         public static readonly ProjectedCoordinateSystem UTMZone17N = new ProjectedCoordinateSystem(
             epsgNumber: 16017,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-81.0d),
@@ -234,7 +234,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16018)]
         public static readonly ProjectedCoordinateSystem UTMZone18N = new ProjectedCoordinateSystem(
             epsgNumber: 16018,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-75.0d),

@@ -26,10 +26,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(19944)]
         public static readonly ProjectedCoordinateSystem QuebecLambert = new ProjectedCoordinateSystem(
             epsgNumber: 19944,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new LambertConformalConic(
-                            illustrativeLatitudeOfTrueScale: new Latitude(44.0d),
-                            centralMeridian: new Longitude(-68.5d),
+                            centerLatitude: new Latitude(44.0d),
+                            centerLongitude: new Longitude(-68.5d),
                             firstStandardParallel: new Latitude(60.0d),
                             secondStandardParallel: new Latitude(46.0d),
                             falseEasting: new Distance(0.0d, DistanceUnit.Meters),
@@ -43,7 +43,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17710)]
         public static readonly ProjectedCoordinateSystem SCoPQZone10 = new ProjectedCoordinateSystem(
             epsgNumber: 17710,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-79.5d),
@@ -59,7 +59,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17700)]
         public static readonly ProjectedCoordinateSystem SCoPQZone2 = new ProjectedCoordinateSystem(
             epsgNumber: 17700,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-55.5d),
@@ -75,7 +75,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17703)]
         public static readonly ProjectedCoordinateSystem SCoPQZone3 = new ProjectedCoordinateSystem(
             epsgNumber: 17703,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-58.5d),
@@ -91,7 +91,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17704)]
         public static readonly ProjectedCoordinateSystem SCoPQZone4 = new ProjectedCoordinateSystem(
             epsgNumber: 17704,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-61.5d),
@@ -107,7 +107,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17705)]
         public static readonly ProjectedCoordinateSystem SCoPQZone5 = new ProjectedCoordinateSystem(
             epsgNumber: 17705,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-64.5d),
@@ -123,7 +123,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17706)]
         public static readonly ProjectedCoordinateSystem SCoPQZone6 = new ProjectedCoordinateSystem(
             epsgNumber: 17706,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-67.5d),
@@ -139,7 +139,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17707)]
         public static readonly ProjectedCoordinateSystem SCoPQZone7 = new ProjectedCoordinateSystem(
             epsgNumber: 17707,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-70.5d),
@@ -155,7 +155,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17708)]
         public static readonly ProjectedCoordinateSystem SCoPQZone8 = new ProjectedCoordinateSystem(
             epsgNumber: 17708,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-73.5d),
@@ -171,7 +171,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(17709)]
         public static readonly ProjectedCoordinateSystem SCoPQZone9 = new ProjectedCoordinateSystem(
             epsgNumber: 17709,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-76.5d),
@@ -187,7 +187,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16017)]
         public static readonly ProjectedCoordinateSystem UTMZone17N = new ProjectedCoordinateSystem(
             epsgNumber: 16017,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-81.0d),
@@ -203,7 +203,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16018)]
         public static readonly ProjectedCoordinateSystem UTMZone18N = new ProjectedCoordinateSystem(
             epsgNumber: 16018,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-75d),
@@ -219,7 +219,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16019)]
         public static readonly ProjectedCoordinateSystem UTMZone19N = new ProjectedCoordinateSystem(
             epsgNumber: 16019,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-69.0d),
@@ -235,7 +235,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16020)]
         public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(
             epsgNumber: 16020,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-63.0d),
@@ -251,7 +251,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16021)]
         public static readonly ProjectedCoordinateSystem UTMZone21N = new ProjectedCoordinateSystem(
             epsgNumber: 16021,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-57.0d),

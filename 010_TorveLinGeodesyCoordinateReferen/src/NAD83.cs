@@ -861,8 +861,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(50),
           new Latitude(58.5),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / BC Albers");
 
@@ -874,8 +874,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-177),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 1N");
@@ -886,8 +886,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-171),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 2N");
@@ -898,8 +898,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-165),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 3N");
@@ -910,8 +910,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-159),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 4N");
@@ -922,8 +922,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-153),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 5N");
@@ -934,8 +934,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-147),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 6N");
@@ -946,8 +946,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-141),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 7N");
@@ -958,8 +958,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-135),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 8N");
@@ -970,8 +970,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-129),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 9N");
@@ -982,8 +982,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-123),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 10N");
@@ -994,8 +994,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-117),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 11N");
@@ -1006,8 +1006,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-111),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 12N");
@@ -1018,8 +1018,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-105),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 13N");
@@ -1030,8 +1030,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-99),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 14N");
@@ -1042,8 +1042,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-93),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 15N");
@@ -1054,8 +1054,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-87),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 16N");
@@ -1066,8 +1066,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-81),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 17N");
@@ -1078,8 +1078,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-75),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 18N");
@@ -1090,8 +1090,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-69),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 19N");
@@ -1102,8 +1102,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-63),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 20N");
@@ -1114,8 +1114,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-57),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 21N");
@@ -1126,8 +1126,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-51),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 22N");
@@ -1138,8 +1138,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-45),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 23N");
@@ -1152,8 +1152,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(171),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 59N");
@@ -1164,8 +1164,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(+177),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / UTM zone 60N");
@@ -1178,9 +1178,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44.5),
           new Latitude(53.5),
           new Distance(930000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(6430000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Ontario MNR Lambert");
 
@@ -1192,9 +1192,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(49),
           new Latitude(77),
           new Distance(6200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(3000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Statistics Canada Lambert");
 
@@ -1203,8 +1203,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           Latitude.Empty,
           new Longitude(-115),
-          new Distance(500000, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(500000, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9992,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alberta 10-TM (Forest)");
@@ -1214,8 +1214,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           Latitude.Empty,
           new Longitude(-115),
-          new Distance(0, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(0, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9992,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alberta 10-TM (Resource)");
@@ -1229,8 +1229,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Longitude(-154),
           new Latitude(55),
           new Latitude(65),
-          new Distance(0, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(0, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska Albers");
 
@@ -1239,8 +1239,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new ObliqueMercator(
           new Latitude(57),
           new Longitude(-133.666666666667),
-          new Distance(5000000, DistanceUnit.MeterUS),
-          new Distance(-5000000, DistanceUnit.MeterUS),
+          new Distance(5000000, DistanceUnit.Meters),
+          new Distance(-5000000, DistanceUnit.Meters),
           0.9999,
           323.1301025,
           Ellipsoid.FromEPSGNumber(7019)),
@@ -1251,8 +1251,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-142),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 2");
@@ -1262,8 +1262,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-146),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 3");
@@ -1273,8 +1273,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-150),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 4");
@@ -1284,8 +1284,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-154),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 5");
@@ -1295,8 +1295,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-158),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 6");
@@ -1306,8 +1306,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-162),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 7");
@@ -1317,8 +1317,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-166),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 8");
@@ -1328,8 +1328,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         new TransverseMercator(
           new Latitude(54),
           new Longitude(-170),
-          new Distance(EastingMetric, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(EastingMetric, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 9");
@@ -1342,8 +1342,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(53.8333333333333),
           new Latitude(51.8333333333333),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alaska zone 10");
 
@@ -1357,8 +1357,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30.5),
           new Longitude(-85.8333333333333),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alabama East");
@@ -1369,8 +1369,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30),
           new Longitude(-87.5),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999933333,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Alabama West");
@@ -1387,8 +1387,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.2333333333333),
           new Latitude(34.9333333333333),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arkansas North");
 
@@ -1400,8 +1400,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.2333333333333),
           new Latitude(34.9333333333333),
           new Distance(399999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arkansas North (ftUS)");
 
@@ -1413,9 +1413,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.7666666666667),
           new Latitude(33.3),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arkansas South");
 
@@ -1427,9 +1427,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.7666666666667),
           new Latitude(33.3),
           new Distance(399999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(399999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arkansas South (ftUS)");
 
@@ -1443,8 +1443,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-110.166666666667),
           new Distance(213360,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arizona East");
@@ -1455,8 +1455,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-110.166666666667),
           new Distance(213360,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arizona East (ft)");
@@ -1467,8 +1467,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-111.916666666667),
           new Distance(213360,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arizona Central");
@@ -1479,8 +1479,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-111.916666666667),
           new Distance(213360,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arizona Central (ft)");
@@ -1491,8 +1491,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-113.75),
           new Distance(213360,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999933333,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arizona West");
@@ -1503,8 +1503,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-113.75),
           new Distance(213360,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999933333,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Arizona West (ft)");
@@ -1518,8 +1518,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-99),
           new Distance(500000.001016002,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / BLM 14N (ftUS)");
@@ -1530,8 +1530,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-93),
           new Distance(500000.001016002,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / BLM 15N (ftUS)");
@@ -1542,8 +1542,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-87),
           new Distance(500000.001016002,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / BLM 16N (ftUS)");
@@ -1554,8 +1554,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-81),
           new Distance(500000.001016002,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / BLM 17N (ftUS)");
@@ -1569,9 +1569,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Longitude(-120),
           new Latitude(34),
           new Latitude(40.5),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(0, DistanceUnit.Meters),
           new Distance(-4000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California Albers");
 
@@ -1583,9 +1583,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Latitude(40),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 1");
 
@@ -1597,9 +1597,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Latitude(40),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 1 (ftUS)");
 
@@ -1611,9 +1611,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.8333333333333),
           new Latitude(38.3333333333334),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 2");
 
@@ -1625,9 +1625,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.8333333333333),
           new Latitude(38.3333333333334),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 2 (ftUS)");
 
@@ -1639,9 +1639,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.4333333333333),
           new Latitude(37.0666666666667),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 3");
 
@@ -1653,9 +1653,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.4333333333333),
           new Latitude(37.0666666666667),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 3 (ftUS)");
 
@@ -1667,9 +1667,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.25),
           new Latitude(36),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 4");
 
@@ -1681,9 +1681,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.25),
           new Latitude(36),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 4 (ftUS)");
 
@@ -1695,9 +1695,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(35.4666666666667),
           new Latitude(34.0333333333333),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 5");
 
@@ -1709,9 +1709,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(35.4666666666667),
           new Latitude(34.0333333333333),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 5 (ftUS)");
 
@@ -1723,9 +1723,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(33.8833333333333),
           new Latitude(32.7833333333333),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 6");
 
@@ -1737,9 +1737,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(33.8833333333333),
           new Latitude(32.7833333333333),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / California zone 6 (ftUS)");
 
@@ -1755,9 +1755,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.7833333333333),
           new Latitude(39.7166666666667),
           new Distance(914401.8289,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(304800.6096,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Colorado North");
 
@@ -1769,9 +1769,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.7833333333333),
           new Latitude(39.7166666666667),
           new Distance(914401.828803658,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(304800.609601219,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Colorado North (ftUS)");
 
@@ -1783,9 +1783,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.75),
           new Latitude(38.45),
           new Distance(914401.8289,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(304800.6096,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Colorado Central");
 
@@ -1797,9 +1797,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.75),
           new Latitude(38.45),
           new Distance(914401.828803658,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(304800.609601219,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Colorado Central (ftUS)");
 
@@ -1811,9 +1811,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.4333333333333),
           new Latitude(37.2333333333333),
           new Distance(914401.8289,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(304800.6096,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Colorado South");
 
@@ -1825,9 +1825,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.4333333333333),
           new Latitude(37.2333333333333),
           new Distance(914401.828803658,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(304800.609601219,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Colorado South (ftUS)");
 
@@ -1841,9 +1841,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.8666666666667),
           new Latitude(41.2),
           new Distance(304800.6096,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(152400.3048,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Connecticut");
 
@@ -1855,9 +1855,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.8666666666667),
           new Latitude(41.2),
           new Distance(304800.609601219,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(152400.30480061,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Connecticut (ftUS)");
 
@@ -1867,8 +1867,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38),
           new Longitude(-75.4166666666667),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999995,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Delaware");
@@ -1879,8 +1879,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38),
           new Longitude(-75.4166666666667),
           new Distance(200000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999995,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Delaware (ftUS)");
@@ -1893,8 +1893,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(24.3333333333333),
           new Longitude(-81),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999941177,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Florida East");
@@ -1906,8 +1906,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(24.3333333333333),
           new Longitude(-81),
           new Distance(200000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999941177,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Florida East (ftUS)");
@@ -1920,8 +1920,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(24),
           new Latitude(31.5),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Florida GDL Albers");
 
@@ -1933,8 +1933,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30.75),
           new Latitude(29.5833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Florida North");
 
@@ -1946,8 +1946,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30.75),
           new Latitude(29.5833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Florida North (ftUS)");
 
@@ -1957,9 +1957,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(24.3333333333333),
           new Longitude(-82),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999941177,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Florida West");
@@ -1970,9 +1970,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(24.3333333333333),
           new Longitude(-82),
           new Distance(200000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999941177,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Florida West (ftUS)");
@@ -1987,8 +1987,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30),
           new Longitude(-82.1666666666667),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Georgia East");
@@ -1999,8 +1999,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30),
           new Longitude(-82.1666666666667),
           new Distance(200000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Georgia East (ftUS)");
@@ -2011,8 +2011,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30),
           new Longitude(-84.1666666666667),
           new Distance(700000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Georgia West");
@@ -2023,8 +2023,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30),
           new Longitude(-84.1666666666667),
           new Distance(699999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Georgia West (ftUS)");
@@ -2039,9 +2039,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.122774),
           new Latitude(49.01518),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Great Lakes Albers");
 
@@ -2053,9 +2053,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.122774),
           new Latitude(49.01518),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Great Lakes and St Lawrence Albers");
 
@@ -2067,8 +2067,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(18.8333333333333),
           new Longitude(-155.5),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Hawaii zone 1");
@@ -2079,8 +2079,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(20.3333333333333),
           new Longitude(-156.666666666667),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Hawaii zone 2");
@@ -2091,8 +2091,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(21.1666666666667),
           new Longitude(-158),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Hawaii zone 3");
@@ -2103,8 +2103,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(21.8333333333333),
           new Longitude(-159.5),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Hawaii zone 4");
@@ -2115,8 +2115,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(21.6666666666667),
           new Longitude(-160.166666666667),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           1,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Hawaii zone 5");
@@ -2131,9 +2131,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Longitude(-114),
           new Distance(EastingMetric,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999947368,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Idaho Central");
@@ -2144,9 +2144,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Longitude(-114),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999947368,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Idaho Central (ftUS)");
@@ -2157,9 +2157,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Longitude(-112.166666666667),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999947368,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Idaho East");
@@ -2170,9 +2170,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Longitude(-112.166666666667),
           new Distance(200000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999947368,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Idaho East (ftUS)");
@@ -2183,9 +2183,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Longitude(-115.75),
           new Distance(800000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999933333,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Idaho West");
@@ -2196,9 +2196,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.6666666666667),
           new Longitude(-115.75),
           new Distance(800000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999933333,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Idaho West (ftUS)");
@@ -2213,8 +2213,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.6666666666667),
           new Longitude(-88.3333333333333),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999975,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Illinois East");
@@ -2225,8 +2225,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.6666666666667),
           new Longitude(-88.3333333333333),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999975,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Illinois East (ftUS)");
@@ -2237,8 +2237,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.6666666666667),
           new Longitude(-90.1666666666667),
           new Distance(700000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999941177,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Illinois West");
@@ -2249,8 +2249,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.6666666666667),
           new Longitude(-90.1666666666667),
           new Distance(699999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999941177,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Illinois West (ftUS)");
@@ -2265,9 +2265,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.5277777777778),
           new Longitude(-85.6666666666667),
           new Distance(100000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(250000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Indiana East");
@@ -2278,9 +2278,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.5277777777778),
           new Longitude(-85.6666666666667),
           new Distance(99999.9998983998,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(249999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Indiana East (ftUS)");
@@ -2291,9 +2291,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.5277777777778),
           new Longitude(-87.0833333333333),
           new Distance(900000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(250000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Indiana West");
@@ -2304,9 +2304,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.5277777777778),
           new Longitude(-87.0833333333333),
           new Distance(900000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(249999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Indiana West (ftUS)");
@@ -2323,9 +2323,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43.2666666666667),
           new Latitude(42.0666666666667),
           new Distance(1500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Iowa North");
 
@@ -2338,9 +2338,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43.2666666666667),
           new Latitude(42.0666666666667),
           new Distance(1500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(999999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Iowa North (ft US)");
 
@@ -2352,8 +2352,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.7833333333333),
           new Latitude(40.6444444444444),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Iowa South");
 
@@ -2365,8 +2365,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.7833333333333),
           new Latitude(40.6444444444444),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Iowa South (ft US)");
 
@@ -2382,8 +2382,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.7833333333333),
           new Latitude(38.7166666666667),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kansas North");
 
@@ -2395,8 +2395,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.7833333333333),
           new Latitude(38.7166666666667),
           new Distance(399999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kansas North (ft US)");
 
@@ -2408,9 +2408,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.5666666666667),
           new Latitude(37.2944444444444),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kansas South");
 
@@ -2422,9 +2422,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.5666666666667),
           new Latitude(37.2944444444444),
           new Distance(399999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(399999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kansas South (ft US)");
 
@@ -2440,8 +2440,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.9666666666667),
           new Latitude(38.9666666666667),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kentucky North");
 
@@ -2453,8 +2453,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.9666666666667),
           new Latitude(38.9666666666667),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kentucky North (ftUS)");
 
@@ -2466,9 +2466,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.1111111111111),
           new Latitude(38.6666666666667),
           new Distance(1500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kentucky Single Zone");
 
@@ -2480,9 +2480,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.1111111111111),
           new Latitude(38.6666666666667),
           new Distance(1500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(999999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kentucky Single Zone (ftUS)");
 
@@ -2494,9 +2494,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.9333333333333),
           new Latitude(36.7333333333333),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kentucky South");
 
@@ -2508,9 +2508,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.9333333333333),
           new Latitude(36.7333333333333),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Kentucky South (ftUS)");
 
@@ -2526,8 +2526,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(32.6666666666667),
           new Latitude(31.1666666666667),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Louisiana North");
 
@@ -2539,8 +2539,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(32.6666666666667),
           new Latitude(31.1666666666667),
           new Distance(999999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Louisiana North (ftUS)");
 
@@ -2552,8 +2552,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(27.8333333333333),
           new Latitude(26.1666666666667),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Louisiana Offshore");
 
@@ -2565,8 +2565,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(27.8333333333333),
           new Latitude(26.1666666666667),
           new Distance(999999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Louisiana Offshore (ftUS)");
 
@@ -2578,8 +2578,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30.7),
           new Latitude(29.3),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Louisiana South");
 
@@ -2591,8 +2591,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30.7),
           new Latitude(29.3),
           new Distance(999999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Louisiana South (ftUS)");
 
@@ -2606,8 +2606,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43.6666666666667),
           new Longitude(-68.5),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Maine East");
@@ -2618,8 +2618,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.8333333333333),
           new Longitude(-70.1388888888889),
           new Distance(900000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Maine West");
@@ -2630,8 +2630,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.8333333333333),
           new Longitude(-70.3583333333333),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99998,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Maine CS2000 West");
@@ -2642,8 +2642,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43.8333333333333),
           new Longitude(-67.8583333333333),
           new Distance(700000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99998,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Maine CS2000 East");
@@ -2654,8 +2654,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43.5),
           new Longitude(-69.1083333333333),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99998,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Maine CS2000 Central");
@@ -2670,8 +2670,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.45),
           new Latitude(38.3),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Maryland");
 
@@ -2683,8 +2683,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.45),
           new Latitude(38.3),
           new Distance(399999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Maryland (ftUS)");
 
@@ -2696,9 +2696,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.6833333333333),
           new Latitude(41.7166666666667),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(750000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Massachusetts Mainland");
 
@@ -2710,9 +2710,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.6833333333333),
           new Latitude(41.7166666666667),
           new Distance(200000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(750000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Massachusetts Mainland (ftUS)");
 
@@ -2724,8 +2724,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.4833333333333),
           new Latitude(41.2833333333333),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Massachusetts Island");
 
@@ -2737,8 +2737,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.4833333333333),
           new Latitude(41.2833333333333),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Massachusetts Island (ftUS)");
 
@@ -2752,8 +2752,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43.6666666666667),
           new Latitude(42.1),
           new Distance(4000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Michigan South");
 
@@ -2765,8 +2765,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43.6666666666667),
           new Latitude(42.1),
           new Distance(3999999.999984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Michigan South (ft)");
 
@@ -2778,8 +2778,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(47.0833333333333),
           new Latitude(45.4833333333333),
           new Distance(8000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Michigan North");
 
@@ -2791,8 +2791,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(47.0833333333333),
           new Latitude(45.4833333333333),
           new Distance(7999999.999968,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Michigan North (ft)");
 
@@ -2804,8 +2804,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(45.7),
           new Latitude(44.1833333333333),
           new Distance(6000000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Michigan Central");
 
@@ -2817,8 +2817,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(45.7),
           new Latitude(44.1833333333333),
           new Distance(5999999.999976,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Michigan Central (ft)");
 
@@ -2828,9 +2828,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(45.3091666666667),
           new Longitude(-86),
           new Distance(2546731.496,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(-4354009.816,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9996,
           337.25556,
           Ellipsoid.FromEPSGNumber(7019)),
@@ -2848,9 +2848,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(48.6333333333333),
           new Latitude(47.0333333333333),
           new Distance(800000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(100000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Minnesota North");
 
@@ -2862,9 +2862,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(47.05),
           new Latitude(45.6166666666667),
           new Distance(800000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(100000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Minnesota Central");
 
@@ -2876,9 +2876,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(45.2166666666667),
           new Latitude(43.7833333333333),
           new Distance(800000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(100000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Minnesota South");
 
@@ -2892,8 +2892,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(29.5),
           new Longitude(-88.8333333333333),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99995,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Mississippi East");
@@ -2904,8 +2904,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(29.5),
           new Longitude(-88.8333333333333),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99995,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Mississippi East (ftUS)");
@@ -2916,8 +2916,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(29.5),
           new Longitude(-90.3333333333333),
           new Distance(700000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99995,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Mississippi West");
@@ -2928,8 +2928,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(29.5),
           new Longitude(-90.3333333333333),
           new Distance(699999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99995,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Mississippi West (ftUS)");
@@ -2944,8 +2944,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(35.8333333333333),
           new Longitude(-90.5),
           new Distance(250000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999933333,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Missouri East");
@@ -2956,8 +2956,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(35.8333333333333),
           new Longitude(-92.5),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999933333,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Missouri Central");
@@ -2968,8 +2968,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.1666666666667),
           new Longitude(-94.5),
           new Distance(850000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999941177,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Missouri West");
@@ -2986,8 +2986,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(49),
           new Latitude(45),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Montana");
 
@@ -2999,8 +2999,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(49),
           new Latitude(45),
           new Distance(599999.9999976,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Montana (ft)");
 
@@ -3014,8 +3014,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-53),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 1");
@@ -3026,8 +3026,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-56),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 2");
@@ -3038,8 +3038,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-58.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 3");
@@ -3050,8 +3050,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-61.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 4");
@@ -3062,8 +3062,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-64.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 5");
@@ -3074,8 +3074,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-67.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 6");
@@ -3086,8 +3086,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-70.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 7");
@@ -3098,8 +3098,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-73.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 8");
@@ -3110,8 +3110,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-76.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 9");
@@ -3122,8 +3122,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-79.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 10");
@@ -3134,8 +3134,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-82.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 11");
@@ -3146,8 +3146,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-81),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 12");
@@ -3158,8 +3158,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-84),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 13");
@@ -3170,8 +3170,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-87),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 14");
@@ -3182,8 +3182,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-90),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 15");
@@ -3194,8 +3194,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-93),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 16");
@@ -3206,8 +3206,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-96),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / MTM zone 17");
@@ -3224,8 +3224,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43),
           new Latitude(40),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Nebraska");
 
@@ -3239,9 +3239,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.75),
           new Longitude(-115.583333333333),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(8000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Nevada East");
@@ -3252,9 +3252,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.75),
           new Longitude(-115.583333333333),
           new Distance(200000.00001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(8000000.001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Nevada East (ft US)");
@@ -3265,9 +3265,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.75),
           new Longitude(-116.666666666667),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(6000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Nevada Central");
@@ -3278,9 +3278,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.75),
           new Longitude(-116.666666666667),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(6000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Nevada Central (ft US)");
@@ -3291,9 +3291,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.75),
           new Longitude(-118.583333333333),
           new Distance(800000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(4000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Nevada West");
@@ -3304,9 +3304,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.75),
           new Longitude(-118.583333333333),
           new Distance(800000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(3999999.998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Nevada West (ft US)");
@@ -3319,8 +3319,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.5),
           new Longitude(-71.6666666666666),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Hampshire");
@@ -3331,8 +3331,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.5),
           new Longitude(-71.6666666666666),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999966667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Hampshire (ftUS)");
@@ -3343,8 +3343,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.8333333333333),
           new Longitude(-74.5),
           new Distance(150000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Jersey");
@@ -3355,8 +3355,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.8333333333333),
           new Longitude(-74.5),
           new Distance(150000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Jersey (ft US)");
@@ -3369,8 +3369,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-104.333333333333),
           new Distance(165000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999909091,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Mexico East");
@@ -3381,8 +3381,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-104.333333333333),
           new Distance(165000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999909091,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Mexico East (ftUS)");
@@ -3393,8 +3393,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-106.25),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Mexico Central");
@@ -3405,8 +3405,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-106.25),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Mexico Central (ftUS)");
@@ -3417,8 +3417,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-107.833333333333),
           new Distance(830000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999916667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Mexico West");
@@ -3429,8 +3429,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31),
           new Longitude(-107.833333333333),
           new Distance(830000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999916667,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New Mexico West (ftUS)");
@@ -3445,8 +3445,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.8333333333333),
           new Longitude(-74.5),
           new Distance(150000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York East");
@@ -3457,8 +3457,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.8333333333333),
           new Longitude(-74.5),
           new Distance(150000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York East (ftUS)");
@@ -3469,8 +3469,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40),
           new Longitude(-76.5555555555556),
           new Distance(250000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York Central");
@@ -3481,8 +3481,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40),
           new Longitude(-76.5555555555556),
           new Distance(249999.9998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York Central (ftUS)");
@@ -3493,8 +3493,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40),
           new Longitude(-78.5555555555556),
           new Distance(350000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York West");
@@ -3505,8 +3505,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40),
           new Longitude(-78.5555555555556),
           new Distance(350000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York West (ftUS)");
@@ -3519,8 +3519,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.0333333333333),
           new Latitude(40.6666666666667),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York Long Island");
 
@@ -3532,8 +3532,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.0333333333333),
           new Latitude(40.6666666666667),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / New York Long Island (ftUS)");
 
@@ -3549,8 +3549,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.1666666666667),
           new Latitude(34.3333333333334),
           new Distance(609601.22,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / North Carolina");
 
@@ -3562,8 +3562,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.1666666666667),
           new Latitude(34.3333333333334),
           new Distance(609601.219202438,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / North Carolina (ftUS)");
 
@@ -3579,8 +3579,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(48.7333333333333),
           new Latitude(47.4333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / North Dakota North");
 
@@ -3592,8 +3592,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(48.7333333333333),
           new Latitude(47.4333333333333),
           new Distance(599999.9999976,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / North Dakota North (ft)");
 
@@ -3605,8 +3605,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(47.4833333333333),
           new Latitude(46.1833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / North Dakota South");
 
@@ -3618,8 +3618,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(47.4833333333333),
           new Latitude(46.1833333333333),
           new Distance(599999.9999976,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / North Dakota South (ft)");
 
@@ -3635,8 +3635,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.7),
           new Latitude(40.4333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Ohio North");
 
@@ -3648,8 +3648,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.0333333333333),
           new Latitude(38.7333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Ohio South");
 
@@ -3665,8 +3665,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.7666666666667),
           new Latitude(35.5666666666667),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oklahoma North");
 
@@ -3678,8 +3678,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.7666666666667),
           new Latitude(35.5666666666667),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oklahoma North (ftUS)");
 
@@ -3691,8 +3691,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(35.2333333333333),
           new Latitude(33.9333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oklahoma South");
 
@@ -3704,8 +3704,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(35.2333333333333),
           new Latitude(33.9333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oklahoma South (ftUS)");
 
@@ -3721,8 +3721,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43),
           new Latitude(45.5),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oregon Lambert");
 
@@ -3735,8 +3735,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(43),
           new Latitude(45.5),
           new Distance(399999.9999984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oregon Lambert (ft)");
 
@@ -3748,9 +3748,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(46),
           new Latitude(44.3333333333333),
           new Distance(2500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oregon North");
 
@@ -3762,9 +3762,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(46),
           new Latitude(44.3333333333333),
           new Distance(2500000.0001424,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oregon North (ft)");
 
@@ -3776,8 +3776,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44),
           new Latitude(42.3333333333333),
           new Distance(1500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oregon South");
 
@@ -3789,8 +3789,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44),
           new Latitude(42.3333333333333),
           new Distance(1500000.0001464,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Oregon South (ft)");
 
@@ -3806,8 +3806,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.95),
           new Latitude(40.8833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Pennsylvania North");
 
@@ -3819,8 +3819,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.95),
           new Latitude(40.8833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Pennsylvania North (ftUS)");
 
@@ -3832,8 +3832,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.9666666666667),
           new Latitude(39.9333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Pennsylvania South");
 
@@ -3845,8 +3845,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.9666666666667),
           new Latitude(39.9333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Pennsylvania South (ftUS)");
 
@@ -3858,8 +3858,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.0833333333333),
           new Longitude(-71.5),
           new Distance(100000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Rhode Island");
@@ -3870,8 +3870,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.0833333333333),
           new Longitude(-71.5),
           new Distance(99999.99998984,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.99999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Rhode Island (ftUS)");
@@ -3886,8 +3886,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.8333333333333),
           new Latitude(32.5277777777778),
           new Distance(609600,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / South Carolina");
 
@@ -3899,8 +3899,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(34.8333333333333),
           new Latitude(32.5277777777778),
           new Distance(609600,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / South Carolina (ft)");
 
@@ -3916,8 +3916,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(45.6833333333333),
           new Latitude(44.4166666666667),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / South Dakota North");
 
@@ -3929,8 +3929,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44.4),
           new Latitude(42.8333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / South Dakota North (ftUS)");
 
@@ -3942,8 +3942,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44.4),
           new Latitude(42.8333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / South Dakota South");
 
@@ -3955,8 +3955,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44.4),
           new Latitude(42.8333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / South Dakota South (ftUS)");
 
@@ -3972,8 +3972,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.4166666666667),
           new Latitude(35.25),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Tennessee");
 
@@ -3985,8 +3985,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.4166666666667),
           new Latitude(35.25),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Tennessee (ftUS)");
 
@@ -4002,9 +4002,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.1833333333333),
           new Latitude(34.65),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas North");
 
@@ -4017,9 +4017,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(36.1833333333333),
           new Latitude(34.65),
           new Distance(200000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(999999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas North (ftUS)");
 
@@ -4031,9 +4031,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(33.9666666666667),
           new Latitude(32.1333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas North Central");
 
@@ -4045,9 +4045,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(33.9666666666667),
           new Latitude(32.1333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas North Central (ftUS)");
 
@@ -4059,9 +4059,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31.8833333333333),
           new Latitude(30.1166666666667),
           new Distance(700000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(3000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas Central");
 
@@ -4073,9 +4073,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(31.8833333333333),
           new Latitude(30.1166666666667),
           new Distance(699999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(3000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas Central (ftUS)");
 
@@ -4087,9 +4087,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30.2833333333333),
           new Latitude(28.3833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(4000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas South Central");
 
@@ -4101,9 +4101,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(30.2833333333333),
           new Latitude(28.3833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(3999999.998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas South Central (ftUS)");
 
@@ -4115,9 +4115,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(27.8333333333333),
           new Latitude(26.1666666666667),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(5000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas South");
 
@@ -4129,9 +4129,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(27.8333333333333),
           new Latitude(26.1666666666667),
           new Distance(300000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(5000000.001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas South (ftUS)");
 
@@ -4143,9 +4143,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(27.5),
           new Latitude(35),
           new Distance(1500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(5000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas Centric Lambert Conformal");
 
@@ -4157,9 +4157,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(27.5),
           new Latitude(35),
           new Distance(1500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(6000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas Centric Albers Equal Area");
 
@@ -4171,9 +4171,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(27.4166666666667),
           new Latitude(34.9444444444444),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Texas State Mapping System");
 
@@ -4189,9 +4189,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(41.7833333333333),
           new Latitude(40.7166666666667),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Utah North");
 
@@ -4203,9 +4203,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.65),
           new Latitude(39.0166666666667),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Utah Central");
 
@@ -4217,9 +4217,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.35),
           new Latitude(37.2166666666667),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(3000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Utah South");
 
@@ -4231,8 +4231,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(42.5),
           new Longitude(-72.5),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.999964286,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Vermont");
@@ -4247,9 +4247,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.2277777777778),
           new Latitude(38.0333333333333),
           new Distance(3500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(2000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Virginia North");
 
@@ -4262,9 +4262,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(39.2277777777778),
           new Latitude(38.0333333333333),
           new Distance(3500000.001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(2000000.0001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Virginia North (ftUS)");
 
@@ -4276,9 +4276,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.9666666666667),
           new Latitude(36.7666666666667),
           new Distance(3500000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(1000000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Virginia South");
 
@@ -4290,9 +4290,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(37.9666666666667),
           new Latitude(36.7666666666667),
           new Distance(3500000.001016,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(999999.9998984,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Virginia South (ftUS)");
 
@@ -4308,8 +4308,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(48.7333333333333),
           new Latitude(47.5),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Washington North");
 
@@ -4321,8 +4321,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(48.7333333333333),
           new Latitude(47.5),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Washington North (ftUS)");
 
@@ -4334,8 +4334,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(47.3333333333333),
           new Latitude(45.8333333333333),
           new Distance(500000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Washington South");
 
@@ -4347,8 +4347,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(47.3333333333333),
           new Latitude(45.8333333333333),
           new Distance(500000.0001016,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Washington South (ftUS)");
 
@@ -4364,8 +4364,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.25),
           new Latitude(39),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / West Virginia North");
 
@@ -4377,8 +4377,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(38.8833333333333),
           new Latitude(37.4833333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / West Virginia South");
 
@@ -4394,8 +4394,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(46.7666666666667),
           new Latitude(45.5666666666667),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wisconsin North");
 
@@ -4407,8 +4407,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(46.7666666666667),
           new Latitude(45.5666666666667),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wisconsin North (ftUS)");
 
@@ -4420,8 +4420,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(45.5),
           new Latitude(44.25),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wisconsin Central");
 
@@ -4433,8 +4433,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(45.5),
           new Latitude(44.25),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wisconsin Central (ftUS)");
 
@@ -4446,8 +4446,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44.0666666666667),
           new Latitude(42.7333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wisconsin South");
 
@@ -4459,8 +4459,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(44.0666666666667),
           new Latitude(42.7333333333333),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wisconsin South (ftUS)");
 
@@ -4470,9 +4470,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-90),
           new Distance(520000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(-4480000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9996,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wisconsin Transverse Mercator");
@@ -4487,8 +4487,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.5277777777778),
           new Longitude(-105.166666666667),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wyoming East");
@@ -4499,9 +4499,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.5277777777778),
           new Longitude(-107.333333333333),
           new Distance(400000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(100000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wyoming East Central");
@@ -4512,8 +4512,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.5277777777778),
           new Longitude(-108.75),
           new Distance(600000,
-                       DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wyoming West Central");
@@ -4524,9 +4524,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(40.5277777777778),
           new Longitude(-110.083333333333),
           new Distance(800000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(100000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999375,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Wyoming West");
@@ -4541,9 +4541,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Latitude(18.4333333333333),
           new Latitude(18.0333333333333),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(200000,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Puerto Rico & Virgin Is.");
 
@@ -4554,8 +4554,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           new Longitude(-68.5),
           new Latitude(60),
           new Latitude(46),
-          new Distance(0, DistanceUnit.MeterUS),
-          new Distance(0, DistanceUnit.MeterUS),
+          new Distance(0, DistanceUnit.Meters),
+          new Distance(0, DistanceUnit.Meters),
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / Quebec Lambert");
 
@@ -4565,9 +4565,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
           Latitude.Empty,
           new Longitude(-55.5),
           new Distance(304800,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           new Distance(0,
-                       DistanceUnit.MeterUS),
+                       DistanceUnit.Meters),
           0.9999,
           Ellipsoid.FromEPSGNumber(7019)),
         "NAD83 / SCoPQ zone 2");

@@ -26,10 +26,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(26812)]
         public static readonly ProjectedCoordinateSystem MichiganCentral = new ProjectedCoordinateSystem(
             epsgNumber: 26812,
-            baseGeographicCrsIdentifier: 9003,
+            uomCode: 9003,
             projection: new LambertConformalConic(
-                            illustrativeLatitudeOfTrueScale: new Latitude(43.3166666666667d),
-                            centralMeridian: new Longitude(-84.3333333333333d),
+                            centerLatitude: new Latitude(43.3166666666667d),
+                            centerLongitude: new Longitude(-84.3333333333333d),
                             firstStandardParallel: new Latitude(44.1833333333333d),
                             secondStandardParallel: new Latitude(45.7d),
                             falseEasting: new Distance(609601.219202438d, DistanceUnit.Meters),
@@ -43,7 +43,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(26801)]
         public static readonly ProjectedCoordinateSystem MichiganEast = new ProjectedCoordinateSystem(
             epsgNumber: 26801,
-            baseGeographicCrsIdentifier: 9003,
+            uomCode: 9003,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: new Latitude(41.5d),
                             centralMeridian: new Longitude(-83.6666666666667d),
@@ -59,10 +59,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(26811)]
         public static readonly ProjectedCoordinateSystem MichiganNorth = new ProjectedCoordinateSystem(
             epsgNumber: 26811,
-            baseGeographicCrsIdentifier: 9003,
+            uomCode: 9003,
             projection: new LambertConformalConic(
-                            illustrativeLatitudeOfTrueScale: new Latitude(44.7833333333333d),
-                            centralMeridian: new Longitude(-87.0d),
+                            centerLatitude: new Latitude(44.7833333333333d),
+                            centerLongitude: new Longitude(-87.0d),
                             firstStandardParallel: new Latitude(45.4833333333333d),
                             secondStandardParallel: new Latitude(47.0833333333333d),
                             falseEasting: new Distance(609601.219202438d, DistanceUnit.Meters),
@@ -76,7 +76,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(26802)]
         public static readonly ProjectedCoordinateSystem MichiganOldCentral = new ProjectedCoordinateSystem(
             epsgNumber: 26802,
-            baseGeographicCrsIdentifier: 9003,
+            uomCode: 9003,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: new Latitude(41.5d),
                             centralMeridian: new Longitude(-85.75d),
@@ -92,10 +92,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(26813)]
         public static readonly ProjectedCoordinateSystem MichiganSouth = new ProjectedCoordinateSystem(
             epsgNumber: 26813,
-            baseGeographicCrsIdentifier: 9003,
+            uomCode: 9003,
             projection: new LambertConformalConic(
-                            illustrativeLatitudeOfTrueScale: new Latitude(41.5d),
-                            centralMeridian: new Longitude(-84.3333333333333d),
+                            centerLatitude: new Latitude(41.5d),
+                            centerLongitude: new Longitude(-84.3333333333333d),
                             firstStandardParallel: new Latitude(42.1000000000000d),
                             secondStandardParallel: new Latitude(43.6666666666667d),
                             falseEasting: new Distance(609601.219202438d, DistanceUnit.Meters),
@@ -109,7 +109,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(26803)]
         public static readonly ProjectedCoordinateSystem MichiganWest = new ProjectedCoordinateSystem(
             epsgNumber: 26803,
-            baseGeographicCrsIdentifier: 9003,
+            uomCode: 9003,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: new Latitude(41.5d),
                             centralMeridian: new Longitude(-88.75d),

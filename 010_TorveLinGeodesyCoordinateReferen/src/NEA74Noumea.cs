@@ -30,9 +30,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(15904)]
         public static readonly CoordinateSystemTransformation Variant02 = new CoordinateSystemTransformation(
             epsgNumber: 15904,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4644),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4644),
             name: "NEA74 Noumea to WGS 84 (2)",
-            coefficients: new[] { -10.18, -350.43, 291.37, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -10.18, -350.43, 291.37, 0.0, 0.0, 0.0, 0.0 });
 
         #endregion
 
@@ -42,10 +42,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(19873)]
         public static readonly ProjectedCoordinateSystem NoumeaLambert = new ProjectedCoordinateSystem(
             epsgNumber: 19873,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new LambertConformalConic(
-                            illustrativeLatitudeOfTrueScale: new Latitude(-22.2636415833333d),
-                            centralMeridian: new Longitude(166.442425833333d),
+                            centerLatitude: new Latitude(-22.2636415833333d),
+                            centerLongitude: new Longitude(166.442425833333d),
                             firstStandardParallel: new Latitude(-22.2219749166667d),
                             secondStandardParallel: new Latitude(-22.2719749166667d),
                             falseEasting: new Distance(0.66d, DistanceUnit.Meters),
@@ -59,10 +59,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(19874)]
         public static readonly ProjectedCoordinateSystem NoumeaLambert2 = new ProjectedCoordinateSystem(
             epsgNumber: 19874,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new LambertConformalConic(
-                            illustrativeLatitudeOfTrueScale: new Latitude(-22.2636111111111d),
-                            centralMeridian: new Longitude(166.4425d),
+                            centerLatitude: new Latitude(-22.2636111111111d),
+                            centerLongitude: new Longitude(166.4425d),
                             firstStandardParallel: new Latitude(-22.2219444444444d),
                             secondStandardParallel: new Latitude(-22.2719444444445d),
                             falseEasting: new Distance(8.313d, DistanceUnit.Meters),
@@ -76,7 +76,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16158)]
         public static readonly ProjectedCoordinateSystem UTMZone58S = new ProjectedCoordinateSystem(
             epsgNumber: 16158,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(165.0d),

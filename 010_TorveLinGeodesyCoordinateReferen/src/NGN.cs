@@ -31,9 +31,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1060)]
         public static readonly CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(
             epsgNumber: 1060,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4318),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4318),
             name: "NGN to WGS 84 (1)",
-            coefficients: new[] { -3.2, -5.7, 2.8, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -3.2, -5.7, 2.8, 0.0, 0.0, 0.0, 0.0 });
 
         #endregion
 
@@ -43,7 +43,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(31838)]
         public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(
             epsgNumber: 31838,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(45.0d),
@@ -59,7 +59,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(31839)]
         public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(
             epsgNumber: 31839,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(51.0d),

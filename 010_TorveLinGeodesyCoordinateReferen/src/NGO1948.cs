@@ -31,9 +31,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1654)]
         public static readonly CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(
             epsgNumber: 1654,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4273),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4273),
             name: "NGO 1948 to WGS 84 (1)",
-            coefficients: new[] { 278.3, 93.000, 474.5, 0.0000382470000, 0.00000024240700, -0.0000320462000, 1.00000621000000 });
+            transform: new[] { 278.3, 93.000, 474.5, 0.0000382470000, 0.00000024240700, -0.0000320462000, 1.00000621000000 });
 
         #endregion
     }

@@ -1,6 +1,5 @@
 using System;
 using TorveLin;
-using TorveLin.Geodesy.Datums;
 using TorveLin.Projections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems
@@ -11,9 +10,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
     public static class NSIDCSeaIce
     {
         [EPSGNumberAttribute((Int32)19865)]
-        public readonly static ProjectedCoordinateSystem PolarStereographicNorth = new ProjectedCoordinateSystem(19865, 9001, new Stereographic(new Longitude(-45), new Latitude(70), new Distance(0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), Ellipsoid.FromEPSGNumber(7058)), "NSIDC Sea Ice Polar Stereographic North");
+        public readonly static ProjectedCoordinateSystem PolarStereographicNorth = new ProjectedCoordinateSystem(19865, 9001, new Stereographic(new Longitude(-45), new Latitude(70), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7058)), "NSIDC Sea Ice Polar Stereographic North");
         [EPSGNumberAttribute((Int32)19866)]
-        public readonly static ProjectedCoordinateSystem PolarStereographicSouth = new ProjectedCoordinateSystem(19866, 9001, new Stereographic(Longitude.Empty, new Latitude(-70), new Distance(0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), Ellipsoid.FromEPSGNumber(7058)), "NSIDC Sea Ice Polar Stereographic South");
+        public readonly static ProjectedCoordinateSystem PolarStereographicSouth = new ProjectedCoordinateSystem(19866, 9001, new Stereographic(Longitude.Empty, new Latitude(-70), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7058)), "NSIDC Sea Ice Polar Stereographic South");
     }
     #pragma warning restore 1591
 }

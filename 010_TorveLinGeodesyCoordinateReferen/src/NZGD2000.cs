@@ -25,8 +25,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-42.6777777777778),
                 new Longitude(173.01),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Amuri Circuit 2000");
@@ -41,8 +41,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-37.7388888888889),
                 new Longitude(176.482777777778),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Bay of Plenty Circuit 2000");
@@ -57,8 +57,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-46.6),
                 new Longitude(168.342777777778),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Bluff Circuit 2000");
@@ -73,8 +73,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-41.7894444444444),
                 new Longitude(171.597777777778),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Buller Circuit 2000");
@@ -89,8 +89,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-40.7019444444444),
                 new Longitude(172.671944444445),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Collingwood Circuit 2000");
@@ -105,8 +105,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-43.7347222222222),
                 new Longitude(171.360555555555),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Gawler Circuit 2000");
@@ -121,8 +121,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-42.3330555555556),
                 new Longitude(171.566388888889),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Grey Circuit 2000");
@@ -137,8 +137,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-39.6491666666667),
                 new Longitude(176.673611111111),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Hawkes Bay Circuit 2000");
@@ -153,8 +153,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-42.8805555555556),
                 new Longitude(170.979722222222),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Hokitika Circuit 2000");
@@ -169,8 +169,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-43.9555555555555),
                 new Longitude(168.606111111111),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Jacksons Bay Circuit 2000");
@@ -185,8 +185,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-41.2769444444445),
                 new Longitude(172.108888888889),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Karamea Circuit 2000");
@@ -201,8 +201,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-44.7316666666667),
                 new Longitude(169.4675),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Lindis Peak Circuit 2000");
@@ -217,8 +217,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-41.5222222222222),
                 new Longitude(173.801944444444),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Marlborough Circuit 2000");
@@ -233,8 +233,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-36.8536111111111),
                 new Longitude(174.780833333333),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 0.9999,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Mount Eden Circuit 2000");
@@ -249,8 +249,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-45.1172222222222),
                 new Longitude(168.415277777778),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Mount Nicholas Circuit 2000");
@@ -265,8 +265,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-43.5761111111111),
                 new Longitude(172.726944444444),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Mount Pleasant Circuit 2000");
@@ -281,8 +281,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-45.5363888888889),
                 new Longitude(167.738611111111),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Mount York Circuit 2000");
@@ -297,8 +297,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-41.2588888888889),
                 new Longitude(173.315833333333),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Nelson Circuit 2000");
@@ -313,8 +313,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(173),
-                new Distance(1600000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(1600000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / New Zealand Transverse Mercator");
@@ -329,8 +329,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-45.8386111111111),
                 new Longitude(170.299166666667),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 0.99996,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / North Taieri Circuit 2000");
@@ -345,8 +345,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-45.8005555555556),
                 new Longitude(170.628333333333),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Observation Point Circuit 2000");
@@ -361,8 +361,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-43.09),
                 new Longitude(170.260833333333),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Okarito Circuit 2000");
@@ -377,8 +377,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-38.6088888888889),
                 new Longitude(177.885555555556),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Poverty Bay Circuit 2000");
@@ -393,8 +393,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-39.1311111111111),
                 new Longitude(174.227777777778),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Taranaki Circuit 2000");
@@ -409,8 +409,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-44.3980555555556),
                 new Longitude(171.057222222222),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Timaru Circuit 2000");
@@ -425,8 +425,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-39.4877777777778),
                 new Longitude(175.64),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Tuhirangi Circuit 2000");
@@ -441,8 +441,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(165),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / UTM zone 58S");
@@ -457,8 +457,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(171),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / UTM zone 59S");
@@ -473,8 +473,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 Latitude.Empty,
                 new Longitude(177),
-                new Distance(500000, DistanceUnit.Meter),
-                new Distance(10000000, DistanceUnit.Meter),
+                new Distance(500000, DistanceUnit.Meters),
+                new Distance(10000000, DistanceUnit.Meters),
                 0.9996,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / UTM zone 60S");
@@ -489,8 +489,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-40.9080555555556),
                 new Longitude(175.647222222222),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Wairarapa Circuit 2000");
@@ -505,8 +505,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-40.2247222222222),
                 new Longitude(175.488055555555),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Wanganui Circuit 2000");
@@ -521,8 +521,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new TransverseMercator(
                 new Latitude(-41.2988888888889),
                 new Longitude(174.776388888889),
-                new Distance(400000, DistanceUnit.Meter),
-                new Distance(800000, DistanceUnit.Meter),
+                new Distance(400000, DistanceUnit.Meters),
+                new Distance(800000, DistanceUnit.Meters),
                 1,
                 Ellipsoid.FromEPSGNumber(7019)),
             "NZGD2000 / Wellington Circuit 2000");

@@ -26,13 +26,13 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(19906)]
         public static readonly ProjectedCoordinateSystem IraqZone = new ProjectedCoordinateSystem(
             epsgNumber: 19906,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new LambertConformalConic(
-                            illustrativeLatitudeOfTrueScale: new Latitude(32.5277777777778d),
-                            centralMeridian: new Longitude(45.0d),
+                            centerLatitude: new Latitude(32.5277777777778d),
+                            centerLongitude: new Longitude(45.0d),
                             falseEasting: new Distance(1500000.0d, DistanceUnit.Meters),
                             falseNorthing: new Distance(1166200.0d, DistanceUnit.Meters),
-                            scaleFactorAtNaturalOrigin: 0.998786408d,
+                            scale: 0.998786408d,
                             ellipsoid: Ellipsoid.FromEPSGNumber(7012)),
             name: "Nahrwan 1934 / Iraq zone");
     }

@@ -30,9 +30,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(15871)]
         public static readonly CoordinateSystemTransformation Variant06 = new CoordinateSystemTransformation(
             epsgNumber: 15871,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
             name: "Nahrwan 1967 to WGS 84 (6)",
-            coefficients: new[] { -242.2, -144.9, 370.3, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -242.2, -144.9, 370.3, 0.0, 0.0, 0.0, 0.0 });
 
         /// <summary>
         /// Nahrwan 1967 to WGS 84 (1)
@@ -42,9 +42,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1189)]
         public static readonly CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(
             epsgNumber: 1189,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
             name: "Nahrwan 1967 to WGS 84 (1)",
-            coefficients: new[] { -247.00, -148.00, 369.00, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -247.00, -148.00, 369.00, 0.0, 0.0, 0.0, 0.0 });
 
         /// <summary>
         /// Nahrwan 1967 to WGS 84 (2)
@@ -54,9 +54,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1190)]
         public static readonly CoordinateSystemTransformation Variant02 = new CoordinateSystemTransformation(
             epsgNumber: 1190,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
             name: "Nahrwan 1967 to WGS 84 (2)",
-            coefficients: new[] { -243.00, -192.00, 477.00, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -243.00, -192.00, 477.00, 0.0, 0.0, 0.0, 0.0 });
 
         /// <summary>
         /// Nahrwan 1967 to WGS 84 (4)
@@ -66,9 +66,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1531)]
         public static readonly CoordinateSystemTransformation Variant04 = new CoordinateSystemTransformation(
             epsgNumber: 1531,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
             name: "Nahrwan 1967 to WGS 84 (4)",
-            coefficients: new[] { -245.00, -153.9, 382.8, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -245.00, -153.9, 382.8, 0.0, 0.0, 0.0, 0.0 });
 
         /// <summary>
         /// Nahrwan 1967 to WGS 84 (3)
@@ -78,9 +78,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1191)]
         public static readonly CoordinateSystemTransformation Variant03 = new CoordinateSystemTransformation(
             epsgNumber: 1191,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
             name: "Nahrwan 1967 to WGS 84 (3)",
-            coefficients: new[] { -249.00, -156.00, 381.00, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -249.00, -156.00, 381.00, 0.0, 0.0, 0.0, 0.0 });
 
         /// <summary>
         /// Nahrwan 1967 to WGS 84 (5)
@@ -90,9 +90,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1536)]
         public static readonly CoordinateSystemTransformation Variant05 = new CoordinateSystemTransformation(
             epsgNumber: 1536,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4270),
             name: "Nahrwan 1967 to WGS 84 (5)",
-            coefficients: new[] { -250.2, -153.09, 391.7, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -250.2, -153.09, 391.7, 0.0, 0.0, 0.0, 0.0 });
 
         #endregion
 
@@ -102,7 +102,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(27037)]
         public static readonly ProjectedCoordinateSystem UTMZone37N = new ProjectedCoordinateSystem(
             epsgNumber: 27037,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(39.0d),
@@ -118,7 +118,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(27038)]
         public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(
             epsgNumber: 27038,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(45.0d),
@@ -134,7 +134,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(27039)]
         public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(
             epsgNumber: 27039,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(51.0d),
@@ -150,7 +150,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(27040)]
         public static readonly ProjectedCoordinateSystem UTMZone40N = new ProjectedCoordinateSystem(
             epsgNumber: 27040,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(57.0d),

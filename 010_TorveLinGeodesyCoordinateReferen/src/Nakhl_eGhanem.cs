@@ -31,9 +31,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(15746)]
         public static readonly CoordinateSystemTransformation Variant06 = new CoordinateSystemTransformation(
             epsgNumber: 15746,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4693),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4693),
             name: "Nakhl-e Ghanem to WGS 84 (6)",
-            coefficients: new[] { 0.0, -0.15, 0.68, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { 0.0, -0.15, 0.68, 0.0, 0.0, 0.0, 0.0 });
 
         #endregion
 
@@ -43,7 +43,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16039)]
         public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(
             epsgNumber: 16039,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(51.0d),

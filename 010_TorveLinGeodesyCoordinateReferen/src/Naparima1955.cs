@@ -30,9 +30,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1555)]
         public static readonly CoordinateSystemTransformation Variant02 = new CoordinateSystemTransformation(
             epsgNumber: 1555,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4158),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4158),
             name: "Naparima 1955 to WGS 84 (2)",
-            coefficients: new[] { -0.465, 372.095, 171.736, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -0.465, 372.095, 171.736, 0.0, 0.0, 0.0, 0.0 });
 
         /// <summary>
         /// Naparima 1955 to WGS 84 (3)
@@ -42,9 +42,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1556)]
         public static readonly CoordinateSystemTransformation Variant03 = new CoordinateSystemTransformation(
             epsgNumber: 1556,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4158),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4158),
             name: "Naparima 1955 to WGS 84 (3)",
-            coefficients: new[] { -2.0, 374.0, 172.0, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -2.0, 374.0, 172.0, 0.0, 0.0, 0.0, 0.0 });
 
         #endregion
 
@@ -54,7 +54,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(16020)]
         public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(
             epsgNumber: 16020,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-63.0d),

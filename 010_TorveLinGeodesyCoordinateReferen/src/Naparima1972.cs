@@ -30,9 +30,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1192)]
         public static readonly CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(
             epsgNumber: 1192,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4271),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4271),
             name: "Naparima 1972 to WGS 84 (1)",
-            coefficients: new[] { -10.0, 375.0, 165.0, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -10.0, 375.0, 165.0, 0.0, 0.0, 0.0, 0.0 });
 
         /// <summary>
         /// Naparima 1972 to WGS 84 (3)
@@ -40,9 +40,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(1307)]
         public static readonly CoordinateSystemTransformation Variant03 = new CoordinateSystemTransformation(
             epsgNumber: 1307,
-            sourceGeographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4271),
+            geographicCoordinateSystem: GeographicCoordinateSystem.FromEPSGNumber(4271),
             name: "Naparima 1972 to WGS 84 (3)",
-            coefficients: new[] { -2.0, 374.0, 172.0, 0.0, 0.0, 0.0, 0.0 });
+            transform: new[] { -2.0, 374.0, 172.0, 0.0, 0.0, 0.0, 0.0 });
 
         #endregion
 
@@ -52,7 +52,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         [EPSGNumber(27120)]
         public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(
             epsgNumber: 27120,
-            baseGeographicCrsIdentifier: 9001,
+            uomCode: 9001,
             projection: new TransverseMercator(
                             illustrativeLatitudeOfTrueScale: Latitude.Empty,
                             centralMeridian: new Longitude(-63.0d),

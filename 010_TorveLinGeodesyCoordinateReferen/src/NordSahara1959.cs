@@ -1,6 +1,5 @@
 using System;
 using TorveLin;
-using TorveLin.Geodesy.Datums;
 using TorveLin.Projections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems
@@ -11,17 +10,17 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
     public static class NordSahara1959
     {
         [EPSGNumberAttribute((Int32)30729)]
-        public readonly static ProjectedCoordinateSystem UTMZone29N = new ProjectedCoordinateSystem(30729, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-9), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 29N");
+        public readonly static ProjectedCoordinateSystem UTMZone29N = new ProjectedCoordinateSystem(30729, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-9), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 29N");
         [EPSGNumberAttribute((Int32)30730)]
-        public readonly static ProjectedCoordinateSystem UTMZone30N = new ProjectedCoordinateSystem(30730, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-3), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 30N");
+        public readonly static ProjectedCoordinateSystem UTMZone30N = new ProjectedCoordinateSystem(30730, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-3), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 30N");
         [EPSGNumberAttribute((Int32)30731)]
-        public readonly static ProjectedCoordinateSystem UTMZone31N = new ProjectedCoordinateSystem(30731, 9001, new TransverseMercator(Latitude.Empty, new Longitude(3), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 31N");
+        public readonly static ProjectedCoordinateSystem UTMZone31N = new ProjectedCoordinateSystem(30731, 9001, new TransverseMercator(Latitude.Empty, new Longitude(3), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 31N");
         [EPSGNumberAttribute((Int32)30732)]
-        public readonly static ProjectedCoordinateSystem UTMZone32N = new ProjectedCoordinateSystem(30732, 9001, new TransverseMercator(Latitude.Empty, new Longitude(9), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 32N");
+        public readonly static ProjectedCoordinateSystem UTMZone32N = new ProjectedCoordinateSystem(30732, 9001, new TransverseMercator(Latitude.Empty, new Longitude(9), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / UTM zone 32N");
         [EPSGNumberAttribute((Int32)30791)]
-        public readonly static ProjectedCoordinateSystem VoirolUnifieNord = new ProjectedCoordinateSystem(30791, 9001, new LambertConformalConic(new Latitude(36), new Longitude(2.7), new Distance(500135, DistanceUnit.Meter), new Distance(300090, DistanceUnit.Meter), 0.999625544, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / Voirol Unifie Nord");
+        public readonly static ProjectedCoordinateSystem VoirolUnifieNord = new ProjectedCoordinateSystem(30791, 9001, new LambertConformalConic(new Latitude(36), new Longitude(2.7), new Distance(500135, DistanceUnit.Meters), new Distance(300090, DistanceUnit.Meters), 0.999625544, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / Voirol Unifie Nord");
         [EPSGNumberAttribute((Int32)30792)]
-        public readonly static ProjectedCoordinateSystem VoirolUnifieSud = new ProjectedCoordinateSystem(30792, 9001, new LambertConformalConic(new Latitude(33.3), new Longitude(2.7), new Distance(500135, DistanceUnit.Meter), new Distance(300090, DistanceUnit.Meter), 0.999625769, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / Voirol Unifie Sud");
+        public readonly static ProjectedCoordinateSystem VoirolUnifieSud = new ProjectedCoordinateSystem(30792, 9001, new LambertConformalConic(new Latitude(33.3), new Longitude(2.7), new Distance(500135, DistanceUnit.Meters), new Distance(300090, DistanceUnit.Meters), 0.999625769, Ellipsoid.FromEPSGNumber(7012)), "Nord Sahara 1959 / Voirol Unifie Sud");
         [EPSGNumberAttribute((Int32)1815)]
         public readonly static CoordinateSystemTransformation Variant04 = new CoordinateSystemTransformation(1815, GeographicCoordinateSystem.FromEPSGNumber(4307), "Nord Sahara 1959 to WGS 84 (4)", new Double[] {-152.9d, 43.8d, 358.3d, 1.31578E-05d, 6.71952E-06d, -1.35166E-05d, 0.999993257d});
         [EPSGNumberAttribute((Int32)1816)]

@@ -1,6 +1,5 @@
 using System;
 using TorveLin;
-using TorveLin.Geodesy.Datums;
 using TorveLin.Projections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems

@@ -1,4 +1,3 @@
-using TorveLin.Geodesy.Parameters;
 using TorveLin.Projections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems
@@ -7,7 +6,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 	public static class OSGB1936
 	{
 		[EPSGNumber(27700)]
-		public static readonly ProjectedCoordinateSystem BritishNationalGrid = new ProjectedCoordinateSystem(27700, 9001, new TransverseMercator(new Latitude(49), new Longitude(-2), new Distance(400000, DistanceUnit.Meter), new Distance(-100000, DistanceUnit.Meter), 0.999601272, Ellipsoid.FromEPSGNumber(7001)), "OSGB 1936 / British National Grid");
+		public static readonly ProjectedCoordinateSystem BritishNationalGrid = new ProjectedCoordinateSystem(27700, 9001, new TransverseMercator(new Latitude(49), new Longitude(-2), new Distance(400000, DistanceUnit.Meters), new Distance(-100000, DistanceUnit.Meters), 0.999601272, Ellipsoid.FromEPSGNumber(7001)), "OSGB 1936 / British National Grid");
 
 		[EPSGNumber(1199)]
 		public static readonly CoordinateSystemTransformation Variant05 = new CoordinateSystemTransformation(1199, GeographicCoordinateSystem.FromEPSGNumber(4277), "OSGB 1936 to WGS 84 (5)", new double[] { 370, -108, 434, 0, 0, 0, 0 });

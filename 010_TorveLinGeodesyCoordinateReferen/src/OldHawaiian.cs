@@ -1,4 +1,3 @@
-using TorveLin.Geodesy.Parameters;
 using TorveLin.Projections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems
@@ -7,15 +6,15 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 	public static class OldHawaiian
 	{
 		[EPSGNumber(15101)]
-		public static readonly ProjectedCoordinateSystem HawaiiZone1 = new ProjectedCoordinateSystem(15101, 9003, new TransverseMercator(new Latitude(18.8333333333333), new Longitude(-155.5), new Distance(152400.30480061, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.999966667, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 1");
+		public static readonly ProjectedCoordinateSystem HawaiiZone1 = new ProjectedCoordinateSystem(15101, 9003, new TransverseMercator(new Latitude(18.8333333333333), new Longitude(-155.5), new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.999966667, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 1");
 		[EPSGNumber(15102)]
-		public static readonly ProjectedCoordinateSystem HawaiiZone2 = new ProjectedCoordinateSystem(15102, 9003, new TransverseMercator(new Latitude(20.3333333333333), new Longitude(-156.666666666667), new Distance(152400.30480061, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.999966667, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 2");
+		public static readonly ProjectedCoordinateSystem HawaiiZone2 = new ProjectedCoordinateSystem(15102, 9003, new TransverseMercator(new Latitude(20.3333333333333), new Longitude(-156.666666666667), new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.999966667, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 2");
 		[EPSGNumber(15103)]
-		public static readonly ProjectedCoordinateSystem HawaiiZone3 = new ProjectedCoordinateSystem(15103, 9003, new TransverseMercator(new Latitude(21.1666666666667), new Longitude(-158), new Distance(152400.30480061, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.99999, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 3");
+		public static readonly ProjectedCoordinateSystem HawaiiZone3 = new ProjectedCoordinateSystem(15103, 9003, new TransverseMercator(new Latitude(21.1666666666667), new Longitude(-158), new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.99999, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 3");
 		[EPSGNumber(15104)]
-		public static readonly ProjectedCoordinateSystem HawaiiZone4 = new ProjectedCoordinateSystem(15104, 9003, new TransverseMercator(new Latitude(21.8333333333333), new Longitude(-159.5), new Distance(152400.30480061, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.99999, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 4");
+		public static readonly ProjectedCoordinateSystem HawaiiZone4 = new ProjectedCoordinateSystem(15104, 9003, new TransverseMercator(new Latitude(21.8333333333333), new Longitude(-159.5), new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.99999, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 4");
 		[EPSGNumber(15105)]
-		public static readonly ProjectedCoordinateSystem HawaiiZone5 = new ProjectedCoordinateSystem(15105, 9003, new TransverseMercator(new Latitude(21.6666666666667), new Longitude(-160.166666666667), new Distance(152400.30480061, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 1, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 5");
+		public static readonly ProjectedCoordinateSystem HawaiiZone5 = new ProjectedCoordinateSystem(15105, 9003, new TransverseMercator(new Latitude(21.6666666666667), new Longitude(-160.166666666667), new Distance(152400.30480061, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7008)), "Old Hawaiian / Hawaii zone 5");
 		
 		[EPSGNumber(15827)]
 		public static readonly CoordinateSystemTransformation Variant06 = new CoordinateSystemTransformation(15827, GeographicCoordinateSystem.FromEPSGNumber(4135), "Old Hawaiian to WGS 84 (6)", new double[] { 65, -290, -190, 0, 0, 0, 0 });

@@ -14,37 +14,37 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// EPSG Number for Argentina1.
         /// </summary>
         [EPSGNumber(22171)]
-        public static readonly ProjectedCoordinateSystem Argentina1 = new ProjectedCoordinateSystem(22171,9001, new TransverseMercator(new Latitude(-90), new Longitude(-72), new Distance(1500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 1");
+        public static readonly ProjectedCoordinateSystem Argentina1 = new ProjectedCoordinateSystem(22171,9001, new TransverseMercator(new Latitude(-90), new Longitude(-72), new Distance(1500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 1");
         /// <summary>
         /// EPSG Number for Argentina2.
         /// </summary>
         [EPSGNumber(22172)]
-        public static readonly ProjectedCoordinateSystem Argentina2 = new ProjectedCoordinateSystem(22172,9001, new TransverseMercator(new Latitude(-90), new Longitude(-69), new Distance(2500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 2");
+        public static readonly ProjectedCoordinateSystem Argentina2 = new ProjectedCoordinateSystem(22172,9001, new TransverseMercator(new Latitude(-90), new Longitude(-69), new Distance(2500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 2");
         /// <summary>
         /// EPSG Number for Argentina3.
         /// </summary>
         [EPSGNumber(22173)]
-        public static readonly ProjectedCoordinateSystem Argentina3 = new ProjectedCoordinateSystem(22173,9001, new TransverseMercator(new Latitude(-90), new Longitude(-66), new Distance(3500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 3");
+        public static readonly ProjectedCoordinateSystem Argentina3 = new ProjectedCoordinateSystem(22173,9001, new TransverseMercator(new Latitude(-90), new Longitude(-66), new Distance(3500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 3");
         /// <summary>
         /// EPSG Number for Argentina4.
         /// </summary>
         [EPSGNumber(22174)]
-        public static readonly ProjectedCoordinateSystem Argentina4 = new ProjectedCoordinateSystem(22174,9001, new TransverseMercator(new Latitude(-90), new Longitude(-63), new Distance(4500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 4");
+        public static readonly ProjectedCoordinateSystem Argentina4 = new ProjectedCoordinateSystem(22174,9001, new TransverseMercator(new Latitude(-90), new Longitude(-63), new Distance(4500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 4");
         /// <summary>
         /// EPSG Number for Argentina5.
         /// </summary>
         [EPSGNumber(22175)]
-        public static readonly ProjectedCoordinateSystem Argentina5 = new ProjectedCoordinateSystem(22175,9001, new TransverseMercator(new Latitude(-90), new Longitude(-60), new Distance(5500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 5");
+        public static readonly ProjectedCoordinateSystem Argentina5 = new ProjectedCoordinateSystem(22175,9001, new TransverseMercator(new Latitude(-90), new Longitude(-60), new Distance(5500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 5");
         /// <summary>
         /// EPSG Number for Argentina6.
         /// </summary>
         [EPSGNumber(22176)]
-        public static readonly ProjectedCoordinateSystem Argentina6 = new ProjectedCoordinateSystem(22176,9001, new TransverseMercator(new Latitude(-90), new Longitude(-57), new Distance(6500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 6");
+        public static readonly ProjectedCoordinateSystem Argentina6 = new ProjectedCoordinateSystem(22176,9001, new TransverseMercator(new Latitude(-90), new Longitude(-57), new Distance(6500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 6");
         /// <summary>
         /// EPSG Number for Argentina7.
         /// </summary>
         [EPSGNumber(22177)]
-        public static readonly ProjectedCoordinateSystem Argentina7 = new ProjectedCoordinateSystem(22177,9001, new TransverseMercator(new Latitude(-90), new Longitude(-54), new Distance(7500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 7");
+        public static readonly ProjectedCoordinateSystem Argentina7 = new ProjectedCoordinateSystem(22177,9001, new TransverseMercator(new Latitude(-90), new Longitude(-54), new Distance(7500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7019)),"POSGAR 98 / Argentina 7");
         /// <summary>
         /// EPSG Number for Variant01.
         /// </summary>

@@ -14,77 +14,77 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// EPSG Number for ICNRegional.
         /// </summary>
         [EPSGNumber(19976)]
-        public static readonly ProjectedCoordinateSystem ICNRegional = new ProjectedCoordinateSystem(19976,9001, new LambertConformalConic(new Latitude(6), new Longitude(-66), new Latitude(9), new Latitude(3), new Distance(1000000, DistanceUnit.M), new Distance(1000000, DistanceUnit.M), Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / ICN Regional");
+        public static readonly ProjectedCoordinateSystem ICNRegional = new ProjectedCoordinateSystem(19976,9001, new LambertConformalConic(new Latitude(6), new Longitude(-66), new Latitude(9), new Latitude(3), new Distance(1000000, DistanceUnit.Meters), new Distance(1000000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / ICN Regional");
         /// <summary>
         /// EPSG Number for PerucentralZone.
         /// </summary>
         [EPSGNumber(24892)]
-        public static readonly ProjectedCoordinateSystem PerucentralZone = new ProjectedCoordinateSystem(24892,9001, new TransverseMercator(new Latitude(-9.5), new Longitude(-76), new Distance(720000, DistanceUnit.M), new Distance(1039979.159, DistanceUnit.M), 0.99932994, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / Peru central zone");
+        public static readonly ProjectedCoordinateSystem PerucentralZone = new ProjectedCoordinateSystem(24892,9001, new TransverseMercator(new Latitude(-9.5), new Longitude(-76), new Distance(720000, DistanceUnit.Meters), new Distance(1039979.159, DistanceUnit.Meters), 0.99932994, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / Peru central zone");
         /// <summary>
         /// EPSG Number for PerueastZone.
         /// </summary>
         [EPSGNumber(24893)]
-        public static readonly ProjectedCoordinateSystem PerueastZone = new ProjectedCoordinateSystem(24893,9001, new TransverseMercator(new Latitude(-9.5), new Longitude(-70.5), new Distance(1324000, DistanceUnit.M), new Distance(1040084.558, DistanceUnit.M), 0.99952992, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / Peru east zone");
+        public static readonly ProjectedCoordinateSystem PerueastZone = new ProjectedCoordinateSystem(24893,9001, new TransverseMercator(new Latitude(-9.5), new Longitude(-70.5), new Distance(1324000, DistanceUnit.Meters), new Distance(1040084.558, DistanceUnit.Meters), 0.99952992, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / Peru east zone");
         /// <summary>
         /// EPSG Number for PeruwestZone.
         /// </summary>
         [EPSGNumber(24891)]
-        public static readonly ProjectedCoordinateSystem PeruwestZone = new ProjectedCoordinateSystem(24891,9001, new TransverseMercator(new Latitude(-6), new Longitude(-80.5), new Distance(222000, DistanceUnit.M), new Distance(1426834.743, DistanceUnit.M), 0.99983008, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / Peru west zone");
+        public static readonly ProjectedCoordinateSystem PeruwestZone = new ProjectedCoordinateSystem(24891,9001, new TransverseMercator(new Latitude(-6), new Longitude(-80.5), new Distance(222000, DistanceUnit.Meters), new Distance(1426834.743, DistanceUnit.Meters), 0.99983008, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / Peru west zone");
         /// <summary>
         /// EPSG Number for UTMZone17N.
         /// </summary>
         [EPSGNumber(24817)]
-        public static readonly ProjectedCoordinateSystem UTMZone17N = new ProjectedCoordinateSystem(24817,9001, new TransverseMercator(Latitude.Empty, new Longitude(-81), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 17N");
+        public static readonly ProjectedCoordinateSystem UTMZone17N = new ProjectedCoordinateSystem(24817,9001, new TransverseMercator(Latitude.Empty, new Longitude(-81), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 17N");
         /// <summary>
         /// EPSG Number for UTMZone17S.
         /// </summary>
         [EPSGNumber(24877)]
-        public static readonly ProjectedCoordinateSystem UTMZone17S = new ProjectedCoordinateSystem(24877,9001, new TransverseMercator(Latitude.Empty, new Longitude(-81), new Distance(500000, DistanceUnit.M), new Distance(10000000, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 17S");
+        public static readonly ProjectedCoordinateSystem UTMZone17S = new ProjectedCoordinateSystem(24877,9001, new TransverseMercator(Latitude.Empty, new Longitude(-81), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 17S");
         /// <summary>
         /// EPSG Number for UTMZone18N.
         /// </summary>
         [EPSGNumber(24818)]
-        public static readonly ProjectedCoordinateSystem UTMZone18N = new ProjectedCoordinateSystem(24818,9001, new TransverseMercator(Latitude.Empty, new Longitude(-75), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 18N");
+        public static readonly ProjectedCoordinateSystem UTMZone18N = new ProjectedCoordinateSystem(24818,9001, new TransverseMercator(Latitude.Empty, new Longitude(-75), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 18N");
         /// <summary>
         /// EPSG Number for UTMZone18S.
         /// </summary>
         [EPSGNumber(24878)]
-        public static readonly ProjectedCoordinateSystem UTMZone18S = new ProjectedCoordinateSystem(24878,9001, new TransverseMercator(Latitude.Empty, new Longitude(-75), new Distance(500000, DistanceUnit.M), new Distance(10000000, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 18S");
+        public static readonly ProjectedCoordinateSystem UTMZone18S = new ProjectedCoordinateSystem(24878,9001, new TransverseMercator(Latitude.Empty, new Longitude(-75), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 18S");
         /// <summary>
         /// EPSG Number for UTMZone19N.
         /// </summary>
         [EPSGNumber(24819)]
-        public static readonly ProjectedCoordinateSystem UTMZone19N = new ProjectedCoordinateSystem(24819,9001, new TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 19N");
+        public static readonly ProjectedCoordinateSystem UTMZone19N = new ProjectedCoordinateSystem(24819,9001, new TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 19N");
         /// <summary>
         /// EPSG Number for UTMZone19S.
         /// </summary>
         [EPSGNumber(24879)]
-        public static readonly ProjectedCoordinateSystem UTMZone19S = new ProjectedCoordinateSystem(24879,9001, new TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, DistanceUnit.M), new Distance(10000000, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 19S");
+        public static readonly ProjectedCoordinateSystem UTMZone19S = new ProjectedCoordinateSystem(24879,9001, new TransverseMercator(Latitude.Empty, new Longitude(-69), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 19S");
         /// <summary>
         /// EPSG Number for UTMZone20N.
         /// </summary>
         [EPSGNumber(24820)]
-        public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(24820,9001, new TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 20N");
+        public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(24820,9001, new TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 20N");
         /// <summary>
         /// EPSG Number for UTMZone20S.
         /// </summary>
         [EPSGNumber(24880)]
-        public static readonly ProjectedCoordinateSystem UTMZone20S = new ProjectedCoordinateSystem(24880,9001, new TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, DistanceUnit.M), new Distance(10000000, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 20S");
+        public static readonly ProjectedCoordinateSystem UTMZone20S = new ProjectedCoordinateSystem(24880,9001, new TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 20S");
         /// <summary>
         /// EPSG Number for UTMZone21N.
         /// </summary>
         [EPSGNumber(24821)]
-        public static readonly ProjectedCoordinateSystem UTMZone21N = new ProjectedCoordinateSystem(24821,9001, new TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 21N");
+        public static readonly ProjectedCoordinateSystem UTMZone21N = new ProjectedCoordinateSystem(24821,9001, new TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 21N");
         /// <summary>
         /// EPSG Number for UTMZone21S.
         /// </summary>
         [EPSGNumber(24881)]
-        public static readonly ProjectedCoordinateSystem UTMZone21S = new ProjectedCoordinateSystem(24881,9001, new TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000, DistanceUnit.M), new Distance(10000000, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 21S");
+        public static readonly ProjectedCoordinateSystem UTMZone21S = new ProjectedCoordinateSystem(24881,9001, new TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 21S");
         /// <summary>
         /// EPSG Number for UTMZone22S.
         /// </summary>
         [EPSGNumber(24882)]
-        public static readonly ProjectedCoordinateSystem UTMZone22S = new ProjectedCoordinateSystem(24882,9001, new TransverseMercator(Latitude.Empty, new Longitude(-51), new Distance(500000, DistanceUnit.M), new Distance(10000000, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 22S");
+        public static readonly ProjectedCoordinateSystem UTMZone22S = new ProjectedCoordinateSystem(24882,9001, new TransverseMercator(Latitude.Empty, new Longitude(-51), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"PSAD56 / UTM zone 22S");
         /// <summary>
         /// EPSG Number for Variant10.
         /// </summary>

@@ -14,11 +14,11 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// EPSG Number for UTMZone39N.
         /// </summary>
         [EPSGNumber(16039)]
-        public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(16039,9001, new TransverseMercator(Latitude.Empty, new Longitude(51), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7012)),"PSD93 / UTM zone 39N");
+        public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(16039,9001, new TransverseMercator(Latitude.Empty, new Longitude(51), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)),"PSD93 / UTM zone 39N");
         /// <summary>
         /// EPSG Number for UTMZone40N.
         /// </summary>
         [EPSGNumber(16040)]
-        public static readonly ProjectedCoordinateSystem UTMZone40N = new ProjectedCoordinateSystem(16040,9001, new TransverseMercator(Latitude.Empty, new Longitude(57), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7012)),"PSD93 / UTM zone 40N");
+        public static readonly ProjectedCoordinateSystem UTMZone40N = new ProjectedCoordinateSystem(16040,9001, new TransverseMercator(Latitude.Empty, new Longitude(57), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)),"PSD93 / UTM zone 40N");
     }
 }

@@ -14,7 +14,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// EPSG Number for TerreAdeliePolarStereographic.
         /// </summary>
         [EPSGNumber(19983)]
-        public static readonly ProjectedCoordinateSystem TerreAdeliePolarStereographic = new ProjectedCoordinateSystem(19983,9001, new Stereographic(new Longitude(140), new Latitude(-67), new Distance(300000, DistanceUnit.M), new Distance(200000, DistanceUnit.M), Ellipsoid.FromEPSGNumber(7022)),"Perroud 1950 / Terre Adelie Polar Stereographic");
+        public static readonly ProjectedCoordinateSystem TerreAdeliePolarStereographic = new ProjectedCoordinateSystem(19983,9001, new Stereographic(new Longitude(140), new Latitude(-67), new Distance(300000, DistanceUnit.Meters), new Distance(200000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7022)),"Perroud 1950 / Terre Adelie Polar Stereographic");
         /// <summary>
         /// EPSG Number for Variant01.
         /// </summary>

@@ -14,7 +14,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// EPSG Number for UTMZone32S.
         /// </summary>
         [EPSGNumber(28232)]
-        public static readonly ProjectedCoordinateSystem UTMZone32S = new ProjectedCoordinateSystem(28232,9001, new TransverseMercator(Latitude.Empty, new Longitude(9), new Distance(500000, DistanceUnit.M), new Distance(10000000, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7011)),"Pointe Noire / UTM zone 32S");
+        public static readonly ProjectedCoordinateSystem UTMZone32S = new ProjectedCoordinateSystem(28232,9001, new TransverseMercator(Latitude.Empty, new Longitude(9), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7011)),"Pointe Noire / UTM zone 32S");
         /// <summary>
         /// EPSG Number for Variant01.
         /// </summary>

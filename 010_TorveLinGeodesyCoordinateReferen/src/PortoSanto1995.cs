@@ -14,7 +14,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// EPSG Number for UTMZone28N.
         /// </summary>
         [EPSGNumber(16028)]
-        public static readonly ProjectedCoordinateSystem UTMZone28N = new ProjectedCoordinateSystem(16028,9001, new TransverseMercator(Latitude.Empty, new Longitude(-15), new Distance(500000, DistanceUnit.M), new Distance(0, DistanceUnit.M), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"Porto Santo 1995 / UTM zone 28N");
+        public static readonly ProjectedCoordinateSystem UTMZone28N = new ProjectedCoordinateSystem(16028,9001, new TransverseMercator(Latitude.Empty, new Longitude(-15), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7022)),"Porto Santo 1995 / UTM zone 28N");
         /// <summary>
         /// EPSG Number for Variant02.
         /// </summary>

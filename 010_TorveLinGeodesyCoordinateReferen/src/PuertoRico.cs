@@ -11,10 +11,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
       public static readonly ProjectedCoordinateSystem StCroix
          = new ProjectedCoordinateSystem(15202, 9003,
                                          new LambertConformalConic(
-                                            latitudeOfOrigin: new Latitude(17.8333333333333),
-                                            centralMeridian: new Longitude(-66.4333333333333),
-                                            standardParallel1: new Latitude(18.4333333333333),
-                                            standardParallel2: new Latitude(18.0333333333333),
+                                            centerLatitude: new Latitude(17.8333333333333),
+                                            centerLongitude: new Longitude(-66.4333333333333),
+                                            firstStandardParallel: new Latitude(18.4333333333333),
+                                            secondStandardParallel: new Latitude(18.0333333333333),
                                             falseEasting: new Distance(152400.30480061, DistanceUnit.Meters),
                                             falseNorthing: new Distance(30480.0609601219, DistanceUnit.Meters),
                                             ellipsoid: Ellipsoid.FromEPSGNumber(7008)
@@ -25,11 +25,11 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
       public static readonly ProjectedCoordinateSystem UTMZone20N
          = new ProjectedCoordinateSystem(16020, 9001,
                                          new TransverseMercator(
-                                            latitudeOfOrigin: Latitude.Empty,
+                                            illustrativeLatitudeOfTrueScale: Latitude.Empty,
                                             centralMeridian: new Longitude(-63),
                                             falseEasting: new Distance(500000, DistanceUnit.Meters),
                                             falseNorthing: new Distance(0, DistanceUnit.Meters),
-                                            scale: 0.9996,
+                                            scaleFactorAtNaturalOrigin: 0.9996,
                                             ellipsoid: Ellipsoid.FromEPSGNumber(7008)),
                                          "Puerto Rico / UTM zone 20N");
 
@@ -37,10 +37,10 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
       public static readonly ProjectedCoordinateSystem StatePlaneCSof1927
          = new ProjectedCoordinateSystem(15201, 9003,
                                          new LambertConformalConic(
-                                            latitudeOfOrigin: new Latitude(17.8333333333333),
-                                            centralMeridian: new Longitude(-66.4333333333333),
-                                            standardParallel1: new Latitude(18.4333333333333),
-                                            standardParallel2: new Latitude(18.0333333333333),
+                                            centerLatitude: new Latitude(17.8333333333333),
+                                            centerLongitude: new Longitude(-66.4333333333333),
+                                            firstStandardParallel: new Latitude(18.4333333333333),
+                                            secondStandardParallel: new Latitude(18.0333333333333),
                                             falseEasting: new Distance(152400.30480061, DistanceUnit.Meters),
                                             falseNorthing: new Distance(0, DistanceUnit.Meters),
                                             ellipsoid: Ellipsoid.FromEPSGNumber(7008)

@@ -1,7 +1,6 @@
 namespace TorveLin.Geodesy.CoordinateReferenceSystems
 {
     using Projections;
-    using Coordinates;
 
     /// <summary>
     /// <para>The Pulkovo 1942 datum.</para>

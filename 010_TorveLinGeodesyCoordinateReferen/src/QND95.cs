@@ -13,7 +13,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
 
         [EPSGNumber(19919)]
-        public static readonly ProjectedCoordinateSystem QatarNationalGrid = new ProjectedCoordinateSystem(19919, 9001, new TransverseMercator(new Latitude(24.45), new Longitude(51.2166666666667), new Distance(200000, DistanceUnit.Meter), new Distance(300000, DistanceUnit.Meter), 0.99999, Ellipsoid.FromEPSGNumber(7022)), "QND95 / Qatar National Grid");
+        public static readonly ProjectedCoordinateSystem QatarNationalGrid = new ProjectedCoordinateSystem(19919, 9001, new TransverseMercator(new Latitude(24.45), new Longitude(51.2166666666667), new Distance(200000, DistanceUnit.Meters), new Distance(300000, DistanceUnit.Meters), 0.99999, Ellipsoid.FromEPSGNumber(7022)), "QND95 / Qatar National Grid");
 
         /// <summary>
         /// QND95 to WGS 84 (1)

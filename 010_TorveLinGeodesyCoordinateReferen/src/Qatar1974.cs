@@ -13,7 +13,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
 
         [EPSGNumber(28600)]
-        public static readonly ProjectedCoordinateSystem QatarNationalGrid = new ProjectedCoordinateSystem(28600, 9001, new TransverseMercator(new Latitude(24.45), new Longitude(51.2166666666667), new Distance(200000, DistanceUnit.Meter), new Distance(300000, DistanceUnit.Meter), 0.99999, Ellipsoid.FromEPSGNumber(7022)), "Qatar 1974 / Qatar National Grid");
+        public static readonly ProjectedCoordinateSystem QatarNationalGrid = new ProjectedCoordinateSystem(28600, 9001, new TransverseMercator(new Latitude(24.45), new Longitude(51.2166666666667), new Distance(200000, DistanceUnit.Meters), new Distance(300000, DistanceUnit.Meters), 0.99999, Ellipsoid.FromEPSGNumber(7022)), "Qatar 1974 / Qatar National Grid");
 
         /// <summary>
         /// Qatar 1974 to WGS 84 (2)

@@ -15,7 +15,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 
         [EPSGNumber(16264)]
         public static readonly ProjectedCoordinateSystem Gauss_KrugerZone4 = new ProjectedCoordinateSystem(16264, 9001, 
-            new TransverseMercator(Latitude.Empty, new Longitude(12), new Distance(4500000.0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 1, 
+            new TransverseMercator(Latitude.Empty, new Longitude(12), new Distance(4500000.0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, 
             Ellipsoid.FromEPSGNumber(7004)), "RD/83 / Gauss-Kruger zone 4");
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 
         [EPSGNumber(16265)]
         public static readonly ProjectedCoordinateSystem Gauss_KrugerZone5 = new ProjectedCoordinateSystem(16265, 9001, 
-            new TransverseMercator(Latitude.Empty, new Longitude(15), new Distance(5500000.0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 1, 
+            new TransverseMercator(Latitude.Empty, new Longitude(15), new Distance(5500000.0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, 
                 Ellipsoid.FromEPSGNumber(7004)), "RD/83 / Gauss-Kruger zone 5");
 
     }

@@ -13,7 +13,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
 
         [EPSGNumber(18085)]
-        public static readonly ProjectedCoordinateSystem Lambert_93 = new ProjectedCoordinateSystem(18085, 9001, new LambertConformalConic(new Latitude(46.5), new Longitude(3), new Latitude(49), new Latitude(44), new Distance(700000, DistanceUnit.Meter), new Distance(6600000, DistanceUnit.Meter), Ellipsoid.FromEPSGNumber(7019)), "RGF93 / Lambert-93");
+        public static readonly ProjectedCoordinateSystem Lambert_93 = new ProjectedCoordinateSystem(18085, 9001, new LambertConformalConic(new Latitude(46.5), new Longitude(3), new Latitude(49), new Latitude(44), new Distance(700000, DistanceUnit.Meters), new Distance(6600000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7019)), "RGF93 / Lambert-93");
 
         /// <summary>
         /// RGF93 to WGS 84 (1)

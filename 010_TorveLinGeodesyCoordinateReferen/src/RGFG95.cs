@@ -15,7 +15,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// (-57W) oriented in a northern direction
         /// </summary>
         [EPSGNumber(16021)]
-        public static readonly ProjectedCoordinateSystem UTMZone21N = new ProjectedCoordinateSystem(16021, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000.0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGFG95 / UTM zone 21N");
+        public static readonly ProjectedCoordinateSystem UTMZone21N = new ProjectedCoordinateSystem(16021, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-57), new Distance(500000.0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGFG95 / UTM zone 21N");
 
         /// <summary>
         /// Universal Transverse Mercator (UTM) projection method.
@@ -24,7 +24,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// (-51W) oriented in a northern direction
         /// </summary>
         [EPSGNumber(16022)]
-        public static readonly ProjectedCoordinateSystem UTMZone22N = new ProjectedCoordinateSystem(16022, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-51), new Distance(500000.0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGFG95 / UTM zone 22N");
+        public static readonly ProjectedCoordinateSystem UTMZone22N = new ProjectedCoordinateSystem(16022, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-51), new Distance(500000.0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGFG95 / UTM zone 22N");
 
         /// <summary>
         /// RGFG95 to WGS 84 (1)

@@ -16,7 +16,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// central meridian of (-153.0) [Westing] oriented in a southern direction
         /// </summary>
         [EPSGNumber(16105)]
-        public static readonly ProjectedCoordinateSystem UTMZone5S = new ProjectedCoordinateSystem(16105, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-153), new Distance(500000.0, DistanceUnit.Meter), new Distance(10000000.0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 5S");
+        public static readonly ProjectedCoordinateSystem UTMZone5S = new ProjectedCoordinateSystem(16105, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-153), new Distance(500000.0, DistanceUnit.Meters), new Distance(10000000.0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 5S");
 
         /// <summary>
         /// Official geodetic datum of French Polynesia.
@@ -26,7 +26,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// central meridian of (-147.0) [Westing] oriented in a southern direction
         /// </summary>
         [EPSGNumber(16106)]
-        public static readonly ProjectedCoordinateSystem UTMZone6S = new ProjectedCoordinateSystem(16106, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-147), new Distance(500000.0, DistanceUnit.Meter), new Distance(10000000.0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 6S");
+        public static readonly ProjectedCoordinateSystem UTMZone6S = new ProjectedCoordinateSystem(16106, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-147), new Distance(500000.0, DistanceUnit.Meters), new Distance(10000000.0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 6S");
 
         /// <summary>
         /// Official geodetic datum of French Polynesia.
@@ -36,7 +36,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// central meridian of (-141.0) [Westing] oriented in a southern direction
         /// </summary>
         [EPSGNumber(16107)]
-        public static readonly ProjectedCoordinateSystem UTMZone7S = new ProjectedCoordinateSystem(16107, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-141), new Distance(500000.0, DistanceUnit.Meter), new Distance(10000000.0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 7S");
+        public static readonly ProjectedCoordinateSystem UTMZone7S = new ProjectedCoordinateSystem(16107, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-141), new Distance(500000.0, DistanceUnit.Meters), new Distance(10000000.0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 7S");
 
         /// <summary>
         /// Official geodetic datum of French Polynesia.
@@ -46,7 +46,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// central meridian of (-135.0) [Westing] oriented in a southern direction
         /// </summary>
         [EPSGNumber(16108)]
-        public static readonly ProjectedCoordinateSystem UTMZone8S = new ProjectedCoordinateSystem(16108, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-135), new Distance(500000.0, DistanceUnit.Meter), new Distance(10000000.0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 8S");
+        public static readonly ProjectedCoordinateSystem UTMZone8S = new ProjectedCoordinateSystem(16108, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-135), new Distance(500000.0, DistanceUnit.Meters), new Distance(10000000.0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGPF / UTM zone 8S");
 
         /// <summary>
         /// RGPF to WGS 84 (2)

@@ -13,8 +13,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
         [EPSGNumber(16140)]
         public static readonly ProjectedCoordinateSystem UTMZone40S = new ProjectedCoordinateSystem(16140, 9001, 
-            new TransverseMercator(Latitude.Empty, new Longitude(57), new Distance(500000.0, DistanceUnit.Meter), 
-            new Distance(10000000.0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGR92 / UTM zone 40S");
+            new TransverseMercator(Latitude.Empty, new Longitude(57), new Distance(500000.0, DistanceUnit.Meters), 
+            new Distance(10000000.0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7019)), "RGR92 / UTM zone 40S");
 
         /// <summary>
         /// RGR92 to WGS 84 (1)

@@ -15,7 +15,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// RRAF 1991 / UTM zone 20N
         /// </summary>
         [EPSGNumber(16020)]
-        public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(16020, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000.0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7030)), "RRAF 1991 / UTM zone 20N");
+        public static readonly ProjectedCoordinateSystem UTMZone20N = new ProjectedCoordinateSystem(16020, 9001, new TransverseMercator(Latitude.Empty, new Longitude(-63), new Distance(500000.0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7030)), "RRAF 1991 / UTM zone 20N");
 
         /// <summary>
         /// RRAF 1991 to WGS 84 (1)

@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(17336, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(18.0582777777778),
-					new Distance(1500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(1500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"RT90 0 gon");
@@ -21,8 +21,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(17337, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(20.3082777777778),
-					new Distance(1500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(1500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"RT90 2.5 gon O");
@@ -32,8 +32,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(19929, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(15.8082777777778),
-					new Distance(1500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(1500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"RT90 2.5 gon V");
@@ -43,8 +43,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(17338, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(22.5582777777778),
-					new Distance(1500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(1500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"RT90 5 gon O");
@@ -54,8 +54,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(17335, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(13.5582777777778),
-					new Distance(1500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(1500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"RT90 5 gon V");
@@ -65,8 +65,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(17334, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(11.3082777777778),
-					new Distance(1500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(1500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"RT90 7.5 gon V");

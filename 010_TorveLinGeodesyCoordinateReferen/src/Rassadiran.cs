@@ -13,7 +13,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
 
         [EPSGNumber(19951)]
-        public static readonly ProjectedCoordinateSystem NakhleTaqi = new ProjectedCoordinateSystem(19951, 9001, new ObliqueMercator(new Latitude(27.5188288055556), new Longitude(52.6035391666667), new Distance(658377.437, DistanceUnit.Meter), new Distance(3044969.194, DistanceUnit.Meter),  0.999895934, 0.571661194444444, Ellipsoid.FromEPSGNumber(7022)), "Rassadiran / Nakhl e Taqi");
+        public static readonly ProjectedCoordinateSystem NakhleTaqi = new ProjectedCoordinateSystem(19951, 9001, new ObliqueMercator(new Latitude(27.5188288055556), new Longitude(52.6035391666667), new Distance(658377.437, DistanceUnit.Meters), new Distance(3044969.194, DistanceUnit.Meters),  0.999895934, 0.571661194444444, Ellipsoid.FromEPSGNumber(7022)), "Rassadiran / Nakhl e Taqi");
 
         /// <summary>
         /// Rassadiran to WGS 84 (1)

@@ -13,7 +13,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
         
         [EPSGNumber(19987)]
-        public static readonly ProjectedCoordinateSystem Lambert1900 = new ProjectedCoordinateSystem(19987, 9001, new LambertConformalConic(new Latitude(65), new Longitude(-19.0112083333333), new Distance(0.0, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 1, Ellipsoid.FromEPSGNumber(7051)), "Reykjavik 1900 / Lambert 1900");
+        public static readonly ProjectedCoordinateSystem Lambert1900 = new ProjectedCoordinateSystem(19987, 9001, new LambertConformalConic(new Latitude(65), new Longitude(-19.0112083333333), new Distance(0.0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7051)), "Reykjavik 1900 / Lambert 1900");
         
         /// <summary>
         /// Reykjavik 1900 to WGS 84 (1)

@@ -13,8 +13,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29101, 9001,
 				new Polyconic(
 					Latitude.Empty, new Longitude(-54),
-					new Distance(5000000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(5000000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / Brazil Polyconic");
 
@@ -23,8 +23,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29187, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-81),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 17S");
@@ -34,8 +34,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29168, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-75),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 18N");
@@ -45,8 +45,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29188, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-75),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 18S");
@@ -56,8 +56,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29169, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-69),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 19N");
@@ -67,8 +67,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29189, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-69),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 19S");
@@ -78,8 +78,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29170, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-63),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 20N");
@@ -89,8 +89,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29190, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-63),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 20S");
@@ -100,8 +100,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29171, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-57),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 21N");
@@ -111,8 +111,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29191, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-57),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 21S");
@@ -122,8 +122,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29172, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-51),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 22N");
@@ -133,8 +133,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29192, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-51),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 22S");
@@ -144,8 +144,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29193, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-45),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 23S");
@@ -155,8 +155,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29194, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-39),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 24S");
@@ -166,8 +166,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29195, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-33),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7050)),
 				"SAD69 / UTM zone 25S");

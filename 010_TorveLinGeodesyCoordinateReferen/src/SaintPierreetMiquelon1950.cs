@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(16021, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-57),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7008)),
 				"Saint Pierre et Miquelon 1950 / UTM zone 21N");

@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29220, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-63),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7022)),
 				"Sapper Hill 1943 / UTM zone 20S");
@@ -21,8 +21,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29221, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-57),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7022)),
 				"Sapper Hill 1943 / UTM zone 21S");

@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(29333, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(15),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7046)),
 				"Schwarzeck / UTM zone 33S");

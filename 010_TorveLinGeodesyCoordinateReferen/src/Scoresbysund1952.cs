@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(18425, 9001,
 				new LambertConformalConic(
 					new Latitude(70.5), new Longitude(-24),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7022)),
 				"Scoresbysund 1952 / Greenland zone 5 east");
@@ -21,8 +21,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(18426, 9001,
 				new LambertConformalConic(
 					new Latitude(67.5), new Longitude(-32),
-					new Distance(0, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(0, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7022)),
 				"Scoresbysund 1952 / Greenland zone 6 east");

@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(19905, 9001,
 				new Mercator(
 					Latitude.Empty, new Longitude(110),
-					new Distance(3900000, DistanceUnit.Meter),
-					new Distance(900000, DistanceUnit.Meter),
+					new Distance(3900000, DistanceUnit.Meters),
+					new Distance(900000, DistanceUnit.Meters),
 					0.997,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"Segara / NEIEZ");
@@ -21,8 +21,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(16150, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(117),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(10000000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(10000000, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"Segara / UTM zone 50S");

@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(19963, 9094,
 				new TransverseMercator(
 					new Latitude(6.66666666666667), new Longitude(-12),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7029)),
 				"Sierra Leone 1924 / New Colony Grid");
@@ -21,8 +21,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(19964, 9094,
 				new TransverseMercator(
 					new Latitude(6.66666666666667), new Longitude(-12),
-					new Distance(800000, DistanceUnit.Meter),
-					new Distance(600000, DistanceUnit.Meter),
+					new Distance(800000, DistanceUnit.Meters),
+					new Distance(600000, DistanceUnit.Meters),
 					1.0,
 					Ellipsoid.FromEPSGNumber(7029)),
 				"Sierra Leone 1924 / New War Office Grid");

@@ -10,8 +10,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(16028, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-15),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7012)),
 				"Sierra Leone 1968 / UTM zone 28N");
@@ -21,8 +21,8 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(16029, 9001,
 				new TransverseMercator(
 					Latitude.Empty, new Longitude(-9),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(0, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(0, DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7012)),
 				"Sierra Leone 1968 / UTM zone 29N");

@@ -1,5 +1,3 @@
-using TorveLin.Geodesy.CoordinateReferenceSystems.Components;
-using TorveLin.Geodesy.Datums;
 using TorveLin.Projections;
 
 namespace TorveLin.Geodesy.CoordinateReferenceSystems

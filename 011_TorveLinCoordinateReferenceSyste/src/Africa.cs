@@ -3,92 +3,6 @@ using TorveLin.Projections;
 
 namespace TorveLin.CoordinateReferenceSystems.Africa
 {
-    
-    /// <summary>
-    /// CoordinateSystems used in sierra_leone
-    /// </summary>
-    [IsEpsgType(true)]
-    public static class SierraLeone1924
-    {
-        static SierraLeone1924() { LicenseRoot.Activate(); }
-        
-        /// <summary>
-        /// Sierra Leone 1924 / New Colony Grid (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(19963)]
-        public readonly static ProjectedCoordinateSystem NewColonyGrid = 
-            new ProjectedCoordinateSystem(19963, 9094, new TransverseMercator(
-                                       new Latitude(6.66666666666667),
-                                       new Longitude(-12),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       1,
-                                       Ellipsoid.FromEPSGNumber(7029)),
-                                   "Sierra Leone 1924 / New Colony Grid");
-        
-        /// <summary>
-        /// Sierra Leone 1924 / New War Office Grid (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(19964)]
-        public readonly static ProjectedCoordinateSystem NewWarOfficeGrid = 
-            new ProjectedCoordinateSystem(19964, 9094, new TransverseMercator(
-                                       new Latitude(6.66666666666667),
-                                       new Longitude(-12),
-                                       new Distance(800000, DistanceUnit.Meter),
-                                       new Distance(600000, DistanceUnit.Meter),
-                                       1,
-                                       Ellipsoid.FromEPSGNumber(7029)),
-                                   "Sierra Leone 1924 / New War Office Grid");
-        
-    }
-    
-    /// <summary>
-    /// CoordinateSystems used in sierra_leone
-    /// </summary>
-    [IsEpsgType(true)]
-    public static class SierraLeone1968
-    {
-        static SierraLeone1968() { LicenseRoot.Activate(); }
-        
-        /// <summary>
-        /// Sierra_Leone_1968_UTM_zone_28N (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(16028)]
-        public readonly static ProjectedCoordinateSystem UTMZone28N = 
-            new ProjectedCoordinateSystem(16028, 9001, new TransverseMercator(
-                                       Latitude.Empty,
-                                       new Longitude(-15),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       0.9996,
-                                       Ellipsoid.FromEPSGNumber(7012)),
-                                   "Sierra Leone 1968 / UTM zone 28N");
-        
-        /// <summary>
-        /// Sierra_Leone_1968_UTM_zone_29N (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(16029)]
-        public readonly static ProjectedCoordinateSystem UTMZone29N = 
-            new ProjectedCoordinateSystem(16029, 9001, new TransverseMercator(
-                                       Latitude.Empty,
-                                       new Longitude(-9),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       0.9996,
-                                       Ellipsoid.FromEPSGNumber(7012)),
-                                   "Sierra Leone 1968 / UTM zone 29N");
-        
-        
-        /// <summary>
-        /// Sierra_Leone_1968_to_WGS_84_1 (Transformation)
-        /// </summary>
-        [EPSGNumber(1614)]
-        public readonly static CoordinateSystemTransformation Variant01 =
-            new CoordinateSystemTransformation( 1614,
-                   GeographicCoordinateSystem.FromEPSGNumber(4175), 
-                   "Sierra Leone 1968 to WGS 84 (1)",
-                   -88,4,101,0,0,0,0);
-    }
     /// <summary>
     /// CoordinateSystems used in south_africa
     /// </summary>
@@ -105,8 +19,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22275, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(15),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 15");
@@ -119,8 +33,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22277, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(17),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 17");
@@ -133,8 +47,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22279, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(19),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 19");
@@ -147,8 +61,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22281, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(21),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 21");
@@ -161,8 +75,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22283, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(23),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 23");
@@ -175,8 +89,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22285, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(25),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 25");
@@ -189,8 +103,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22287, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(27),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 27");
@@ -203,8 +117,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22289, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(29),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 29");
@@ -217,8 +131,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22291, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(31),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 31");
@@ -231,8 +145,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(22293, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(33),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7013)),
                                    "South African Coordinate System zone 33");
@@ -254,8 +168,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29371, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(11),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 11");
@@ -268,8 +182,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29373, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(13),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 13");
@@ -282,8 +196,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29375, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(15),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 15");
@@ -296,8 +210,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29377, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(17),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 17");
@@ -310,8 +224,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29379, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(19),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 19");
@@ -324,8 +238,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29381, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(21),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 21");
@@ -338,8 +252,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29383, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(23),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 23");
@@ -352,8 +266,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29385, 9031, new TransverseMercator(
                                        new Latitude(-22),
                                        new Longitude(25),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
+                                       new Distance(0, DistanceUnit.Meters),
+                                       new Distance(0, DistanceUnit.Meters),
                                        1,
                                        Ellipsoid.FromEPSGNumber(7046)),
                                    "South West African Coord. System zone 25");
@@ -375,8 +289,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29738, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(45),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(10000000, DistanceUnit.Meter),
+                                       new Distance(500000, DistanceUnit.Meters),
+                                       new Distance(10000000, DistanceUnit.Meters),
                                        0.9996,
                                        Ellipsoid.FromEPSGNumber(7022)),
                                    "Tananarive / UTM zone 38S");
@@ -389,8 +303,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29739, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(51),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(10000000, DistanceUnit.Meter),
+                                       new Distance(500000, DistanceUnit.Meters),
+                                       new Distance(10000000, DistanceUnit.Meters),
                                        0.9996,
                                        Ellipsoid.FromEPSGNumber(7022)),
                                    "Tananarive / UTM zone 39S");
@@ -422,8 +336,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29701, 9001, new Laborde(
                                        new Latitude(-18.9),
                                        new Longitude(44.1),
-                                       new Distance(400000, DistanceUnit.Meter),
-                                       new Distance(800000, DistanceUnit.Meter),
+                                       new Distance(400000, DistanceUnit.Meters),
+                                       new Distance(800000, DistanceUnit.Meters),
                                        0.9995,
                                        18.9,
                                        Ellipsoid.FromEPSGNumber(7022)),
@@ -437,8 +351,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(29702, 9001, new ObliqueMercator(
                                        new Latitude(-18.9),
                                        new Longitude(44.1),
-                                       new Distance(400000, DistanceUnit.Meter),
-                                       new Distance(800000, DistanceUnit.Meter),
+                                       new Distance(400000, DistanceUnit.Meters),
+                                       new Distance(800000, DistanceUnit.Meters),
                                        0.9995,
                                        18.9,
                                        Ellipsoid.FromEPSGNumber(7022)),
@@ -461,8 +375,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(16136, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(33),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(10000000, DistanceUnit.Meter),
+                                       new Distance(500000, DistanceUnit.Meters),
+                                       new Distance(10000000, DistanceUnit.Meters),
                                        0.9996,
                                        Ellipsoid.FromEPSGNumber(7008)),
                                    "Tete / UTM zone 36S");
@@ -475,8 +389,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
             new ProjectedCoordinateSystem(16137, 9001, new TransverseMercator(
                                        Latitude.Empty,
                                        new Longitude(39),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(10000000, DistanceUnit.Meter),
+                                       new Distance(500000, DistanceUnit.Meters),
+                                       new Distance(10000000, DistanceUnit.Meters),
                                        0.9996,
                                        Ellipsoid.FromEPSGNumber(7008)),
                                    "Tete / UTM zone 37S");
@@ -531,131 +445,6 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
                    GeographicCoordinateSystem.FromEPSGNumber(4127), 
                    "Tete to WGS 84 (4)",
                    -73.472,-51.66,-112.482,0.00000462027,0.0000223014,-0.0000114804,1.000000586);
-    
-    }
-    /// <summary>
-    /// CoordinateSystems used in voirol_1875
-    /// </summary>
-    [IsEpsgType(true)]
-    public static class Voirol1875
-    {
-        static Voirol1875() { LicenseRoot.Activate(); }
-        
-        /// <summary>
-        /// Voirol_1875_/_Nord_Algerie_(ancienne) (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(30491)]
-        public readonly static ProjectedCoordinateSystem NordAlgerie_ancienne = 
-            new ProjectedCoordinateSystem(30491, 9001, new LambertConformalConic(
-                                       new Latitude(36),
-                                       new Longitude(2.7),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(300000, DistanceUnit.Meter),
-                                       0.999625544,
-                                       Ellipsoid.FromEPSGNumber(7011)),
-                                   "Voirol 1875 / Nord Algerie (ancienne)");
-        
-        /// <summary>
-        /// Voirol_1875_/_Sud_Algerie_(ancienne) (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(30492)]
-        public readonly static ProjectedCoordinateSystem SudAlgerie_ancienne = 
-            new ProjectedCoordinateSystem(30492, 9001, new LambertConformalConic(
-                                       new Latitude(33.3),
-                                       new Longitude(2.7),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(300000, DistanceUnit.Meter),
-                                       0.999625769,
-                                       Ellipsoid.FromEPSGNumber(7011)),
-                                   "Voirol 1875 / Sud Algerie (ancienne)");
-        
-        
-        /// <summary>
-        /// Voirol_1875_to_WGS_84_1 (Transformation)
-        /// </summary>
-        [EPSGNumber(1294)]
-        public readonly static CoordinateSystemTransformation Variant01 =
-            new CoordinateSystemTransformation( 1294,
-                   GeographicCoordinateSystem.FromEPSGNumber(4304), 
-                   "Voirol 1875 to WGS 84 (1)",
-                   -73,-247,227,0,0,0,0);
-    }
-    /// <summary>
-    /// CoordinateSystems used in voirol_1879
-    /// </summary>
-    [IsEpsgType(true)]
-    public static class Voirol1879
-    {
-        static Voirol1879() { LicenseRoot.Activate(); }
-        
-        /// <summary>
-        /// Voirol_1879_/_Nord_Algerie_(ancienne) (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(30493)]
-        public readonly static ProjectedCoordinateSystem NordAlgerie_ancienne = 
-            new ProjectedCoordinateSystem(30493, 9001, new LambertConformalConic(
-                                       new Latitude(36),
-                                       new Longitude(2.7),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(300000, DistanceUnit.Meter),
-                                       0.999625544,
-                                       Ellipsoid.FromEPSGNumber(7011)),
-                                   "Voirol 1879 / Nord Algerie (ancienne)");
-        
-        /// <summary>
-        /// Voirol_1879_/_Sud_Algerie_(ancienne) (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(30494)]
-        public readonly static ProjectedCoordinateSystem SudAlgerie_ancienne = 
-            new ProjectedCoordinateSystem(30494, 9001, new LambertConformalConic(
-                                       new Latitude(33.3),
-                                       new Longitude(2.7),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(300000, DistanceUnit.Meter),
-                                       0.999625769,
-                                       Ellipsoid.FromEPSGNumber(7011)),
-                                   "Voirol 1879 / Sud Algerie (ancienne)");
-        
-    }
-    /// <summary>
-    /// CoordinateSystems used in yacare
-    /// </summary>
-    [IsEpsgType(true)]
-    public static class Yacare
-    {
-        static Yacare() { LicenseRoot.Activate(); }
-        
-        /// <summary>
-        /// Yacare_to_WGS_84_1 (Transformation)
-        /// </summary>
-        [EPSGNumber(1234)]
-        public readonly static CoordinateSystemTransformation Variant01 =
-            new CoordinateSystemTransformation( 1234,
-                   GeographicCoordinateSystem.FromEPSGNumber(4309), 
-                   "Yacare to WGS 84 (1)",
-                   -155,171,37,0,0,0,0);
-    }
-    /// <summary>
-    /// CoordinateSystems used in yoff
-    /// </summary>
-    [IsEpsgType(true)]
-    public static class Yoff
-    {
-        static Yoff() { LicenseRoot.Activate(); }
-        
-        /// <summary>
-        /// Yoff_UTM_zone_28N (CoordinateSystem)
-        /// </summary>
-        [EPSGNumber(31028)]
-        public readonly static ProjectedCoordinateSystem UTMZone28N = 
-            new ProjectedCoordinateSystem(31028, 9001, new TransverseMercator(
-                                       Latitude.Empty,
-                                       new Longitude(-15),
-                                       new Distance(500000, DistanceUnit.Meter),
-                                       new Distance(0, DistanceUnit.Meter),
-                                       0.9996,
-                                       Ellipsoid.FromEPSGNumber(7011)),
-                                   "Yoff / UTM zone 28N");
     
     }
 }

@@ -20,7 +20,7 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
 
 		static Beduaram()
 		{
-			TM13NE = new ProjectedCoordinateSystem(16413, 9001, new TransverseMercator(Latitude.Empty, new Longitude(13), new Distance(500000, DistanceUnit.Metre), new Distance(0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber(7011)), "Beduaram / TM 13 NE");
+			TM13NE = new ProjectedCoordinateSystem(16413, 9001, new TransverseMercator(Latitude.Empty, new Longitude(13), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7011)), "Beduaram / TM 13 NE");
 			Variant02 = new CoordinateSystemTransformation(15849, GeographicCoordinateSystem.FromEPSGNumber(4213), "Beduaram to WGS 84 (2)", -106, -87, 188, 0, 0, 0, 0);
 
 			LicenseRoot.Activate();

@@ -16,8 +16,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
 				new TransverseMercator(
 					global::TorveLin.Latitude.Empty,
 					new Longitude(-15),
-					new Distance(500000, global::TorveLin.DistanceUnit.Metre),
-					new Distance(0, global::TorveLin.DistanceUnit.Metre),
+					new Distance(500000, global::TorveLin.DistanceUnit.Meters),
+					new Distance(0, global::TorveLin.DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7012)),
 				"IGN Astro 1960 / UTM zone 28N"
@@ -29,8 +29,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
 				new TransverseMercator(
 					global::TorveLin.Latitude.Empty,
 					new Longitude(-9),
-					new Distance(500000, global::TorveLin.DistanceUnit.Metre),
-					new Distance(0, global::TorveLin.DistanceUnit.Metre),
+					new Distance(500000, global::TorveLin.DistanceUnit.Meters),
+					new Distance(0, global::TorveLin.DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7012)),
 				"IGN Astro 1960 / UTM zone 29N"
@@ -42,8 +42,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
 				new TransverseMercator(
 					global::TorveLin.Latitude.Empty,
 					new Longitude(-3),
-					new Distance(500000, global::TorveLin.DistanceUnit.Metre),
-					new Distance(0, global::TorveLin.DistanceUnit.Metre),
+					new Distance(500000, global::TorveLin.DistanceUnit.Meters),
+					new Distance(0, global::TorveLin.DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7012)),
 				"IGN Astro 1960 / UTM zone 30N"

@@ -17,8 +17,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
 				new TransverseMercator(
 					global::TorveLin.Latitude.Empty,
 					new Longitude(9),
-					new Distance(500000, global::TorveLin.DistanceUnit.Metre),
-					new Distance(10000000, global::TorveLin.DistanceUnit.Metre),
+					new Distance(500000, global::TorveLin.DistanceUnit.Meters),
+					new Distance(10000000, global::TorveLin.DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7022)),
 				"Malongo 1987 / UTM zone 32S"

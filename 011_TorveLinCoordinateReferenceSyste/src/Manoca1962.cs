@@ -17,8 +17,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
 				new TransverseMercator(
 					global::TorveLin.Latitude.Empty,
 					new Longitude(9),
-					new Distance(500000, global::TorveLin.DistanceUnit.Metre),
-					new Distance(0, global::TorveLin.DistanceUnit.Metre),
+					new Distance(500000, global::TorveLin.DistanceUnit.Meters),
+					new Distance(0, global::TorveLin.DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7011)),
 				"Manoca 1962 / UTM zone 32N"

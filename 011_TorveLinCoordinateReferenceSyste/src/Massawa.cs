@@ -17,8 +17,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
 				new TransverseMercator(
 					global::TorveLin.Latitude.Empty,
 					new Longitude(39),
-					new Distance(500000, global::TorveLin.DistanceUnit.Metre),
-					new Distance(0, global::TorveLin.DistanceUnit.Metre),
+					new Distance(500000, global::TorveLin.DistanceUnit.Meters),
+					new Distance(0, global::TorveLin.DistanceUnit.Meters),
 					0.9996,
 					Ellipsoid.FromEPSGNumber(7004)),
 				"Massawa / UTM zone 37N"

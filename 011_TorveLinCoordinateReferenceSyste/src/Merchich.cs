@@ -19,8 +19,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new LambertConformalConic(
           new Latitude(33.3),
           new Longitude(-5.4),
-          new Distance(500000, DistanceUnit.Meter),
-          new Distance(300000, DistanceUnit.Meter),
+          new Distance(500000, DistanceUnit.Meters),
+          new Distance(300000, DistanceUnit.Meters),
           0.999625769,
           Ellipsoid.FromEPSGNumber(7011)),
           "Merchich / Nord Maroc");
@@ -33,8 +33,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new LambertConformalConic(
           new Latitude(26.1),
           new Longitude(-5.4),
-          new Distance(1200000, DistanceUnit.Meter),
-          new Distance(400000, DistanceUnit.Meter),
+          new Distance(1200000, DistanceUnit.Meters),
+          new Distance(400000, DistanceUnit.Meters),
           0.999616304,
           Ellipsoid.FromEPSGNumber(7011)),
           "Merchich / Sahara Nord");
@@ -48,8 +48,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new LambertConformalConic(
           new Latitude(22.5),
           new Longitude(-5.4),
-          new Distance(1500000, DistanceUnit.Meter),
-          new Distance(400000, DistanceUnit.Meter),
+          new Distance(1500000, DistanceUnit.Meters),
+          new Distance(400000, DistanceUnit.Meters),
           0.999616437,
           Ellipsoid.FromEPSGNumber(7011)),
           "Merchich / Sahara Sud");
@@ -63,8 +63,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new LambertConformalConic(
           new Latitude(29.7),
           new Longitude(-5.4),
-          new Distance(500000, DistanceUnit.Meter),
-          new Distance(300000, DistanceUnit.Meter),
+          new Distance(500000, DistanceUnit.Meters),
+          new Distance(300000, DistanceUnit.Meters),
           0.999615596,
           Ellipsoid.FromEPSGNumber(7011)),
           "Merchich / Sud Maroc");

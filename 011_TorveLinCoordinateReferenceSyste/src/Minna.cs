@@ -20,8 +20,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new TransverseMercator(
           Latitude.Empty, // 0 latitude of natural origin (N)
           new Longitude(3), // 3 longitude of natural origin (E)
-          new Distance(500000, DistanceUnit.Meter), // 500000 false easting (Metre)
-          new Distance(0, DistanceUnit.Meter), // 0 false northing (Metre)
+          new Distance(500000, DistanceUnit.Meters), // 500000 false easting (Metre)
+          new Distance(0, DistanceUnit.Meters), // 0 false northing (Metre)
           0.9996, // 0.9996 scale factor at natural origin (unity)
           Ellipsoid.FromEPSGNumber(7012)),
         //Prime Meridian (EPSG:8901): 0 degrees (8901)
@@ -36,8 +36,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new TransverseMercator(
           Latitude.Empty, // 0 latitude of natural origin (N)
           new Longitude(9), // 9 longitude of natural origin (E)
-          new Distance(500000, DistanceUnit.Meter), // 500000 false easting (Metre)
-          new Distance(0, DistanceUnit.Meter), // 0 false northing (Metre)
+          new Distance(500000, DistanceUnit.Meters), // 500000 false easting (Metre)
+          new Distance(0, DistanceUnit.Meters), // 0 false northing (Metre)
           0.9996, // 0.9996 scale factor at natural origin (unity)
           Ellipsoid.FromEPSGNumber(7012)),
         //Prime Meridian (EPSG:8901): 0 degrees (8901)
@@ -52,8 +52,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new TransverseMercator(
           new Latitude(4), // 4 latitude of natural origin (N)
           new Longitude(4.5), // 4.5 longitude of natural origin (E)
-          new Distance(230738.26, DistanceUnit.Meter), // 230738.26 false easting (Metre)
-          new Distance(0, DistanceUnit.Meter), // 0 false northing (Metre)
+          new Distance(230738.26, DistanceUnit.Meters), // 230738.26 false easting (Metre)
+          new Distance(0, DistanceUnit.Meters), // 0 false northing (Metre)
           0.99975, // 0.99975 scale factor at natural origin (unity)
           Ellipsoid.FromEPSGNumber(7012)),
         //Prime Meridian (EPSG:8901): 0 degrees (8901)
@@ -68,8 +68,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new TransverseMercator(
           new Latitude(4), // 4 latitude of natural origin (N)
           new Longitude(8.5), // 8.5 longitude of natural origin (E)
-          new Distance(670553.98, DistanceUnit.Meter), // 670553.98 false easting (Metre)
-          new Distance(0, DistanceUnit.Meter), // 0 false northing (Metre)
+          new Distance(670553.98, DistanceUnit.Meters), // 670553.98 false easting (Metre)
+          new Distance(0, DistanceUnit.Meters), // 0 false northing (Metre)
           0.99975, // 0.99975 scale factor at natural origin (unity)
           Ellipsoid.FromEPSGNumber(7012)),
         //Prime Meridian (EPSG:8901): 0 degrees (8901)
@@ -84,8 +84,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new TransverseMercator(
           new Latitude(4),
           new Longitude(12.5), // 12.5 longitude of natural origin (E)
-          new Distance(1110369.70, DistanceUnit.Meter), // 1110369.70 false easting (Metre)
-          new Distance(0, DistanceUnit.Meter), // 0 false northing (Metre)
+          new Distance(1110369.70, DistanceUnit.Meters), // 1110369.70 false easting (Metre)
+          new Distance(0, DistanceUnit.Meters), // 0 false northing (Metre)
           0.99975, // 0.99975 scale factor at natural origin (unity)
           Ellipsoid.FromEPSGNumber(7012)),
         //Prime Meridian (EPSG:8901): 0 degrees (8901)

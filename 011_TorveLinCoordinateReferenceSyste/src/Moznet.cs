@@ -17,8 +17,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new TransverseMercator(
           Latitude.Empty, // 0 latitude of natural origin (N)
           new Longitude(33), // 33 longitude of natural origin (E)
-          new Distance(500000, DistanceUnit.Meter), // 500000 false easting (Metre)
-          new Distance(10000000, DistanceUnit.Meter), // 10000000 false northing (Metre)
+          new Distance(500000, DistanceUnit.Meters), // 500000 false easting (Metre)
+          new Distance(10000000, DistanceUnit.Meters), // 10000000 false northing (Metre)
           0.9996, // 0.9996 scale factor at natural origin (unity)
           Ellipsoid.FromEPSGNumber(7030)),
         //Prime Meridian (EPSG:8901): 0 degrees (8901)
@@ -33,8 +33,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa {
         new TransverseMercator(
           Latitude.Empty, // 0 latitude of natural origin (N)
           new Longitude(39), // 39 longitude of natural origin (E)
-          new Distance(500000, DistanceUnit.Meter), // 500000 false easting (Metre)
-          new Distance(10000000, DistanceUnit.Meter), // 10000000 false northing (Metre)
+          new Distance(500000, DistanceUnit.Meters), // 500000 false easting (Metre)
+          new Distance(10000000, DistanceUnit.Meters), // 10000000 false northing (Metre)
           0.9996, // 0.9996 scale factor at natural origin (unity)
           Ellipsoid.FromEPSGNumber(7030)),
         //Prime Meridian (EPSG:8901): 0 degrees (8901)

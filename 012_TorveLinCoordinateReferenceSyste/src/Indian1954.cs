@@ -11,7 +11,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
 		
 			23946,     // EPSG Coordinate System Code.
 			9001,             // EPSG Aliment Unit (9001 = "metre")
-			new TransverseMercator(Latitude.Empty, new Longitude(93), new Distance(500000, DistanceUnit.Metre), new Distance(0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
+			new TransverseMercator(Latitude.Empty, new Longitude(93), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
 			"Indian 1954 / UTM zone 46N");
 
 		[EPSGNumber(23947)]
@@ -19,7 +19,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
 		
 			23947,     // EPSG Coordinate System Code.
 			9001,             // EPSG Aliment Unit (9001 = "metre")
-			new TransverseMercator(Latitude.Empty, new Longitude(99), new Distance(500000, DistanceUnit.Metre), new Distance(0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
+			new TransverseMercator(Latitude.Empty, new Longitude(99), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
 			"Indian 1954 / UTM zone 47N");
 
 		[EPSGNumber(23948)]
@@ -27,7 +27,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
 		
 			23948,     // EPSG Coordinate System Code.
 			9001,             // EPSG Aliment Unit (9001 = "metre")
-			new TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(500000, DistanceUnit.Metre), new Distance(0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
+			new TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
 			"Indian 1954 / UTM zone 48N");
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
 		
 			16506,     // EPSG Coordinate System Code.
 			9001,             // EPSG Aliment Unit (9001 = "metre")
-			new TransverseMercator(Latitude.Empty, new Longitude(106), new Distance(500000, DistanceUnit.Metre), new Distance(0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
+			new TransverseMercator(Latitude.Empty, new Longitude(106), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
 			"Indian 1960 / TM 106 NE");
 
 		[EPSGNumber(16048)]
@@ -19,7 +19,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
 		
 			16048,     // EPSG Coordinate System Code.
 			9001,             // EPSG Aliment Unit (9001 = "metre")
-			new TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(500000, DistanceUnit.Metre), new Distance(0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
+			new TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
 			"Indian 1960 / UTM zone 48N");
 
 		[EPSGNumber(16049)]
@@ -27,7 +27,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
 		
 			16049,     // EPSG Coordinate System Code.
 			9001,             // EPSG Aliment Unit (9001 = "metre")
-			new TransverseMercator(Latitude.Empty, new Longitude(111), new Distance(500000, DistanceUnit.Metre), new Distance(0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
+			new TransverseMercator(Latitude.Empty, new Longitude(111), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7015)), 
 			"Indian 1960 / UTM zone 49N");
 
 		/// <summary>

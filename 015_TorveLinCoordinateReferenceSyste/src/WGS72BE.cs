@@ -354,7 +354,7 @@ namespace TorveLin.CoordinateReferenceSystems {
       SouthChinaSeaLambert = new ProjectedCoordinateSystem (
         19863, 9001,
         new LambertConformalConic (new Latitude (21), new Longitude (114), new Latitude (18), new Latitude (24),
-          new Distance (500000, DistanceUnit.Metre), new Distance (500000, DistanceUnit.Metre), Ellipsoid.FromEPSGNumber (7043)),
+          new Distance (500000, DistanceUnit.Meters), new Distance (500000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / South China Sea Lambert");
 
       // Every transverse Mercator system here passes Latitude.Empty as its first argument, whereas
@@ -364,8 +364,8 @@ namespace TorveLin.CoordinateReferenceSystems {
       // scale factor, ellipsoid.
       TM106NE = new ProjectedCoordinateSystem (
         16506, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (106), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (106), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / TM 106 NE");
 
       // The northern zones are assigned from 60 down to 1. The order matters only for reading:
@@ -374,387 +374,387 @@ namespace TorveLin.CoordinateReferenceSystems {
       // follow the 32400 + zone and 6 × zone − 183 rules: 60 gives 32460 and 177.
       UTMZone60N = new ProjectedCoordinateSystem (
         32460, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (177), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (177), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 60N");
 
       // Zone 59: 6 × 59 − 183 = 171, one step of six degrees west of zone 60.
       UTMZone59N = new ProjectedCoordinateSystem (
         32459, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (171), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (171), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 59N");
 
       // Zone 58: 6 × 58 − 183 = 165. The code 32458 matches the EPSGNumber attribute on the field.
       UTMZone58N = new ProjectedCoordinateSystem (
         32458, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (165), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (165), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 58N");
 
       // Zone 57: 6 × 57 − 183 = 159.
       UTMZone57N = new ProjectedCoordinateSystem (
         32457, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (159), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (159), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 57N");
 
       // Zone 56: 6 × 56 − 183 = 153.
       UTMZone56N = new ProjectedCoordinateSystem (
         32456, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (153), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (153), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 56N");
 
       // Zone 55: 6 × 55 − 183 = 147.
       UTMZone55N = new ProjectedCoordinateSystem (
         32455, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (147), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (147), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 55N");
 
       // Zone 54: 6 × 54 − 183 = 141.
       UTMZone54N = new ProjectedCoordinateSystem (
         32454, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (141), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (141), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 54N");
 
       // Zone 53: 6 × 53 − 183 = 135.
       UTMZone53N = new ProjectedCoordinateSystem (
         32453, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (135), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (135), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 53N");
 
       // Zone 52: 6 × 52 − 183 = 129.
       UTMZone52N = new ProjectedCoordinateSystem (
         32452, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (129), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (129), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 52N");
 
       // Zone 51: 6 × 51 − 183 = 123.
       UTMZone51N = new ProjectedCoordinateSystem (
         32451, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (123), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (123), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 51N");
 
       // Zone 50: 6 × 50 − 183 = 117. TM106NE is not in this numbered sequence, so it must be
       // maintained separately.
       UTMZone50N = new ProjectedCoordinateSystem (
         32450, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (117), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (117), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 50N");
 
       UTMZone49N = new ProjectedCoordinateSystem (
         32449, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (111), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (111), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 49N");
 
       // Zone 48: 6 × 48 − 183 = 105. Compare TM106NE above, which uses 106 with the same scale,
       // offsets and ellipsoid.
       UTMZone48N = new ProjectedCoordinateSystem (
         32448, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (105), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (105), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 48N");
 
       UTMZone47N = new ProjectedCoordinateSystem (
         32447, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (99), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (99), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 47N");
 
       UTMZone46N = new ProjectedCoordinateSystem (
         32446, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (93), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (93), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 46N");
 
       UTMZone45N = new ProjectedCoordinateSystem (
         32445, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (87), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (87), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 45N");
 
       UTMZone44N = new ProjectedCoordinateSystem (
         32444, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (81), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (81), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 44N");
 
       // Zone 43: 6 × 43 − 183 = 75.
       UTMZone43N = new ProjectedCoordinateSystem (
         32443, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (75), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (75), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 43N");
 
       UTMZone42N = new ProjectedCoordinateSystem (
         32442, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (69), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (69), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 42N");
 
       UTMZone41N = new ProjectedCoordinateSystem (
         32441, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (63), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (63), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 41N");
 
       UTMZone40N = new ProjectedCoordinateSystem (
         32440, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (57), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (57), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 40N");
 
       // Zone 39: 6 × 39 − 183 = 51.
       UTMZone39N = new ProjectedCoordinateSystem (
         32439, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (51), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (51), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 39N");
 
       UTMZone38N = new ProjectedCoordinateSystem (
         32438, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (45), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (45), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 38N");
 
       UTMZone37N = new ProjectedCoordinateSystem (
         32437, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (39), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (39), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 37N");
 
       UTMZone36N = new ProjectedCoordinateSystem (
         32436, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (33), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (33), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 36N");
 
       // Zone 35: 6 × 35 − 183 = 27.
       UTMZone35N = new ProjectedCoordinateSystem (
         32435, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (27), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (27), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 35N");
 
       UTMZone34N = new ProjectedCoordinateSystem (
         32434, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (21), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (21), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 34N");
 
       UTMZone33N = new ProjectedCoordinateSystem (
         32433, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (15), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (15), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 33N");
 
       UTMZone32N = new ProjectedCoordinateSystem (
         32432, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (9), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (9), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 32N");
 
       // Zone 31: 6 × 31 − 183 = 3, the first positive central meridian in the northern sequence.
       UTMZone31N = new ProjectedCoordinateSystem (
         32431, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (3), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (3), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 31N");
 
       // Zone 30: 6 × 30 − 183 = −3. From here down to zone 1, the meridians are negative and are
       // passed to Longitude as negative degree values.
       UTMZone30N = new ProjectedCoordinateSystem (
         32430, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-3), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-3), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 30N");
 
       UTMZone29N = new ProjectedCoordinateSystem (
         32429, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-9), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-9), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 29N");
 
       UTMZone28N = new ProjectedCoordinateSystem (
         32428, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-15), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-15), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 28N");
 
       UTMZone27N = new ProjectedCoordinateSystem (
         32427, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-21), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-21), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 27N");
 
       UTMZone26N = new ProjectedCoordinateSystem (
         32426, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-27), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-27), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 26N");
 
       // Zone 25: 6 × 25 − 183 = −33.
       UTMZone25N = new ProjectedCoordinateSystem (
         32425, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-33), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-33), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 25N");
 
       UTMZone24N = new ProjectedCoordinateSystem (
         32424, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-39), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-39), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 24N");
 
       UTMZone23N = new ProjectedCoordinateSystem (
         32423, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-45), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-45), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 23N");
 
       UTMZone22N = new ProjectedCoordinateSystem (
         32422, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-51), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-51), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 22N");
 
       UTMZone21N = new ProjectedCoordinateSystem (
         32421, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-57), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-57), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 21N");
 
       UTMZone20N = new ProjectedCoordinateSystem (
         32420, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-63), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-63), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 20N");
 
       // Zone 19: 6 × 19 − 183 = −69.
       UTMZone19N = new ProjectedCoordinateSystem (
         32419, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-69), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-69), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 19N");
 
       UTMZone18N = new ProjectedCoordinateSystem (
         32418, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-75), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-75), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 18N");
 
       UTMZone17N = new ProjectedCoordinateSystem (
         32417, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-81), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-81), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 17N");
 
       UTMZone16N = new ProjectedCoordinateSystem (
         32416, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-87), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-87), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 16N");
 
       UTMZone15N = new ProjectedCoordinateSystem (
         32415, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-93), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-93), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 15N");
 
       UTMZone14N = new ProjectedCoordinateSystem (
         32414, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-99), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-99), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 14N");
 
       UTMZone13N = new ProjectedCoordinateSystem (
         32413, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-105), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-105), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 13N");
 
       UTMZone12N = new ProjectedCoordinateSystem (
         32412, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-111), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-111), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 12N");
 
       UTMZone11N = new ProjectedCoordinateSystem (
         32411, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-117), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-117), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 11N");
 
       // Zone 10: 6 × 10 − 183 = −123, the same meridian later used by zone 10 south.
       UTMZone10N = new ProjectedCoordinateSystem (
         32410, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-123), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-123), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 10N");
 
       UTMZone9N = new ProjectedCoordinateSystem (
         32409, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-129), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-129), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 9N");
 
       UTMZone8N = new ProjectedCoordinateSystem (
         32408, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-135), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-135), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 8N");
 
       UTMZone7N = new ProjectedCoordinateSystem (
         32407, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-141), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-141), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 7N");
 
       // Zone 6: 6 × 6 − 183 = −147.
       UTMZone6N = new ProjectedCoordinateSystem (
         32406, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-147), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-147), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 6N");
 
       UTMZone5N = new ProjectedCoordinateSystem (
         32405, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-153), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-153), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 5N");
 
       UTMZone4N = new ProjectedCoordinateSystem (
         32404, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-159), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-159), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 4N");
 
       UTMZone3N = new ProjectedCoordinateSystem (
         32403, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-165), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-165), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 3N");
 
       UTMZone2N = new ProjectedCoordinateSystem (
         32402, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-171), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-171), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 2N");
 
       // Zone 1: 6 × 1 − 183 = −177, the last northern zone assigned. After this line, all sixty
       // northern fields hold objects.
       UTMZone1N = new ProjectedCoordinateSystem (
         32401, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-177), new Distance (500000, DistanceUnit.Metre),
-          new Distance (0, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-177), new Distance (500000, DistanceUnit.Meters),
+          new Distance (0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 1N");
 
       // The southern zones start at zone 10 and differ from their northern twins only in the code
@@ -762,348 +762,348 @@ namespace TorveLin.CoordinateReferenceSystems {
       // 0.9996, easting offset 500000 m and ellipsoid 7043 are unchanged.
       UTMZone10S = new ProjectedCoordinateSystem (
         32510, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-123), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-123), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 10S");
 
       // Zone 11 south: 6 × 11 − 183 = −117, code 32511.
       UTMZone11S = new ProjectedCoordinateSystem (
         32511, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-117), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-117), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 11S");
 
       UTMZone12S = new ProjectedCoordinateSystem (
         32512, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-111), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-111), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 12S");
 
       UTMZone13S = new ProjectedCoordinateSystem (
         32513, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-105), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-105), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 13S");
 
       UTMZone14S = new ProjectedCoordinateSystem (
         32514, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-99), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-99), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 14S");
 
       UTMZone15S = new ProjectedCoordinateSystem (
         32515, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-93), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-93), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 15S");
 
       // Zone 16 south: 6 × 16 − 183 = −87.
       UTMZone16S = new ProjectedCoordinateSystem (
         32516, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-87), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-87), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 16S");
 
       UTMZone17S = new ProjectedCoordinateSystem (
         32517, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-81), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-81), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 17S");
 
       UTMZone18S = new ProjectedCoordinateSystem (
         32518, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-75), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-75), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 18S");
 
       // Zone 19 south: 6 × 19 − 183 = −69, matching zone 19 north.
       UTMZone19S = new ProjectedCoordinateSystem (
         32519, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-69), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-69), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 19S");
 
       UTMZone20S = new ProjectedCoordinateSystem (
         32520, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-63), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-63), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 20S");
 
       UTMZone21S = new ProjectedCoordinateSystem (
         32521, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-57), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-57), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 21S");
 
       UTMZone22S = new ProjectedCoordinateSystem (
         32522, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-51), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-51), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 22S");
 
       UTMZone23S = new ProjectedCoordinateSystem (
         32523, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-45), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-45), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 23S");
 
       UTMZone24S = new ProjectedCoordinateSystem (
         32524, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-39), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-39), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 24S");
 
       // Zone 25 south: 6 × 25 − 183 = −33.
       UTMZone25S = new ProjectedCoordinateSystem (
         32525, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-33), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-33), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 25S");
 
       UTMZone26S = new ProjectedCoordinateSystem (
         32526, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-27), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-27), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 26S");
 
       UTMZone27S = new ProjectedCoordinateSystem (
         32527, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-21), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-21), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 27S");
 
       UTMZone28S = new ProjectedCoordinateSystem (
         32528, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-15), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-15), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 28S");
 
       UTMZone29S = new ProjectedCoordinateSystem (
         32529, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-9), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-9), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 29S");
 
       // Zone 30 south: 6 × 30 − 183 = −3.
       UTMZone30S = new ProjectedCoordinateSystem (
         32530, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-3), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-3), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 30S");
 
       // Zone 31 south: 6 × 31 − 183 = 3.
       UTMZone31S = new ProjectedCoordinateSystem (
         32531, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (3), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (3), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 31S");
 
       UTMZone32S = new ProjectedCoordinateSystem (
         32532, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (9), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (9), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 32S");
 
       UTMZone33S = new ProjectedCoordinateSystem (
         32533, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (15), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (15), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 33S");
 
       UTMZone34S = new ProjectedCoordinateSystem (
         32534, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (21), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (21), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 34S");
 
       UTMZone35S = new ProjectedCoordinateSystem (
         32535, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (27), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (27), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 35S");
 
       UTMZone36S = new ProjectedCoordinateSystem (
         32536, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (33), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (33), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 36S");
 
       // Zone 37 south: 6 × 37 − 183 = 39.
       UTMZone37S = new ProjectedCoordinateSystem (
         32537, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (39), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (39), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 37S");
 
       UTMZone38S = new ProjectedCoordinateSystem (
         32538, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (45), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (45), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 38S");
 
       UTMZone39S = new ProjectedCoordinateSystem (
         32539, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (51), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (51), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 39S");
 
       UTMZone40S = new ProjectedCoordinateSystem (
         32540, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (57), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (57), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 40S");
 
       UTMZone41S = new ProjectedCoordinateSystem (
         32541, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (63), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (63), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 41S");
 
       UTMZone42S = new ProjectedCoordinateSystem (
         32542, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (69), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (69), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 42S");
 
       UTMZone43S = new ProjectedCoordinateSystem (
         32543, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (75), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (75), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 43S");
 
       // Zone 44 south: 6 × 44 − 183 = 81.
       UTMZone44S = new ProjectedCoordinateSystem (
         32544, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (81), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (81), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 44S");
 
       UTMZone45S = new ProjectedCoordinateSystem (
         32545, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (87), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (87), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 45S");
 
       UTMZone46S = new ProjectedCoordinateSystem (
         32546, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (93), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (93), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 46S");
 
       UTMZone47S = new ProjectedCoordinateSystem (
         32547, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (99), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (99), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 47S");
 
       // Zone 48 south: 6 × 48 − 183 = 105. There is no southern counterpart of TM106NE; that grid
       // uses a northing offset of 0.
       UTMZone48S = new ProjectedCoordinateSystem (
         32548, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (105), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (105), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 48S");
 
       UTMZone49S = new ProjectedCoordinateSystem (
         32549, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (111), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (111), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 49S");
 
       UTMZone50S = new ProjectedCoordinateSystem (
         32550, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (117), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (117), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 50S");
 
       UTMZone51S = new ProjectedCoordinateSystem (
         32551, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (123), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (123), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 51S");
 
       UTMZone52S = new ProjectedCoordinateSystem (
         32552, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (129), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (129), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 52S");
 
       UTMZone53S = new ProjectedCoordinateSystem (
         32553, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (135), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (135), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 53S");
 
       // Zone 54 south: 6 × 54 − 183 = 141.
       UTMZone54S = new ProjectedCoordinateSystem (
         32554, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (141), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (141), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 54S");
 
       UTMZone55S = new ProjectedCoordinateSystem (
         32555, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (147), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (147), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 55S");
 
       UTMZone56S = new ProjectedCoordinateSystem (
         32556, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (153), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (153), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 56S");
 
       UTMZone57S = new ProjectedCoordinateSystem (
         32557, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (159), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (159), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 57S");
 
       UTMZone58S = new ProjectedCoordinateSystem (
         32558, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (165), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (165), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 58S");
 
       // Zone 59 south: 6 × 59 − 183 = 171. The sequence then jumps back to zones 1 to 5, then 60,
       // then 6 to 9.
       UTMZone59S = new ProjectedCoordinateSystem (
         32559, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (171), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (171), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 59S");
 
       // Zone 1 south: 6 × 1 − 183 = −177, code 32501.
       UTMZone1S = new ProjectedCoordinateSystem (
         32501, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-177), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-177), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 1S");
 
       UTMZone2S = new ProjectedCoordinateSystem (
         32502, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-171), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-171), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 2S");
 
       // Zone 3 south: 6 × 3 − 183 = −165.
       UTMZone3S = new ProjectedCoordinateSystem (
         32503, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-165), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-165), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 3S");
 
       UTMZone4S = new ProjectedCoordinateSystem (
         32504, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-159), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-159), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 4S");
 
       // Zone 5 south: 6 × 5 − 183 = −153.
       UTMZone5S = new ProjectedCoordinateSystem (
         32505, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-153), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-153), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 5S");
 
       // Zone 60 south: 6 × 60 − 183 = 177, code 32560. It is assigned here, out of numeric order.
@@ -1111,36 +1111,36 @@ namespace TorveLin.CoordinateReferenceSystems {
       // stay null.
       UTMZone60S = new ProjectedCoordinateSystem (
         32560, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (177), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (177), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 60S");
 
       // Zone 6 south: 6 × 6 − 183 = −147.
       UTMZone6S = new ProjectedCoordinateSystem (
         32506, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-147), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-147), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 6S");
 
       UTMZone7S = new ProjectedCoordinateSystem (
         32507, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-141), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-141), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 7S");
 
       // Zone 8 south: 6 × 8 − 183 = −135.
       UTMZone8S = new ProjectedCoordinateSystem (
         32508, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-135), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-135), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 8S");
 
       // Zone 9 south: 6 × 9 − 183 = −129, the last southern zone assigned. With it, all 60
       // southern and 60 northern zones, TM106NE and the Lambert system have been built.
       UTMZone9S = new ProjectedCoordinateSystem (
         32509, 9001,
-        new TransverseMercator (Latitude.Empty, new Longitude (-129), new Distance (500000, DistanceUnit.Metre),
-          new Distance (10000000, DistanceUnit.Metre), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
+        new TransverseMercator (Latitude.Empty, new Longitude (-129), new Distance (500000, DistanceUnit.Meters),
+          new Distance (10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber (7043)),
         "WGS 72BE / UTM zone 9S");
 
       // Takes its source system from GeographicCoordinateSystem.FromEPSGNumber rather than from a

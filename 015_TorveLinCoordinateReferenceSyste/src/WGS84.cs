@@ -60,8 +60,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				Longitude.Empty,
 				new Latitude(-71),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / Antarctic Polar Stereographic"
@@ -82,8 +82,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(70),
 				new Latitude(-68.5),
 				new Latitude(-74.5),
-				new Distance(6000000.0, DistanceUnit.Meter),
-				new Distance(6000000.0, DistanceUnit.Meter),
+				new Distance(6000000.0, DistanceUnit.Meters),
+				new Distance(6000000.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / Australian Antarctic Lambert"
@@ -102,8 +102,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(70),
 				new Latitude(-71),
-				new Distance(6000000.0, DistanceUnit.Meter),
-				new Distance(6000000.0, DistanceUnit.Meter),
+				new Distance(6000000.0, DistanceUnit.Meters),
+				new Distance(6000000.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / Australian Antarctic Polar Stereographic"
@@ -122,8 +122,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-99),
-				new Distance(500000.001016002, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.001016002, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -132,7 +132,7 @@ namespace TorveLin.CoordinateReferenceSystems
 		/// <summary>
 		/// Meridian -93, matching UTMZone15N. Registry 32665 is 32650 + 15, in step with the other
 		/// three BLM entries (zones 14 to 17 give 32664 to 32667). The offsets stay in
-		/// DistanceUnit.Meter even though the unit code is 9003.
+		/// DistanceUnit.Meters even though the unit code is 9003.
 		/// </summary>
 		[EPSGNumber(32665)]
 		public readonly static ProjectedCoordinateSystem BLM15N_ftUS =
@@ -142,8 +142,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-93),
-				new Distance(500000.001016002, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.001016002, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -162,8 +162,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-87),
-				new Distance(500000.001016002, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.001016002, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -181,8 +181,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-81),
-				new Distance(500000.001016002, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.001016002, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -201,8 +201,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new LambertAzimuthalEqualArea(
 				new Latitude(90),
 				new Longitude(-150),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / North Pole LAEA Alaska"
@@ -220,8 +220,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new LambertAzimuthalEqualArea(
 				new Latitude(90),
 				new Longitude(-40),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / North Pole LAEA Atlantic"
@@ -238,8 +238,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new LambertAzimuthalEqualArea(
 				new Latitude(90),
 				new Longitude(180),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / North Pole LAEA Bering Sea"
@@ -256,8 +256,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new LambertAzimuthalEqualArea(
 				new Latitude(90),
 				new Longitude(-100),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / North Pole LAEA Canada"
@@ -274,8 +274,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new LambertAzimuthalEqualArea(
 				new Latitude(90),
 				new Longitude(10),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / North Pole LAEA Europe"
@@ -292,8 +292,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new LambertAzimuthalEqualArea(
 				new Latitude(90),
 				new Longitude(90),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / North Pole LAEA Russia"
@@ -311,8 +311,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-45),
 				new Latitude(70),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / NSIDC Sea Ice Polar Stereographic North"
@@ -330,8 +330,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Mercator(
 				Latitude.Empty,
 				new Longitude(-150),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				1.0,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -366,8 +366,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-66),
 				new Latitude(-60.6666666666667),
 				new Latitude(-63.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SP19-20"
@@ -386,8 +386,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-54),
 				new Latitude(-60.6666666666667),
 				new Latitude(-63.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SP21-22"
@@ -406,8 +406,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-42),
 				new Latitude(-60.6666666666667),
 				new Latitude(-63.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SP23-24"
@@ -426,8 +426,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-174),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ01-02"
@@ -446,8 +446,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-66),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ19-20"
@@ -466,8 +466,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-54),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ21-22"
@@ -486,8 +486,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(42),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ37-38"
@@ -506,8 +506,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(54),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ39-40"
@@ -526,8 +526,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(66),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ41-42"
@@ -546,8 +546,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(78),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ43-44"
@@ -566,8 +566,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(90),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ45-46"
@@ -586,8 +586,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(102),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ47-48"
@@ -606,8 +606,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(114),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ49-50"
@@ -626,8 +626,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(126),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ51-52"
@@ -646,8 +646,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(138),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ53-54"
@@ -666,8 +666,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(150),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ55-56"
@@ -686,8 +686,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(162),
 				new Latitude(-64.6666666666666),
 				new Latitude(-67.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SQ57-58"
@@ -707,8 +707,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-102),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR13-14"
@@ -727,8 +727,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-90),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR15-16"
@@ -746,8 +746,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-78),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR17-18"
@@ -765,8 +765,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-66),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR19-20"
@@ -785,8 +785,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-18),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR27-28"
@@ -805,8 +805,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-6),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR29-30"
@@ -825,8 +825,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(6),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR31-32"
@@ -845,8 +845,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(18),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR33-34"
@@ -864,8 +864,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(30),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR35-36"
@@ -884,8 +884,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(42),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR37-38"
@@ -903,8 +903,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(54),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR39-40"
@@ -922,8 +922,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(66),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR41-42"
@@ -941,8 +941,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(78),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR43-44"
@@ -960,8 +960,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(90),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR45-46"
@@ -979,8 +979,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(102),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR47-48"
@@ -998,8 +998,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(114),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR49-50"
@@ -1017,8 +1017,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(126),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR51-52"
@@ -1036,8 +1036,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(138),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR53-54"
@@ -1055,8 +1055,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(150),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR55-56"
@@ -1075,8 +1075,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(162),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR57-58"
@@ -1095,8 +1095,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(174),
 				new Latitude(-68.6666666666666),
 				new Latitude(-71.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SR59-60"
@@ -1116,8 +1116,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-153),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS04-06"
@@ -1135,8 +1135,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-135),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS07-09"
@@ -1154,8 +1154,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-117),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS10-12"
@@ -1173,8 +1173,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-99),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS13-15"
@@ -1192,8 +1192,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-81),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS16-18"
@@ -1211,8 +1211,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-63),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS19-21"
@@ -1231,8 +1231,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-27),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS25-27"
@@ -1250,8 +1250,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-9),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS28-30"
@@ -1270,8 +1270,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(9),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS31-33"
@@ -1289,8 +1289,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(27),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS34-36"
@@ -1308,8 +1308,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(45),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS37-39"
@@ -1327,8 +1327,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(63),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS40-42"
@@ -1346,8 +1346,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(81),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS43-45"
@@ -1365,8 +1365,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(99),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS46-48"
@@ -1384,8 +1384,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(117),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS49-51"
@@ -1403,8 +1403,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(135),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS52-54"
@@ -1422,8 +1422,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(153),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS55-57"
@@ -1441,8 +1441,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(171),
 				new Latitude(-72.6666666666666),
 				new Latitude(-75.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SS58-60"
@@ -1462,8 +1462,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-168),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST01-04"
@@ -1481,8 +1481,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-144),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST05-08"
@@ -1500,8 +1500,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-120),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST09-12"
@@ -1519,8 +1519,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-96),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST13-16"
@@ -1538,8 +1538,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-72),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST17-20"
@@ -1557,8 +1557,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-48),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST21-24"
@@ -1576,8 +1576,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(-24),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST25-28"
@@ -1597,8 +1597,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				Longitude.Empty,
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST29-32"
@@ -1616,8 +1616,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(24),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST33-36"
@@ -1635,8 +1635,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(48),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST37-40"
@@ -1654,8 +1654,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(72),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST41-44"
@@ -1673,8 +1673,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(96),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST45-48"
@@ -1692,8 +1692,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(120),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST49-52"
@@ -1711,8 +1711,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(144),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST53-56"
@@ -1730,8 +1730,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(168),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW ST57-60"
@@ -1749,8 +1749,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-165),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU01-05"
@@ -1766,8 +1766,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-135),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU06-10"
@@ -1783,8 +1783,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-105),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU11-15"
@@ -1800,8 +1800,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-75),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU16-20"
@@ -1817,8 +1817,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-45),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU21-25"
@@ -1834,8 +1834,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-15),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU26-30"
@@ -1851,8 +1851,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(15),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU31-35"
@@ -1868,8 +1868,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(45),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU36-40"
@@ -1885,8 +1885,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(75),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU41-45"
@@ -1902,8 +1902,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(105),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU46-50"
@@ -1919,8 +1919,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(135),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU51-55"
@@ -1936,8 +1936,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(165),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SU56-60"
@@ -1954,8 +1954,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-150),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SV01-10"
@@ -1971,8 +1971,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-90),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SV11-20"
@@ -1988,8 +1988,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(-30),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SV21-30"
@@ -2005,8 +2005,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(30),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SV31-40"
@@ -2022,8 +2022,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(90),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SV41-50"
@@ -2039,8 +2039,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Longitude(150),
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SV51-60"
@@ -2057,8 +2057,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				Longitude.Empty,
 				new Latitude(-80.2280555555555),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / SCAR IMW SW01-60"
@@ -2076,8 +2076,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(116),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2095,8 +2095,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(132),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2115,8 +2115,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(36),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2135,8 +2135,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(6),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2155,8 +2155,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Latitude(90),
 				Longitude.Empty,
-				new Distance(2000000.0, DistanceUnit.Meter),
-				new Distance(2000000.0, DistanceUnit.Meter),
+				new Distance(2000000.0, DistanceUnit.Meters),
+				new Distance(2000000.0, DistanceUnit.Meters),
 				0.994,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2174,8 +2174,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Stereographic(
 				new Latitude(-90),
 				Longitude.Empty,
-				new Distance(2000000.0, DistanceUnit.Meter),
-				new Distance(2000000.0, DistanceUnit.Meter),
+				new Distance(2000000.0, DistanceUnit.Meters),
+				new Distance(2000000.0, DistanceUnit.Meters),
 				0.994,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2196,8 +2196,8 @@ namespace TorveLin.CoordinateReferenceSystems
 				new Longitude(162),
 				new Latitude(-76.6666666666666),
 				new Latitude(-79.3333333333333),
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				Ellipsoid.FromEPSGNumber(7030)
 				),
 			"WGS 84 / USGS Transantarctic Mountains"
@@ -2215,8 +2215,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-123),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2235,8 +2235,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-123),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2254,8 +2254,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-117),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2273,8 +2273,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-117),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2291,8 +2291,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-111),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2309,8 +2309,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-111),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2327,8 +2327,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-105),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2345,8 +2345,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-105),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2364,8 +2364,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-99),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2382,8 +2382,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-99),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2400,8 +2400,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-93),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2418,8 +2418,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-93),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2436,8 +2436,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-87),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2454,8 +2454,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-87),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2472,8 +2472,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-81),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2490,8 +2490,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-81),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2508,8 +2508,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-75),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2526,8 +2526,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-75),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2544,8 +2544,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-69),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2562,8 +2562,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-69),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2581,8 +2581,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-177),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2599,8 +2599,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-177),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2617,8 +2617,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-63),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2635,8 +2635,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-63),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2653,8 +2653,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-57),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2671,8 +2671,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-57),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2689,8 +2689,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-51),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2707,8 +2707,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-51),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2725,8 +2725,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-45),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2743,8 +2743,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-45),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2761,8 +2761,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-39),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2779,8 +2779,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-39),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2797,8 +2797,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-33),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2815,8 +2815,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-33),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2833,8 +2833,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-27),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2851,8 +2851,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-27),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2869,8 +2869,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-21),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2887,8 +2887,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-21),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2905,8 +2905,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-15),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2923,8 +2923,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-15),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2941,8 +2941,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-9),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2959,8 +2959,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-9),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2977,8 +2977,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-171),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -2995,8 +2995,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-171),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3013,8 +3013,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-3),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3031,8 +3031,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-3),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3049,8 +3049,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(3),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3067,8 +3067,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(3),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3085,8 +3085,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(9),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3103,8 +3103,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(9),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3121,8 +3121,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(15),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3139,8 +3139,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(15),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3157,8 +3157,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(21),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3175,8 +3175,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(21),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3193,8 +3193,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(27),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3211,8 +3211,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(27),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3229,8 +3229,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(33),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3248,8 +3248,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(33),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3266,8 +3266,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(39),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3284,8 +3284,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(39),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3302,8 +3302,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(45),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3320,8 +3320,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(45),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3338,8 +3338,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(51),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3356,8 +3356,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(51),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3374,8 +3374,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-165),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3392,8 +3392,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-165),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3410,8 +3410,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(57),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3428,8 +3428,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(57),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3446,8 +3446,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(63),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3464,8 +3464,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(63),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3482,8 +3482,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(69),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3500,8 +3500,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(69),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3518,8 +3518,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(75),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3536,8 +3536,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(75),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3554,8 +3554,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(81),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3572,8 +3572,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(81),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3590,8 +3590,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(87),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3608,8 +3608,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(87),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3626,8 +3626,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(93),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3644,8 +3644,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(93),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3662,8 +3662,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(99),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3680,8 +3680,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(99),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3698,8 +3698,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(105),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3716,8 +3716,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(105),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3734,8 +3734,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(111),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3752,8 +3752,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(111),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3770,8 +3770,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-159),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3788,8 +3788,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-159),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3807,8 +3807,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(117),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3825,8 +3825,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(117),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3843,8 +3843,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(123),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3861,8 +3861,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(123),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3879,8 +3879,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(129),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3897,8 +3897,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(129),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3915,8 +3915,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(135),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3933,8 +3933,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(135),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3951,8 +3951,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(141),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3969,8 +3969,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(141),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -3987,8 +3987,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(147),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4005,8 +4005,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(147),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4023,8 +4023,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(153),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4041,8 +4041,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(153),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4059,8 +4059,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(159),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4077,8 +4077,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(159),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4095,8 +4095,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(165),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4113,8 +4113,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(165),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4131,8 +4131,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(171),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4149,8 +4149,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(171),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4167,8 +4167,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-153),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4185,8 +4185,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-153),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4204,8 +4204,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(177),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4222,8 +4222,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(177),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4240,8 +4240,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-147),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4258,8 +4258,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-147),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4276,8 +4276,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-141),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4294,8 +4294,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-141),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4312,8 +4312,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-135),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4330,8 +4330,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-135),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4348,8 +4348,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-129),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4367,8 +4367,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new TransverseMercator(
 				Latitude.Empty,
 				new Longitude(-129),
-				new Distance(500000.0, DistanceUnit.Meter),
-				new Distance(10000000.0, DistanceUnit.Meter),
+				new Distance(500000.0, DistanceUnit.Meters),
+				new Distance(10000000.0, DistanceUnit.Meters),
 				0.9996,
 				Ellipsoid.FromEPSGNumber(7030)
 				),
@@ -4387,8 +4387,8 @@ namespace TorveLin.CoordinateReferenceSystems
 			new Mercator(
 				Latitude.Empty,
 				Longitude.Empty,
-				new Distance(0.0, DistanceUnit.Meter),
-				new Distance(0.0, DistanceUnit.Meter),
+				new Distance(0.0, DistanceUnit.Meters),
+				new Distance(0.0, DistanceUnit.Meters),
 				1.0,
 				Ellipsoid.FromEPSGNumber(7030)
 				),

@@ -3,7 +3,6 @@ using System.Collections;
 using System.IO;
 using System.Threading;
 using TorveLin.Gps.Dorleren.Packets;
-using TorveLin.Gps.Parsing;
 using TorveLin.IO;
 using TorveLin.Licensing;
 using Serial = TorveLin.IO.Serial;
@@ -211,7 +210,7 @@ namespace TorveLin.Gps.Dorleren
         
         public event PositionEventHandler PositionReceived;
         
-        public event AzimuthEventHandler BearingChanged;
+        public override event AzimuthEventHandler BearingChanged;
         
         public event SpeedEventHandler SpeedChanged;
         
@@ -699,7 +698,7 @@ namespace TorveLin.Gps.Dorleren
         public DateTime UtcDateTime
     	{ get { return pUtcDateTime; } }
 
-        public Position Position
+        public override Position Position
         {  get { return pPosition; } }
         
         public Speed Speed
@@ -1148,8 +1147,8 @@ namespace TorveLin.Gps.Dorleren
             pSpeed = Speed.Empty;
             pVerticalSpeed = Speed.Empty;
             pGeoidalHeight = Distance.Empty;
-            pFixMethod = FixMethod.None;
-            pFixQuality = FixQuality.Invalid;
+            pFixMethod = FixMethod.NoFix;
+            pFixQuality = FixQuality.NoFix;
             pUtcDateTime = DateTime.UtcNow;
             pSatellites = new SatelliteCollection();
         }
@@ -1488,7 +1487,7 @@ namespace TorveLin.Gps.Dorleren
 
     	private void OnFixMethodReceived(FixMethod fixMethod)
         {
-            Devices.SetCurrentlyFixed(this, fixMethod != FixMethod.None);
+            Devices.SetCurrentlyFixed(this, fixMethod != FixMethod.NoFix);
 
             if(pFixMethod.Equals(fixMethod))
                 return;
@@ -1657,14 +1656,14 @@ namespace TorveLin.Gps.Dorleren
             if (newSatellites != null || updateSatellites != null)
             {
                 if (updateSatellites != null && SatellitePositionChanged != null &&
-                    (State & (DeviceState.Radio | DeviceState.Connected)) != DeviceState.None)
+                    State == ExecutionState.Running)
                 {
                     foreach (Satellite s in updateSatellites)
                         DynamicEvent.Invoke(SatellitePositionChanged, this, new SatelliteEventArgs(s));
                 }
 
                 if (newSatellites != null && SatelliteSignalStrengthChanged != null &&
-                    (State & (DeviceState.Radio | DeviceState.Connected)) != DeviceState.None)
+                    State == ExecutionState.Running)
                 {
                     foreach (Satellite s in newSatellites)
                         DynamicEvent.Invoke(SatelliteSignalStrengthChanged, this, new SatelliteEventArgs(s));

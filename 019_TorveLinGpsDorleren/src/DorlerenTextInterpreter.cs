@@ -111,7 +111,7 @@ namespace TorveLin.Gps.Dorleren {
 		/// <summary>
 		/// Occurs when the local bearing changes.
 		/// </summary> // BearingChanged event declaration
-		public event AzimuthEventHandler BearingChanged {
+		public override event AzimuthEventHandler BearingChanged {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add {
 				pBearingChanged += value;
@@ -698,7 +698,7 @@ namespace TorveLin.Gps.Dorleren {
 		/// <returns>
 		/// A <see cref="TorveLin.Position"/> object.
 		/// </returns>
-		public Position Position {
+		public override Position Position {
 			get {
 				return pPosition;
 			}

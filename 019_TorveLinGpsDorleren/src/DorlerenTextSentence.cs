@@ -243,18 +243,18 @@ namespace TorveLin.Gps.Dorleren {
 					case FixQuality.Unknown:
 						sentence.Append("_");
 						break;
-					case FixQuality.NoPositionFix:
+					case FixQuality.NoFix:
 						sentence.Append("S");
 						break;
-					case FixQuality.DifferentialPositionFix:
-						if (this.FixMethod == FixMethod.Combined) {
+					case FixQuality.DifferentialGpsFix:
+						if (this.FixMethod == FixMethod.Fix3D) {
 							sentence.Append("D");
 						} else {
 							sentence.Append("d");
 						}
 						break;
-					case FixQuality.SimplePostionFix:
-						if (this.FixMethod == FixMethod.Combined) {
+					case FixQuality.GpsFix:
+						if (this.FixMethod == FixMethod.Fix3D) {
 							sentence.Append("G");
 						} else {
 							sentence.Append("g");

@@ -288,7 +288,7 @@ namespace TorveLin.Gps.Dorleren
             {
               if (allowExceptions)
               {
-                throw new TorveLin.TimeoutException("Invalid characters were received which are not found in Dorleren Simple Text sentences.  The baud rate may be incorrect.  Try changing the baud rate to 9600 and try again.");
+                throw new TimeoutException("Invalid characters were received which are not found in Dorleren Simple Text sentences.  The baud rate may be incorrect.  Try changing the baud rate to 9600 and try again.");
               }
               return null;
             }

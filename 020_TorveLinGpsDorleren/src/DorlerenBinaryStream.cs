@@ -3505,7 +3505,7 @@ namespace TorveLin.Gps.Dorleren
 
 				// Position.Empty when the stream stops being readable before either packet kind
 				// arrives.
-				return Position.Empty;
+				return TorveLin.Position.Empty;
 			}
 			catch
 			{
@@ -3668,7 +3668,7 @@ namespace TorveLin.Gps.Dorleren
 		/// <see cref="ReadFixMethod"/> method reads a single position velocity time packet from the 
 		/// device and returns the fix method encapsulated in a <see cref="FixMethod"/> enumeration.  
 		/// The fix method represents one of two methods: 3D or 2D (or neither if <see cref="FixMethod"/> 
-		/// is <see cref="FixMethod.None"/>).  Satellite triangulation can occur only if the device has 
+		/// is <see cref="FixMethod.NoFix"/>).  Satellite triangulation can occur only if the device has 
 		/// reference to or triangulates signals from four satellites minimum.</remarks>
 		public FixMethod ReadFixMethod()
 		{

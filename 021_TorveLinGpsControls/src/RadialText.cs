@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using TorveLin.Drawing;
 
 namespace TorveLin.Gps.Controls

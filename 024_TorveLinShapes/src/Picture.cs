@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 
 using TorveLin.Drawing;
 using TorveLin.Projections;
+using TorveLin.Shapes.IO;
 
 namespace TorveLin.Shapes {
     /// <summary>
@@ -419,6 +420,138 @@ namespace TorveLin.Shapes {
             // continue
             base.Dispose(disposing);
         }
+        #endregion
+        #region World Files and Raster Images Methods
+
+        /// <summary>
+        /// Passes no projection, so the world file values are used directly as latitude and
+        /// longitude.
+        /// </summary>
+        public static Picture OpenWorldFileImage(String imageFileName)
+        {
+            return OpenWorldFileImage(imageFileName, null);
+        }
+
+        /// <summary>
+        /// Looks for the world file beside the image under the swapped extension; for example
+        /// city.png looks for city.pgw. Both files must exist, otherwise FileNotFoundException is
+        /// thrown. For an unsupported image extension the name looked up ends in a bare dot, so the
+        /// world file check fails.
+        /// </summary>
+        public static Picture OpenWorldFileImage(String imageFileName, Projection projection)
+        {
+            if (!File.Exists(imageFileName))
+            {
+                throw new FileNotFoundException("Could not locate the specified file.");
+            }
+
+            string shortFileName = System.IO.Path.GetFileNameWithoutExtension(imageFileName);
+            string extension = System.IO.Path.GetExtension(imageFileName);
+            string worldExtension = WorldFile.GetWorldFileExtension(extension);
+            string tabfile = System.IO.Path.Combine(
+                    System.IO.Path.GetDirectoryName(imageFileName),
+                    shortFileName + "." + worldExtension);
+
+            if (!File.Exists(tabfile))
+            {
+                throw new FileNotFoundException("The world file for this image could not be found.");
+            }
+
+            return OpenWorldFileImage(
+                new FileStream(
+                    imageFileName,
+                    FileMode.Open,
+                    FileAccess.Read,
+                    FileShare.Read),
+                new FileStream(
+                    tabfile,
+                    FileMode.Open,
+                    FileAccess.Read,
+                    FileShare.Read),
+                projection);
+        }
+
+        public static Picture OpenWorldFileImage(String imageFileName, String worldFileName, Projection projection)
+        {
+            if (!File.Exists(imageFileName))
+            {
+                throw new FileNotFoundException("Could not locate the specified file.");
+            }
+
+            if (!File.Exists(worldFileName))
+            {
+                throw new FileNotFoundException("The world file for this image could not be found.");
+            }
+
+            return OpenWorldFileImage(
+                new FileStream(
+                    imageFileName,
+                    FileMode.Open,
+                    FileAccess.Read,
+                    FileShare.Read),
+                new FileStream(
+                    worldFileName,
+                    FileMode.Open,
+                    FileAccess.Read,
+                    FileShare.Read),
+                projection);
+        }
+
+        public static Picture OpenWorldFileImage(Stream imageStream, Stream worldStream, Projection projection)
+        {
+            // The image is decoded before the world file is parsed.
+            Image image = new Bitmap(imageStream);
+            WorldFile world = new WorldFile(worldStream);
+
+            return OpenWorldFileImage(image, world, projection);
+        }
+
+        /// <summary>
+        /// Takes the world file offset as the top-left corner and offset plus scale times the image
+        /// size in pixels as the opposite corner; shear is not used. With a projection both corners
+        /// are projected coordinates turned into positions. Example: offset (500000, 4200000),
+        /// scale (10, -10) and an 800×600 image give (508000, 4194000). Without a projection the
+        /// same arithmetic runs on latitude and longitude directly.
+        /// </summary>
+        public static Picture OpenWorldFileImage(Image image, WorldFile worldFile, Projection projection)
+        {
+            Size imageSize = image.Size;
+            Position cornerPointOne = Position.Empty;
+            Position cornerPointTwo = Position.Empty;
+
+            if (projection != null)
+            {
+                ProjectedCoordinate offsetCoordinate = new ProjectedCoordinate(worldFile.Offset);
+                PointD scale = worldFile.Scale;
+                ProjectedCoordinate opposite = offsetCoordinate.Add(scale.Multiply(imageSize.Width, imageSize.Height));
+
+                cornerPointOne = projection.ToPosition(offsetCoordinate);
+                cornerPointTwo = projection.ToPosition(opposite);
+            }
+            else
+            {
+                PointD offsetCoordinate = worldFile.Offset;
+                cornerPointOne = new Position(new Latitude(offsetCoordinate.Y), new Longitude(worldFile.Offset.X));
+
+                PointD scale = worldFile.Scale;
+                Position opposite = new Position(
+                    new Latitude(scale.Y * imageSize.Height),
+                    new Longitude(worldFile.Scale.X * imageSize.Width));
+                cornerPointTwo = cornerPointOne.Add(opposite);
+            }
+
+            Picture result = new Picture(image, cornerPointOne, cornerPointTwo);
+
+            // Assigned after construction so it replaces the default projection; a new picture is
+            // not locked, so the check in the setter passes.
+            if (projection != null)
+            {
+                result.Projection = projection;
+            }
+
+            return result;
+        }
+
         #endregion
     }
 }

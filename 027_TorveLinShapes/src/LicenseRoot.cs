@@ -2,6 +2,7 @@
  * Validates this assembly's license through LicenseManager, using the provider named in the
  * LicenseProvider attribute; Decoration's static constructor calls Activate.
  */
+using System.ComponentModel;
 using TorveLin.Licensing;
 
 namespace TorveLin.Shapes

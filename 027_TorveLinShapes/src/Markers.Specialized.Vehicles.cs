@@ -2,7 +2,6 @@ using System;
 
 using TorveLin;
 using TorveLin.Drawing;
-using TorveLin.Drawing.Labeling;
 using TorveLin.Drawing.Styles;
 
 namespace TorveLin.Shapes

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using TorveLin.Licensing;
 
 namespace TorveLin.Geodesy

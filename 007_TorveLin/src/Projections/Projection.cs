@@ -1132,6 +1132,8 @@ namespace TorveLin.Projections {
 		public delegate PointD Inverse(PointD xy);
 
 		public static class Xml {
+			public const string Prefix = "torvelin";
+			public const string Namespace = "http://www.projection-library.example/gml";
 			public const string ProjectionTypeAttribute = "type";
 			public const string ProjectionElement = "projection";
 			public const string NameElement = "name";

@@ -19,8 +19,9 @@ namespace TorveLin.Controls
 
 		Size _ellipticalSize;
 
-		List<RadialObject> _pointers;
-		List<RadialObject> _labels;
+		// Set here, not in the constructor: the base constructor may already resize the control.
+		List<RadialObject> _pointers = new List<RadialObject>(3);
+		List<RadialObject> _labels = new List<RadialObject>(12);
 
 		RadialObject _majorTick;
 		RadialObject _minorTick;
@@ -49,8 +50,6 @@ namespace TorveLin.Controls
 			: base(text)
 		{
 			this.Framerate = GaugeFramerate.Default;
-			_pointers = new List<RadialObject>(3);
-			_labels = new List<RadialObject>(12);
 
 			_minorTick = RadialObject.Null;
 			_majorTick = RadialObject.Null;
@@ -424,7 +423,7 @@ namespace TorveLin.Controls
 
 				double calculatedInterpolationTime = 1d;
 
-				if (_interpolationRate == GaugeInterpolationRate.DistanceBased)
+				if (_interpolationRate == GaugeInterpolationRate.Automatic)
 				{
 					calculatedInterpolationTime = Math.Abs(toValue - fromValue);
 				}

@@ -101,10 +101,11 @@ namespace TorveLin.Drawing {
             get { return PixelFormat.Format32bppPArgb; }
         }
         /// <summary>
-        /// A Graphics for the desktop window (handle zero), created once for the process and
+        /// A Graphics over a small bitmap (so no display is needed), created once for the process and
         /// registered with DisposalManager.
         /// </summary>
-        internal static readonly Graphics DesktopGraphics = DisposalManager.Add(Graphics.FromHwnd(IntPtr.Zero)) as Graphics;
+        internal static readonly Graphics DesktopGraphics =
+            DisposalManager.Add(Graphics.FromImage(DisposalManager.Add(new Bitmap(128, 128, DefaultPixelFormat)) as Image)) as Graphics;
 
         #region Color Helpers
         /// <summary>

@@ -15,6 +15,7 @@ namespace TorveLin.Drawing
 		PanUp = 8,
 		ZoomIn = 16,
 		ZoomOut = 32,
-		Print = 64
+		Print = 64,
+		Mouse = 128
 	}
 }

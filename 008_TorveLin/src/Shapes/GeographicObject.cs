@@ -1302,6 +1302,14 @@ namespace TorveLin.Shapes
             }
         }
 
+        /// <summary>
+        /// Returns a description of the object; by default the same as ToString().
+        /// </summary>
+        public virtual string ToString( string format, IFormatProvider formatProvider )
+        {
+            return ToString();
+        }
+
         public virtual void WriteXml( XmlWriter writer )
         {
             // Writes nothing at this level, so serializing a bare instance produces no content
@@ -1439,6 +1447,17 @@ namespace TorveLin.Shapes
         #endregion
 
         #region Comparers
+
+        /// <summary>
+        /// Compares the z-order value of two different geographic objects.
+        /// </summary>
+        /// <param name="x">The first z-order value to compare.</param>
+        /// <param name="y">The second z-order value to compare.</param>
+        public static Int32 ZOrderComparison( GeographicObject x, GeographicObject y )
+        {
+            // Ascending z-order, like CompareTo.
+            return x.ZOrder.CompareTo( y.ZOrder );
+        }
 
         /// <summary>
         /// Compares the z-order value of two different geographic objects.

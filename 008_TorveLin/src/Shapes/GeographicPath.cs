@@ -225,7 +225,7 @@ namespace TorveLin.Shapes
 		/// Gets or sets the preference applied to the intersection test.
 		/// </summary>
 		/// <value>Default is <see cref="BoundryTestBias.Accuracy"/>.</value>
-		/// <remarks>Applications can set the bias to <see cref="BoundryTestBias.Performance"/> so that closed paths are tested with a GDI+ Region object instead of the vertex points.</remarks>
+		/// <remarks>Applications can set the bias to <see cref="BoundryTestBias.Speed"/> so that closed paths are tested with a GDI+ Region object instead of the vertex points.</remarks>
 		public static BoundryTestBias BoundryTestBias
 		{
 			get { return _BoundryTestPrefernce; }
@@ -309,7 +309,7 @@ namespace TorveLin.Shapes
 		/// Gets if one path intersects another path.
 		/// </summary>
 		/// <remarks>
-		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Performance"/>, a GDI+ region is created to perform the test.</para>
+		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Speed"/>, a GDI+ region is created to perform the test.</para>
 		/// </remarks>
 		public virtual bool IntersectsWith(GeographicPath path)
 		{
@@ -322,7 +322,7 @@ namespace TorveLin.Shapes
 			}
 
 			// Normal overlap and intersection tests:
-			if (IsClosed && path.IsClosed && _BoundryTestPrefernce == BoundryTestBias.Performance)
+			if (IsClosed && path.IsClosed && _BoundryTestPrefernce == BoundryTestBias.Speed)
 			{
 				// Construct a region from the graphics path:
 				using (Region region = new Region(GraphicsPath))
@@ -359,14 +359,14 @@ namespace TorveLin.Shapes
 		/// Gets if one path overlaps another path.
 		/// </summary>
 		/// <remarks>
-		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Performance"/>, a GDI+ region is created to perform the test.</para>
+		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Speed"/>, a GDI+ region is created to perform the test.</para>
 		/// </remarks>
 		public virtual bool OverlapsWith(GeographicPath path)
 		{
 			if (!path.ProjectedExtent.IntersectsWith(ProjectedExtent)) { return false; }
 			if (RectangleFHelper.IsRectangle(path.GraphicsPath.PathPoints)) { return true; }
 			// Normal overlap and intersection tests:
-			if (IsClosed && path.IsClosed && _BoundryTestPrefernce == BoundryTestBias.Performance)
+			if (IsClosed && path.IsClosed && _BoundryTestPrefernce == BoundryTestBias.Speed)
 			{
 				// Construct a region from the graphics path:
 				using (Region region = new Region(GraphicsPath))
@@ -383,7 +383,7 @@ namespace TorveLin.Shapes
 		/// Gets if the polygon is contained inside this polygon.
 		/// </summary>
 		/// <remarks>
-		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Performance"/>, a GDI+ region is created to perform the test.</para>
+		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Speed"/>, a GDI+ region is created to perform the test.</para>
 		/// </remarks>
 		public bool Encloses(GeographicPath path)
 		{
@@ -393,13 +393,13 @@ namespace TorveLin.Shapes
 		/// Gets if this polygon is within the bounds of another polygon.
 		/// </summary>
 		/// <remarks>
-		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Performance"/>, a GDI+ region is created to perform the test.</para>
+		/// <para>The <see cref="BoundryTestBias"/> property can bias the evaluation method.  If the allowable bias is <see cref="BoundryTestBias.Accuracy"/>, a calculation based on the vertex points is performed, otherwise if the bias is set to <see cref="BoundryTestBias.Speed"/>, a GDI+ region is created to perform the test.</para>
 		/// </remarks>
 		public virtual bool IsEnclosedBy(GeographicPath path)
 		{
 			if (!ProjectedExtent.IntersectsWith(path.ProjectedExtent)) { return false; }
 			if (RectangleFHelper.IsRectangle(path.GraphicsPath.PathPoints) && path.ProjectedExtent.Contains(ProjectedExtent)) { return true; }
-			if (IsClosed && path.IsClosed && _BoundryTestPrefernce == BoundryTestBias.Performance)
+			if (IsClosed && path.IsClosed && _BoundryTestPrefernce == BoundryTestBias.Speed)
 			{
 				using (Region region = new Region(GraphicsPath))
 				{

@@ -1078,7 +1078,7 @@ namespace TorveLin.Shapes
 			if(GeographicObject.IsExtentSerialized)
 			{
 				writer.WriteStartElement(GmlXmlPrefix, "boundedBy", GmlXmlNamespace);
-				RectangleD imageRectangleD = Extent.GeographicRectangle;
+				Extent.GeographicRectangle.WriteXml(writer);
 				writer.WriteEndElement();
 			}
 			writer.WriteStartElement(GmlXmlPrefix, "LineString", GmlXmlNamespace);

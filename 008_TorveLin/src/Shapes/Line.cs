@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Xml;
 
-using TorveLin.Experimental;
 using TorveLin.Drawing.Styles;
 using TorveLin.Projections;
 using TorveLin.Shapes.IO;

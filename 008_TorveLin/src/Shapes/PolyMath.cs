@@ -18,8 +18,12 @@ namespace TorveLin.Shapes
         /// Whether the performance frequency is supported by this
         /// system.
         /// </returns>
-        [DllImport("kernel32")]
-        public static extern bool QueryPerformanceFrequency(out long lpFrequency);
+        public static bool QueryPerformanceFrequency(out long lpFrequency)
+        {
+            // Managed replacement for the kernel32 call, which Mono lacks.
+            lpFrequency = System.Diagnostics.Stopwatch.Frequency;
+            return true;
+        }
 
         /// <summary>
         /// Gets the current counted systems tick in ticks.
@@ -31,8 +35,11 @@ namespace TorveLin.Shapes
         /// <returns>
         /// Whether the high performance counter is supported
         /// </returns>
-        [DllImport("kernel32")]
-        public static extern bool QueryPerformanceCounter(out long lpPerformanceCount);
+        public static bool QueryPerformanceCounter(out long lpPerformanceCount)
+        {
+            lpPerformanceCount = System.Diagnostics.Stopwatch.GetTimestamp();
+            return true;
+        }
 
         public static long GetCountedSeconds()
         {

@@ -1,16 +1,23 @@
 /*
- * Calls DisposalManager.Dispose when the garbage collector finalizes an instance.
+ * Raises Disposed (DisposalManager then disposes its items) when the garbage collector
+ * finalizes the process-wide instance, which happens as the application domain unloads.
  */
+using System;
+
 namespace TorveLin.Drawing
 {
-    internal class KillMe
+    internal class StaticFinalizer
     {
-        public KillMe()
+        public static readonly StaticFinalizer Current = new StaticFinalizer();
+        public event EventHandler Disposed;
+
+        public StaticFinalizer()
         {
         }
-        ~KillMe()
+        ~StaticFinalizer()
         {
-            DisposalManager.Dispose();
+            EventHandler handler = Disposed;
+            if (handler != null) handler(this, EventArgs.Empty);
         }
     }
 }

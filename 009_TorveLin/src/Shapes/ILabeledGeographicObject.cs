@@ -8,5 +8,6 @@ namespace TorveLin.Shapes
 	{
 		string Text { get; set; }
 		TextStyle TextStyle { get; set; }
+		System.Drawing.Drawing2D.GraphicsPath TextGraphicsPath { get; }
 	}
 }

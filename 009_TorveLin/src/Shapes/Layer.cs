@@ -80,6 +80,17 @@ namespace TorveLin.Shapes {
 
     public event EventHandler<GeographicObjectEventArgs> Loaded;
 
+    /// <summary>
+    /// Occurs when this layer, or a layer within it, reports an exception from its background work.
+    /// </summary>
+    public event EventHandler<ExceptionEventArgs> ExceptionOccurred;
+
+    protected virtual void OnExceptionOccurred(Exception exception) {
+      if(this.ExceptionOccurred != null) {
+        this.ExceptionOccurred(this, new ExceptionEventArgs(exception));
+      }
+    }
+
     #endregion
 
     #region Methods
@@ -281,6 +292,7 @@ namespace TorveLin.Shapes {
 
       if(layer != null) {
         layer.Loaded += new EventHandler<GeographicObjectEventArgs>(GeographicObject_Loaded);
+        layer.ExceptionOccurred += new EventHandler<ExceptionEventArgs>(Layer_ExceptionOccurred);
       }
 
       item.Projection = this.Projection;
@@ -299,6 +311,7 @@ namespace TorveLin.Shapes {
 
       if(layer != null) {
         layer.Loaded -= new EventHandler<GeographicObjectEventArgs>(GeographicObject_Loaded);
+        layer.ExceptionOccurred -= new EventHandler<ExceptionEventArgs>(Layer_ExceptionOccurred);
       }
     }
 
@@ -617,13 +630,16 @@ namespace TorveLin.Shapes {
     private void GeographicObject_Loaded(Object sender, GeographicObjectEventArgs e) {
       this.OnLoaded(e.GeographicObject);
     }
+    private void Layer_ExceptionOccurred(Object sender, ExceptionEventArgs e) {
+      this.OnExceptionOccurred(e.Exception);
+    }
     #endregion
 
     #region Fields
 
     #region External
     Int32 _ZOrder;
-    Boolean _IsSearchable;
+    Boolean _IsSearchable = true;
     #endregion
 
     #region Internal

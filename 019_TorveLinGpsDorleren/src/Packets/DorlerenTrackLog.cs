@@ -118,6 +118,35 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 		public DorlerenTrackLogPointPacket( DorlerenTrackLogPoint trackLogPoint, DorlerenLinkProtocol linkProtocol, DorlerenTrackLogPointType trackPointType )
 		{
+			pTrackLogPoint = trackLogPoint;
+
+			AddHeader();
+
+			if( linkProtocol != DorlerenLinkProtocol.L001 )
+				throw new PacketException( this, "Track logs are supported by the L001 link protocol only." );
+
+			AddByte( ( byte )34 );
+			AddByte( ( byte )0 );
+			AddSemicircle( trackLogPoint );
+			AddTime32( trackLogPoint.DateTime );
+
+			switch( trackPointType )
+			{
+				case DorlerenTrackLogPointType.D300:
+					AddBoolean( trackLogPoint.IsStartOfLog );
+					break;
+
+				case DorlerenTrackLogPointType.D301:
+				case DorlerenTrackLogPointType.D302:
+					AddAltitude( trackLogPoint.Altitude );
+					AddAltitude( trackLogPoint.Depth );
+					AddBoolean( trackLogPoint.IsStartOfLog );
+					break;
+			}
+
+			SetDataLength();
+			AddChecksum();
+			AddFooter();
 		}
 
 		public DorlerenTrackLogPoint TrackLogPoint { get { return pTrackLogPoint; } }

@@ -30,7 +30,7 @@ namespace TorveLin.Gps
 		/// <summary>
 		/// Provides developer licensing information for the Interpreter class.
 		/// </summary>
-		public static readonly TorveLin.Licensing.PrireLinLicense License;
+		public static readonly TorveLin.Licensing.PrireLinLicense License = TorveLin.Licensing.LicenseRoot.License;
 
 		// Private fields
 		private const int MaximumGracefulShutdownTime = 500;
@@ -72,6 +72,16 @@ namespace TorveLin.Gps
 		[Description("Indicates the name of the protocol handled by the interpreter.")]
 		[Category("Data")]
 		public abstract string Protocol { get; }
+
+		/// <summary>
+		/// Provides the most recently reported position.
+		/// </summary>
+		public abstract Position Position { get; }
+
+		/// <summary>
+		/// Fired when the bearing (course over ground) reported by the device changes.
+		/// </summary>
+		public abstract event AzimuthEventHandler BearingChanged;
 
 		// Public events
 		/// <summary>
@@ -905,7 +915,7 @@ namespace TorveLin.Gps
 						this.ParsingThread = new Thread(new ThreadStart (this.ParsingThreadProc));
 
 						// NETCF doesn't support ThreadPriority settings on the CF (since all threads are in the same process space)
-						if (Platform.HostPlatformID != HostPlatformID.Windows_CE)
+						if (Platform.HostPlatformID != HostPlatformID.WindowsCE)
 							this.ParsingThread.Priority = this.pThreadPriority;
 
 						// Check if we were shut down during startup or began shutting down.  If so, just return.
@@ -1046,7 +1056,7 @@ namespace TorveLin.Gps
 
 						// Reset state wait handle
 						// NETCF does not support ThreadPriority settings on devices (because all threads are in the same address space)
-						if (Platform.HostPlatformID != HostPlatformID.Windows_CE)
+						if (Platform.HostPlatformID != HostPlatformID.WindowsCE)
 							this.ParsingThread.Priority = this.pThreadPriority;
 
 						// Reset status variables

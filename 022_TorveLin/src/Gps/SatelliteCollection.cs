@@ -19,7 +19,6 @@ namespace TorveLin.Gps
 
     using TorveLin;
     using TorveLin.Licensing;
-    using TorveLin.ComponentModel;
 
 
 

@@ -322,18 +322,18 @@ namespace TorveLin.IO
                 // passing on a signal left over from an earlier run.
                 this.DetectionWaitHandle.Reset();
                 
-                // All four listed platforms run the same DetectThreadProc. Only the desktop ones
-                // also raise the priority: Highest for a device detected before, AboveNormal
-                // otherwise. Any other platform value leaves DetectionThread as it was.
+                // Every platform runs the same DetectThreadProc. Only the desktop ones also raise
+                // the priority: Highest for a device detected before, AboveNormal otherwise.
                 switch (TorveLin.Platform.HostPlatformID)
                 {
                     case HostPlatformID.PocketPC:
                         this.DetectionThread = new Thread(new ThreadStart(this.DetectThreadProc));
                         break;
                     case HostPlatformID.Smartphone:
+                    default:
                         this.DetectionThread = new Thread(new ThreadStart(this.DetectThreadProc));
                         break;
-                    case HostPlatformID.Win32NT:
+                    case HostPlatformID.Desktop:
                         this.DetectionThread = new Thread(new ThreadStart(this.DetectThreadProc));
                         this.DetectionThread.Priority = this.IsPreviouslyDetected ? ThreadPriority.Highest : ThreadPriority.AboveNormal;
                         
@@ -425,7 +425,7 @@ namespace TorveLin.IO
                                 // drops it to Lowest after each failed attempt.
                                 switch (TorveLin.Platform.HostPlatformID)
                                 {
-                                    case HostPlatformID.Win32NT:
+                                    case HostPlatformID.Desktop:
                                         System.Threading.Thread.CurrentThread.Priority = ThreadPriority.Highest;
 
                                         break;
@@ -479,7 +479,7 @@ namespace TorveLin.IO
                             {
                                 switch (TorveLin.Platform.HostPlatformID)
                                 {
-                                    case HostPlatformID.Win32NT:
+                                    case HostPlatformID.Desktop:
                                         System.Threading.Thread.CurrentThread.Priority = ThreadPriority.Lowest;
 
                                         break;

@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Collections;
+using Microsoft.Win32;
 
 using TorveLin;
 using TorveLin.Licensing;
@@ -140,12 +141,12 @@ namespace TorveLin.IO
 			//
 			switch (Platform.HostPlatformID)
 			{
-				case HostPlatformID.DESKTOP:
+				case HostPlatformID.Desktop:
 					pAllowBluetoothConnections = true;
 					pAllowSerialConnections = true;
 					pIsExhaustiveDetectionEnabled = true;
 					break;
-				case HostPlatformID.POCKETPC:
+				case HostPlatformID.PocketPC:
 					pAllowSerialConnections = true;
 					if (HewlettPackard.Ipaq.IsSupported)
 					{
@@ -160,13 +161,13 @@ namespace TorveLin.IO
 						pIsExhaustiveDetectionEnabled = true;
 					}
 					break;
-				case HostPlatformID.XBOX360:
+				case HostPlatformID.Xbox360:
 					pAllowBluetoothConnections = true;
 					pAllowSerialConnections = false;
 					pAllowSharedGpsDeviceConnections = false;
 					pIsExhaustiveDetectionEnabled = true;
 					break;
-				case HostPlatformID.PALM:
+				case HostPlatformID.Palm:
 					pAllowBluetoothConnections = true;
 					pAllowSerialConnections = false;
 					pAllowSharedGpsDeviceConnections = false;
@@ -190,11 +191,11 @@ namespace TorveLin.IO
 			{
 				switch (Platform.HostPlatformID)
 				{
-					case HostPlatformID.POCKETPC:
-					case HostPlatformID.PALM:
+					case HostPlatformID.PocketPC:
+					case HostPlatformID.Palm:
 						bluetoothParametersKey = Registry.LocalMachine.OpenSubKey(@"Software\WIDCOMM\BTConfig\Applications", false);
 						break;
-					case HostPlatformID.DESKTOP:
+					case HostPlatformID.Desktop:
 						bluetoothParametersKey = Registry.CurrentUser.OpenSubKey(@"Software\WIDCOMM\BTConfig\Applications", false);
 						break;
 				}
@@ -1355,14 +1356,14 @@ namespace TorveLin.IO
 				Devices.DetectionThread = new Thread(new ThreadStart(DetectionThreadProc));
 				switch (Platform.HostPlatformID)
 				{
-					case HostPlatformID.PALM:
+					case HostPlatformID.Palm:
 						Devices.DetectionThread.Priority = Devices.pDetectionThreadPriority;
 						break;
-					case HostPlatformID.XBOX360:
-					case HostPlatformID.POCKETPC:
+					case HostPlatformID.Xbox360:
+					case HostPlatformID.PocketPC:
 						Devices.DetectionThread.Priority = ThreadPriority.BelowNormal;
 						break;
-					case HostPlatformID.DESKTOP:
+					case HostPlatformID.Desktop:
 						break;
 				}
 				Devices.DetectionThread.Start();

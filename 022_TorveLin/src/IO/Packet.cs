@@ -58,6 +58,7 @@ namespace TorveLin.IO
     }
 
 
+    [Serializable]
     public class PacketException : Exception
     {
 
@@ -85,6 +86,14 @@ namespace TorveLin.IO
             : base (message, innerException)
         {
             pPacket = packet;
+        }
+
+
+        /// <summary>
+        /// Represents a PacketException serialized, usually from a prior distribution of the object.
+        /// </summary>
+        protected PacketException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
         }
 
 
@@ -546,8 +555,21 @@ namespace TorveLin.IO
 
         void IXmlSerializable.ReadXml(XmlReader reader)
         {
+            if (reader.IsEmptyElement)
+            {
+                reader.Read();
+                return;
+            }
+
             // Move past the open XmlNode element.
             reader.ReadStartElement();
+            byte[] bytes = new byte[70];
+            int count;
+            while ((count = reader.ReadContentAsBase64(bytes, 0, bytes.Length)) > 0)
+            {
+                AddBytes(bytes, count);
+            }
+            reader.ReadEndElement();
         }
 
         void IXmlSerializable.WriteXml(XmlWriter writer)

@@ -12,6 +12,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Globalization;
+using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 using TorveLin.IO.Serial;
 

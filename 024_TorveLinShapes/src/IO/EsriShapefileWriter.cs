@@ -24,7 +24,7 @@ namespace TorveLin.Shapes.IO
 		/// <summary>
 		/// Writes a TorveLin::Layer to an ESRI Shapefile.
 		/// </summary>
-		public static void Write(TorveLin.Layer layer, string fileName, ShapefileRecordType recordType, bool isProjected) {
+		public static void Write(Layer layer, string fileName, ShapefileRecordType recordType, bool isProjected) {
 			EsriShapefileWriter writer = new EsriShapefileWriter(fileName, recordType, isProjected ? layer.Projection : null);
 			writer.Write(layer);
 			writer.Close();
@@ -33,7 +33,7 @@ namespace TorveLin.Shapes.IO
 		/// <summary>
 		/// Writes a TorveLin::Layer to an ESRI Shapefile.
 		/// </summary>
-		public static void Write(TorveLin.Layer layer, Stream stream, ShapefileRecordType recordType, bool isProjected) {
+		public static void Write(Layer layer, Stream stream, ShapefileRecordType recordType, bool isProjected) {
 			EsriShapefileWriter writer = new EsriShapefileWriter(stream, recordType, isProjected ? layer.Projection : null);
 			writer.Write(layer);
 			writer.Close();

@@ -51,7 +51,7 @@ namespace TorveLin.Shapes.IO {
         public static readonly GeoTiffKeyEntry Empty;
         // initialize the static fields
         static GeoTiffKeyEntry() {
-            Empty = new GeoTiffKeyEntry(0, 0, 0, 0);
+            Empty = new GeoTiffKeyEntry((ushort)0, (ushort)0, (ushort)0, (ushort)0);
             LicenseRoot.Activate();
         }
 

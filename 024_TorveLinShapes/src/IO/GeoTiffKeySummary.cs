@@ -10,7 +10,6 @@ namespace TorveLin.Shapes.IO {
 	using System.Text;
 	using System.Xml.Serialization;
 	using TorveLin.Imaging;
-	using TorveLin.IO;
 
 	/// <summary>
 	/// Summarizes the GeoTIFF georeferencing keys of an image.
@@ -217,27 +216,31 @@ namespace TorveLin.Shapes.IO {
 			ifdEntry = reader.ImageFileDirectory[TiffTag.GeoTiePoints];
 			if (ifdEntry.IsEmpty == false) 
 			{
+				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
 				modelPixelTiePoint = GetDoubles(reader.ReadValues(ifdEntry));
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.GeoPixelScale];
 			if (ifdEntry.IsEmpty == false) 
 			{
+				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
 				modelPixelScale = GetDoubles(reader.ReadValues(ifdEntry));
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.ModelTransformationTag];
 			if (ifdEntry.IsEmpty == false) 
 			{
+				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
 				modelTransformationTag = GetDoubles(reader.ReadValues(ifdEntry));
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.GeoDoubleParams];
 			if (ifdEntry.IsEmpty == false) 
 			{
+				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
 				geoDoubleParams = GetDoubles(reader.ReadValues(ifdEntry));
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.GeoASCIIParams];
 			if (ifdEntry.IsEmpty == false) 
 			{
-				reader.Seek((long)ifdEntry.ValueOffset, SeekOrigin.Begin);
+				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
 				geoASCIIParams = reader.ReadBytes(ifdEntry.FieldCount);
 			}
 			if (reader.IsGeoTiff == true) 

@@ -79,9 +79,9 @@ namespace TorveLin.Shapes.IO {
             // determine if we're doing the account version or not
             string url;
             if (_Username == null)
-                url = "http://rpc.geocoder.us/service/csv?address=" + HttpUtility.UrlEncode(address.Address);
+                url = Properties.Settings.Default.GeocoderDotUSAddress + "?address=" + HttpUtility.UrlEncode(address.Address);
             else
-                url = "https://geocoder.us/member/service/csv/geocode?address=" + HttpUtility.UrlEncode(address.Address);
+                url = Properties.Settings.Default.GeocoderDotUSMemberAddress + "?address=" + HttpUtility.UrlEncode(address.Address);
 
             // append on the city, state, ZIP filter
             if (!String.IsNullOrEmpty(address.City)) { url += "," + HttpUtility.UrlEncode(address.City); }

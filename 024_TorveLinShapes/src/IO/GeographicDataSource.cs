@@ -254,18 +254,18 @@ namespace TorveLin.Shapes.IO
                 case ".sbx":
                 case ".sbn":
 				{
-					return new EsriShapefile ( WebRequest.Create ( url ).GetResponse().GetResponseStream(), pointType, lineType, polygonType );
+					return new EsriShapefile ( Download ( url ), pointType, lineType, polygonType );
 				}
 				case ".mif":
                 case ".mid":
                 {
-                    return new MapInfoFile(WebRequest.Create(url).GetResponse().GetResponseStream(), pointType, lineType, polygonType);
+                    return new MapInfoFile(Download(url), pointType, lineType, polygonType);
 				}
 				case ".gml":
                 case ".xml":
                 case ".kml":
                 {
-					return new GmlFile ( WebRequest.Create ( url ).GetResponse().GetResponseStream(), pointType, lineType, polygonType );
+					return new GmlFile ( Download ( url ), pointType, lineType, polygonType );
 				}
 			}
 
@@ -286,6 +286,18 @@ namespace TorveLin.Shapes.IO
             }
 
 			return null;
+		}
+
+		/// <summary>Reads the whole response into memory: loading needs a stream with a length.</summary>
+		private static Stream Download(Uri url)
+		{
+			MemoryStream result = new MemoryStream();
+			using (Stream response = WebRequest.Create(url).GetResponse().GetResponseStream())
+			{
+				response.CopyTo(result);
+			}
+			result.Position = 0;
+			return result;
 		}
 
 		#endregion
@@ -448,7 +460,7 @@ namespace TorveLin.Shapes.IO
 		/// </remarks>
 		protected void BeginLoad()
 		{
-			if (GeographicObject.PerformanceBias == PerformanceBias.HighPerformance)
+			if (GeographicObject.PerformanceBias == PerformanceBias.Speed)
 			{
 				ThreadPool.QueueUserWorkItem(Load);
 			}
@@ -527,9 +539,9 @@ namespace TorveLin.Shapes.IO
             float lengthf = Convert.ToSingle(length);
 
             // Load the data into this instance
-            while (_Stream.Position < length && !_LoadCanceled)
+            while (!IsEndOfData && !_LoadCanceled)
             {
-                if (GeographicObject.PerformanceBias == PerformanceBias.LowProfile)
+                if (GeographicObject.PerformanceBias == PerformanceBias.Responsiveness)
                 {
                     // Reduce CPU use of the worker thread based upon how much data
                     // has been loaded so far:
@@ -892,6 +904,14 @@ namespace TorveLin.Shapes.IO
 		#endregion
 
 		#region Abstract Methods
+
+		/// <summary>
+		/// Gets whether every record has been read. Readers that read ahead of the stream (XML, text) override it.
+		/// </summary>
+		protected virtual bool IsEndOfData
+		{
+			get { return _Stream.Position >= _Stream.Length; }
+		}
 
 		protected abstract void ReadHeader();
 

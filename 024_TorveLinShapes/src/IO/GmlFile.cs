@@ -366,6 +366,14 @@ namespace TorveLin.Shapes.IO
       }
 
       /// <summary>
+      /// Gets whether the XML reader, which reads ahead of the stream, has reached the end.
+      /// </summary>
+      protected override bool IsEndOfData
+      {
+         get { return _Reader.EOF; }
+      }
+
+      /// <summary>
       /// Reads the title of the current record from the containing geographic markup language file.
       /// </summary>
       /// <returns>The title of the current record.</returns>
@@ -434,6 +442,13 @@ namespace TorveLin.Shapes.IO
             #region TorveLin Member
             Type type = OnResolveGeographicType(reader.Name);
 
+            if (type == null)
+            {
+               // An unknown element of the torvelin namespace
+               reader.Read();
+               return;
+            }
+
             if (!reader.IsEmptyElement)
             {
                #region Not Empty Element
@@ -445,7 +460,8 @@ namespace TorveLin.Shapes.IO
 
                   int depth = reader.Depth;
 
-                  Layer layer = Activator.CreateInstance(type, Projection) as Layer;
+                  Layer layer = Activator.CreateInstance(type) as Layer;
+                  layer.Projection = Projection;
 
                   // Store a copy of the layer name.
                   string test = _NameTable.Add(_Reader.Name);
@@ -489,7 +505,7 @@ namespace TorveLin.Shapes.IO
                               _CurrentObject = null;
                            }
 
-                           if (GeographicObject.PerformanceBias == PerformanceBias.OptimizeForResponse)
+                           if (GeographicObject.PerformanceBias == PerformanceBias.Responsiveness)
                            {
                               System.Threading.Thread.Sleep(0);
                            }

@@ -128,7 +128,7 @@ namespace TorveLin.Shapes.IO
          {
             _Items[i].WriteXml(_Writer);
 
-            if (GeographicObject.PerformanceBias == PerformanceBias.OptimizeForResponse)
+            if (GeographicObject.PerformanceBias == PerformanceBias.Responsiveness)
             {
                Thread.Sleep(0);
             }

@@ -36,6 +36,7 @@ namespace TorveLin.Shapes.IO
 		private DataTable _Fields;
 		private string _CurrentLine;
 		private string _CurrentRecord;
+		private string _RecordLine;
 		private string _BaseFileName;
 		private static bool _IsStyleApplied;
 
@@ -102,8 +103,12 @@ namespace TorveLin.Shapes.IO
 			{
 				_BaseFileName = Path.GetFileName(fs.Name);
 
-				string dataFileName = Path.GetDirectoryName(fs.Name) + "\\" +
-					Path.GetFileNameWithoutExtension(fs.Name) + ".MID";
+				string dataFileName = Path.ChangeExtension(fs.Name, ".MID");
+
+				if (!File.Exists(dataFileName))
+				{
+					dataFileName = Path.ChangeExtension(fs.Name, ".mid");
+				}
 
 				if (File.Exists(dataFileName))
 				{
@@ -321,6 +326,8 @@ namespace TorveLin.Shapes.IO
 			{
 				ReadLine();
 			}
+
+			_RecordLine = _CurrentLine;
 
 			Pen pen = null;
 			SolidBrush brush = null;
@@ -783,6 +790,15 @@ namespace TorveLin.Shapes.IO
 		public override string ToString(string format, IFormatProvider formatProvider)
 		{
 			return "MapInfo® MIF File (" + _BaseFileName + ")";
+		}
+
+		/// <summary>
+		/// Gets whether the text reader, which reads ahead of the stream, has no record left: at its end
+		/// the current line is no record start, or the record start that has been read.
+		/// </summary>
+		protected override bool IsEndOfData
+		{
+			get { return _CurrentLine == null || (_Reader.EndOfStream && (!IsRecordStart || object.ReferenceEquals(_CurrentLine, _RecordLine))); }
 		}
 
 		private bool IsRecordStart

@@ -50,7 +50,7 @@ namespace TorveLin.Shapes.IO {
         /// <returns>Returns true if the address was succesffully geocoded; otherwise false.</returns>
         public override bool Geocode(StreetAddress address, bool isAddressOverwritten) {
             // build the url to invoke
-            string uri = "http://local.yahooapis.com/MapsService/V1/geocode?appid=" + _ApplicationID + "&street=" + HttpUtility.UrlEncode(address.Address) + "&city=" + HttpUtility.UrlEncode(address.City) + "&state=" + HttpUtility.UrlEncode(address.State);
+            string uri = Properties.Settings.Default.YahooGeocoderAddress + "?appid=" + _ApplicationID + "&street=" + HttpUtility.UrlEncode(address.Address) + "&city=" + HttpUtility.UrlEncode(address.City) + "&state=" + HttpUtility.UrlEncode(address.State);
             XmlReader reader = null;
             try {
                 // create the reader
@@ -65,7 +65,7 @@ namespace TorveLin.Shapes.IO {
                 // read the document
                 Latitude latitude = Latitude.Empty;
                 Longitude longitude = Longitude.Empty;
-                while (reader.Read()) {
+                while (!reader.EOF) {
                     if (reader.NodeType == XmlNodeType.Element) {
                         switch (reader.LocalName) {
                             case "Latitude":
@@ -95,7 +95,8 @@ namespace TorveLin.Shapes.IO {
                                 else { reader.ReadElementContentAsString(); }
                                 continue;
                         }
-                    } else { reader.Read(); }
+                    }
+                    reader.Read();
                 }
                 if (!latitude.IsEmpty && !longitude.IsEmpty) {
                     address.Location = new Position(latitude, longitude);

@@ -12,5 +12,26 @@ namespace TorveLin.Shapes.Properties {
                 return defaultInstance;
             }
         }
+
+        /// <summary>The address of the anonymous geocoder.us CSV service.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://rpc.geocoder.us/service/csv")]
+        public string GeocoderDotUSAddress {
+            get { return ((string)(this["GeocoderDotUSAddress"])); }
+        }
+
+        /// <summary>The address of the geocoder.us member CSV service.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://geocoder.us/member/service/csv/geocode")]
+        public string GeocoderDotUSMemberAddress {
+            get { return ((string)(this["GeocoderDotUSMemberAddress"])); }
+        }
+
+        /// <summary>The address of the Yahoo! geocoding service.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://local.yahooapis.com/MapsService/V1/geocode")]
+        public string YahooGeocoderAddress {
+            get { return ((string)(this["YahooGeocoderAddress"])); }
+        }
     }
 }

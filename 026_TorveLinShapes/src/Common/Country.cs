@@ -4,7 +4,6 @@
  */
 using System;
 using System.Collections.Generic;
-using TorveLin.Drawing.Polylines;
 using TorveLin.Drawing.Styles;
 using TorveLin.Projections;
 

@@ -6,7 +6,6 @@
 using System.Collections.Generic;
 using TorveLin.Drawing.Styles;
 using TorveLin.Projections;
-using TorveLin.Drawing.Polylines;
 
 namespace TorveLin.Shapes.Common
 {

@@ -1,4 +1,3 @@
-using TorveLin.Drawing.Polylines;
 
 namespace TorveLin.Shapes.Common
 {

@@ -6,13 +6,9 @@
  * the third takes the caller's own text and marker styles.
  */
 using TorveLin.Shapes;
-using TorveLin.Drawing.Symbols.Shapes;
-using TorveLin.Drawing.Symbols.Images;
 using TorveLin.Projections;
 using System.Text;
 using System.Xml;
-using TorveLin.Drawing.Symbols;
-using TorveLin.Drawing.Polylines;
 using TorveLin.Drawing.Styles;
 
 namespace TorveLin.Shapes.Common

@@ -6,7 +6,6 @@
  */
 using System;
 using TorveLin.Projections;
-using TorveLin.Drawing.Polylines;
 using TorveLin.Drawing.Styles;
 using System.Collections.Generic;
 

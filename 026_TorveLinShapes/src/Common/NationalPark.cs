@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using TorveLin.Projections;
 using TorveLin.Drawing.Styles;
-using TorveLin.Drawing.Polylines;
 
 namespace TorveLin.Shapes.Common
 {

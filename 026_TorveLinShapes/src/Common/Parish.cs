@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 
 using TorveLin.Projections;
-using TorveLin.Drawing.Polylines;
 using TorveLin.Drawing.Styles;
 
 using Styles = TorveLin.Drawing.Styles.Styles;

@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using TorveLin.Projections;
-using TorveLin.Drawing.Polylines;
 using TorveLin.Drawing.Styles;
 
 namespace TorveLin.Shapes.Common

@@ -4,7 +4,6 @@
  */
 using System;
 using TorveLin.Projections;
-using TorveLin.Drawing.Polylines;
 using System.Collections.Generic;
 using TorveLin.Drawing.Styles;
 

@@ -8,7 +8,6 @@
 using System;
 using System.Xml;
 using TorveLin.Projections;
-using TorveLin.Drawing.Polylines;
 using TorveLin.Drawing.Styles;
 
 namespace TorveLin.Shapes.Common

@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Drawing.Drawing2D;
 
 using TorveLin.Projections;
 

@@ -8,6 +8,7 @@
 using System;
 using System.IO;
 using System.Globalization;
+using System.Drawing.Drawing2D;
 
 namespace TorveLin.Shapes.IO
 {

@@ -181,8 +181,9 @@ namespace TorveLin.Drawing.Styles
         
         protected override void OnPaint(GraphicsContext context, RectangleF rectangle)
         {
-            // OnPaintPrivate is set by OnPaintStarted, so a paint must have started for this style
-            // before it draws.
+            // OnPaintPrivate is set by OnPaintStarted; a style made after the paint started
+            // chooses here.
+            if (OnPaintPrivate == null) OnPaintStarted(context);
             OnPaintPrivate.Invoke(context, rectangle);
         }
 
@@ -190,6 +191,7 @@ namespace TorveLin.Drawing.Styles
         {
             // A path is drawn as its bounding rectangle, so the image covers the whole bounds, not
             // just the area inside the path.
+            if (OnPaintPrivate == null) OnPaintStarted(context);
             OnPaintPrivate.Invoke(context, path.GetBounds());
         }
 

@@ -43,11 +43,11 @@ namespace TorveLin.Drawing.Styles
         /// <summary>
         /// A static default Style
         /// </summary>
-        public static readonly Style Default = TorveLin.Shapes.GeographicPath.DefaultStyle;
+        public static Style Default { get { return TorveLin.Shapes.GeographicPath.DefaultStyle; } }
         /// <summary>
         /// A static default TextStyle
         /// </summary>
-        public static readonly TextStyle DefaultText = TorveLin.Shapes.LabeledPolygon.DefaultTextStyle;
+        public static TextStyle DefaultText { get { return TorveLin.Shapes.LabeledPolygon.DefaultTextStyle; } }
 
         /// <summary>
         /// XML namespace specifier as specified in the Geography Markup Language by the 

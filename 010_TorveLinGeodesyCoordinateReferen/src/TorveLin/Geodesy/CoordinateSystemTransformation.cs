@@ -47,7 +47,7 @@ namespace TorveLin.Geodesy
 		}
 
 		internal CoordinateSystemTransformation(int epsgNumber, GeographicCoordinateSystem geographicCoordinateSystem,
-			string name, double[] transform)
+			string name, params double[] transform)
 		{
 			_EPSGNumber = epsgNumber;
 			_GeographicCoordinateSystem = geographicCoordinateSystem;

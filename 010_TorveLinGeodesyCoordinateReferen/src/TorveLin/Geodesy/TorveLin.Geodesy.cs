@@ -410,11 +410,11 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
     [IsEpsgType(true)]
     public static class Abidjan1987 {
         [EPSGNumber(17005)]
-        public static readonly ProjectedCoordinateSystem TM5NW = new ProjectedCoordinateSystem(17005, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-5), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Abidjan 1987 / TM 5 NW" );
+        public static readonly ProjectedCoordinateSystem TM5NW = new ProjectedCoordinateSystem(17005, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-5), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Abidjan 1987 / TM 5 NW" );
         [EPSGNumber(16029)]
-        public static readonly ProjectedCoordinateSystem UTMZone29N = new ProjectedCoordinateSystem(16029, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-9), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Abidjan 1987 / UTM zone 29N" );
+        public static readonly ProjectedCoordinateSystem UTMZone29N = new ProjectedCoordinateSystem(16029, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-9), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Abidjan 1987 / UTM zone 29N" );
         [EPSGNumber(16030)]
-        public static readonly ProjectedCoordinateSystem UTMZone30N = new ProjectedCoordinateSystem(16030, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-3), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Abidjan 1987 / UTM zone 30N" );
+        public static readonly ProjectedCoordinateSystem UTMZone30N = new ProjectedCoordinateSystem(16030, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-3), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Abidjan 1987 / UTM zone 30N" );
         // Coordinate Transformations
 
 
@@ -427,9 +427,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
     [IsEpsgType(true)]
     public static class Accra {
         [EPSGNumber(19959)]
-        public static readonly ProjectedCoordinateSystem GhanaNationalGrid = new ProjectedCoordinateSystem(19959, 9094, new TorveLin.Projections.TransverseMercator(new Latitude(4.66666666666667), new Longitude(-1), new Distance(900000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.99975, Ellipsoid.FromEPSGNumber(7029)), "Accra / Ghana National Grid" );
+        public static readonly ProjectedCoordinateSystem GhanaNationalGrid = new ProjectedCoordinateSystem(19959, 9094, new TorveLin.Projections.TransverseMercator(new Latitude(4.66666666666667), new Longitude(-1), new Distance(900000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.99975, Ellipsoid.FromEPSGNumber(7029)), "Accra / Ghana National Grid" );
         [EPSGNumber(17001)]
-        public static readonly ProjectedCoordinateSystem TM1NW = new ProjectedCoordinateSystem(17001, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-1), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7029)), "Accra / TM 1 NW" );
+        public static readonly ProjectedCoordinateSystem TM1NW = new ProjectedCoordinateSystem(17001, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(-1), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7029)), "Accra / TM 1 NW" );
         // Coordinate Transformations
 
 
@@ -442,13 +442,13 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
     [IsEpsgType(true)]
     public static class Adindan {
         [EPSGNumber(20135)]
-        public static readonly ProjectedCoordinateSystem UTMZone35N = new ProjectedCoordinateSystem(20135, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(27), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 35N" );
+        public static readonly ProjectedCoordinateSystem UTMZone35N = new ProjectedCoordinateSystem(20135, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(27), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 35N" );
         [EPSGNumber(20136)]
-        public static readonly ProjectedCoordinateSystem UTMZone36N = new ProjectedCoordinateSystem(20136, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(33), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 36N" );
+        public static readonly ProjectedCoordinateSystem UTMZone36N = new ProjectedCoordinateSystem(20136, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(33), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 36N" );
         [EPSGNumber(20137)]
-        public static readonly ProjectedCoordinateSystem UTMZone37N = new ProjectedCoordinateSystem(20137, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(39), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 37N" );
+        public static readonly ProjectedCoordinateSystem UTMZone37N = new ProjectedCoordinateSystem(20137, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(39), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 37N" );
         [EPSGNumber(20138)]
-        public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(20138, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(45), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 38N" );
+        public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(20138, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(45), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7012)), "Adindan / UTM zone 38N" );
         // Coordinate Transformations
 
 
@@ -473,9 +473,9 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
     [IsEpsgType(true)]
     public static class Afgooye {
         [EPSGNumber(20538)]
-        public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(20538, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(45), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7024)), "Afgooye / UTM zone 38N" );
+        public static readonly ProjectedCoordinateSystem UTMZone38N = new ProjectedCoordinateSystem(20538, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(45), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7024)), "Afgooye / UTM zone 38N" );
         [EPSGNumber(20539)]
-        public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(20539, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(51), new Distance(500000, DistanceUnit.Meter), new Distance(0, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7024)), "Afgooye / UTM zone 39N" );
+        public static readonly ProjectedCoordinateSystem UTMZone39N = new ProjectedCoordinateSystem(20539, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(51), new Distance(500000, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7024)), "Afgooye / UTM zone 39N" );
         // Coordinate Transformations
 
 
@@ -488,29 +488,29 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
     [IsEpsgType(true)]
     public static class AGD66 {
         [EPSGNumber(20248)]
-        public static readonly ProjectedCoordinateSystem AMGZone48 = new ProjectedCoordinateSystem(20248, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 48" );
+        public static readonly ProjectedCoordinateSystem AMGZone48 = new ProjectedCoordinateSystem(20248, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(105), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 48" );
         [EPSGNumber(20249)]
-        public static readonly ProjectedCoordinateSystem AMGZone49 = new ProjectedCoordinateSystem(20249, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(111), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 49" );
+        public static readonly ProjectedCoordinateSystem AMGZone49 = new ProjectedCoordinateSystem(20249, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(111), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 49" );
         [EPSGNumber(20250)]
-        public static readonly ProjectedCoordinateSystem AMGZone50 = new ProjectedCoordinateSystem(20250, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(117), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 50" );
+        public static readonly ProjectedCoordinateSystem AMGZone50 = new ProjectedCoordinateSystem(20250, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(117), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 50" );
         [EPSGNumber(20251)]
-        public static readonly ProjectedCoordinateSystem AMGZone51 = new ProjectedCoordinateSystem(20251, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(123), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 51" );
+        public static readonly ProjectedCoordinateSystem AMGZone51 = new ProjectedCoordinateSystem(20251, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(123), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 51" );
         [EPSGNumber(20252)]
-        public static readonly ProjectedCoordinateSystem AMGZone52 = new ProjectedCoordinateSystem(20252, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(129), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 52" );
+        public static readonly ProjectedCoordinateSystem AMGZone52 = new ProjectedCoordinateSystem(20252, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(129), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 52" );
         [EPSGNumber(20253)]
-        public static readonly ProjectedCoordinateSystem AMGZone53 = new ProjectedCoordinateSystem(20253, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(135), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 53" );
+        public static readonly ProjectedCoordinateSystem AMGZone53 = new ProjectedCoordinateSystem(20253, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(135), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 53" );
         [EPSGNumber(20254)]
-        public static readonly ProjectedCoordinateSystem AMGZone54 = new ProjectedCoordinateSystem(20254, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(141), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 54" );
+        public static readonly ProjectedCoordinateSystem AMGZone54 = new ProjectedCoordinateSystem(20254, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(141), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 54" );
         [EPSGNumber(20255)]
-        public static readonly ProjectedCoordinateSystem AMGZone55 = new ProjectedCoordinateSystem(20255, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(147), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 55" );
+        public static readonly ProjectedCoordinateSystem AMGZone55 = new ProjectedCoordinateSystem(20255, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(147), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 55" );
         [EPSGNumber(20256)]
-        public static readonly ProjectedCoordinateSystem AMGZone56 = new ProjectedCoordinateSystem(20256, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(153), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 56" );
+        public static readonly ProjectedCoordinateSystem AMGZone56 = new ProjectedCoordinateSystem(20256, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(153), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 56" );
         [EPSGNumber(20257)]
-        public static readonly ProjectedCoordinateSystem AMGZone57 = new ProjectedCoordinateSystem(20257, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(159), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 57" );
+        public static readonly ProjectedCoordinateSystem AMGZone57 = new ProjectedCoordinateSystem(20257, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(159), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 57" );
         [EPSGNumber(20258)]
-        public static readonly ProjectedCoordinateSystem AMGZone58 = new ProjectedCoordinateSystem(20258, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(165), new Distance(500000, DistanceUnit.Meter), new Distance(10000000, DistanceUnit.Meter), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 58" );
+        public static readonly ProjectedCoordinateSystem AMGZone58 = new ProjectedCoordinateSystem(20258, 9001, new TorveLin.Projections.TransverseMercator(Latitude.Empty, new Longitude(165), new Distance(500000, DistanceUnit.Meters), new Distance(10000000, DistanceUnit.Meters), 0.9996, Ellipsoid.FromEPSGNumber(7003)), "AGD66 / AMG zone 58" );
         [EPSGNumber(17360)]
-        public static readonly ProjectedCoordinateSystem Vicgrid66 = new ProjectedCoordinateSystem(17360, 9001, new TorveLin.Projections.LambertConformalConic(new Latitude(-37), new Longitude(145), new Latitude(-36), new Latitude(-38), new Distance(2500000, DistanceUnit.Meter), new Distance(4500000, DistanceUnit.Meter), Ellipsoid.FromEPSGNumber(7003)), "AGD66 / Vicgrid66" );
+        public static readonly ProjectedCoordinateSystem Vicgrid66 = new ProjectedCoordinateSystem(17360, 9001, new TorveLin.Projections.LambertConformalConic(new Latitude(-37), new Longitude(145), new Latitude(-36), new Latitude(-38), new Distance(2500000, DistanceUnit.Meters), new Distance(4500000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7003)), "AGD66 / Vicgrid66" );
         // Coordinate Transformations
 
 

@@ -302,7 +302,7 @@ namespace TorveLin.Projections
         public override ProjectionSuitability Suitability
         {
             // Returns None, so no suitability flag is set.
-            get { return ProjectionSuitability.None; }
+            get { return ProjectionSuitability.Undefined; }
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace TorveLin.Projections
         /// </summary>
         public override ProjectionConformity Conformity
         {
-            get { return ProjectionConformity.None; }
+            get { return ProjectionConformity.Undefined; }
         }
 
         /// <summary>

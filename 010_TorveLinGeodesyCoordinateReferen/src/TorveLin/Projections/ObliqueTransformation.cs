@@ -506,17 +506,17 @@ namespace TorveLin.Projections
         /// </summary>
         public override ProjectionSuitability Suitability
         {
-            get { return ProjectionSuitability.Unknown; }
+            get { return ProjectionSuitability.Undefined; }
         }
 
         public override ProjectionConformity Conformity
         {
-            get { return ProjectionConformity.Unknown; }
+            get { return ProjectionConformity.Undefined; }
         }
 
         public override ProjectionBaseType BaseType
         {
-            get { return ProjectionBaseType.Unknown; }
+            get { return ProjectionBaseType.Undefined; }
         }
 
         #endregion

@@ -103,7 +103,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(15),
-					new Distance(5500000, DistanceUnit.Meter),
+					new Distance(5500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -117,7 +117,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(18),
-					new Distance(6500000, DistanceUnit.Meter),
+					new Distance(6500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -131,7 +131,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(21),
-					new Distance(7500000, DistanceUnit.Meter),
+					new Distance(7500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -145,7 +145,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(24),
-					new Distance(8500000, DistanceUnit.Meter),
+					new Distance(8500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -159,7 +159,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(15),
-					new Distance(3500000, DistanceUnit.Meter),
+					new Distance(3500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -173,7 +173,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(21),
-					new Distance(4500000, DistanceUnit.Meter),
+					new Distance(4500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -187,7 +187,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(27),
-					new Distance(5500000, DistanceUnit.Meter),
+					new Distance(5500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -201,8 +201,8 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new Stereographic(
 					new Latitude(52.1666666666667),
 					new Longitude(19.1666666666667),
-					new Distance(500000, DistanceUnit.Meter),
-					new Distance(500000, DistanceUnit.Meter),
+					new Distance(500000, DistanceUnit.Meters),
+					new Distance(500000, DistanceUnit.Meters),
 					0.999714,
 					Ellipsoid.FromEPSGNumber(7024)
 				),
@@ -215,8 +215,8 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new Stereographic(
 					new Latitude(50.625),
 					new Longitude(21.0833333333333),
-					new Distance(4637000, DistanceUnit.Meter),
-					new Distance(5467000, DistanceUnit.Meter),
+					new Distance(4637000, DistanceUnit.Meters),
+					new Distance(5467000, DistanceUnit.Meters),
 					0.9998,
 					Ellipsoid.FromEPSGNumber(7024)
 				),
@@ -229,8 +229,8 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new Stereographic(
 					new Latitude(53.0019444444445),
 					new Longitude(21.5027777777778),
-					new Distance(4603000, DistanceUnit.Meter),
-					new Distance(5806000, DistanceUnit.Meter),
+					new Distance(4603000, DistanceUnit.Meters),
+					new Distance(5806000, DistanceUnit.Meters),
 					0.9998,
 					Ellipsoid.FromEPSGNumber(7024)
 				),
@@ -243,8 +243,8 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new Stereographic(
 					new Latitude(53.5833333333333),
 					new Longitude(17.0083333333333),
-					new Distance(3501000, DistanceUnit.Meter),
-					new Distance(5999000, DistanceUnit.Meter),
+					new Distance(3501000, DistanceUnit.Meters),
+					new Distance(5999000, DistanceUnit.Meters),
 					0.9998,
 					Ellipsoid.FromEPSGNumber(7024)
 				),
@@ -257,8 +257,8 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new Stereographic(
 					new Latitude(51.6708333333333),
 					new Longitude(16.6722222222222),
-					new Distance(3703000, DistanceUnit.Meter),
-					new Distance(5627000, DistanceUnit.Meter),
+					new Distance(3703000, DistanceUnit.Meters),
+					new Distance(5627000, DistanceUnit.Meters),
 					0.9998,
 					Ellipsoid.FromEPSGNumber(7024)
 				),
@@ -271,8 +271,8 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(18.9583333333333),
-					new Distance(237000, DistanceUnit.Meter),
-					new Distance(-4700000, DistanceUnit.Meter),
+					new Distance(237000, DistanceUnit.Meters),
+					new Distance(-4700000, DistanceUnit.Meters),
 					0.999983,
 					Ellipsoid.FromEPSGNumber(7024)
 				),

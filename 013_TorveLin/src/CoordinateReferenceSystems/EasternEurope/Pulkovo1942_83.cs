@@ -43,7 +43,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(9),
-					new Distance(3500000, DistanceUnit.Meter),
+					new Distance(3500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -57,7 +57,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(12),
-					new Distance(4500000, DistanceUnit.Meter),
+					new Distance(4500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)
@@ -71,7 +71,7 @@ namespace TorveLin.CoordinateReferenceSystems.EasternEurope {
 				new TransverseMercator(
 					Latitude.Empty,
 					new Longitude(15),
-					new Distance(5500000, DistanceUnit.Meter),
+					new Distance(5500000, DistanceUnit.Meters),
 					Distance.Empty,
 					1,
 					Ellipsoid.FromEPSGNumber(7024)

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 
-using TorveLin.Gps.Licensing;
+using TorveLin.Licensing;
 
 namespace TorveLin.IO.Serial
 {
@@ -19,7 +19,7 @@ namespace TorveLin.IO.Serial
 	[System.Security.Permissions.RegistryPermission(System.Security.Permissions.SecurityAction.Assert, Create = @"HKEY_LOCAL_MACHINE\Software\Widcomm\BtConfig\AutoConnect")]
 	[System.Security.Permissions.RegistryPermission(System.Security.Permissions.SecurityAction.Assert, Read = @"HKEY_LOCAL_MACHINE\Software\Widcomm\BtConfig\AutoConnect")]
 	[System.Security.Permissions.SecurityPermission(System.Security.Permissions.SecurityAction.LinkDemand, UnmanagedCode = true)]
-	public sealed class SerialStream : System.IO.Stream
+	public sealed partial class SerialStream : System.IO.Stream
 	{
 		#region Constants
 
@@ -133,6 +133,7 @@ namespace TorveLin.IO.Serial
 			if(portName == null || portName.Length == 0) { throw new System.ArgumentException("A port name must be specified in order to open a serial connection.  Port names are typically three letters followed by a number, such as \"COM7:\"."); }
 
 			//Parse the port name.
+			pFileName = portName;
 			pPortName = portName.ToUpper(CultureInfo.InvariantCulture);
 			pPort = CommunicationPort.Unknown;
 
@@ -513,6 +514,7 @@ namespace TorveLin.IO.Serial
 
 				if(!TryOpen(true)) { return -1; }
 			}
+			if(pFile != null) { return pFile.Read(buffer, offset, count); }
 			
 			byte[] readBytes = new byte[count];
 			bool retval = NativeMethods.ReadFile(pFileHandle, readBytes, (uint)count, out CharactersRead, ref pOverlapped);
@@ -534,6 +536,7 @@ namespace TorveLin.IO.Serial
 
 				if(!TryOpen(true)) { return -1; }
 			}
+			if(pFile != null) { return pFile.ReadByte(); }
 
 			NativeMethods.ReadFile(pFileHandle, SingleByteArray, 1, out CharactersRead, ref pOverlapped);
 			
@@ -676,6 +679,7 @@ namespace TorveLin.IO.Serial
 
 					if(!TryOpen(true)) { return 0; }
 				}
+				if(pFile != null) { return FileLength; }
 				
 				NativeMethods.ClearCommError(pFileHandle, out ErrorCode, out pCommunicationStatus);
 				return pCommunicationStatus.InQue;
@@ -740,6 +744,7 @@ namespace TorveLin.IO.Serial
 				if(pIsStreamClosed) { throw new ObjectDisposedException(GetType().ToString(), "A read operation cannot be performed because the serial stream is closed."); }
 				if(!TryOpen(true)) { return; }
 			}
+			if(pFile != null) { pFile.Write(buffer, 0, buffer.Length); return; }
 			
 			if(!NativeMethods.WriteFile(pFileHandle, buffer, (uint)buffer.Length, out CharactersWritten, pOverlapped))
 			{
@@ -880,8 +885,9 @@ namespace TorveLin.IO.Serial
 
 				portLockObtained = Monitor.TryEnter(portLock, CommandTimeout);
 				if(!portLockObtained) { throw new InvalidOperationException("A connection attempt cannot be made on port \"" + PortName + "\" because another thread is attempting to connect or disconnect.  Increase the ReadTimeout property to allow more time for connection and disconnection operations."); }
-				if(IsOpen) { return true; }
+				if(IsOpen || pFile != null) { return true; }
 				pCanRead = false; pCanWrite = false;
+				if(IsFileHost) { return TryOpenFile(allowExceptions); }
 
 				//Create the file (we are creating an existing file, so this actually opens it for use)
 				//Do this before the following code to disable Bluetooth browser if it is impacting this port.
@@ -984,6 +990,7 @@ namespace TorveLin.IO.Serial
 
 				//Cancel any current operations blocking the file stream.
 				pCanRead = false; pCanWrite = false;
+				if (pFile != null) { pFile.Close(); }
 				if (pFileHandle != null && !pFileHandle.IsInvalid && !pFileHandle.IsClosed)
 				{
 					NativeMethods.CancelIo(pFileHandle);

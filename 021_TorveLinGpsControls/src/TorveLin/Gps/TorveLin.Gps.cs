@@ -1,18 +1,6 @@
 using TorveLin.Licensing;
 using TorveLin.Controls;
 
-namespace TorveLin.Gps
-{
-	[LicenseProvider(typeof(PrireLinLicenseProvider))]
-	internal static class LicenseRoot
-	{
-		internal static void Activate()
-		{
-			LicenseManager.Validate(typeof(TorveLin.Gps.LicenseRoot), null);
-		}
-	}
-}
-
 namespace TorveLin.Gps.Controls
 {
 	public enum SpeedometerDisplayMode

@@ -156,11 +156,11 @@ namespace TorveLin.Gps.Emulators
         /// <summary>
         /// Intervals default to TimeSpan.Zero, which the checks above treat as off.
         /// </summary>
-        private TimeSpan pGpggaInterval;
-        private TimeSpan pGpgsaInterval;
-        private TimeSpan pGpgllInterval;
-        private TimeSpan pGpgsvInterval;
-        private TimeSpan pGprmcInterval;
+        private TimeSpan pGpggaInterval = TimeSpan.FromSeconds(1);
+        private TimeSpan pGpgsaInterval = TimeSpan.FromSeconds(1);
+        private TimeSpan pGpgllInterval = TimeSpan.FromSeconds(1);
+        private TimeSpan pGpgsvInterval = TimeSpan.FromSeconds(1);
+        private TimeSpan pGprmcInterval = TimeSpan.FromSeconds(1);
         #endregion
 
         #region Emulator Overrides

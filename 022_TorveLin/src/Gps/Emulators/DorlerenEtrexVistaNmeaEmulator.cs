@@ -3,8 +3,8 @@
  * sentences plus a fixed block of extra literal lines, each group on its own timer, then sleeps
  * 250 ms per pass. Unlike the other emulator, timing uses DateTime.Now and each last-sent time is
  * stamped after writing, while the sentence contents still carry UtcDateTime. Generated sentences
- * go out as their ToString text, and the RMB line and the extra block are literal strings written
- * with WriteLineToClient. Clone copies the configurable settings onto a new instance.
+ * go out as lines of their ToString text, and the RMB line and the extra block are literal strings,
+ * all written with WriteLineToClient. Clone copies the configurable settings onto a new instance.
  */
 using System;
 using System.Threading;
@@ -51,9 +51,8 @@ namespace TorveLin.Gps.Emulators
                         Bearing,
                         MagneticVariation);
 
-                    // Written through the string overload of WriteToClient using the sentence's
-                    // ToString, not through NmeaEmulator's sentence overload.
-                    WriteToClient(gprmc.ToString());
+                    // Written as a line from the sentence's ToString, which drops the CR LF.
+                    WriteLineToClient(gprmc.ToString());
                     // Stamped after writing, so time spent in the write pushes the next send
                     // later.
                     pGprmcLastSent = DateTime.Now;
@@ -90,7 +89,7 @@ namespace TorveLin.Gps.Emulators
                         DifferentialGps.Age,
                         DifferentialGps.StationId);
 
-                    WriteToClient(gpgga.ToString());
+                    WriteLineToClient(gpgga.ToString());
                     pGpggaLastSent = DateTime.Now;
                 }
             }
@@ -110,7 +109,7 @@ namespace TorveLin.Gps.Emulators
                         HorizontalDilutionOfPrecision,
                         VerticalDilutionOfPrecision);
 
-                    WriteToClient(gpgsa.ToString());
+                    WriteLineToClient(gpgsa.ToString());
                     pGpgsaLastSent = DateTime.Now;
                 }
             }
@@ -124,7 +123,7 @@ namespace TorveLin.Gps.Emulators
                     // once after all of them are written.
                     foreach (GpgsvSentence gpgsv in GpgsvSentence.FromSatellites(Satellites))
                     {
-                        WriteToClient(gpgsv.ToString());
+                        WriteLineToClient(gpgsv.ToString());
                     }
                     pGpgsvLastSent = DateTime.Now;
                 }
@@ -138,7 +137,7 @@ namespace TorveLin.Gps.Emulators
                 if (DateTime.Now.Subtract(pGpgllLastSent).TotalMilliseconds > pGpgllInterval.TotalMilliseconds)
                 {
                     gpgll = new GpgllSentence(this.CurrentPosition, this.UtcDateTime, this.IsFixed);
-                    WriteToClient(gpgll.ToString());
+                    WriteLineToClient(gpgll.ToString());
                     pGpgllLastSent = DateTime.Now;
                 }
             }
@@ -176,15 +175,15 @@ namespace TorveLin.Gps.Emulators
         private DateTime pGpbodLastSent;
 
         /// <summary>
-        /// All intervals are zero by default; RMC, GGA, GSA, GSV and GLL treat zero as off, but RMB
-        /// and the literal block do not.
+        /// RMC, GGA, GSA, GSV and GLL are sent once a second and treat a zero interval as off; RMB and
+        /// the literal block keep a zero interval and have no such check.
         /// </summary>
-        private TimeSpan pGprmcInterval;
+        private TimeSpan pGprmcInterval = TimeSpan.FromSeconds(1);
         private TimeSpan pGprmbInterval;
-        private TimeSpan pGpggaInterval;
-        private TimeSpan pGpgsaInterval;
-        private TimeSpan pGpgsvInterval;
-        private TimeSpan pGpgllInterval;
+        private TimeSpan pGpggaInterval = TimeSpan.FromSeconds(1);
+        private TimeSpan pGpgsaInterval = TimeSpan.FromSeconds(1);
+        private TimeSpan pGpgsvInterval = TimeSpan.FromSeconds(1);
+        private TimeSpan pGpgllInterval = TimeSpan.FromSeconds(1);
         private TimeSpan pGpbodInterval;
         #endregion
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Globalization;
 using System.Text;
+using Microsoft.Win32;
 using TorveLin;
 using TorveLin.Gps;
 

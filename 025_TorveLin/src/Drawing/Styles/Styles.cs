@@ -884,11 +884,11 @@ namespace TorveLin.Drawing.Styles
       _UrbanAreaTextFont = DisposalManager.Font("Segoe UI", +6, FontStyle.Regular);
 
       // Other...
-      _AirportText = new OutlinedTextStyle(_AirportTextFont, _AirportTextBrush, _AirportTextOutlinePen, LabelAlignment.Right, LabelAlignmentPrecision.Exact);
+      _AirportText = new OutlinedTextStyle(_AirportTextFont, _AirportTextBrush, _AirportTextOutlinePen, LabelAlignment.MiddleRight, LabelAlignmentPrecision.High);
       // City and airport labels align Right and town labels TopLeft, all with Exact precision. The
       // outline pen is passed next to the fill brush, so each glyph gets a white outline.
-      _CityText = new OutlinedTextStyle(_CityTextFont, _CityTextBrush, _CityTextOutlinePen, LabelAlignment.Right, LabelAlignmentPrecision.Exact);
-      _TownText = new OutlinedTextStyle(_TownTextFont, _TownTextBrush, _TownTextOutlinePen, LabelAlignment.TopLeft, LabelAlignmentPrecision.Exact);
+      _CityText = new OutlinedTextStyle(_CityTextFont, _CityTextBrush, _CityTextOutlinePen, LabelAlignment.MiddleRight, LabelAlignmentPrecision.High);
+      _TownText = new OutlinedTextStyle(_TownTextFont, _TownTextBrush, _TownTextOutlinePen, LabelAlignment.TopLeft, LabelAlignmentPrecision.High);
 
       // Styles
       _Airplane = new ProtectedImageStyle(_AirplaneBitmap);
@@ -907,9 +907,9 @@ namespace TorveLin.Drawing.Styles
       // County, ForeignTerritory, Railroad, State, TimeZone and DefaultLine are OutlinedStyle
       // objects built from a single pen.
       _County = new OutlinedStyle(_CountyPen);
-      _CountyText = new TextStyle(_CountyTextFont, _CountyTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _CountyText = new TextStyle(_CountyTextFont, _CountyTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _Country = new OutlinedFilledStyle(_CountryPen, _CountryBrush);
-      _CountryText = new TextStyle(_CountryTextFont, _CountryTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _CountryText = new TextStyle(_CountryTextFont, _CountryTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _DumpTruck = new ScaledImageStyle(_DumpTruckBitmap);
       _Factory = new ProtectedImageStyle(_FactoryBitmap);
       _ForeignTerritory = new OutlinedStyle(_ForeignTerritoryPen);
@@ -918,32 +918,32 @@ namespace TorveLin.Drawing.Styles
       // Interstate, River, Road and Turnpike are built this way, though River is exposed only as
       // Style.
       _Highway = new OutlinedLineStyle(_HighwayOutlinePen, _HighwayPen);
-      _HighwayText = new TextStyle(_HighwayTextFont, _HighwayTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _HighwayText = new TextStyle(_HighwayTextFont, _HighwayTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _HighwayShield = new ProtectedImageStyle(_HighwayShieldBitmap);
       _House = new ProtectedImageStyle(_HouseBitmap);
       _Interstate = new OutlinedLineStyle(_InterstateOutlinePen, _InterstatePen);
-      _InterstateText = new TextStyle(_InterstateTextFont, _InterstateTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _InterstateText = new TextStyle(_InterstateTextFont, _InterstateTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _InterstateShield = new ProtectedImageStyle(_InterstateShieldBitmap);
       _Lake = new OutlinedFilledStyle(_LakePen, _LakeBrush);
-      _LakeText = new TextStyle(_LakeTextFont, _LakeTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _LakeText = new TextStyle(_LakeTextFont, _LakeTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _LightBulb = new ProtectedImageStyle(_LightBulbBitmap);
       _MagnifyingGlass = new ProtectedImageStyle(_MagnifyingGlassBitmap);
       _NationalPark = new OutlinedFilledStyle(_NationalParkPen, _NationalParkBrush);
-      _NationalParkText = new TextStyle(_NationalParkTextFont, _NationalParkTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _NationalParkText = new TextStyle(_NationalParkTextFont, _NationalParkTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _Ocean = new OutlinedFilledStyle(_OceanPen, _OceanBrush);
       _Pushpin = new ProtectedImageStyle(_PushpinBitmap);
       _Railcar = new ProtectedImageStyle(_RailcarBitmap);
       _Railroad = new OutlinedStyle(_RailroadPen);
-      _RailroadText = new TextStyle(_RailroadTextFont, _RailroadTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _RailroadText = new TextStyle(_RailroadTextFont, _RailroadTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _Reservation = new OutlinedFilledStyle(_ReservationPen, _ReservationBrush);
-      _ReservationText = new TextStyle(_ReservationTextFont, _ReservationTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _ReservationText = new TextStyle(_ReservationTextFont, _ReservationTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _River = new OutlinedLineStyle(_RiverOutlinePen, _RiverPen);
-      _RiverText = new TextStyle(_RiverTextFont, _RiverTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _RiverText = new TextStyle(_RiverTextFont, _RiverTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _Road = new OutlinedLineStyle(_RoadOutlinePen, _RoadPen);
       _Selection = new OutlinedFilledStyle(_SelectionPen, _SelectionBrush);
       _Star = new ProtectedImageStyle(_StarBitmap);
       _State = new OutlinedStyle(_StatePen);
-      _StateText = new TextStyle(_StateTextFont, _StateTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _StateText = new TextStyle(_StateTextFont, _StateTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _Success = new ProtectedImageStyle(_SuccessBitmap);
       _Target = new ProtectedImageStyle(_TargetBitmap);
       _Taxi = new ScaledImageStyle(_TaxiBitmap);
@@ -951,12 +951,12 @@ namespace TorveLin.Drawing.Styles
       _Town = new FilledStyle(_TownBrush);
       _TimeZone = new OutlinedStyle(_TimeZonePen);
       // Time zone labels align BottomLeft; every other plain TextStyle built here aligns Center.
-      _TimeZoneText = new TextStyle(_TimeZoneTextFont, _TimeZoneTextBrush, LabelAlignment.BottomLeft, LabelAlignmentPrecision.Exact);
+      _TimeZoneText = new TextStyle(_TimeZoneTextFont, _TimeZoneTextBrush, LabelAlignment.BottomLeft, LabelAlignmentPrecision.High);
       _Truck = new ScaledImageStyle(_TruckBitmap);
       _Turnpike = new OutlinedLineStyle(_TurnpikeOutlinePen, _TurnpikePen);
       _TurnpikeShield = new ProtectedImageStyle(_TurnpikeShieldBitmap);
       _UrbanArea = new OutlinedFilledStyle(_UrbanAreaPen, _UrbanAreaBrush);
-      _UrbanAreaText = new TextStyle(_UrbanAreaTextFont, _UrbanAreaTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      _UrbanAreaText = new TextStyle(_UrbanAreaTextFont, _UrbanAreaTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
       _WaterTexture = new TextureStyle(_WaterTextureBrush);
       _CropTexture = new TextureStyle(_CropTextureBrush);
       _ForestTexture = new TextureStyle(_ForestTextureBrush);
@@ -970,7 +970,7 @@ namespace TorveLin.Drawing.Styles
       // the light grey fill.
       Default = new OutlinedFilledStyle(_DefaultPen, _DefaultBrush);
       DefaultLine = new OutlinedStyle(_DefaultPen);
-      DefaultText = new TextStyle(_DefaultTextFont, _DefaultTextBrush, LabelAlignment.Center, LabelAlignmentPrecision.Exact);
+      DefaultText = new TextStyle(_DefaultTextFont, _DefaultTextBrush, LabelAlignment.MiddleCenter, LabelAlignmentPrecision.High);
 
       // Licence activation runs inside the static constructor, so the first touch of any Styles
       // member, even reading Empty, triggers it. It runs after every style exists and before the

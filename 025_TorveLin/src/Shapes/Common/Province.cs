@@ -21,8 +21,8 @@ namespace TorveLin.Shapes.Common
         public Province(
             List<Position> positions)
             : base(string.Empty,
-                   Styles.Styles.StateText,
-                   Styles.Styles.State,
+                   Styles.StateText,
+                   Styles.State,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -32,8 +32,8 @@ namespace TorveLin.Shapes.Common
         public Province(
             params Position[] positions)
             : base(string.Empty,
-                   Styles.Styles.StateText,
-                   Styles.Styles.State,
+                   Styles.StateText,
+                   Styles.State,
                    TorveLin.Percent.Zero,
                    positions)
         {

@@ -65,7 +65,7 @@ namespace TorveLin.Shapes.Common
             Projection projection,
             List<Position> positions)
             : base(projection,
-                   Styles.Styles.Road,
+                   Styles.Road,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -76,7 +76,7 @@ namespace TorveLin.Shapes.Common
             Projection projection,
             IEnumerable<Position> positions)
             : base(projection,
-                   Styles.Styles.Road,
+                   Styles.Road,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -87,7 +87,7 @@ namespace TorveLin.Shapes.Common
             Projection projection,
             params Position[] positions)
             : base(projection,
-                   Styles.Styles.Road,
+                   Styles.Road,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -98,7 +98,7 @@ namespace TorveLin.Shapes.Common
             Projection projection,
             XmlReader reader)
             : base(projection,
-                   Styles.Styles.Road,
+                   Styles.Road,
                    TorveLin.Percent.Zero,
                    reader)
         {
@@ -462,9 +462,9 @@ namespace TorveLin.Shapes.Common
                         // shield style.
 
                         marker.Style =
-                            Styles.Styles.InterstateShield;
+                            Styles.InterstateShield;
                         marker.TextStyle =
-                            Styles.Styles.InterstateText;
+                            Styles.InterstateText;
 
                         _Shields.Add(marker);
                         startIndex++;
@@ -483,9 +483,9 @@ namespace TorveLin.Shapes.Common
                         // shield style.
 
                         marker.Style =
-                            Styles.Styles.InterstateShield;
+                            Styles.InterstateShield;
                         marker.TextStyle =
-                            Styles.Styles.InterstateText;
+                            Styles.InterstateText;
 
                         _Shields.Add(marker);
                         startIndex++;
@@ -510,9 +510,9 @@ namespace TorveLin.Shapes.Common
                         // shield style.
 
                         marker.Style =
-                            Styles.Styles.HighwayShield;
+                            Styles.HighwayShield;
                         marker.TextStyle =
-                            Styles.Styles.HighwayText;
+                            Styles.HighwayText;
 
                         _Shields.Add(marker);
                         startIndex++;
@@ -527,19 +527,19 @@ namespace TorveLin.Shapes.Common
             switch (roadType)
             {
                 case RoadType.Turnpike:
-                    Style = Styles.Styles.Turnpike;
+                    Style = Styles.Turnpike;
                     break;
 
                 case RoadType.Interstate:
-                    Style = Styles.Styles.Interstate;
+                    Style = Styles.Interstate;
                     break;
 
                 case RoadType.Highway:
-                    Style = Styles.Styles.Highway;
+                    Style = Styles.Highway;
                     break;
 
                 default:
-                    Style = Styles.Styles.Road;
+                    Style = Styles.Road;
                     break;
             }
 
@@ -746,19 +746,19 @@ namespace TorveLin.Shapes.Common
             switch (roadType)
             {
                 case RoadType.Interstate:
-                    Style = Styles.Styles.Interstate;
+                    Style = Styles.Interstate;
                     break;
 
                 case RoadType.Turnpike:
-                    Style = Styles.Styles.Turnpike;
+                    Style = Styles.Turnpike;
                     break;
 
                 case RoadType.Highway:
-                    Style = Styles.Styles.Highway;
+                    Style = Styles.Highway;
                     break;
 
                 case RoadType.Street:
-                    Style = Styles.Styles.Road;
+                    Style = Styles.Road;
                     break;
             }
         }

@@ -26,8 +26,8 @@ namespace TorveLin.Shapes.Common
             List<Position> positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.StateText,
-                   Styles.Styles.State,
+                   Styles.StateText,
+                   Styles.State,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -39,8 +39,8 @@ namespace TorveLin.Shapes.Common
             IEnumerable<Position> positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.StateText,
-                   Styles.Styles.State,
+                   Styles.StateText,
+                   Styles.State,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -52,8 +52,8 @@ namespace TorveLin.Shapes.Common
             params Position[] positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.StateText,
-                   Styles.Styles.State,
+                   Styles.StateText,
+                   Styles.State,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -65,8 +65,8 @@ namespace TorveLin.Shapes.Common
             XmlReader reader)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.StateText,
-                   Styles.Styles.State,
+                   Styles.StateText,
+                   Styles.State,
                    TorveLin.Percent.Zero,
                    reader)
         {

@@ -27,8 +27,8 @@ namespace TorveLin.Shapes.Common
             List<Position> positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.TimeZoneText,
-                   Styles.Styles.TimeZone,
+                   Styles.TimeZoneText,
+                   Styles.TimeZone,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -40,8 +40,8 @@ namespace TorveLin.Shapes.Common
             IEnumerable<Position> positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.TimeZoneText,
-                   Styles.Styles.TimeZone,
+                   Styles.TimeZoneText,
+                   Styles.TimeZone,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -53,8 +53,8 @@ namespace TorveLin.Shapes.Common
             params Position[] positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.TimeZoneText,
-                   Styles.Styles.TimeZone,
+                   Styles.TimeZoneText,
+                   Styles.TimeZone,
                    TorveLin.Percent.Zero,
                    positions)
         {
@@ -66,8 +66,8 @@ namespace TorveLin.Shapes.Common
             XmlReader reader)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.TimeZoneText,
-                   Styles.Styles.TimeZone,
+                   Styles.TimeZoneText,
+                   Styles.TimeZone,
                    TorveLin.Percent.Zero,
                    reader)
         {

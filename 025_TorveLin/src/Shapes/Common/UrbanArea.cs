@@ -25,8 +25,8 @@ namespace TorveLin.Shapes.Common
             List<Position> positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.UrbanAreaText,
-                   Styles.Styles.UrbanArea,
+                   Styles.UrbanAreaText,
+                   Styles.UrbanArea,
                    TorveLin.Percent.TwentyPercent,
                    positions)
         {
@@ -38,8 +38,8 @@ namespace TorveLin.Shapes.Common
             IEnumerable<Position> positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.UrbanAreaText,
-                   Styles.Styles.UrbanArea,
+                   Styles.UrbanAreaText,
+                   Styles.UrbanArea,
                    TorveLin.Percent.TwentyPercent,
                    positions)
         {
@@ -51,8 +51,8 @@ namespace TorveLin.Shapes.Common
             params Position[] positions)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.UrbanAreaText,
-                   Styles.Styles.UrbanArea,
+                   Styles.UrbanAreaText,
+                   Styles.UrbanArea,
                    TorveLin.Percent.TwentyPercent,
                    positions)
         {
@@ -64,8 +64,8 @@ namespace TorveLin.Shapes.Common
             XmlReader reader)
             : base(projection,
                    string.Empty,
-                   Styles.Styles.UrbanAreaText,
-                   Styles.Styles.UrbanArea,
+                   Styles.UrbanAreaText,
+                   Styles.UrbanArea,
                    TorveLin.Percent.TwentyPercent,
                    reader)
         {

@@ -11,14 +11,14 @@ namespace TorveLin.Shapes.Common.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources1 {
+    internal class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
         private static global::System.Globalization.CultureInfo resourceCulture;
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal Resources1() {
+        internal Resources() {
         }
         
         /// <summary>
@@ -28,10 +28,20 @@ namespace TorveLin.Shapes.Common.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TorveLin.Shapes.Common.Properties.Resources1", typeof(Resources1).Assembly);
+                    global::System.Resources.ResourceManager temp = new ImageResourceManager();
                     resourceMan = temp;
                 }
                 return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Reads each image from the PNG embedded as TorveLin.Shapes.Common.Properties.{name}.png.
+        /// </summary>
+        private sealed class ImageResourceManager : global::System.Resources.ResourceManager {
+            public override object GetObject(string name, global::System.Globalization.CultureInfo culture) {
+                global::System.IO.Stream stream = typeof(Resources).Assembly.GetManifestResourceStream("TorveLin.Shapes.Common.Properties." + name + ".png");
+                return stream == null ? null : new System.Drawing.Bitmap(stream);
             }
         }
         
@@ -285,6 +295,56 @@ namespace TorveLin.Shapes.Common.Properties {
         internal static System.Drawing.Bitmap Truck {
             get {
                 object obj = ResourceManager.GetObject("Truck", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap CropTexture {
+            get {
+                object obj = ResourceManager.GetObject("CropTexture", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap ForestTexture {
+            get {
+                object obj = ResourceManager.GetObject("ForestTexture", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap GrassTexture {
+            get {
+                object obj = ResourceManager.GetObject("GrassTexture", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap LandTexture {
+            get {
+                object obj = ResourceManager.GetObject("LandTexture", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap WaterTexture {
+            get {
+                object obj = ResourceManager.GetObject("WaterTexture", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

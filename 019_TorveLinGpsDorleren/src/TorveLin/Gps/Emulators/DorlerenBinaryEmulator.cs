@@ -244,7 +244,7 @@ namespace TorveLin.Gps.Emulators
       
       if (base.IncomingStream.Count > 0)
       {
-        b = Convert.ToInt32(base.IncomingStream.Dequeue());
+        lock (base.IncomingStream.SyncRoot) b = Convert.ToInt32(base.IncomingStream.Dequeue());
 
         if (b == -1)
         {
@@ -393,7 +393,11 @@ namespace TorveLin.Gps.Emulators
                                   this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeCommand(this.LinkProtocol));
                                   break;
 
-                                case 0x06:
+                                case 0x06:  //Command: Transfer Track Logs
+                                  this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeCommand(this.LinkProtocol));
+                                  this.GetTrackLogs();
+                                  break;
+
                                 case 0x5C:
                                 case 0x75:
                                   break;
@@ -414,7 +418,7 @@ namespace TorveLin.Gps.Emulators
                                   break;
 
                                 case 0x04:  //Command: Transfer Almanac
-                                  if (this.AlmanacProtocol != DorlerenAlmanacProtocol.None)
+                                  if (this.AlmanacProtocol != DorlerenAlmanacProtocol.Unknown)
                                   {
                                     this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeCommand(this.LinkProtocol));
                                     this.GetAlmanac();
@@ -422,7 +426,7 @@ namespace TorveLin.Gps.Emulators
                                   break;
 
                                 case 0x08:  //Command: Transfer Routes
-                                  if (this.RouteProtocol != DorlerenRouteProtocol.None)
+                                  if (this.RouteProtocol != DorlerenRouteProtocol.Unknown)
                                   {
                                     this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeCommand(this.LinkProtocol));
                                     this.GetRoutes();
@@ -430,7 +434,7 @@ namespace TorveLin.Gps.Emulators
                                   break;
 
                                 case 0x11:  //Command: Transfer Proximity Waypoints
-                                  if (this.ProximityWaypointProtocol != DorlerenProximityWaypointProtocol.None)
+                                  if (this.ProximityWaypointProtocol != DorlerenProximityWaypointProtocol.Unknown)
                                   {
                                     this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeCommand(this.LinkProtocol));
                                     this.GetProximityWaypoints();
@@ -443,7 +447,7 @@ namespace TorveLin.Gps.Emulators
                                   break;
 
                                 case 0x15:  //Command: Transfer Waypoints
-                                  if (this.WaypointProtocol != DorlerenWaypointProtocol.None)
+                                  if (this.WaypointProtocol != DorlerenWaypointProtocol.Unknown)
                                   {
                                     this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeCommand(this.LinkProtocol));
                                     this.GetWaypoints();        
@@ -466,6 +470,21 @@ namespace TorveLin.Gps.Emulators
                           }
 
                           break;
+
+                      case 0x1B:    //Packet: Records (an upload starts)
+                        this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeRecords(this.LinkProtocol));
+                        break;
+
+                      case 0x23:    //Packet: Waypoint (uploaded)
+                        DorlerenPacket waypointPacket = new DorlerenPacket(pIncomingPacket.GetBytes());
+                        waypointPacket.RemoveDoubleDle();
+                        this.Waypoints.Add(new DorlerenWaypointPacket(waypointPacket.GetBytes(), this.WaypointType).Waypoint);
+                        this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeWaypoint(this.LinkProtocol));
+                        break;
+
+                      case 0x0C:    //Packet: Transfer Complete (an upload ends)
+                        this.WriteToClient(DorlerenAcknowledgePacket.AcknowledgeTransferComplete());
+                        break;
                     }
                     
                     break;
@@ -738,6 +757,49 @@ namespace TorveLin.Gps.Emulators
       }
     }
 
+    private void GetTrackLogs()
+    {
+      try
+      {
+        bool hasHeaders = this.TrackLogProtocol == DorlerenTrackLogProtocol.A301;
+        int count = 0;
+        foreach (DorlerenTrackLog trackLog in this.TrackLogs)
+          count += trackLog.Count + (hasHeaders ? 1 : 0);
+
+        base.WriteToClient(new DorlerenRecordsPacket(this.LinkProtocol, count));
+        ReadPacketFromClient();
+
+        this.pIsTransferInProgress = true;
+
+        foreach (DorlerenTrackLog trackLog in this.TrackLogs)
+        {
+          if (this.pIsTransferAborting)
+          {
+            return;
+          }
+
+          if (hasHeaders)
+          {
+            base.WriteToClient(new DorlerenTrackLogHeaderPacket(trackLog.Header, this.LinkProtocol, this.TrackLogHeaderType));
+            ReadPacketFromClient();
+          }
+
+          foreach (DorlerenTrackLogPoint point in trackLog)
+          {
+            base.WriteToClient(new DorlerenTrackLogPointPacket(point, this.LinkProtocol, this.TrackLogPointType));
+            ReadPacketFromClient();
+          }
+        }
+
+        this.WriteToClient(DorlerenTransferCompletePacket.TrackLogTransferComplete(this.LinkProtocol));
+        ReadPacketFromClient();
+      }
+      finally
+      {
+        this.pIsTransferInProgress = false;
+      }
+    }
+
     private void PowerOff()
     {
       if (this.IsPoweredOff)
@@ -762,7 +824,8 @@ namespace TorveLin.Gps.Emulators
           continue;
         }
 
-        int b = Convert.ToInt32(base.IncomingStream.Dequeue());
+        int b;
+        lock (base.IncomingStream.SyncRoot) b = Convert.ToInt32(base.IncomingStream.Dequeue());
 
         if (b == -1)
         {

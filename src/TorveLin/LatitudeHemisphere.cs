@@ -1,0 +1,12 @@
+namespace TorveLin
+{
+	/// <summary>
+	/// The side of the equator.
+	/// </summary>
+	public enum LatitudeHemisphere
+	{
+		None,
+		North,
+		South
+	}
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Threading;
+using TorveLin.Gps;
+using TorveLin.Gps.Emulators;
+using TorveLin.Gps.Nmea;
+using TorveLin.IO;
+using Xunit;
+
+namespace TorveLin.Tests.Gps
+{
+	/// <summary>Tests that use the process-wide device list run one after the other.</summary>
+	[CollectionDefinition("Gps devices", DisableParallelization = true)]
+	public class GpsDevicesCollection
+	{
+	}
+
+	[Collection("Gps devices")]
+	public class NmeaInterpreterTests
+	{
+		private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+
+		private static void WaitFor(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.Add(Timeout);
+			while (!condition())
+			{
+				Assert.True(DateTime.Now < end, "The interpreter did not reach the expected state in time.");
+				Thread.Sleep(50);
+			}
+		}
+
+		[Fact]
+		public void RaisesTheEmulatorsValuesThroughARegisteredVirtualDeviceAndRestarts()
+		{
+			DeLormeEarthmateUsbEmulator emulator = new DeLormeEarthmateUsbEmulator();
+			emulator.IsFixed = true;
+			emulator.FixQuality = FixQuality.GpsFix;
+			emulator.FixMethod = FixMethod.Fix3D;
+			Devices.RegisterGpsDevice(new VirtualDevice(emulator));
+
+			ManualResetEvent position = new ManualResetEvent(false), speed = new ManualResetEvent(false), bearing = new ManualResetEvent(false);
+			ManualResetEvent satellites = new ManualResetEvent(false), fixQuality = new ManualResetEvent(false);
+			Position reported = Position.Empty;
+			FixQuality reportedQuality = FixQuality.Unknown;
+			int satelliteCount = 0;
+			NmeaInterpreter interpreter = new NmeaInterpreter();
+			interpreter.PositionChanged += delegate(object sender, PositionEventArgs e) { reported = e.Position; position.Set(); };
+			interpreter.SpeedChanged += delegate { speed.Set(); };
+			interpreter.BearingChanged += delegate { bearing.Set(); };
+			interpreter.SatellitesChanged += delegate(object sender, SatelliteCollectionEventArgs e) { satelliteCount = e.SatelliteCollection.Count; satellites.Set(); };
+			interpreter.FixQualityChanged += delegate(object sender, FixQualityEventArgs e) { reportedQuality = e.FixQuality; fixQuality.Set(); };
+			try
+			{
+				interpreter.Start();
+				Assert.True(WaitHandle.WaitAll(new WaitHandle[] { position, speed, bearing, satellites, fixQuality }, Timeout));
+				Assert.InRange(reported.DistanceTo(emulator.CurrentPosition).ToMeters().Value, 0, 1000);
+				Assert.Equal(FixQuality.GpsFix, reportedQuality);
+				Assert.Equal(8, satelliteCount);
+				Assert.Equal(reported, interpreter.Position);
+
+				interpreter.Stop();
+				Assert.Equal(ExecutionState.Stopped, interpreter.State);
+				position.Reset();
+				interpreter.Start();
+				Assert.True(position.WaitOne(Timeout));
+				interpreter.Stop();
+			}
+			finally
+			{
+				interpreter.Dispose();
+			}
+		}
+
+		[Fact]
+		public void MovesThroughItsExecutionStates()
+		{
+			NmeaInterpreter interpreter = new NmeaInterpreter(new DeLormeEarthmateUsbEmulator());
+			Assert.Equal(ExecutionState.Stopped, interpreter.State);
+			interpreter.Start();
+			WaitFor(() => interpreter.State == ExecutionState.Running);
+			interpreter.Pause();
+			Assert.Equal(ExecutionState.Paused, interpreter.State);
+			interpreter.Resume();
+			Assert.Equal(ExecutionState.Running, interpreter.State);
+			interpreter.Stop();
+			Assert.Equal(ExecutionState.Stopped, interpreter.State);
+			interpreter.Dispose();
+			Assert.Equal(ExecutionState.Disposed, interpreter.State);
+			Assert.Throws<ObjectDisposedException>(() => interpreter.Restart());
+		}
+	}
+}

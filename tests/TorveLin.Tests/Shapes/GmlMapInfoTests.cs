@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using TorveLin.Shapes;
+using TorveLin.Shapes.IO;
+using Xunit;
+
+namespace TorveLin.Tests.Shapes
+{
+	public class GmlMapInfoTests
+	{
+		private const string Kml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>"
+			+ "<Placemark><name>A</name><Point><coordinates>10,50</coordinates></Point></Placemark></Document></kml>\n";
+
+		private const string MifHeader = "Version 300\nCharset \"WindowsLatin1\"\nDelimiter \",\"\nColumns 1\n  Name Char(20)\nData\n\n";
+
+		private static GeographicDataSource Load(GeographicDataSource source)
+		{
+			source.Wait();
+			return source;
+		}
+
+		[Fact]
+		public void GmlWrittenByGmlWriterReadsBackWithGmlFile()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				LabeledMarker town = new LabeledMarker(new Position(new Latitude(50), new Longitude(10)));
+				town.Text = "Alpha";
+				new GmlWriter(folder.File("a.gml"), town).Save();
+
+				GeographicDataSource source = Load(new GmlFile(folder.File("a.gml")));
+
+				LabeledMarker read = Assert.IsType<LabeledMarker>(Assert.Single(source));
+				Assert.Equal("Alpha", read.Text);
+				Assert.Equal(50, read.Location.Latitude.DecimalDegrees, 6);
+				Assert.Equal(10, read.Location.Longitude.DecimalDegrees, 6);
+			}
+		}
+
+		[Fact]
+		public void ReadsAKmlPlacemark()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("a.kml"), Kml);
+
+				GeographicDataSource source = Load(GeographicDataSource.Open(folder.File("a.kml")));
+
+				LabeledMarker placemark = Assert.IsType<LabeledMarker>(Assert.Single(source));
+				Assert.Equal("A", placemark.Text);
+				Assert.Equal(50, placemark.Location.Latitude.DecimalDegrees, 6);
+			}
+		}
+
+		[Fact]
+		public void OpensGmlFromAUrlWhoseStreamHasNoLength()
+		{
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+
+			using (HttpListener server = new HttpListener())
+			{
+				server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+				server.Start();
+				Thread serving = new Thread(() =>
+				{
+					HttpListenerContext context = server.GetContext();
+					byte[] body = Encoding.UTF8.GetBytes(Kml);
+					context.Response.SendChunked = true;
+					context.Response.OutputStream.Write(body, 0, body.Length);
+					context.Response.Close();
+				});
+				serving.Start();
+
+				GeographicDataSource source = Load(GeographicDataSource.Open(new Uri("http://127.0.0.1:" + port + "/places.kml")));
+
+				serving.Join();
+				Assert.Equal("A", Assert.IsType<LabeledMarker>(Assert.Single(source)).Text);
+			}
+		}
+
+		[Fact]
+		public void ReadsAMapInfoMifMidPair()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("a.mif"), MifHeader + "Point 10 50\n");
+				File.WriteAllText(folder.File("a.mid"), "\"Alpha\"\n");
+
+				GeographicDataSource source = Load(GeographicDataSource.Open(folder.File("a.mif")));
+
+				LabeledMarker marker = Assert.IsType<LabeledMarker>(Assert.Single(source));
+				Assert.Equal("Alpha", marker.Text);
+				Assert.Equal(50, marker.Location.Latitude.DecimalDegrees, 6);
+				Assert.Equal(10, marker.Location.Longitude.DecimalDegrees, 6);
+			}
+		}
+
+		[Fact]
+		public void AMapInfoRecordOnTheLastLineIsRead()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("b.mif"), MifHeader + "Point 10 50\n    Symbol (35,0,12)\nPoint 11 51");
+				File.WriteAllText(folder.File("b.mid"), "\"Alpha\"\n\"Beta\"\n");
+
+				GeographicDataSource source = Load(new MapInfoFile(folder.File("b.mif")));
+
+				Assert.Equal(2, source.Count);
+				Assert.Equal("Beta", ((LabeledMarker)source[1]).Text);
+				Assert.Equal(51, ((Marker)source[1]).Location.Latitude.DecimalDegrees, 6);
+			}
+		}
+
+		[Fact]
+		public void AMapInfoRegionOfSeveralRingsKeepsTheCounterClockwiseOnesAsHoles()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("r.mif"), MifHeader
+					+ "Region 2\n  5\n0 0\n0 10\n10 10\n10 0\n0 0\n  5\n2 2\n4 2\n4 4\n2 4\n2 2\n");
+
+				GeographicDataSource source = Load(new MapInfoFile(folder.File("r.mif")));
+
+				Layer region = Assert.IsType<Layer>(Assert.Single(source));
+				Assert.Single(((Polygon)Assert.Single(region)).Holes);
+			}
+		}
+	}
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using TorveLin.Shapes;
+using TorveLin.Shapes.IO;
+using Xunit;
+
+namespace TorveLin.Tests.Shapes
+{
+	public class PictureGeoTiffTests
+	{
+		private static Picture NewPicture()
+		{
+			return new Picture(new Bitmap(4, 4), new Position(new Latitude(50), new Longitude(10)), new Position(new Latitude(49), new Longitude(11)));
+		}
+
+		[Fact]
+		public void OpensAnImageWithItsWorldFileAsAGeoreferencedPicture()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				using (Bitmap image = new Bitmap(2, 2))
+				{
+					image.Save(folder.File("city.png"), ImageFormat.Png);
+				}
+				// Scale x, shear y, shear x, scale y, then the offset of the top-left pixel.
+				File.WriteAllText(folder.File("city.pgw"), "0.5\n0\n0\n-0.5\n10\n50\n");
+
+				Picture picture = Picture.OpenWorldFileImage(folder.File("city.png"));
+
+				Assert.Equal(new Size(2, 2), picture.Image.Size);
+				Assert.Equal(50, picture.TiePoints[0].Latitude.DecimalDegrees, 9);
+				Assert.Equal(10, picture.TiePoints[0].Longitude.DecimalDegrees, 9);
+				Assert.Equal(49, picture.TiePoints[1].Latitude.DecimalDegrees, 9);
+				Assert.Equal(11, picture.TiePoints[1].Longitude.DecimalDegrees, 9);
+			}
+		}
+
+		[Fact]
+		public void WritesAGeoreferencedPictureAsGeoTiffAndReadsItsKeysAndTiePointsBack()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				GeoTiff.CreateTo(NewPicture(), folder.File("a.tif"));
+
+				GeoTiffKeySummary summary = GeoTiff.FromFile(folder.File("a.tif"));
+
+				Assert.Equal(ModelTypeCode.ModelTypeProjected, summary.ModelType);
+				Assert.Equal(RasterTypeCode.RasterPixelIsArea, summary.RasterType);
+				Assert.Equal(2, summary.TiePoints.Length);
+				Assert.Equal(50, summary.TiePoints[0].Latitude.DecimalDegrees, 3);
+				Assert.Equal(10, summary.TiePoints[0].Longitude.DecimalDegrees, 3);
+				Assert.Equal(49, summary.TiePoints[1].Latitude.DecimalDegrees, 3);
+				Assert.Equal(11, summary.TiePoints[1].Longitude.DecimalDegrees, 3);
+			}
+		}
+
+		[Fact]
+		public void TheGeoKeyDirectoryStartsWithVersionRevisionAndKeyCountAndListsKeysInOrder()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				GeoTiff.CreateTo(NewPicture(), folder.File("a.tif"));
+				byte[] tiff = File.ReadAllBytes(folder.File("a.tif"));
+
+				ushort[] keys = ReadShorts(tiff, 34735);
+
+				Assert.Equal(new ushort[] { 1, 1, 0 }, new[] { keys[0], keys[1], keys[2] });
+				Assert.Equal(keys.Length / 4 - 1, keys[3]);
+				// GTModelTypeGeoKey first, stored in the key itself (location 0, count 1): projected.
+				Assert.Equal(new ushort[] { 1024, 0, 1, 1 }, new[] { keys[4], keys[5], keys[6], keys[7] });
+				for (int i = 8; i < keys.Length; i += 4)
+					Assert.True(keys[i] > keys[i - 4]);
+			}
+		}
+
+		[Fact]
+		public void OpensAGeoTiffAsAPictureWithTheTiePointsOfItsTags()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				GeoTiff.CreateTo(NewPicture(), folder.File("a.tif"));
+
+				GeoTiff picture = new GeoTiff(folder.File("a.tif"));
+
+				Assert.True(picture.IsGeoTiff);
+				Assert.Equal(new Size(4, 4), picture.Image.Size);
+				Assert.Equal(50, picture.TiePoints[0].Latitude.DecimalDegrees, 3);
+			}
+		}
+
+		[Fact]
+		public void APictureWithoutExtentCannotBeWrittenAsGeoTiff()
+		{
+			Picture picture = new Picture(new Bitmap(4, 4), new Position(new Latitude(50), new Longitude(10)), new Position(new Latitude(50), new Longitude(10)));
+
+			Assert.Throws<GeoTiffInvalidException>(() => new GeoTiffKeySummary(picture));
+		}
+
+		/// <summary>Returns the SHORT values of a tag of the first directory of a little-endian TIFF.</summary>
+		private static ushort[] ReadShorts(byte[] tiff, int tag)
+		{
+			int directory = BitConverter.ToInt32(tiff, 4);
+			int count = BitConverter.ToUInt16(tiff, directory);
+			for (int i = 0; i < count; i++)
+			{
+				int entry = directory + 2 + 12 * i;
+				if (BitConverter.ToUInt16(tiff, entry) == tag)
+				{
+					Assert.Equal(3, BitConverter.ToUInt16(tiff, entry + 2));
+					ushort[] values = new ushort[BitConverter.ToInt32(tiff, entry + 4)];
+					int offset = BitConverter.ToInt32(tiff, entry + 8);
+					for (int j = 0; j < values.Length; j++)
+						values[j] = BitConverter.ToUInt16(tiff, offset + 2 * j);
+					return values;
+				}
+			}
+			throw new InvalidDataException("No tag " + tag);
+		}
+	}
+}
