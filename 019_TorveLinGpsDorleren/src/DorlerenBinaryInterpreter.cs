@@ -1218,7 +1218,7 @@ namespace TorveLin.Gps.Dorleren
                     if (!ss.TryOpen(false))
                         return DeviceRecognitionResult.NotRecognized;
 
-                    ss.BaudRate = Serial.BaudRate.Rs232Extended;
+                    ss.BaudRate = Serial.BaudRate.Baud115200;
                     ss.Purge();
 
                     pDorlerenBinaryStream = new DorlerenBinaryStream(ss);
@@ -1239,9 +1239,9 @@ namespace TorveLin.Gps.Dorleren
 
                             return new DeviceRecognitionResult(true, stream);
                         }
-                        if (isSerial && ss.BaudRate == Serial.BaudRate.Rs232Extended)
+                        if (isSerial && ss.BaudRate == Serial.BaudRate.Baud115200)
                         {
-                            ss.BaudRate = Serial.BaudRate.Rs232;
+                            ss.BaudRate = Serial.BaudRate.Baud9600;
                             ss.Purge();
 
                             pDorlerenBinaryStream = new DorlerenBinaryStream(ss);

@@ -268,7 +268,7 @@ namespace TorveLin.Gps.Dorleren {
 				} else {
 					sentence.Append("+");
 				}
-				sentence.Append(Altitude.ToMeters().ToString("v", DorlerenTextCultureInfo).PadLeft(5, '0'));
+				sentence.Append(Math.Abs(Altitude.ToMeters().Value).ToString("0", DorlerenTextCultureInfo).PadLeft(5, '0'));
 
 				Speed speedInMetersPerSecond = pSpeed.ToMetersPerSecond();
 				PolarCoordinate polar = new PolarCoordinate((float)speedInMetersPerSecond.Value, pBearing.DecimalDegrees, Azimuth.North, PolarCoordinateOrientation.Clockwise);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using TorveLin;
 using TorveLin.Controls;
 using TorveLin.Drawing;
@@ -216,6 +217,7 @@ namespace TorveLin.Gps.Controls
 		protected override void OnBackBufferResize()
 		{
 			base.OnBackBufferResize ();
+			if (_rangeLabel == null) return; // resized by the base constructor, before this one ran
 			_rangeLabel.InvokeResize(BackBuffer.ReverseTransform, BackBuffer.Transform);
 			
 			for (int i = _blips.Count, k = 0; k < i; k++)
@@ -229,6 +231,7 @@ namespace TorveLin.Gps.Controls
 		protected override void OnBackBufferPaint(GraphicsContextBase backBuffer)
 		{
 			base.OnBackBufferPaint (backBuffer);
+			if (_rangeLabel == null) return;
 			_rangeLabel.InvokePaint(backBuffer);			
 
 			for (int i = _blips.Count, k = 0; k < i; k++)
@@ -263,7 +266,10 @@ namespace TorveLin.Gps.Controls
 
 		public void Insert(int index, Position item)
 		{
-			_blips.Insert(index, new RadarBlip(item, Center, _blipColor));
+			RadarBlip blip = new RadarBlip(item, Center, _blipColor);
+			blip.SetRange(_range);
+			if (IsStablized) blip.InvokeResize(BackBuffer.ReverseTransform, BackBuffer.Transform);
+			_blips.Insert(index, blip);
 		}
 
 		public void RemoveAt(int index)
@@ -286,7 +292,7 @@ namespace TorveLin.Gps.Controls
 		public void Add(Position item)
 		{
 			if (!Contains(item))
-				_blips.Add(new RadarBlip(item, Center, _blipColor));
+				Insert(_blips.Count, item);
 		}
 
 		public void Clear()

@@ -61,10 +61,6 @@ namespace TorveLin
 			return result == 360.0 ? 0.0 : result;
 		}
 
-		public Angle Add(Angle value) { return new Angle(_decimalDegrees + value._decimalDegrees); }
-
-		public Angle Subtract(Angle value) { return new Angle(_decimalDegrees - value._decimalDegrees); }
-
 		public Angle Multiply(double factor) { return new Angle(_decimalDegrees * factor); }
 
 		public int CompareTo(Angle other) { return _decimalDegrees.CompareTo(other._decimalDegrees); }

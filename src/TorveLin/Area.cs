@@ -61,7 +61,6 @@ namespace TorveLin
 		/// <summary>Subtracts an area, converted to this area's unit.</summary>
 		public Area Subtract(Area value) { return new Area(_value - value.ToUnitType(_units).Value, _units); }
 
-		public Area Add(Area value) { return new Area(_value + value.ToUnitType(_units).Value, _units); }
 
 		/// <summary>True when both areas are equal in square metres (NaN equals NaN).</summary>
 		public bool Equals(Area other) { return ToUnitType(AreaUnit.SquareMeter).Value.Equals(other.ToUnitType(AreaUnit.SquareMeter).Value); }

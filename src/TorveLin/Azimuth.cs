@@ -24,6 +24,9 @@ namespace TorveLin
 
 		public double DecimalDegrees { get { return _decimalDegrees; } }
 
+		/// <summary>Gets the whole degrees (the hours of an hours-minutes-seconds notation).</summary>
+		public int Hours { get { return (int)_decimalDegrees; } }
+
 		public bool IsEmpty { get { return _decimalDegrees == 0; } }
 
 		/// <summary>A bearing drawn uniformly from [0, 360).</summary>

@@ -171,7 +171,7 @@ namespace TorveLin
 			_EPSGDatums.Add(epsgNumber, new Datum(epsgNumber, name, Ellipsoid.FromEPSGNumber(ellipsoidNumber), new Longitude(primeMeridian)));
 		}
 
-		private Datum(int epsgNumber, string name, Ellipsoid ellipsoid, Longitude primeMeridian)
+		internal Datum(int epsgNumber, string name, Ellipsoid ellipsoid, Longitude primeMeridian)
 		{
 			_epsgNumber = epsgNumber;
 			_name = name;

@@ -44,8 +44,6 @@ namespace TorveLin
 
 		public bool IsEmpty { get { return _value == 0; } }
 
-		public bool IsInvalid { get { return double.IsNaN(_value); } }
-
 		#region Conversions
 
 		/// <summary>The length of one unit in metres.</summary>
@@ -64,7 +62,6 @@ namespace TorveLin
 		public static Distance FromMeters(double value) { return new Distance(value, DistanceUnit.Meters); }
 		public static Distance FromKilometers(double value) { return new Distance(value, DistanceUnit.Kilometers); }
 		public static Distance FromFeet(double value) { return new Distance(value, DistanceUnit.Feet); }
-		public static Distance FromInches(double value) { return new Distance(value, DistanceUnit.Inches); }
 		public static Distance FromStatuteMiles(double value) { return new Distance(value, DistanceUnit.StatuteMiles); }
 
 		/// <summary>Returns the same length in another unit.</summary>
@@ -77,9 +74,7 @@ namespace TorveLin
 
 		public Distance ToMeters() { return ToUnitType(DistanceUnit.Meters); }
 		public Distance ToKilometers() { return ToUnitType(DistanceUnit.Kilometers); }
-		public Distance ToFeet() { return ToUnitType(DistanceUnit.Feet); }
 		public Distance ToInches() { return ToUnitType(DistanceUnit.Inches); }
-		public Distance ToStatuteMiles() { return ToUnitType(DistanceUnit.StatuteMiles); }
 
 		/// <summary>
 		/// Returns the length in the unit used for display in the user's region: metres or kilometres
@@ -103,14 +98,9 @@ namespace TorveLin
 		/// <summary>Subtracts a distance, converted to this distance's unit.</summary>
 		public Distance Subtract(Distance value) { return new Distance(_value - value.ToUnitType(Units).Value, Units); }
 
-		public Distance Multiply(double factor) { return new Distance(_value * factor, Units); }
-
 		public Distance Divide(double divisor) { return new Distance(_value / divisor, Units); }
 
-		public bool IsLessThan(Distance value) { return CompareTo(value) < 0; }
 		public bool IsLessThanOrEqualTo(Distance value) { return CompareTo(value) <= 0; }
-		public bool IsGreaterThan(Distance value) { return CompareTo(value) > 0; }
-		public bool IsGreaterThanOrEqualTo(Distance value) { return CompareTo(value) >= 0; }
 
 		/// <summary>Compares the lengths in metres.</summary>
 		public int CompareTo(Distance other) { return ToMeters().Value.CompareTo(other.ToMeters().Value); }

@@ -19,6 +19,9 @@ namespace TorveLin
 
 		public double DecimalDegrees { get { return _decimalDegrees; } }
 
+		/// <summary>Gets the whole degrees (the hours of an hours-minutes-seconds notation).</summary>
+		public int Hours { get { return (int)_decimalDegrees; } }
+
 		public bool IsEmpty { get { return _decimalDegrees == 0; } }
 
 		/// <summary>Compares the degrees with double.Equals, so NaN equals NaN.</summary>

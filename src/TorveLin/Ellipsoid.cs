@@ -71,6 +71,7 @@ namespace TorveLin
 			Add(7050, "GRS 1967 Modified", 6378160.0, 298.25, 0);
 			Add(7051, "Danish 1876", 6377019.27, 300.0, 0);
 			Add(7052, "Clarke 1866 Authalic Sphere", 6370997.0, 0, 6370997.0);
+			Add(7054, "PZ-90", 6378136.0, 298.257839303, 0);
 			Add(7055, "Clarke 1880 (international foot)", 6378306.3696, 0, 6356571.996);
 			Add(7056, "Everest 1830 (RSO 1969)", 6377295.664, 300.8017, 0);
 			Add(7057, "International 1924 Authalic Sphere", 6371228.0, 0, 6371228.0);

@@ -47,7 +47,6 @@ namespace TorveLin
 
 		public Speed ToMetersPerSecond() { return ToUnitType(SpeedUnit.MetersPerSecond); }
 		public Speed ToKilometersPerHour() { return ToUnitType(SpeedUnit.KilometersPerHour); }
-		public Speed ToStatuteMilesPerHour() { return ToUnitType(SpeedUnit.StatuteMilesPerHour); }
 
 		/// <summary>Returns the speed in km/h where the user's region is metric, else in miles per hour.</summary>
 		public Speed ToLocalUnitType()

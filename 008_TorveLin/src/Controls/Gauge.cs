@@ -38,7 +38,7 @@ namespace TorveLin.Controls
 		GraphicsContextBase _userEffect;
 		
 		Color _parentBackColor;
-		SolidBrush _backColorBrush;
+		SolidBrush _backColorBrush = new SolidBrush(DefaultBackColor);
 		#endregion
 
 		#region Initialize New Instance
@@ -54,7 +54,7 @@ namespace TorveLin.Controls
 			_minorTick = RadialObject.Null;
 			_majorTick = RadialObject.Null;
 
-			_backColorBrush = new SolidBrush(this.BackColor);
+			_backColorBrush.Color = this.BackColor;
 		}
 		#endregion
 

@@ -245,7 +245,8 @@ namespace TorveLin.Shapes
                 for (int j = r; j < rightCount; j++)
                 {
                     PointF rightPt1 = right[j];
-                    if (IsIntersecting(leftPt2, leftPt1, rightPt2, rightPt1)) return true;
+                    // Zero-length segments (libgdiplus repeats the first point of a closed figure) are skipped.
+                    if (leftPt2 != leftPt1 && rightPt2 != rightPt1 && IsIntersecting(leftPt2, leftPt1, rightPt2, rightPt1)) return true;
                     rightPt2 = rightPt1;
                 }
                 leftPt2 = leftPt1;

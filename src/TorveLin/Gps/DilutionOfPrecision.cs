@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 
 namespace TorveLin.Gps
 {
@@ -52,12 +51,6 @@ namespace TorveLin.Gps
 		public override int GetHashCode()
 		{
 			return pValue.GetHashCode();
-		}
-
-		/// <summary>Returns the value, such as "2.5".</summary>
-		public override string ToString()
-		{
-			return pValue.ToString(CultureInfo.CurrentCulture);
 		}
 	}
 }

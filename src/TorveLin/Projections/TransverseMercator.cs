@@ -93,7 +93,7 @@ namespace TorveLin.Projections
 			return new PointD(Math.Asin(Math.Tanh(eta0) / Math.Cos(beta)), Math.Atan(Math.Sinh(qq)));
 		}
 
-		internal static double Asinh(double x) { return Math.Log(x + Math.Sqrt(x * x + 1)); }
+		internal static double Asinh(double x) { return Math.Sign(x) * Math.Log(Math.Abs(x) + Math.Sqrt(x * x + 1)); }
 
 		internal static double Atanh(double x) { return 0.5 * Math.Log((1 + x) / (1 - x)); }
 

@@ -1,7 +1,12 @@
 using System;
+using System.IO;
+using System.Threading;
+using TorveLin.Gps;
 using TorveLin.Gps.Emulators;
 using TorveLin.Gps.Nmea;
 using TorveLin.IO;
+using TorveLin.IO.Bluetooth;
+using TorveLin.IO.Serial;
 using Xunit;
 
 namespace TorveLin.Tests.Gps
@@ -12,8 +17,7 @@ namespace TorveLin.Tests.Gps
 		[Fact]
 		public void DetectionFinishesAndAGpsStreamOpensTheRegisteredVirtualDevice()
 		{
-			VirtualDevice device = new VirtualDevice(new DorlerenEtrexVistaNmeaEmulator());
-			Devices.RegisterGpsDevice(device);
+			VirtualDevice device = VirtualGps.Device;
 			Devices.Detect();
 			Assert.True(Devices.WaitForDetection(TimeSpan.FromSeconds(30)));
 			Assert.True(Devices.IsDetectionComplete);
@@ -24,8 +28,51 @@ namespace TorveLin.Tests.Gps
 			{
 				NmeaSentence sentence = NmeaStreamTests.Bounded(() => stream.ReadSentence());
 				Assert.True(sentence.IsValid);
-				Assert.IsType<VirtualDevice>(((GpsStream)stream.BaseStream).CurrentDevice);
+				Assert.Same(device, ((GpsStream)stream.BaseStream).CurrentDevice);
 			}
+		}
+
+		[Fact]
+		public void ADeviceDetectsItsProtocolOnThisPlatformAndHandsOutAnInterpreter()
+		{
+			// The shared receiver is registered first, so it stays the one found for NMEA-0183.
+			Assert.NotNull(VirtualGps.Device);
+			Devices.RegisterInterpreter(typeof(NmeaInterpreter));
+			VirtualDevice device = new VirtualDevice(new DorlerenEtrexVistaNmeaEmulator());
+			device.DetectProtocol();
+			// IsGpsDevice turns true before the device is registered; detection ends after that.
+			NmeaStreamTests.Bounded(() => { while (device.IsDetectionInProgress) Thread.Sleep(50); return 0; });
+			Assert.True(device.IsGpsDevice);
+			Assert.True(Devices.GpsDevices.Contains(device));
+			using (Interpreter interpreter = device.GetInterpreter())
+			{
+				Assert.IsType<NmeaInterpreter>(interpreter);
+				Assert.IsType<DorlerenEtrexVistaNmeaEmulator>(interpreter.BaseStream);
+			}
+		}
+
+		[Fact]
+		public void OffWindowsASerialPortIsReadAsAFileAndMissingPortsOrBluetoothAreNotDevices()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "torvelin-port-" + Guid.NewGuid().ToString("N"));
+			File.WriteAllText(path, NmeaStreamTests.Gga + "\r\n" + NmeaStreamTests.Rmc + "\r\n");
+			try
+			{
+				DeviceRecognitionResult found = new NmeaInterpreter().IsDeviceRecognizable(new SerialDevice(path));
+				Assert.True(found.IsGpsDevice);
+				Assert.IsType<SerialStream>(found.DeviceStream);
+				found.DeviceStream.Close();
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+
+			const string missing = "/dev/torvelin-no-such-port";
+			Assert.False(new SerialStream(missing).TryOpen(false));
+			Assert.Throws<IOException>(() => new SerialStream(missing).Open());
+			Assert.Same(DeviceRecognitionResult.NotRecognized, new NmeaInterpreter().IsDeviceRecognizable(new SerialDevice(missing)));
+			Assert.Null(new BluetoothDevice(BluetoothAddress.Parse("00:11:22:33:44:55")).GetHardwareStream());
 		}
 	}
 }

@@ -14,6 +14,23 @@ namespace TorveLin.Tests.Gps
 	{
 	}
 
+	/// <summary>The emulated receiver registered once with the process-wide device list.</summary>
+	internal static class VirtualGps
+	{
+		public static readonly DeLormeEarthmateUsbEmulator Emulator = new DeLormeEarthmateUsbEmulator();
+		public static readonly VirtualDevice Device = Register();
+
+		private static VirtualDevice Register()
+		{
+			Emulator.IsFixed = true;
+			Emulator.FixQuality = FixQuality.GpsFix;
+			Emulator.FixMethod = FixMethod.Fix3D;
+			VirtualDevice device = new VirtualDevice(Emulator);
+			Devices.RegisterGpsDevice(device);
+			return device;
+		}
+	}
+
 	[Collection("Gps devices")]
 	public class NmeaInterpreterTests
 	{
@@ -32,11 +49,7 @@ namespace TorveLin.Tests.Gps
 		[Fact]
 		public void RaisesTheEmulatorsValuesThroughARegisteredVirtualDeviceAndRestarts()
 		{
-			DeLormeEarthmateUsbEmulator emulator = new DeLormeEarthmateUsbEmulator();
-			emulator.IsFixed = true;
-			emulator.FixQuality = FixQuality.GpsFix;
-			emulator.FixMethod = FixMethod.Fix3D;
-			Devices.RegisterGpsDevice(new VirtualDevice(emulator));
+			Assert.Same(VirtualGps.Device, Devices.GetDeviceByProtocol(NmeaInterpreter.ProtocolName));
 
 			ManualResetEvent position = new ManualResetEvent(false), speed = new ManualResetEvent(false), bearing = new ManualResetEvent(false);
 			ManualResetEvent satellites = new ManualResetEvent(false), fixQuality = new ManualResetEvent(false);
@@ -53,7 +66,7 @@ namespace TorveLin.Tests.Gps
 			{
 				interpreter.Start();
 				Assert.True(WaitHandle.WaitAll(new WaitHandle[] { position, speed, bearing, satellites, fixQuality }, Timeout));
-				Assert.InRange(reported.DistanceTo(emulator.CurrentPosition).ToMeters().Value, 0, 1000);
+				Assert.InRange(reported.DistanceTo(VirtualGps.Emulator.CurrentPosition).ToMeters().Value, 0, 1000);
 				Assert.Equal(FixQuality.GpsFix, reportedQuality);
 				Assert.Equal(8, satelliteCount);
 				Assert.Equal(reported, interpreter.Position);

@@ -57,7 +57,7 @@ namespace TorveLin.Tests.Gps
 					Assert.Equal(46, satellites[0].SignalToNoiseRatio.Value);
 					Assert.Equal(10.2, Bounded(() => stream.ReadSpeed()).ToKilometersPerHour().Value, 6);
 					Assert.Equal(84.4, Bounded(() => stream.ReadTrueBearing()).DecimalDegrees, 6);
-					Assert.Equal(5404, Bounded(() => stream.ReadAltitude()).ToFeet().Value, 6);
+					Assert.Equal(5404, Bounded(() => stream.ReadAltitude()).ToUnitType(DistanceUnit.Feet).Value, 6);
 					Assert.Null(stream.ReadSentence());
 				}
 			}

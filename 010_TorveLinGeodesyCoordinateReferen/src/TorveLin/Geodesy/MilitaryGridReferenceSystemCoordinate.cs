@@ -10,6 +10,7 @@
  */
 using System;
 using TorveLin.Projections;
+using TorveLin.Drawing.Styles;
 
 namespace TorveLin.Geodesy
 {
@@ -1028,6 +1029,11 @@ namespace TorveLin.Geodesy
             // result.
             return new MilitaryGridReferenceSystemCoordinate(_zoneNumber, _zoneLetter,
                 _gridColumn, _gridRow, _coordinate, _resolution, _orientation);
+        }
+
+        object ICloneable.Clone()
+        {
+            return Clone();
         }
     }
 }

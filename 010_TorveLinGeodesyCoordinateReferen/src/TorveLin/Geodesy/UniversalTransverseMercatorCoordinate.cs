@@ -8,6 +8,7 @@
  */
 using System;
 using TorveLin.Projections;
+using TorveLin.Drawing.Styles;
 
 namespace TorveLin.Geodesy
 {
@@ -328,6 +329,11 @@ namespace TorveLin.Geodesy
             // result.
             return new UniversalTransverseMercatorCoordinate(_zoneNumber,
                 _zoneLetter, _coordinate);
+        }
+
+        object ICloneable.Clone()
+        {
+            return Clone();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace TorveLin.Projections
 			}
 
 			//let's see what we have...
-			reader.MoveToAttribute( "type", "http://www.geo-library.example/gml" );
+			reader.MoveToAttribute( "type", Projection.Xml.Namespace );
 			Type type = typeof( CoordinateOperation ).Assembly.GetType( reader.Value, false );
 
 			if ( type == null )
@@ -278,7 +278,7 @@ namespace TorveLin.Projections
 		public static TransverseMercator UTM( bool southOriented, int zoneNumber, Ellipsoid ellipsoid )
 		{
 			// Maps the flag to the south- or north-oriented zone letter.
-			return UTM( (southOriented ? ZoneLetter.SouthOrientedLetter : ZoneLetter.NorthOrientedLetter ), zoneNumber, ellipsoid );
+			return UTM( (southOriented ? ZoneLetter.M : ZoneLetter.N ), zoneNumber, ellipsoid );
 		}
 
 		public static TransverseMercator UTM( ZoneLetter zoneLetter, int zoneNumber )
@@ -303,23 +303,23 @@ namespace TorveLin.Projections
 				throw new ToleranceException( "Zone number out of range (1 - 60)" );
 			}
 
-			// ZoneLetter.Empty is allowed next to the C to X range. It gets no false northing and
-			// goes into the latitude formula by its own numeric value.
-			if( ( zoneLetter < ZoneLetter.CLetter || zoneLetter > ZoneLetter.XLetter ) && ( zoneLetter != ZoneLetter.Empty ) )
+			// ZoneLetter.Empty is allowed next to the C to X range. It gets no false northing, like
+			// the northern letters.
+			if( ( zoneLetter < ZoneLetter.C || zoneLetter > ZoneLetter.X ) && ( zoneLetter != ZoneLetter.Empty ) )
 			{
 				throw new ToleranceException( "Zone letter out of range (C - X)" );
 			}
 
-			// Letters ordered below NorthOrientedLetter get a false northing of 10,000,000 m.
-			double falseNorthing = ( zoneLetter < ZoneLetter.NorthOrientedLetter && zoneLetter != ZoneLetter.Empty ) ? 10000000 : 0;
+			// Letters ordered below N get a false northing of 10,000,000 m.
+			double falseNorthing = ( zoneLetter < ZoneLetter.N && zoneLetter != ZoneLetter.Empty ) ? 10000000 : 0;
 			double falseEasting = 500000;
 
 			// Zones are 6° wide starting at -180°, and the central meridian is the middle of the
 			// zone: zone 31 gives index 30, and (30 + 0.5) × 6° − 180° = 3°.
 			longitude = ( zoneNumber + 0.5 ) * Math.PI / 30 - Math.PI;
-			// (π/2)/11.25 is 8° in radians, so each step in the letter's numeric value moves the
-			// origin latitude by 8°.
-			latitude = ( (int)zoneLetter + 0.75 ) * ( Math.PI / 2 ) / 11.25 - Math.PI / 2;
+			// Every UTM zone has its natural origin on the equator; the letter only chooses the
+			// false northing.
+			latitude = 0;
 
 			TransverseMercator result = new TransverseMercator( Latitude.FromRadians( latitude ), Longitude.FromRadians( longitude ), Distance.FromMeters( falseEasting ), Distance.FromMeters( falseNorthing ), 0.9996, ellipsoid );
 
@@ -356,9 +356,9 @@ namespace TorveLin.Projections
 
 			longitude = ( intZone + 0.5 ) * Math.PI / 30 - Math.PI;
 
-			// Unlike the zone-letter overload, keeps the given latitude as the origin and always
-			// uses the default ellipsoid.
-			TransverseMercator result = new TransverseMercator( centerLatitude, Longitude.FromRadians( longitude ), Distance.FromMeters( falseEasting ), Distance.FromMeters( falseNorthing ), 0.9996, Ellipsoid.Default );
+			// Like the zone-letter overload, puts the origin on the equator; always uses the
+			// default ellipsoid.
+			TransverseMercator result = new TransverseMercator( Latitude.Empty, Longitude.FromRadians( longitude ), Distance.FromMeters( falseEasting ), Distance.FromMeters( falseNorthing ), 0.9996, Ellipsoid.Default );
 			result.SetTitle( "Universal Transverse Mercator" );
 
 			return result;

@@ -48,7 +48,7 @@ namespace TorveLin.Projections
             falseNorthing,
             Ellipsoid.NormalSphere,
             1.0,
-            1.0 + Projection.HalfPI)
+            1.0 + Projection.HALFPI)
         {
         }
 

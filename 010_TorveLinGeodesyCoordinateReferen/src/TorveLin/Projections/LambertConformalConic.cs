@@ -422,7 +422,7 @@ namespace TorveLin.Projections
                 c = rho0 = ml1 * Math.Pow(m1, -n) / n;
                 // A center within EPS10 of a pole is the cone apex, so rho0 becomes zero there and
                 // Tsmall is not evaluated at the pole.
-                rho0 *= Math.Abs(Math.Abs(phi0) - HALF_PI) < EPS10
+                rho0 *= Math.Abs(Math.Abs(phi0) - HALFPI) < EPS10
                             ? 0.0
                             : Math.Pow(ProjectorMath.Tsmall(phi0, Math.Sin(phi0), Ellipsoid.Eccentricity), n);
             }
@@ -467,7 +467,7 @@ namespace TorveLin.Projections
             PI rho;
             // A pole is accepted as the apex only on the side matching the sign of n. For example,
             // with n > 0 a latitude of -90 degrees gives Phi * n < 0 and is rejected.
-            if (Math.Abs(Math.Abs(lp.Phi) - HALF_PI) < EPS10)
+            if (Math.Abs(Math.Abs(lp.Phi) - HALFPI) < EPS10)
             {
                 if (lp.Phi * n <= 0.0)
                     throw new LatitudeOutOfRangeException();
@@ -515,11 +515,11 @@ namespace TorveLin.Projections
                     xy.Y = -xy.Y;
                 }
                 // Latitude comes from (rho / c)^(1/n) through ProjectorMath.SecondStandardParallel
-                // on the ellipsoid, and from 2 * atan((c / rho)^(1/n)) - HALF_PI on the sphere.
+                // on the ellipsoid, and from 2 * atan((c / rho)^(1/n)) - HALFPI on the sphere.
                 if (IsEllipse)
                     lp.Phi = ProjectorMath.SecondStandardParallel(
                         Math.Pow(rho / c, 1.0 / n), Ellipsoid.Eccentricity);
-                else lp.Phi = 2.0 * Math.Atan(Math.Pow(c / rho, 1.0 / n)) - HALF_PI;
+                else lp.Phi = 2.0 * Math.Atan(Math.Pow(c / rho, 1.0 / n)) - HALFPI;
                 // Dividing by n undoes the longitude scaling applied in ProjectAll.
                 lp.Lam = ProjectorMath.SafeAtan2(xy.X, xy.Y) / n;
             }
@@ -528,7 +528,7 @@ namespace TorveLin.Projections
                 // rho = 0 is the apex, which maps back to the pole on the side of the sign of n,
                 // with longitude 0.
                 lp.Lam = 0.0;
-                lp.Phi = n > 0.0 ? HALF_PI : -HALF_PI;
+                lp.Phi = n > 0.0 ? HALFPI : -HALFPI;
             }
 
             return lp;

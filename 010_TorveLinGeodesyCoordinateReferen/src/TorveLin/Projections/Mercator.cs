@@ -116,7 +116,7 @@ namespace TorveLin.Projections
             if (hasReferenceParallel = (this.ReferenceParallel != 0))
             {
                 this.phit = Math.Abs(this.ReferenceParallel.ToRadians().Value);
-                if (this.phit >= Projection.HalfPI)
+                if (this.phit >= Projection.HALFPI)
                 {
                     throw new LatitudeOutOfRangeException();
                 }
@@ -201,7 +201,7 @@ namespace TorveLin.Projections
             PointD lp = PointD.Empty;
 
             // Inverse of the sphere formula; y = 0 gives π/2 − 2 atan(1) = 0, the equator.
-            lp.Phi = Projection.HalfPI - 2.0 * Math.Atan(Math.Exp(-xy.Y / ScaleAtOrigin));
+            lp.Phi = Projection.HALFPI - 2.0 * Math.Atan(Math.Exp(-xy.Y / ScaleAtOrigin));
             lp.Lam = xy.X / ScaleAtOrigin;
 
             return lp;

@@ -97,7 +97,7 @@ namespace TorveLin.Projections
 
 			base.SetAllowOverrange(true);
 
-            Setup(Projection.HalfPI);
+            Setup(Projection.HALFPI);
 
             this.Project = new Forward(ProjectAll);
             this.Deproject = new Inverse(DeprojectAll);
@@ -164,7 +164,7 @@ namespace TorveLin.Projections
             // and clamped to ±π/2; otherwise the doubled angle is halved to give θ.
             if (i == 0)
             {
-                lp.Phi = lp.Phi < 0.0 ? -Projection.HalfPI : Projection.HalfPI;
+                lp.Phi = lp.Phi < 0.0 ? -Projection.HALFPI : Projection.HALFPI;
             }
             else
             {

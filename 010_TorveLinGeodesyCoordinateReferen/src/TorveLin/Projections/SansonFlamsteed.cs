@@ -118,12 +118,12 @@ namespace TorveLin.Projections
             // Recovers φ by inverting the meridian distance. Inside the poles, λ undoes the
             // forward scaling. When |φ| lies within EPS10 past π/2, λ is set to 0 instead of
             // dividing by a cosine near zero.
-            if ((s = Math.Abs(lp.Phi = ProjectorMath.MDistanceInverse(xy.Y, this.en))) < Projection.HalfPI)
+            if ((s = Math.Abs(lp.Phi = ProjectorMath.MDistanceInverse(xy.Y, this.en))) < Projection.HALFPI)
             {
                 s = Math.Sin(lp.Phi);
                 lp.Lam = xy.X * ProjectorMath.SafeSqrt(1.0 - this.es * s * s) / Math.Cos(lp.Phi);
             }
-            else if (s - ProjectorMath.EPS10 < Projection.HalfPI)
+            else if (s - ProjectorMath.EPS10 < Projection.HALFPI)
             {
                 lp.Lam = 0.0;
             }

@@ -72,7 +72,7 @@ namespace TorveLin.Gps.Controls {
 
         protected override void Dispose(bool disposing) {
             if(_interpreter != null) {
-                _interpreter.BearingChanged -= new EventHandler<AzimuthEventArgs>(OnValueChanged);
+                _interpreter.BearingChanged -= OnValueChanged;
             }
 
             base.Dispose(disposing);
@@ -177,7 +177,7 @@ namespace TorveLin.Gps.Controls {
 
         public virtual void SetInterpreter(Interpreter interpreter) {
             _interpreter = interpreter;
-            _interpreter.BearingChanged += new EventHandler<AzimuthEventArgs>(OnValueChanged);
+            _interpreter.BearingChanged += OnValueChanged;
             DisplayMode = CompassDisplayMode.SatelliteDerivedBearing;
         }
 

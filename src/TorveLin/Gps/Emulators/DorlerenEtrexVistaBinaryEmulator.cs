@@ -25,8 +25,8 @@ namespace TorveLin.Gps.Emulators
 		}
 
 		protected override DeviceType DeviceType { get { return DeviceType.GarmineTrexVista; } }
-		protected override string DeviceName { get { return "eTrex Vista Software Version 2.41"; } }
-		protected override double SoftwareVersion { get { return 2.41; } }
+		protected override string DeviceName { get { return "eTrex Vista Software Version 2.50"; } }
+		protected override double SoftwareVersion { get { return 2.5; } }
 		protected override string[] ExtendedDeviceInformation { get { return new string[0]; } }
 
 		protected override DorlerenLinkProtocol LinkProtocol { get { return DorlerenLinkProtocol.L001; } }

@@ -49,7 +49,7 @@ namespace TorveLin.Gps.Emulators
     protected DorlerenBinaryEmulator() : this("GPS.NET Device Emulator [Dorleren® Binary] (http://www.device-emulator.example)") {}
     protected DorlerenBinaryEmulator(string threadName) : base(threadName)
     {
-      this.BaudRate = TorveLin.IO.Serial.BaudRate.Low;
+      this.BaudRate = TorveLin.IO.Serial.BaudRate.Baud4800;
       this.pIncomingParser = new DorlerenBinaryStream(this);
     }
 

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Drawing;
+using TorveLin.Projections;
+using TorveLin.Shapes;
+using Xunit;
+
+namespace TorveLin.Tests.Drawing
+{
+	public class SearchJobTests
+	{
+		static Position P(double lat, double lon) { return new Position(new Latitude(lat), new Longitude(lon)); }
+
+		[Fact]
+		public void ALayerFindsItsShapesAtAPointInARectangleAndInAPolygonAndReportsSelection()
+		{
+			Polygon west = new Polygon(P(8, -8), P(8, -2), P(2, -2), P(2, -8));
+			Polygon east = new Polygon(P(8, 2), P(8, 8), P(2, 8), P(2, 2));
+			Marker marker = new Marker(P(-5, 5), Distance.FromKilometers(50));
+			Layer layer = new Layer(west, east, marker);
+			List<GeographicObject> found = new List<GeographicObject>();
+
+			layer.Search(P(5, -5), found);
+			Assert.Equal(new GeographicObject[] { west }, found);
+			found.Clear();
+			layer.Search(P(-5, 5), found);
+			Assert.Equal(new GeographicObject[] { marker }, found);
+			found.Clear();
+			layer.Search(Projection.Default.ToRectangleF(new GeographicRectangle(0, 10, 10, -10)), found);
+			Assert.Equal(new GeographicObject[] { east, marker }, found);
+			found.Clear();
+			layer.Search(new Polygon(P(9, -9), P(9, 9), P(1, 9), P(1, -9)), SearchMode.IsCompletelyContained, found);
+			Assert.Equal(new GeographicObject[] { west, east }, found);
+
+			List<string> events = new List<string>();
+			layer.Selected += (s, e) => events.Add("selected " + (e.GeographicObject == east));
+			layer.Deselected += (s, e) => events.Add("deselected " + (e.GeographicObject == east));
+			east.Select();
+			east.Deselect();
+			Assert.Equal(new[] { "selected True", "deselected True" }, events);
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Drawing;
+using TorveLin.Gps.Controls;
+using TorveLin.Gps.Nmea;
+using Xunit;
+
+namespace TorveLin.Tests.Gauges
+{
+	[Collection("Gauges")]
+	public class RadarTests
+	{
+		static readonly Position Centre = new Position(new Latitude(52), new Longitude(5));
+
+		/// <summary>A fix at the given position, heading the given way.</summary>
+		internal static GprmcSentence Fix(Position position, double bearing)
+		{
+			return new GprmcSentence(DateTime.UtcNow, true, position, new Speed(20, SpeedUnit.KilometersPerHour), new Azimuth(bearing), Longitude.Empty);
+		}
+
+		static bool IsGreen(Color c)
+		{
+			return c.G > 150 && c.R < 120 && c.B < 120;
+		}
+
+		[Fact]
+		public void ShowsBlipsWithinItsRangeAndFollowsAnInterpretersBearingAndPosition()
+		{
+			Radar radar = new Radar();
+			radar.Center = Centre;
+			radar.Add(Centre.TranslateTo(new Azimuth(90), Distance.FromMeters(500)));
+			radar.Add(Centre.TranslateTo(new Azimuth(0), Distance.FromMeters(5000)));
+			using (GaugeHost host = new GaugeHost(radar))
+			using (Bitmap bitmap = host.Draw())
+			{
+				Assert.True(IsGreen(GaugeHost.At(bitmap, 0.5, 90)));
+				for (double r = 0.2; r < 1; r += 0.1)
+					Assert.False(IsGreen(GaugeHost.At(bitmap, r, 0)));
+
+				NmeaInterpreter interpreter = new NmeaInterpreter();
+				radar.SetInterpreter(interpreter);
+				Position moved = Centre.TranslateTo(new Azimuth(90), Distance.FromMeters(250));
+				interpreter.Parse(Fix(moved, 45));
+				GaugeHost.Until(() => Math.Abs(radar.Bearing.DecimalDegrees - 45) < 1e-9);
+				GaugeHost.Pump(100);
+				Assert.True(radar.Center.DistanceTo(moved).ToMeters().Value < 1);
+				using (Bitmap after = host.Draw())
+				{
+					Assert.True(IsGreen(GaugeHost.At(after, 0.25, 90)));
+					Assert.False(IsGreen(GaugeHost.At(after, 0.5, 90)));
+				}
+				interpreter.Dispose();
+			}
+		}
+	}
+}
