@@ -198,10 +198,9 @@ namespace TorveLin.Shapes
         /// discarded and the contents will be drawn directly to the <see cref="GraphicsContext.Graphics"/>.
         /// </summary>
         private static PaintReason _SupportedBitmapReusePaintReasons =
-            PaintReason.Debug |
-            PaintReason.Design |
-            PaintReason.DesignWithGeographicObjectDecorations |
-            PaintReason.Display;
+            PaintReason.PanDown | PaintReason.PanLeft | PaintReason.PanRight | PaintReason.PanUp |
+            PaintReason.ZoomIn | PaintReason.ZoomOut |
+            PaintReason.Mouse;
 
         /// <summary>
         /// Amount of connection to inflate the <see cref="GraphicsContext.ProjectedExtent"/> after a new cache

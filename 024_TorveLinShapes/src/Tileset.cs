@@ -994,7 +994,7 @@ namespace TorveLin.Shapes
                     _CurrentTileBox.Height * pixelSize),
                 new Rectangle(0, 0, _CurrentTileBox.Width * pixelSize,
                     _CurrentTileBox.Height * pixelSize),
-                context.BackColor, Angle.Empty, (PaintReason.Default), false);
+                context.BackColor, Angle.Empty, (PaintReason.None), false);
             RectangleF neighborhoodExtent =
                 Tileset.GetTileProjectedExtent(
                 _TileCoordinateReverseTransforms[_CurrentZoomLevel],
@@ -1278,7 +1278,7 @@ namespace TorveLin.Shapes
                                 _TilesToLoad.RemoveAt(0);
                                 loadingTile.Dispose();
 
-                                if (GeographicObject.PerformanceBias == PerformanceBias.SmoothZooming)
+                                if (GeographicObject.PerformanceBias == PerformanceBias.Responsiveness)
                                 {
                                     Thread.Sleep(0);
                                 }

@@ -55,6 +55,11 @@ namespace TorveLin
 
 		/// <summary>Adds degrees, without clamping.</summary>
 		public Latitude Add(Latitude value) { return new Latitude(_decimalDegrees + value._decimalDegrees); }
+		public Latitude Add(double decimalDegrees) { return new Latitude(_decimalDegrees + decimalDegrees); }
+		public Latitude Subtract(double decimalDegrees) { return new Latitude(_decimalDegrees - decimalDegrees); }
+
+		/// <summary>Rounds the degrees to the given number of decimals.</summary>
+		public Latitude Round(int decimals) { return new Latitude(Math.Round(_decimalDegrees, decimals)); }
 
 		public bool IsLessThan(double decimalDegrees) { return _decimalDegrees < decimalDegrees; }
 		public bool IsLessThan(Latitude value) { return _decimalDegrees < value._decimalDegrees; }

@@ -61,6 +61,11 @@ namespace TorveLin
 
 		/// <summary>Adds degrees, without clamping.</summary>
 		public Longitude Add(Longitude value) { return new Longitude(_decimalDegrees + value._decimalDegrees); }
+		public Longitude Add(double decimalDegrees) { return new Longitude(_decimalDegrees + decimalDegrees); }
+		public Longitude Subtract(double decimalDegrees) { return new Longitude(_decimalDegrees - decimalDegrees); }
+
+		/// <summary>Rounds the degrees to the given number of decimals.</summary>
+		public Longitude Round(int decimals) { return new Longitude(Math.Round(_decimalDegrees, decimals)); }
 
 		public bool IsLessThan(double decimalDegrees) { return _decimalDegrees < decimalDegrees; }
 		public bool IsLessThan(Longitude value) { return _decimalDegrees < value._decimalDegrees; }

@@ -20,6 +20,11 @@ namespace TorveLin
             return new RectangleF(center.X - rectangle.Width * 0.5f, center.Y - rectangle.Height * 0.5f, rectangle.Width, rectangle.Height);
         }
 
+        public static RectangleF FromLTRB(float left, float top, float right, float bottom)
+        {
+            return RectangleF.FromLTRB(left, top, right, bottom);
+        }
+
         /// <summary>Returns the four corners: upper-left, upper-right, lower-right, lower-left.</summary>
         public static PointF[] Corners(RectangleF rectangle)
         {
@@ -107,6 +112,15 @@ namespace TorveLin
             else
                 height = width / aspectRatio;
             return CenterOn(new RectangleF(0, 0, width, height), Center(rectangle));
+        }
+
+        /// <summary>
+        /// Converts a rectangle in raster orientation (Y grows downwards, as projected drawing
+        /// coordinates do) to a RectangleD whose top is the largest Y.
+        /// </summary>
+        public static RectangleD FromRasterRectangle(RectangleF rectangle)
+        {
+            return new RectangleD(rectangle.Left, -rectangle.Top, rectangle.Right, -rectangle.Bottom);
         }
 
         public static bool Contains(RectangleF rectangle, PointF point)

@@ -108,6 +108,19 @@ namespace TorveLin.Drawing {
             DisposalManager.Add(Graphics.FromImage(DisposalManager.Add(new Bitmap(128, 128, DefaultPixelFormat)) as Image)) as Graphics;
 
         #region Color Helpers
+        public static Color FromArgb(int a, Color color) {
+            return FromArgb(a, color.R, color.G, color.B);
+        }
+
+        /// <summary>
+        /// Builds a colour from its components; the alpha is taken as its absolute value, at most 255.
+        /// </summary>
+        public static Color FromArgb(int a, int r, int g, int b) {
+            a = Math.Abs(a) > 255 ? 255 : Math.Abs(a);  // Ensure we're within bounds...
+            int intValue = (a << 24) + (r << 16) + (g << 8) + b;
+            return Color.FromArgb(intValue);
+        }
+
         /// <summary>
         /// Converts hue, saturation and brightness to RGB in the HSL style: h is in degrees within
         /// [0, 360), while s and b are fractions within [0, 1]. Values outside these ranges can

@@ -9,7 +9,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using TorveLin;
-using TorveLin.Globalization;
 using TorveLin.Drawing;
 using TorveLin.Projections;
 using TorveLin.Shapes;
@@ -81,7 +80,7 @@ namespace TorveLin.Gis
         MapQuality _Quality = MapQuality.HighQuality;
         GraphicsSettings _GraphicsSettings = GraphicsSettings.HighQuality;
         float _ZoomLevelCoverageRatio = Tileset.CalculateCoverageRatio(
-            Tileset.DefaultTileSize, Tileset.DefaultTargetResolution);
+            (int)Tileset.DefaultTileSize, (int)Tileset.DefaultTargetResolution);
         int _ZoomLevelDepth = Tileset.DefaultMaximumZoomDepth;
         
         ZoomModes _ZoomMode;
@@ -170,7 +169,9 @@ namespace TorveLin.Gis
             _PrintDocument = new PrintDocument();
             _PrintDocument.PrintPage += PrintDocument_PrintPage;
 
-            // pick a high-res printer setting if one is available
+            // pick a high-res printer setting if one is available (none when no printer is installed)
+            try
+            {
             PrinterSettings.PrinterResolutionCollection printerResolutions = _PrintDocument.PrinterSettings.PrinterResolutions;
             for (int i = 0; i < printerResolutions.Count; i++)
             {
@@ -181,6 +182,8 @@ namespace TorveLin.Gis
                     break;
                 }
             }
+            }
+            catch (InvalidPrinterException) { }
             
             _Cursor = base.Cursor;
             
@@ -307,7 +310,7 @@ namespace TorveLin.Gis
             PointF actual = RectangleFHelper.Center(_CurrentProjectedExtent);
             PointF goal = Projection.ToPointF(centerPos.TranslateTo(direction, distance));
             RectangleF hypotenuse = new RectangleF(actual.X, actual.Y, goal.X, goal.Y);
-            Percent percent = new Percent(RectangleFHelper.Hypotenuse(hypotenuse) / RectangleFHelper.Hypotenuse(_CurrentProjectedExtent));
+            Percent percent = new Percent((float)(RectangleFHelper.Hypotenuse(hypotenuse) / RectangleFHelper.Hypotenuse(_CurrentProjectedExtent)));
             Pan(direction, percent);
         }
 
@@ -929,7 +932,7 @@ namespace TorveLin.Gis
                     proposedProjectedExtent = _CurrentProjectedExtent;
                 }
 
-                _UserAction = new UserAction(proposedProjectedExtent, PaintReason.Unspecified);
+                _UserAction = new UserAction(proposedProjectedExtent, PaintReason.None);
             }
             else
             {
@@ -1304,7 +1307,7 @@ namespace TorveLin.Gis
 
                             _PermanentItems.InvokePaint(_PermanentItemGraphicsContext);
 
-                            if (PerformanceBias == PerformanceBias.HighPerformance && _PermanentItemGraphicsContext.IsCanceled)
+                            if (PerformanceBias == PerformanceBias.Speed && _PermanentItemGraphicsContext.IsCanceled)
                             {
                                 _PermanentItemsPaintingWaitHandle.Set();
                                 continue;
@@ -1368,7 +1371,7 @@ namespace TorveLin.Gis
 
                             _MovableItems.InvokePaint(_MovableItemGraphicsContext);
 
-                            if (PerformanceBias == PerformanceBias.HighPerformance && _MovableItemGraphicsContext.IsCanceled)
+                            if (PerformanceBias == PerformanceBias.Speed && _MovableItemGraphicsContext.IsCanceled)
                             {
                                 _MovableItemsPaintingWaitHandle.Set();
                                 continue;
@@ -1445,7 +1448,7 @@ namespace TorveLin.Gis
                             Convert.ToInt32((Height * 0.5) - (_WaitImage.Height * 0.5))));
                     }
 
-                    if(PerformanceBias == PerformanceBias.HighPerformance && _DecorationGraphicsContext.IsCanceled)
+                    if(PerformanceBias == PerformanceBias.Speed && _DecorationGraphicsContext.IsCanceled)
                     {
                         _DecorationsPaintingWaitHandle.Set();
                         continue;
@@ -1614,7 +1617,7 @@ namespace TorveLin.Gis
 
         public List<GeographicObject> Search(Polygon polygon)
         {
-            return Search(polygon, SearchMode.Enveloped);
+            return Search(polygon, SearchMode.IsCompletelyContained);
         }
 
         public List<GeographicObject> Search(Polygon polygon, SearchMode mode)
@@ -1637,12 +1640,12 @@ namespace TorveLin.Gis
 
         public List<GeographicObject> Search(IList<Polygon> polygons)
         {
-            return Search(polygons, SearchMode.Enveloped);
+            return Search(polygons, SearchMode.IsCompletelyContained);
         }
 
         public List<GeographicObject> Search(IEnumerable<Polygon> polygons)
         {
-            return Search(polygons, SearchMode.Enveloped);
+            return Search(polygons, SearchMode.IsCompletelyContained);
         }
 
         public List<GeographicObject> Search(IList<Polygon> polygons, SearchMode mode)
@@ -1681,7 +1684,7 @@ namespace TorveLin.Gis
         {
             if (_IsPaintingSuspended) return;
 
-            if (PerformanceBias == PerformanceBias.HighPerformance)
+            if (PerformanceBias == PerformanceBias.Speed)
             {
                 if (_PermanentItemGraphicsContext != null)
                     _PermanentItemGraphicsContext.Cancel();
@@ -1858,8 +1861,8 @@ namespace TorveLin.Gis
                     _GraphicsSettings,
                     _CurrentProjectedExtent,
                     _PixelExtent, _BackColor,
-                    _Rotation, PaintReason.Unspecified,
-                    PerformanceBias == PerformanceBias.HighPerformance);
+                    _Rotation, PaintReason.None,
+                    PerformanceBias == PerformanceBias.Speed);
                 
                 lock (MovableItemsPaintingSyncRoot)
                 {
@@ -2178,7 +2181,7 @@ namespace TorveLin.Gis
 
             switch(_Selection.SelectionShape)
             {
-                case SelectionShape.Manual:
+                case SelectionShape.Object:
                     List<GeographicObject> foundItems = Search(ProjectedAt(e.X, e.Y));
                 
                     if(foundItems != null && foundItems.Count != 0)
@@ -2196,7 +2199,7 @@ namespace TorveLin.Gis
         
         void OnMouseMoveSelect(MouseEventArgs e)
         {
-            if(_Selection.SelectionShape == SelectionShape.Manual) return;
+            if(_Selection.SelectionShape == SelectionShape.Object) return;
             _Selection.ContinueSelection(ProjectedAt(e.X, e.Y));
         }
 
@@ -2697,7 +2700,7 @@ namespace TorveLin.Gis
             {
                 RectangleF printedExtent = _CurrentProjectedExtent;
                 printedExtent = RectangleFHelper.ToAspectRatio(printedExtent, aspectRatio);
-                mapGraphics = new GraphicsContext(_PermanentItems.Projection, GraphicsSettings.HighQuality, printedExtent, e.PageBounds, Color.White, _Rotation, PaintReason.ExportOrPrint, false);
+                mapGraphics = new GraphicsContext(_PermanentItems.Projection, GraphicsSettings.HighQuality, printedExtent, e.PageBounds, Color.White, _Rotation, PaintReason.Print, false);
                 _PermanentItems.InvokePaint(mapGraphics);
                 _MovableItems.InvokePaint(mapGraphics);
             }
@@ -3140,7 +3143,7 @@ namespace TorveLin.Gis
                     if (_ZoomMode == ZoomModes.Automatic)
                     {
                         _ZoomLevelCoverageRatio = Tileset.CalculateCoverageRatio(
-                            tiles.TileSize, tiles.TargetResolution);
+                            (int)tiles.TileSize, (int)tiles.TargetResolution);
                         _ZoomMode = ZoomModes.FixedZoomLevel;
 
                         _MinimumZoomLevel = tiles.MinimumZoomLevel;
@@ -3518,7 +3521,7 @@ namespace TorveLin.Gis
                         {
                             Tileset tiles = results[0] as Tileset;
                             _ZoomLevelCoverageRatio = Tileset.CalculateCoverageRatio(
-                                tiles.TileSize, tiles.TargetResolution);
+                                (int)tiles.TileSize, (int)tiles.TargetResolution);
                             _ZoomMode = ZoomModes.FixedZoomLevel;
 
                             _MinimumZoomLevel = tiles.MinimumZoomLevel;

@@ -61,7 +61,7 @@ namespace TorveLin.Shapes.Properties
         /// </summary>
         internal static System.Drawing.Bitmap EmptyTile {
             get {
-                object obj = ResourceManager.GetObject("EmptyTile", resourceCulture);
+                object obj = new System.Drawing.Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("TorveLin.Shapes.Properties.EmptyTile.png"));
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -71,7 +71,7 @@ namespace TorveLin.Shapes.Properties
         /// </summary>
         internal static System.Drawing.Bitmap NoData {
             get {
-                object obj = ResourceManager.GetObject("NoData", resourceCulture);
+                object obj = new System.Drawing.Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("TorveLin.Shapes.Properties.NoData.png"));
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

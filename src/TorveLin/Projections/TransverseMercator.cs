@@ -44,9 +44,9 @@ namespace TorveLin.Projections
 			else if (Math.Abs(Math.Abs(phi0) - HALFPI) < EPS10)
 				m0 = b * phi0;
 			else {
-				double xi = Math.Atan(Math.Sinh(Isometric(phi0)));
+				double xi0 = Math.Atan(Math.Sinh(Isometric(phi0))), xi = xi0;
 				for (int i = 0; i < 4; i++)
-					xi += h[i] * Math.Sin(2 * (i + 1) * xi);
+					xi += h[i] * Math.Sin(2 * (i + 1) * xi0);
 				m0 = b * xi;
 			}
 			Project = ProjectAll;

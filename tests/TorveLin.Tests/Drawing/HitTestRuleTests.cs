@@ -27,11 +27,11 @@ namespace TorveLin.Tests.Drawing
 			{
 				Polygon big = Diamond(0, 0, 4), crossing = Diamond(0, 3, 4), inner = Diamond(0, 0, 1), apart = Diamond(0, 20, 1);
 				Assert.True(big.IntersectsWith(crossing));
-				Assert.False(big.IntersectsWith(inner), "i");
+				Assert.False(big.IntersectsWith(inner));
 				Assert.True(big.OverlapsWith(inner));
-				Assert.False(big.OverlapsWith(apart), "o");
+				Assert.False(big.OverlapsWith(apart));
 				Assert.True(big.Encloses(inner));
-				Assert.False(big.Encloses(crossing), "e");
+				Assert.False(big.Encloses(crossing));
 			}
 			finally
 			{

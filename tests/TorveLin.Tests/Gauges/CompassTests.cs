@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using TorveLin.Gps.Controls;
 using TorveLin.Gps.Nmea;
@@ -29,6 +30,28 @@ namespace TorveLin.Tests.Gauges
 					Assert.True(GaugeHost.IsReddish(GaugeHost.At(after, 0.6, 90)));
 					Assert.False(GaugeHost.IsReddish(GaugeHost.At(after, 0.6, 0)));
 				}
+				interpreter.Dispose();
+			}
+		}
+
+		[Fact]
+		public void SwingsTheShortWayThroughNorth()
+		{
+			Compass compass = new Compass();
+			using (GaugeHost host = new GaugeHost(compass))
+			{
+				compass.Bearing = new Azimuth(350);
+				NmeaInterpreter interpreter = new NmeaInterpreter();
+				compass.SetInterpreter(interpreter);
+				interpreter.Parse(RadarTests.Fix(new Position(new Latitude(10), new Longitude(10)), 10));
+				List<double> seen = new List<double>();
+				GaugeHost.Until(() =>
+				{
+					seen.Add(compass.Bearing.DecimalDegrees);
+					return Math.Abs(seen[seen.Count - 1] - 10) < 1e-9;
+				});
+				Assert.All(seen, bearing => Assert.True(bearing >= 350 || bearing <= 10));
+				Assert.Contains(seen, bearing => bearing > 350 || bearing < 10);
 				interpreter.Dispose();
 			}
 		}

@@ -31,5 +31,24 @@ namespace TorveLin.Tests.Gauges
 				}
 			}
 		}
+
+		[Fact]
+		public void ASwingTakesOneStepAFrameEasingOutToTheExactValue()
+		{
+			DialGauge gauge = new DialGauge();
+			using (GaugeHost host = new GaugeHost(gauge))
+			{
+				gauge.SwingTo(90);
+				GaugeHost.Until(() => gauge.Steps.Count == 10);
+				GaugeHost.Pump(300);
+				// the first swing lasts one second, at the default 10 frames a second
+				Assert.Equal(10, gauge.Steps.Count);
+				Assert.Equal(0, gauge.Steps[0]);
+				Assert.Equal(90, gauge.Steps[9]);
+				for (int i = 1; i < 10; i++)
+					Assert.True(gauge.Steps[i] > gauge.Steps[i - 1]);
+				Assert.True(gauge.Steps[1] - gauge.Steps[0] > gauge.Steps[9] - gauge.Steps[8]);
+			}
+		}
 	}
 }

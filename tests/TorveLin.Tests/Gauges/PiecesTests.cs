@@ -30,7 +30,7 @@ namespace TorveLin.Tests.Gauges
 				{
 					Assert.True(GaugeHost.At(clock, 0.35, 90).GetBrightness() < 0.2);
 					Color blue = GaugeHost.At(clock, 0.6, 180);
-					Assert.True(blue.B > 150 && blue.R < 100);
+					Assert.True(blue.B > 100 && blue.R < 60 && blue.G < 60);
 					Assert.True(GaugeHost.IsReddish(GaugeHost.At(clock, 0.6, 270)));
 					Assert.True(IsWhite(GaugeHost.At(clock, 0.6, 0)));
 				}
@@ -78,12 +78,12 @@ namespace TorveLin.Tests.Gauges
 			using (Bitmap bitmap = host.Draw())
 			{
 				Rectangle w = SignalBarGauge.Slot(0), s = SignalBarGauge.Slot(1);
-				int y = w.Top + w.Height * 45 / 100;
-				// at 45% down the strong bar is drawn and the weak one (about 62% high) is not
+				int y = w.Top + w.Height * 30 / 100;
+				// 30% down the strong bar (98% high) is drawn and the weak one (62% high) is not
 				Color strongColor = bitmap.GetPixel(s.Left + s.Width / 2, y);
 				Assert.InRange(strongColor.GetHue(), 90, 150);
 				Assert.True(IsWhite(bitmap.GetPixel(w.Left + w.Width / 2, y)));
-				Color weakColor = bitmap.GetPixel(w.Left + w.Width / 2, w.Top + w.Height * 3 / 4);
+				Color weakColor = bitmap.GetPixel(w.Left + w.Width / 2, w.Top + w.Height * 85 / 100);
 				Assert.InRange(weakColor.GetHue(), 0, 45);
 			}
 		}
@@ -118,6 +118,18 @@ namespace TorveLin.Tests.Gauges
 			// halfway between red (9) and orange (19)
 			Assert.Equal(Color.Orange.G / 2, (int)colors[14].G);
 			Assert.Throws<ArgumentOutOfRangeException>(() => new SatelliteSignalStrengthColorInterpolation(Color.Red, Color.Lime));
+
+			// the glass over a bar: a dark shade of the signal colour at its edge, nearly clear at its centre
+			using (Bitmap bitmap = new Bitmap(40, 40))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			using (SignalBarGlass glass = new SignalBarGlass(new RectangleF(0, 0, 40, 40), Color.Lime))
+			{
+				graphics.Clear(Color.White);
+				glass.Paint(graphics);
+				Color edge = bitmap.GetPixel(0, 20), centre = bitmap.GetPixel(20, 20);
+				Assert.True(edge.G > 50 && edge.G < 130 && edge.R < 30 && edge.B < 30);
+				Assert.True(centre.GetBrightness() > 0.85);
+			}
 		}
 	}
 }

@@ -8,7 +8,7 @@ using TorveLin.Gps.Controls;
 namespace TorveLin.Tests.Gauges
 {
 	/// <summary>
-	/// A gauge showing signal bars side by side, each under its glass. SignalBar's InvokeResize and
+	/// A gauge showing signal bars side by side. SignalBar's InvokeResize and
 	/// InvokePaint are internal (meant for a signal-bar control, which exists in no part), so they are
 	/// reached by reflection here.
 	/// </summary>
@@ -37,7 +37,8 @@ namespace TorveLin.Tests.Gauges
 		protected override void OnBackBufferPaint(GraphicsContextBase backBuffer)
 		{
 			base.OnBackBufferPaint(backBuffer);
-			for (int index = 0; index < Bars.Length; index++)
+			// the base constructor already paints, before Bars is set
+			for (int index = 0; Bars != null && index < Bars.Length; index++)
 			{
 				Rectangle slot = Slot(index);
 				using (Matrix world = new Matrix(slot.Width, 0, 0, slot.Height, slot.X, slot.Y))
@@ -48,9 +49,6 @@ namespace TorveLin.Tests.Gauges
 					backBuffer.Graphics.Transform = world;
 					Call(Bars[index], "InvokePaint", backBuffer);
 				}
-				Color tint = Bars[index].Colors[Bars[index].Satellite.SignalToNoiseRatio];
-				using (SignalBarGlass glass = new SignalBarGlass(slot, tint))
-					glass.Paint(backBuffer.Graphics);
 			}
 		}
 

@@ -363,6 +363,31 @@ namespace TorveLin.Projections
 
 			return result;
 		}
+
+		/// <summary>
+		/// Gives the UTM zone number (1 - 60, 6° wide from 180°W) and band letter (8° bands from
+		/// C at 80°S to X, which reaches 84°N) of a position, with the standard exceptions of
+		/// zone 32V (Norway) and zones 31X - 37X (Svalbard). Latitudes beyond the bands take C or X.
+		/// </summary>
+		public static void GetUTMCoordinate( Position position, out ZoneLetter zoneLetter, out int zoneNumber )
+		{
+			double latitude = position.Latitude.DecimalDegrees;
+			double longitude = position.Longitude.DecimalDegrees;
+			longitude -= 360 * Math.Floor( ( longitude + 180 ) / 360 );
+
+			zoneNumber = Math.Min( (int)Math.Floor( ( longitude + 180 ) / 6 ) + 1, 60 );
+			int band = Math.Max( 0, Math.Min( 19, (int)Math.Floor( ( latitude + 80 ) / 8 ) ) );
+			zoneLetter = ZoneLetter.C + band;
+
+			if( zoneLetter == ZoneLetter.V && longitude >= 3 && longitude < 12 )
+			{
+				zoneNumber = 32;
+			}
+			else if( zoneLetter == ZoneLetter.X && longitude >= 0 && longitude < 42 )
+			{
+				zoneNumber = longitude < 9 ? 31 : longitude < 21 ? 33 : longitude < 33 ? 35 : 37;
+			}
+		}
 		#endregion
 	}
 }

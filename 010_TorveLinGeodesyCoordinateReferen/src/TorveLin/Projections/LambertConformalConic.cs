@@ -92,7 +92,7 @@ namespace TorveLin.Projections
         public new double ScaleAtOrigin
         {
             // ProjectAll multiplies by this value and DeprojectAll divides by it, so it must be
-            // nonzero; Initialize may replace it through SetScaleAtOrigin.
+            // nonzero.
             get { return base.ScaleAtOrigin; }
         }
 
@@ -430,19 +430,14 @@ namespace TorveLin.Projections
             {
                 // Sphere branch: the secant n is Logb of the two cosines divided by the log ratio
                 // of tan(FORTPI + phi/2) at the two parallels, and c = cos(phi1) * tan(FORTPI +
-                // phi1/2)^n / n.
+                // phi1/2)^n / n; rho0 is c * tan(FORTPI + phi0/2)^(-n).
                 if (secant)
                     n = ProjectorMath.Logb(cosphi, Math.Cos(phi2)) /
                         Math.Log(Math.Tan(FORTPI + .5 * phi2) / Math.Tan(FORTPI + .5 * phi1));
                 c = cosphi * Math.Pow(Math.Tan(FORTPI + .5 * phi1), n) / n;
+                rho0 = Math.Abs(Math.Abs(phi0) - HALFPI) < EPS10 ? 0.0 : c * Math.Pow(Math.Tan(FORTPI + .5 * phi0), -n);
             }
 
-            // Only a positive rho0 sets the scale, to n * rho0 / Msmall(phi0). A pole center (rho0
-            // = 0), or a negative rho0 from a negative n, leaves ScaleAtOrigin unchanged.
-            if (rho0 > 0.0)
-                SetScaleAtOrigin(n * rho0 / ProjectorMath.Msmall(
-                                                       Math.Sin(phi0), Math.Cos(phi0),
-                                                       Ellipsoid.EccentricitySquared));
             // The delegates are installed last, after n, c and rho0 are set, because both
             // procedures read them.
             Project = ProjectAll;

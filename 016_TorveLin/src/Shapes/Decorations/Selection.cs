@@ -89,7 +89,7 @@ namespace TorveLin.Shapes.Decorations
 			_SelectedLineStyle = new UnscaledOutlinedStyle(_SelectedLinePen);
 			// Prepare the ruler text pen, brush, and style
 			_RulerTextPen.LineJoin = LineJoin.Round;
-			_RulerTextStyle = new OutlinedTextStyle(_RulerTextFont, _RulerTextBrush, _RulerTextPen, LabelAlignment.BottomLeft, LabelAlignmentPrecision.Inside);
+			_RulerTextStyle = new OutlinedTextStyle(_RulerTextFont, _RulerTextBrush, _RulerTextPen, LabelAlignment.BottomLeft, LabelAlignmentPrecision.High);
 			// Prepare our drawing timer to support our color cycle processing.
 			_DisplayTimer = new Timer(CycleColor, null, -1, -1);
 			// Prepare the projection

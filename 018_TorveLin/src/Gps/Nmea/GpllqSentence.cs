@@ -43,7 +43,7 @@ namespace TorveLin.Gps.Nmea
                 {
                     Double longitude = Double.Parse(Words[3], NmeaCultureInfo);
                     Double latitude = Double.Parse(Words[5], NmeaCultureInfo);
-                    pPosition = new Position(ZoneLetter.None, 0, new Distance(longitude, DistanceUnit.Meters), new Distance(latitude, DistanceUnit.Meters));
+                    pPosition = new Position(ZoneLetter.Empty, 0, new Distance(longitude, DistanceUnit.Meters), new Distance(latitude, DistanceUnit.Meters));
                 }
                 if ((WordCount > 7) && (Words[7].Length > 0))
                 {
