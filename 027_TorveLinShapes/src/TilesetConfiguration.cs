@@ -71,6 +71,8 @@ namespace TorveLin.Shapes
 		/// the end of Open.
 		/// </summary>
 		private Boolean _isDirty = false;
+		/// <summary>Set by Open: the default tile names then index the tiles already defaulted on disk.</summary>
+		private Boolean _isOpened = false;
 
 		#endregion
 
@@ -266,6 +268,79 @@ namespace TorveLin.Shapes
 			{ throw new ArgumentOutOfRangeException("TargetResolution, TileSize", "The tilesize cannot be greater than the target resolution."); }
 
 			return true;
+		}
+
+		/// <summary>Saves the configuration ("_Tileset Configuration.xml") and the defaulted tiles
+		/// ("_Tileset DefaultTiles.xml") into the specified directory, in the shape <see cref="Open"/>
+		/// and <see cref="GetDefaultedTileSection"/> read back.</summary>
+		/// <remarks>A configuration read by <see cref="Open"/> keeps the tiles defaulted before,
+		/// unless this one defaults the same tile again.</remarks>
+		public void Save(String directory)
+		{
+			directory = Path.GetFullPath(directory);
+			XmlWriterSettings settings = new XmlWriterSettings();
+			settings.Indent = true;
+
+			using (XmlWriter writer = XmlWriter.Create(Path.Combine(directory, FileName), settings))
+			{
+				writer.WriteStartElement(Xml.RootElement);
+				writer.WriteElementString(Xml.TitleElement, _Title);
+				writer.WriteElementString(Xml.DescriptionElement, _Description);
+				_Projection.WriteXml(writer);
+				writer.WriteElementString(Xml.CoverageElement, ToLTRBString(_CoverageExtent));
+				writer.WriteElementString(Xml.DataExtentElement, ToLTRBString(_DataExtent));
+				writer.WriteElementString(Xml.TimestampElement, XmlConvert.ToString(_EarliestTile, XmlDateTimeSerializationMode.RoundtripKind));
+				writer.WriteElementString(Xml.TargetResolutionElement, XmlConvert.ToString((Int32)_TargetResolution));
+				writer.WriteElementString(Xml.TileSizeElement, XmlConvert.ToString((Int32)_TileSize));
+				writer.WriteElementString(Xml.ZoomLevelMinimumElement, XmlConvert.ToString(_MinimumZoomLevel));
+				writer.WriteElementString(Xml.ZoomLevelDepthElement, XmlConvert.ToString(_ZoomLevelDepth));
+				writer.WriteStartElement(Xml.DefaultTileNamesElement);
+				foreach (String name in _DefaultTileNames)
+				{ writer.WriteElementString(Xml.DefaultTileNameElement, name); }
+				writer.WriteEndElement();
+				writer.WriteEndElement();
+			}
+
+			// one line per tile ("z-x-y,index"), sorted by zoom level, x and y as the reader expects
+			Dictionary<String, String> lines = new Dictionary<String, String>();
+			if (_isOpened)
+			{
+				foreach (String line in GetDefaultTileList(directory)) { lines[line.Split(',')[0]] = line; }
+			}
+			foreach (String line in _DefaultedTiles) { lines[line.Split(',')[0]] = line; }
+			List<String> tiles = new List<String>(lines.Values);
+			tiles.Sort(DefaultTileSortComparer.Default);
+
+			using (XmlWriter writer = XmlWriter.Create(Path.Combine(directory, DefaultTileConfigFileName), settings))
+			{
+				writer.WriteStartElement(Xml.RootElement);
+				writer.WriteStartElement(Xml.DefaultedTilesElement);
+				Int32 section = -1;
+				foreach (String line in tiles)
+				{
+					Int32 zoomLevel, x, y;
+					Tile.ParseTileNameString(line.Split(',')[0], out zoomLevel, out x, out y);
+					if (zoomLevel != section)
+					{
+						if (section >= 0) { writer.WriteEndElement(); }
+						writer.WriteStartElement("zoomLevel" + XmlConvert.ToString(zoomLevel));
+						section = zoomLevel;
+					}
+					writer.WriteElementString(Xml.DefaultedTileElement, line);
+				}
+				if (section >= 0) { writer.WriteEndElement(); }
+				writer.WriteEndElement();
+				writer.WriteEndElement();
+			}
+
+			SetDirty(false);
+		}
+
+		private static String ToLTRBString(RectangleF extent)
+		{
+			return String.Join(",", new String[] {
+				extent.Left.ToString("R", CultureInfo.InvariantCulture), extent.Top.ToString("R", CultureInfo.InvariantCulture),
+				extent.Right.ToString("R", CultureInfo.InvariantCulture), extent.Bottom.ToString("R", CultureInfo.InvariantCulture) });
 		}
 
 		/// <summary>Ensures the object is disposed.</summary>
@@ -535,6 +610,7 @@ namespace TorveLin.Shapes
 				}
 			}
 			reader.Close();
+			result._isOpened = true;
 
 			// The setters marked the instance dirty while loading, so the flag is cleared to
 			// report a freshly opened configuration as unchanged.

@@ -144,7 +144,7 @@ namespace TorveLin.Tilesets.Engine
 		private static int GetMemoryUsage(MemoryUsageTypes memoryUsage)
 		{
 			// Returns the edge length in pixels of one rendered section image. GetMemoryUsageTile
-			// divides it by the tile size to get tiles per section side. UserDefined is not a case
+			// divides it by the tile size to get tiles per section side. Automatic is not a case
 			// here; it falls to the default, but GenerateZoomLevel routes that setting elsewhere.
 			switch (memoryUsage)
 			{
@@ -382,7 +382,7 @@ namespace TorveLin.Tilesets.Engine
 			// Number of tiles along one side of a section. Sections are square in tiles, except at
 			// the right and bottom edges of the grid.
 			int tileCountSide = 0;
-			if (_MemoryUsage == MemoryUsageTypes.UserDefined)
+			if (_MemoryUsage == MemoryUsageTypes.Automatic)
 			{
 				tileCountSide = Tileset.CalculateMemoryUsage(tileSize);
 			}

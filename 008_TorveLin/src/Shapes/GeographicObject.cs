@@ -123,7 +123,7 @@ namespace TorveLin.Shapes
             // A static constructor runs once, before the first instance is built or any static
             // member is used, so this call always precedes every constructor below and every
             // static search setting.
-            LicenseRoot.Activate();
+            TorveLin.Drawing.LicenseRoot.Activate();
         }
 
         /// <summary>

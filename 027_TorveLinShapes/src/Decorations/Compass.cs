@@ -2,10 +2,9 @@ namespace TorveLin.Shapes.Decorations
 {
 	using System;
 	using System.Drawing;
+	using System.Drawing.Drawing2D;
 
 	using TorveLin.Drawing;
-
-	using PointF = global::TorveLin.PointF;
 
 	/// <summary>
 	/// Renders a simple compass rose on the map.

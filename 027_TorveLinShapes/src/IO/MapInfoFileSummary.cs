@@ -926,7 +926,7 @@ namespace TorveLin.Shapes.IO
 
 					case MapInfoProjections.NewZealandMapGrid:
 						// assign the default New Zealand Map Grid projection instance
-						projection = Common.NewZeadlandMapGrid;
+						projection = TorveLin.Projections.Common.NewZeadlandMapGrid;
 						break;
 
 					case MapInfoProjections.Polyconic: // 27 // Minimum Set        

@@ -149,6 +149,17 @@ namespace TorveLin.Tests.Geodesy
 		}
 
 		[Fact]
+		public void EvenZonesStartTheirRowLettersFiveLaterBothWays()
+		{
+			Position munich = At(48.1374, 11.5755);
+			MilitaryGridReferenceSystemCoordinate mgrs = MilitaryGridReferenceSystemCoordinate.FromPosition(munich);
+			Assert.Equal("32U PU 91603 34780", mgrs.ToString());
+			ProjectedCoordinate grid = UniversalTransverseMercatorCoordinate.FromPosition(
+				MilitaryGridReferenceSystemCoordinate.Parse(mgrs.ToString()).ToPosition()).NumericCoordinate;
+			Near(5334780, grid.NorthingValue, 0.001);
+		}
+
+		[Fact]
 		public void SouthernZonesUseTheFalseNorthingAndConvertBack()
 		{
 			Position capeTown = At(-33.92, 18.42);

@@ -376,9 +376,9 @@ namespace TorveLin.Geodesy
             // Easting in 100 km units plus the offset, wrapped at the 24 column letters. Example:
             // easting 448,251 m gives 4.48251 - 1 = 3.48251, so floor 3 selects column D.
             double ux = ((pc.EastingValue * 1e-5 + offset) % 24);
-            // Northing in 100 km units wrapped at the 20 row letters, with no orientation shift.
-            // Example: 5,411,932 m gives 54.11932 % 20 = 14.11932, which is row index 14 (Q).
-            double uy = ((pc.NorthingValue * 1e-5) % 20);
+            // Northing in 100 km units wrapped at the 20 row letters; even zones start five letters
+            // later. Example: 5,411,932 m in zone 31 gives 54.11932 % 20 = 14.11932, row 14 (Q).
+            double uy = ((pc.NorthingValue * 1e-5 + (zoneNumber % 2 == 0 ? 5 : 0)) % 20);
 
             // Floor keeps only the whole 100 km square; the fraction stays in pc and is shown
             // later by Easting and Northing.
@@ -538,8 +538,8 @@ namespace TorveLin.Geodesy
 
             // Rows repeat every 20 letters (2,000 km), so the row letter fixes northing only
             // within that cycle. northingBand counts how many full cycles to add, chosen from the
-            // band letter and, near band edges, from the row letter.
-            RowLetter rl = result._gridRow;
+            // band letter and, near band edges, from the row letter (even zones: five letters back).
+            RowLetter rl = (RowLetter)(((int)result._gridRow + (result._zoneNumber % 2 == 0 ? 15 : 0)) % 20);
             int northingBand = 0;
             // A zone letter outside the listed cases leaves northingBand at 0.
             switch (result._zoneLetter)
