@@ -10,7 +10,7 @@ fi
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 log=$(mktemp)
 timeout 3000 xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" \
-  tests/TorveLin.Tests/bin/Release/net48/TorveLin.Tests.dll -parallel none 2>&1 | tee "$log"
+  tests/TorveLin.Tests/bin/Release/net48/TorveLin.Tests.dll -parallel none -noshadow 2>&1 | tee "$log"
 summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+' "$log" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
