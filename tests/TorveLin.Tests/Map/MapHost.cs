@@ -3,7 +3,9 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using TorveLin.Drawing.Styles;
 using TorveLin.Gis;
+using TorveLin.Shapes;
 using Xunit;
 
 namespace TorveLin.Tests.Map
@@ -21,6 +23,7 @@ namespace TorveLin.Tests.Map
 	/// </summary>
 	internal sealed class MapHost : IDisposable
 	{
+		public static readonly Color Land = Color.LightBlue;
 		public readonly Form Form;
 		public readonly TorveLin.Gis.Map Map;
 
@@ -35,6 +38,26 @@ namespace TorveLin.Tests.Map
 			Form.Controls.Add(Map);
 			Form.Show();
 			Pump(100);
+		}
+
+		static Position P(double lat, double lon) { return new Position(new Latitude(lat), new Longitude(lon)); }
+
+		/// <summary>
+		/// Adds the items over a land of 100° × 80° (the map keeps its view within its shapes) and shows
+		/// 66⅔° × 50° around 5°N, 10°W: 9.6 pixels a degree.
+		/// </summary>
+		public void Show(params GeographicObject[] items)
+		{
+			Map.Add(new Polygon(new OutlinedFilledStyle(Pens.Black, new SolidBrush(Land)), P(40, -60), P(40, 40), P(-40, 40), P(-40, -60)));
+			Map.AddRange(items);
+			Map.ZoomTo(new GeographicRectangle(-40, 30, 20, -20));
+			Pump(100);
+		}
+
+		/// <summary>The width in pixels of 20° of longitude (the width of the test's box).</summary>
+		public int BoxWidth()
+		{
+			return Map.PixelAt(P(0, 0)).X - Map.PixelAt(P(0, -20)).X;
 		}
 
 		/// <summary>Pumps messages for the given time.</summary>
@@ -64,6 +87,7 @@ namespace TorveLin.Tests.Map
 		public void Mouse(string handler, MouseButtons button, int x, int y, int delta = 0)
 		{
 			Call(handler, new MouseEventArgs(button, button == MouseButtons.None ? 0 : 1, x, y, delta));
+			Pump(20);
 		}
 
 		/// <summary>Drags with a button from one pixel to another, through a point on the way.</summary>
@@ -78,6 +102,7 @@ namespace TorveLin.Tests.Map
 		public void Key(Keys key)
 		{
 			Call("OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
+			Pump(20);
 		}
 
 		void Call(string handler, EventArgs e)
