@@ -309,7 +309,7 @@ namespace TorveLin.Gis
             Position centerPos = Projection.ToPosition(RectangleFHelper.Center(_CurrentProjectedExtent));
             PointF actual = RectangleFHelper.Center(_CurrentProjectedExtent);
             PointF goal = Projection.ToPointF(centerPos.TranslateTo(direction, distance));
-            RectangleF hypotenuse = new RectangleF(actual.X, actual.Y, goal.X, goal.Y);
+            RectangleF hypotenuse = new RectangleF(actual.X, actual.Y, goal.X - actual.X, goal.Y - actual.Y);
             Percent percent = new Percent((float)(RectangleFHelper.Hypotenuse(hypotenuse) / RectangleFHelper.Hypotenuse(_CurrentProjectedExtent)));
             Pan(direction, percent);
         }

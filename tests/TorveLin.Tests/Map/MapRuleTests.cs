@@ -74,14 +74,14 @@ namespace TorveLin.Tests.Map
 				Extents extents = new Extents(host.Map);
 				// Zooming far out shows the land (100° × 80°), widened to the map's shape, and no more.
 				host.Map.Zoom(new Percent(0.9f));
-				Assert.Equal(host.Map.PixelAt(P(0, -60)).X, 0, 1.0);
-				Assert.Equal(host.Map.PixelAt(P(0, 40)).X, 640, 1.0);
-				// Panning stops at the land's edge, and no change is raised once there.
-				host.Map.ZoomToFit();
+				Assert.Equal(new Point(20, 0), host.Map.PixelAt(P(40, -60)));
+				Assert.Equal(new Point(620, 480), host.Map.PixelAt(P(-40, 40)));
+				// Panning stops at the west edge of that view (20 pixels, 25 once zoomed in), and no change is
+				// raised once there.
 				host.Map.ZoomIn();
 				for (int i = 0; i < 5; i++)
 					host.Map.PanLeft();
-				Assert.Equal(0, host.Map.PixelAt(P(0, -60)).X, 1.0);
+				Assert.Equal(25, host.Map.PixelAt(P(0, -60)).X, 1.0);
 				int count = extents.Count;
 				host.Map.PanLeft();
 				Assert.Equal(count, extents.Count);
@@ -89,7 +89,7 @@ namespace TorveLin.Tests.Map
 		}
 
 		[Fact]
-		public void PanningMovesByThePanPercentOfTheDiagonalAndTheKeysPan()
+		public void PanningMovesByThePanPercentOfTheDiagonalOrByADistanceAndTheKeysPan()
 		{
 			using (MapHost host = new MapHost())
 			{
@@ -100,11 +100,15 @@ namespace TorveLin.Tests.Map
 				Assert.Equal(start.X - 120, host.Map.PixelAt(P(5, -10)).X, 1.0);
 				host.Key(Keys.Left);
 				Assert.Equal(start, host.Map.PixelAt(P(5, -10)));
-				host.Key(Keys.Up);
-				Assert.Equal(start.Y + 120, host.Map.PixelAt(P(5, -10)).Y, 1.0);
+				host.Key(Keys.Down);
+				Assert.Equal(start.Y - 120, host.Map.PixelAt(P(5, -10)).Y, 1.0);
 				Position back = host.Map.PositionAt(host.Map.PixelAt(P(5, -10)));
 				Assert.Equal(5, back.Latitude.DecimalDegrees, 0.2);
 				Assert.Equal(-10, back.Longitude.DecimalDegrees, 0.2);
+				// A pan by a distance moves the centre that far.
+				Position centre = host.Map.PositionAt(320, 240);
+				host.Map.PanRight(Distance.FromKilometers(1000));
+				Assert.Equal(1000, centre.DistanceTo(host.Map.PositionAt(320, 240)).ToKilometers().Value, 10.0);
 			}
 		}
 
@@ -170,11 +174,11 @@ namespace TorveLin.Tests.Map
 				host.Show(Box());
 				Point start = host.Map.PixelAt(P(5, -10));
 				host.Map.MouseWheelAction = MouseWheelAction.PanNorthSouth;
-				host.Mouse("OnMouseWheel", MouseButtons.None, 320, 240, 120);
-				Assert.Equal(start.Y + 120, host.Map.PixelAt(P(5, -10)).Y, 1.0);
-				host.Map.MouseWheelAction = MouseWheelAction.None;
 				host.Mouse("OnMouseWheel", MouseButtons.None, 320, 240, -120);
-				Assert.Equal(start.Y + 120, host.Map.PixelAt(P(5, -10)).Y, 1.0);
+				Assert.Equal(start.Y - 120, host.Map.PixelAt(P(5, -10)).Y, 1.0);
+				host.Map.MouseWheelAction = MouseWheelAction.None;
+				host.Mouse("OnMouseWheel", MouseButtons.None, 320, 240, 120);
+				Assert.Equal(start.Y - 120, host.Map.PixelAt(P(5, -10)).Y, 1.0);
 
 				// The middle button recentres on the clicked point; a None action does nothing.
 				Point box = host.Map.PixelAt(P(5, -10));
