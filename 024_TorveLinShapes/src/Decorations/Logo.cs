@@ -113,15 +113,12 @@ namespace TorveLin.Shapes.Decorations
         /// <summary>
         /// Example for BottomRight: with an 800 by 600 pixel extent and a 100 by 50 image, the
         /// translation is (800 - 100 - 10, 600 - 50 - 10) = (690, 540). The centre cases use half
-        /// the extent minus half the image. An alignment not listed here leaves only the scale in
-        /// the matrix.
+        /// the extent minus half the image. An alignment not listed here leaves the identity
+        /// matrix.
         /// </summary>
         protected override void OnPaint(GraphicsContext context)
         {
             _Adjustment.Reset();
-            // The translations are appended after the scale, so their offsets apply in device
-            // pixels and are not doubled by it.
-            this._Adjustment.Scale(2, 2, MatrixOrder.Append);
             switch (_Alignment)
             {
                 case ContentAlignment.TopLeft :

@@ -154,12 +154,12 @@ namespace TorveLin.Shapes.Decorations
 			get { return _Value; }
 			set
 			{
-				if (_Value < _Minimum)
+				if (value < _Minimum)
 				{
 					throw new ArgumentOutOfRangeException("value", "The value of a ProgressBar decoration cannot be below the minimum.");
 				}
 
-				if (_Value > _Maximum)
+				if (value > _Maximum)
 				{
 					throw new ArgumentOutOfRangeException("value", "The value of a ProgressBar decoration cannot be above the maximum.");
 				}

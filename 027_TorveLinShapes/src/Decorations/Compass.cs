@@ -294,7 +294,7 @@ namespace TorveLin.Shapes.Decorations
 
 			// Rotate the compass.
 			_Adjustment.RotateAt(Convert.ToSingle(direction),
-				new PointF(47.0F, 47.0F), MatrixOrder.Append);
+				new PointF(47.0F, 47.0F), MatrixOrder.Prepend);
 
 			double north = (direction + 315) % 360;
 			double east = (direction + 45) % 360;

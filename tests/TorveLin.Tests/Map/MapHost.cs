@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TorveLin.Drawing.Styles;
-using TorveLin.Gis;
 using TorveLin.Shapes;
 using Xunit;
 

@@ -23,7 +23,7 @@ namespace TorveLin.Tests.Map
 		static Position P(double lat, double lon) { return new Position(new Latitude(lat), new Longitude(lon)); }
 
 		/// <summary>Red box of 20° × 10° whose centre (5°N, 10°W) is the centre of <see cref="MapHost.Show"/>'s view.</summary>
-		static Polygon Box()
+		internal static Polygon Box()
 		{
 			return new Polygon(new OutlinedFilledStyle(Pens.Black, new SolidBrush(Color.Red)), P(10, -20), P(10, 0), P(0, 0), P(0, -20));
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using TorveLin.Drawing.Styles;
 using TorveLin.Gis;
 using TorveLin.Shapes;
 using TorveLin.Shapes.Decorations;
@@ -15,11 +14,6 @@ namespace TorveLin.Tests.Map
 	public class MapRuleTests
 	{
 		static Position P(double lat, double lon) { return new Position(new Latitude(lat), new Longitude(lon)); }
-
-		static Polygon Box()
-		{
-			return new Polygon(new OutlinedFilledStyle(Pens.Black, new SolidBrush(Color.Red)), P(10, -20), P(10, 0), P(0, 0), P(0, -20));
-		}
 
 		/// <summary>Records each extent change of the map.</summary>
 		sealed class Extents
@@ -48,7 +42,7 @@ namespace TorveLin.Tests.Map
 		{
 			using (MapHost host = new MapHost())
 			{
-				host.Show(Box());
+				host.Show(MapJobTests.Box());
 				Extents extents = new Extents(host.Map);
 				host.Map.ZoomIn();
 				Assert.Equal(0.8, extents.WidthRatio, 0.001);
@@ -70,7 +64,7 @@ namespace TorveLin.Tests.Map
 		{
 			using (MapHost host = new MapHost())
 			{
-				host.Show(Box());
+				host.Show(MapJobTests.Box());
 				Extents extents = new Extents(host.Map);
 				// Zooming far out shows the land (100° × 80°), widened to the map's shape, and no more.
 				host.Map.Zoom(new Percent(0.9f));
@@ -93,7 +87,7 @@ namespace TorveLin.Tests.Map
 		{
 			using (MapHost host = new MapHost())
 			{
-				host.Show(Box());
+				host.Show(MapJobTests.Box());
 				Point start = host.Map.PixelAt(P(5, -10));
 				// 15% of the 800 pixel diagonal of 640 × 480.
 				host.Map.PanRight();
@@ -151,7 +145,7 @@ namespace TorveLin.Tests.Map
 		{
 			using (MapHost host = new MapHost())
 			{
-				host.Show(Box());
+				host.Show(MapJobTests.Box());
 				Point start = host.Map.PixelAt(P(5, -10));
 				host.Mouse("OnMouseDown", MouseButtons.Left, 300, 200);
 				Assert.Equal(Cursors.NoMove2D, host.Map.Cursor);
@@ -171,7 +165,7 @@ namespace TorveLin.Tests.Map
 		{
 			using (MapHost host = new MapHost())
 			{
-				host.Show(Box());
+				host.Show(MapJobTests.Box());
 				Point start = host.Map.PixelAt(P(5, -10));
 				host.Map.MouseWheelAction = MouseWheelAction.PanNorthSouth;
 				host.Mouse("OnMouseWheel", MouseButtons.None, 320, 240, -120);
@@ -195,7 +189,7 @@ namespace TorveLin.Tests.Map
 		{
 			using (MapHost host = new MapHost())
 			{
-				host.Show(Box());
+				host.Show(MapJobTests.Box());
 				bool handled = true;
 				host.Map.SelectComplete += delegate(object sender, SelectionEventArgs e) { e.IsHandled = handled; };
 				Point a = host.Map.PixelAt(P(12, -22)), b = host.Map.PixelAt(P(-2, 2));
