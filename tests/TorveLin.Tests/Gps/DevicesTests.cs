@@ -40,8 +40,8 @@ namespace TorveLin.Tests.Gps
 			Devices.RegisterInterpreter(typeof(NmeaInterpreter));
 			VirtualDevice device = new VirtualDevice(new DorlerenEtrexVistaNmeaEmulator());
 			device.DetectProtocol();
-			// IsGpsDevice turns true before the device is registered; detection ends after that.
-			NmeaStreamTests.Bounded(() => { while (device.IsDetectionInProgress) Thread.Sleep(50); return 0; });
+			// Detection runs on its own thread: IsGpsDevice turns true before the device is registered, and detection ends after that.
+			NmeaStreamTests.Bounded(() => { while (!device.IsGpsDevice || device.IsDetectionInProgress) Thread.Sleep(50); return 0; });
 			Assert.True(device.IsGpsDevice);
 			Assert.True(Devices.GpsDevices.Contains(device));
 			using (Interpreter interpreter = device.GetInterpreter())
