@@ -277,7 +277,7 @@ namespace TorveLin.Shapes
                 zoomLevel--);
 
             // project the extent to match the zoom level without warp
-            projectedExtent.Width = scale * (OneMinusEpsilon / coverageRatio);
+            projectedExtent.Width = scale * (1f / coverageRatio);
             projectedExtent.Height = projectedExtent.Width / aspect;
             return TorveLin.RectangleFHelper.CenterOn(projectedExtent, center);
         }
