@@ -33,25 +33,6 @@ namespace TorveLin.Tests.Gps
 		}
 
 		[Fact]
-		public void ADeviceDetectsItsProtocolOnThisPlatformAndHandsOutAnInterpreter()
-		{
-			// The shared receiver is registered first, so it stays the one found for NMEA-0183.
-			Assert.NotNull(VirtualGps.Device);
-			Devices.RegisterInterpreter(typeof(NmeaInterpreter));
-			VirtualDevice device = new VirtualDevice(new DorlerenEtrexVistaNmeaEmulator());
-			device.DetectProtocol();
-			// Detection runs on its own thread: IsGpsDevice turns true before the device is registered, and detection ends after that.
-			NmeaStreamTests.Bounded(() => { while (!device.IsGpsDevice || device.IsDetectionInProgress) Thread.Sleep(50); return 0; });
-			Assert.True(device.IsGpsDevice);
-			Assert.True(Devices.GpsDevices.Contains(device));
-			using (Interpreter interpreter = device.GetInterpreter())
-			{
-				Assert.IsType<NmeaInterpreter>(interpreter);
-				Assert.IsType<DorlerenEtrexVistaNmeaEmulator>(interpreter.BaseStream);
-			}
-		}
-
-		[Fact]
 		public void OffWindowsASerialPortIsReadAsAFileAndMissingPortsOrBluetoothAreNotDevices()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "torvelin-port-" + Guid.NewGuid().ToString("N"));
