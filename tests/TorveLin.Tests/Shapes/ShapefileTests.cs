@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using TorveLin.Shapes;
 using TorveLin.Shapes.IO;
@@ -37,15 +38,16 @@ namespace TorveLin.Tests.Shapes
 
 				GeographicDataSource source = Load(folder.File("towns.shp"));
 
+				// The loaded layer sorts its items by drawing order.
 				Assert.Equal(3, source.Count);
-				LabeledMarker marker = Assert.IsType<LabeledMarker>(source[0]);
+				LabeledMarker marker = Assert.Single(source.OfType<LabeledMarker>());
 				Assert.Equal("Alpha", marker.Text);
 				Assert.Equal(50, marker.Location.Latitude.DecimalDegrees, 9);
 				Assert.Equal(10, marker.Location.Longitude.DecimalDegrees, 9);
-				Layer parts = Assert.IsType<Layer>(source[1]);
+				Layer parts = Assert.Single(source.OfType<Layer>());
 				Assert.Equal(2, parts.Count);
 				Assert.Equal("Beta", Assert.IsType<LabeledLine>(parts[1]).Text);
-				LabeledPolygon polygon = Assert.IsType<LabeledPolygon>(source[2]);
+				LabeledPolygon polygon = Assert.Single(source.OfType<LabeledPolygon>());
 				Assert.Equal("Gamma", polygon.Text);
 				Assert.Single(polygon.Holes);
 			}
@@ -145,7 +147,7 @@ namespace TorveLin.Tests.Shapes
 				GeographicDataSource source = Load(folder.File("z.shp"));
 
 				Assert.Equal(2, source.Count);
-				Assert.Equal(6, ((Marker)source[1]).Location.Latitude.DecimalDegrees, 9);
+				Assert.Contains(source.OfType<Marker>(), marker => marker.Location.Latitude.DecimalDegrees == 6);
 			}
 		}
 

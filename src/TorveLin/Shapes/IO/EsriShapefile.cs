@@ -74,7 +74,8 @@ namespace TorveLin.Shapes.IO
 				throw new FormatException("The stream is not an ESRI shapefile.");
 			}
 
-			_Reader.ReadBytes(24);
+			// Skips the unused words, the file length and the version.
+			_Reader.ReadBytes(28);
 			_ShapeType = (ShapefileRecordType)_Reader.ReadInt32();
 
 			double xMin = _Reader.ReadDouble(), yMin = _Reader.ReadDouble();
