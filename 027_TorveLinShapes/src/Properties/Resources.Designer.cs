@@ -26,7 +26,7 @@ namespace TorveLin.Shapes.Properties
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("TorveLin.Shapes.Properties.Resources.CF20", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::TorveLin.Properties.EmbeddedImageResourceManager("TorveLin.Shapes.Properties.");
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -61,7 +61,7 @@ namespace TorveLin.Shapes.Properties
         /// </summary>
         internal static System.Drawing.Bitmap EmptyTile {
             get {
-                object obj = new System.Drawing.Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("TorveLin.Shapes.Properties.EmptyTile.png"));
+                object obj = ResourceManager.GetObject("EmptyTile", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -71,7 +71,7 @@ namespace TorveLin.Shapes.Properties
         /// </summary>
         internal static System.Drawing.Bitmap NoData {
             get {
-                object obj = new System.Drawing.Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("TorveLin.Shapes.Properties.NoData.png"));
+                object obj = ResourceManager.GetObject("NoData", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

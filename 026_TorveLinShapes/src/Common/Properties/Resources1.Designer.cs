@@ -28,20 +28,10 @@ namespace TorveLin.Shapes.Common.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new ImageResourceManager();
+                    global::System.Resources.ResourceManager temp = new global::TorveLin.Properties.EmbeddedImageResourceManager("TorveLin.Shapes.Common.Properties.");
                     resourceMan = temp;
                 }
                 return resourceMan;
-            }
-        }
-        
-        /// <summary>
-        ///   Reads each image from the PNG embedded as TorveLin.Shapes.Common.Properties.{name}.png.
-        /// </summary>
-        private sealed class ImageResourceManager : global::System.Resources.ResourceManager {
-            public override object GetObject(string name, global::System.Globalization.CultureInfo culture) {
-                global::System.IO.Stream stream = typeof(Resources).Assembly.GetManifestResourceStream("TorveLin.Shapes.Common.Properties." + name + ".png");
-                return stream == null ? null : new System.Drawing.Bitmap(stream);
             }
         }
         
