@@ -72,24 +72,12 @@ namespace TorveLin.Gps.Nmea
 			return new Longitude(ParseDegrees(value, hemisphere, "E", "W"));
 		}
 
-		/// <summary>
-		/// Writes a value in degrees as degrees and minutes with four decimals, the degrees padded to
-		/// <paramref name="degreeDigits"/>, then a comma and the hemisphere letter.
-		/// </summary>
-		public static string FormatDegrees(double value, int degreeDigits, string positive, string negative)
-		{
-			// Counted in ten-thousandths of a minute, so rounding never yields 60 minutes.
-			long total = (long)Math.Round(Math.Abs(value) * 600000.0);
-			double minutes = (total % 600000) / 10000.0;
-			return (total / 600000).ToString(NmeaSentence.NmeaCultureInfo).PadLeft(degreeDigits, '0')
-				+ minutes.ToString("00.0000", NmeaSentence.NmeaCultureInfo) + "," + (value < 0 ? negative : positive);
-		}
-
 		/// <summary>Writes a position as "ddmm.mmmm,N,dddmm.mmmm,E".</summary>
 		public static string FormatPosition(Position position)
 		{
-			return FormatDegrees(position.Latitude.DecimalDegrees, 2, "N", "S") + ","
-				+ FormatDegrees(position.Longitude.DecimalDegrees, 3, "E", "W");
+			CultureInfo culture = NmeaSentence.NmeaCultureInfo;
+			return position.Latitude.ToString("hhmm.mmmm", culture) + "," + position.Latitude.ToString("i", culture) + ","
+				+ position.Longitude.ToString("hhhmm.mmmm", culture) + "," + position.Longitude.ToString("i", culture);
 		}
 
 		/// <summary>Writes a UTC time as hhmmss.sss.</summary>
