@@ -29,17 +29,23 @@ namespace TorveLin.Example
 
 			Map map = new Map();
 			map.Dock = DockStyle.Fill;
+			// A margin around the shapes, so that labels at the edges are not cut.
+			map.GeographicMargin = Distance.FromKilometers(50);
 			foreach (string path in args)
 				map.Add(GeographicDataSource.Open(path));
 
 			Compass compass = new Compass();
 			compass.Dock = DockStyle.Right;
 			compass.Width = 250;
-			form.Controls.Add(map);
-			form.Controls.Add(compass);
+			// Both are laid out at once: the Map's first size is the one it is shown at, and it fits its shapes to it.
+			form.Controls.AddRange(new Control[] { map, compass });
 
-			// The GPS device is a host: the emulator stands in for it, as a device with no hardware.
-			Devices.RegisterGpsDevice(new VirtualDevice(new DeLormeEarthmateUsbEmulator()));
+			// The GPS device is a host: the emulator stands in for it, as a device with no hardware. It reports a fix,
+			// for the interpreter takes position and bearing only from sentences of a fix.
+			DeLormeEarthmateUsbEmulator emulator = new DeLormeEarthmateUsbEmulator();
+			emulator.IsFixed = true;
+			emulator.FixQuality = FixQuality.GpsFix;
+			Devices.RegisterGpsDevice(new VirtualDevice(emulator));
 			NmeaInterpreter interpreter = new NmeaInterpreter();
 			compass.SetInterpreter(interpreter);
 			interpreter.Start();

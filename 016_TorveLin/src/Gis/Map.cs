@@ -916,7 +916,7 @@ namespace TorveLin.Gis
 
         bool ProposeNewExtent(RectangleF proposedProjectedExtent)
         {
-            if (Size.IsEmpty)
+            if (Size.IsEmpty || _PixelExtent.IsEmpty)
             {
                 _CurrentProjectedExtent = proposedProjectedExtent;
                 _PreviousProjectedExtent = _CurrentProjectedExtent;

@@ -26,7 +26,8 @@ namespace TorveLin.Tests.Map
 		public readonly Form Form;
 		public readonly TorveLin.Gis.Map Map;
 
-		public MapHost()
+		/// <summary>With <paramref name="shown"/> false, <see cref="Show"/> puts the Map on the form and shows it after adding its shapes.</summary>
+		public MapHost(bool shown = true)
 		{
 			Map = new TorveLin.Gis.Map();
 			Map.Dock = DockStyle.Fill;
@@ -34,6 +35,12 @@ namespace TorveLin.Tests.Map
 			Form.StartPosition = FormStartPosition.Manual;
 			Form.Location = new Point(100, 100);
 			Form.ClientSize = new Size(640, 480);
+			if (shown)
+				ShowForm();
+		}
+
+		void ShowForm()
+		{
 			Form.Controls.Add(Map);
 			Form.Show();
 			Pump(100);
@@ -49,6 +56,8 @@ namespace TorveLin.Tests.Map
 		{
 			Map.Add(new Polygon(new OutlinedFilledStyle(Pens.Black, new SolidBrush(Land)), P(40, -60), P(40, 40), P(-40, 40), P(-40, -60)));
 			Map.AddRange(items);
+			if (Map.Parent == null)
+				ShowForm();
 			Map.ZoomTo(new GeographicRectangle(-40, 30, 20, -20));
 			Pump(100);
 		}

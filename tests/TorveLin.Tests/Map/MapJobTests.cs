@@ -36,7 +36,8 @@ namespace TorveLin.Tests.Map
 		[Fact]
 		public void LayersAndShapesArePaintedThroughTheMapsProjection()
 		{
-			using (MapHost host = new MapHost())
+			// The shapes are added before the Map is put on the form and shown, as a plain caller does.
+			using (MapHost host = new MapHost(false))
 			{
 				Polygon box = Box();
 				Layer layer = new Layer(
