@@ -235,6 +235,8 @@ namespace TorveLin.Tilesets.Engine
 				configuration.TileSize = parameters.TileSize;
 				configuration.MinimumZoomLevel = parameters.MinimumZoomLevel;
 				configuration.ZoomLevelDepth = parameters.ZoomLevelDepth;
+				configuration.Title = parameters.Title;
+				configuration.Description = parameters.Description;
 
 				// initialize the transforms based on the tileset parameters
 				coverageTransform = Tileset.GetTileCoordinateTransforms(projection, coverageRatio, configuration.MinimumZoomLevel, configuration.MinimumZoomLevel)[0];
@@ -372,7 +374,6 @@ namespace TorveLin.Tilesets.Engine
 						}
 					}
 				}
-				OnJobCompleted();
 			}
 		}
 
@@ -839,8 +840,10 @@ namespace TorveLin.Tilesets.Engine
 			this.GenerateTileset(data as GeographicObject, _configuration.CoverageExtent, _tilesetDirectory,
 				_parameters, _configuration.DefaultTileNames, _configuration.DefaultedTiles);
 			// The configuration is saved after the loop finishes, including when the job was
-			// aborted, so the directory reflects the merged zoom range and extents.
+			// aborted, so the directory reflects the merged zoom range and extents; only then is
+			// completion announced, so a handler can open the tileset.
 			_configuration.Save(_tilesetDirectory);
+			OnJobCompleted();
 		}
 
 		/// <summary>

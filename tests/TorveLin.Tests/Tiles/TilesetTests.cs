@@ -58,14 +58,22 @@ namespace TorveLin.Tests.Tiles
 		/// <summary>The extent of the generated tilesets: tiles 16–23 × 5–12 of level 1, around the box.</summary>
 		static readonly RectangleF Covered = Extent(16.2f, 5.2f, 23.8f, 12.8f);
 
-		/// <summary>Generates, waits for the completion event, then for the worker to save the configuration.</summary>
+		/// <summary>Generates, opens the tileset when the completion event comes, then waits for the worker to end.</summary>
 		TilesetGenerationStatus Generate(TilesetGenerator generator, Layer append, List<string> events)
 		{
 			ManualResetEvent completed = new ManualResetEvent(false);
 			generator.GenerationStarted += delegate { lock (events) events.Add("started"); };
 			generator.GenerationZoomLevelStarted += delegate { lock (events) events.Add("zoom level"); };
 			generator.GenerationInterval += delegate { lock (events) events.Add("interval"); };
-			generator.GenerationCompleted += delegate { lock (events) events.Add("completed"); completed.Set(); };
+			// The generator raises each event to one handler only (BeginInvoke).
+			generator.GenerationCompleted += delegate
+			{
+				string title;
+				try { using (Tileset opened = Tileset.Open(_Directory)) title = opened.Title; }
+				catch (IOException e) { title = e.GetType().Name; }
+				lock (events) events.Add("completed " + title);
+				completed.Set();
+			};
 			if (append != null)
 				generator.Append(_Directory, append, Covered);
 			else
@@ -95,7 +103,9 @@ namespace TorveLin.Tests.Tiles
 		public void AShapeLayerIsRenderedIntoPngTilesWithItsConfiguration()
 		{
 			List<string> events = new List<string>();
-			TilesetGenerationStatus status = Generate(new TilesetGenerator(Parameters()), null, events);
+			TilesetGenerationParameters parameters = Parameters();
+			parameters.Title = "Red box";
+			TilesetGenerationStatus status = Generate(new TilesetGenerator(parameters), null, events);
 
 			Assert.Equal(64 + 256, TilesetGenerator.GetProjectedTileCount(_Layer, Covered, Parameters()));
 			Assert.Equal(320, status.TotalTileCount);
@@ -110,7 +120,7 @@ namespace TorveLin.Tests.Tiles
 			Assert.Contains("2-40-18,0", DefaultedTiles());
 			Assert.False(File.Exists(Path.Combine(_Directory, "2-32-10.png")));
 			Assert.True(Tileset.Exists(_Directory));
-			Assert.Equal(new string[] { "started", "zoom level", "completed" }, events.FindAll(delegate(string e) { return e != "interval"; }));
+			Assert.Equal(new string[] { "started", "zoom level", "completed Red box" }, events.FindAll(delegate(string e) { return e != "interval"; }));
 			Assert.Contains("interval", events);
 		}
 
