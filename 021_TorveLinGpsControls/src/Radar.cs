@@ -67,7 +67,8 @@ namespace TorveLin.Gps.Controls
 					if (!value.Equals(_center))
 					{
 						_center = value;
-						SetBearing();
+						SetOrientation();
+						Repaint();
 					}
 				}
 			}
@@ -270,11 +271,13 @@ namespace TorveLin.Gps.Controls
 			blip.SetRange(_range);
 			if (IsStablized) blip.InvokeResize(BackBuffer.ReverseTransform, BackBuffer.Transform);
 			_blips.Insert(index, blip);
+			Repaint();
 		}
 
 		public void RemoveAt(int index)
 		{
 			_blips.RemoveAt(index);
+			Repaint();
 		}
 
 		public Position this[int index]
@@ -286,6 +289,7 @@ namespace TorveLin.Gps.Controls
 			set
 			{
 				_blips[index].Location = value;
+				Repaint();
 			}
 		}
 
@@ -298,6 +302,7 @@ namespace TorveLin.Gps.Controls
 		public void Clear()
 		{
 			_blips.Clear();
+			Repaint();
 		}
 
 		public bool Contains(Position item)
@@ -341,7 +346,7 @@ namespace TorveLin.Gps.Controls
 			{
 				if (_blips[k].Location == item)
 				{
-					_blips.RemoveAt(k);
+					RemoveAt(k);
 					return true;
 				}
 			}

@@ -250,7 +250,7 @@ namespace TorveLin.Shapes.Decorations
 		{
 			lock(SyncRoot)
 			{
-				double percentage = Convert.ToDouble(_Value) / Convert.ToDouble(_Maximum - _Minimum);
+				double percentage = Convert.ToDouble(_Value - _Minimum) / Convert.ToDouble(_Maximum - _Minimum);
 
 				string string2Write;
 				if (_IsPercentageDisplayed)

@@ -51,5 +51,24 @@ namespace TorveLin.Tests.Gauges
 				interpreter.Dispose();
 			}
 		}
+
+		[Fact]
+		public void DrawsABlipAddedWhileShownAndMovesItWhenTheCentreIsSetByHand()
+		{
+			Radar radar = new Radar();
+			radar.Center = Centre;
+			using (GaugeHost host = new GaugeHost(radar))
+			{
+				radar.Add(Centre.TranslateTo(new Azimuth(90), Distance.FromMeters(500)));
+				using (Bitmap bitmap = host.Draw())
+					Assert.True(IsGreen(GaugeHost.At(bitmap, 0.5, 90)));
+				radar.Center = Centre.TranslateTo(new Azimuth(90), Distance.FromMeters(250));
+				using (Bitmap bitmap = host.Draw())
+				{
+					Assert.True(IsGreen(GaugeHost.At(bitmap, 0.25, 90)));
+					Assert.False(IsGreen(GaugeHost.At(bitmap, 0.5, 90)));
+				}
+			}
+		}
 	}
 }

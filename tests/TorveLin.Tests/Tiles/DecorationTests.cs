@@ -62,6 +62,35 @@ namespace TorveLin.Tests.Tiles
 		}
 
 		[Fact]
+		public void ACompassAloneIsPaintedInItsCornerAfterAZoomAndAPan()
+		{
+			using (MapHost host = new MapHost())
+			{
+				host.Map.Add(new Compass());
+				host.Map.ZoomTo(new GeographicRectangle(0, 40, 80, -20));
+				// Its centre, where the quadrants meet, is 47 pixels in from its corner (556, 10).
+				Assert.NotEqual(Color.White.ToArgb(), host.Map.ToBitmap().GetPixel(603, 57).ToArgb());
+				host.Drag(System.Windows.Forms.MouseButtons.Left, 300, 300, 200, 250);
+				Assert.NotEqual(Color.White.ToArgb(), host.Draw().GetPixel(603, 57).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void AProgressIndicatorFillsFromItsMinimum()
+		{
+			using (MapHost host = new MapHost())
+			{
+				ProgressIndicator progress = new ProgressIndicator(50, 150, new SizeF(100, 20), ContentAlignment.TopLeft, Color.White, Color.Green, Color.Black, Color.Black, ProgressIndicator.DefaultFont);
+				progress.IsPercentageDisplayed = false;
+				progress.Value = 100;
+				host.Map.Add(progress);
+				Bitmap map = host.Map.ToBitmap();
+				Assert.Equal(Color.Green.ToArgb(), map.GetPixel(45, 10).ToArgb());
+				Assert.Equal(Color.White.ToArgb(), map.GetPixel(55, 10).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void AProgressValueOutsideItsRangeIsRejected()
 		{
 			ProgressIndicator progress = new ProgressIndicator(100);

@@ -14,20 +14,22 @@ namespace TorveLin.Shapes.Decorations
 		/// <summary>Fills the path, transformed by the matrix, with the brush.</summary>
 		public static void FillPath(this GraphicsPath path, GraphicsContext context, Brush brush, Matrix matrix)
 		{
-			using (GraphicsPath transformed = (GraphicsPath)path.Clone())
+			using (Matrix previous = context.Graphics.Transform)
 			{
-				transformed.Transform(matrix);
-				context.Graphics.FillPath(brush, transformed);
+				context.Graphics.Transform = matrix;
+				context.Graphics.FillPath(brush, path);
+				context.Graphics.Transform = previous;
 			}
 		}
 
 		/// <summary>Outlines the path, transformed by the matrix, with the pen.</summary>
 		public static void DrawPath(this GraphicsPath path, GraphicsContext context, Pen pen, Matrix matrix)
 		{
-			using (GraphicsPath transformed = (GraphicsPath)path.Clone())
+			using (Matrix previous = context.Graphics.Transform)
 			{
-				transformed.Transform(matrix);
-				context.Graphics.DrawPath(pen, transformed);
+				context.Graphics.Transform = matrix;
+				context.Graphics.DrawPath(pen, path);
+				context.Graphics.Transform = previous;
 			}
 		}
 	}
