@@ -122,9 +122,9 @@ namespace TorveLin.Shapes.IO {
 			byte[] mValues = new byte[0];
 
 			BitConverter.GetBytes(_boundingBox.Left).CopyTo(coordBytes, 0);
-			BitConverter.GetBytes(_boundingBox.Top).CopyTo(coordBytes, 8);
+			BitConverter.GetBytes(_boundingBox.Bottom).CopyTo(coordBytes, 8);
 			BitConverter.GetBytes(_boundingBox.Right).CopyTo(coordBytes, 16);
-			BitConverter.GetBytes(_boundingBox.Bottom).CopyTo(coordBytes, 24);
+			BitConverter.GetBytes(_boundingBox.Top).CopyTo(coordBytes, 24);
 
 			for (int n = 0; n < count; n++) {
 				Array.Copy(_points[n].GetBytes(), 12, pointBytes, n * 16, 16);

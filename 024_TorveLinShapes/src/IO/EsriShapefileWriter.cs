@@ -95,7 +95,7 @@ namespace TorveLin.Shapes.IO
 				}
 				
 				// 16-bit WORD counting
-				fileLength = (int)((0.5 * fileLength) + 100);
+				fileLength = (int)((0.5 * fileLength) + 50);
 
 				// get the header information
 				AddHeader(fileLength, GetBoundingBox(layer), 0, 0, 0, 0);
@@ -208,13 +208,13 @@ namespace TorveLin.Shapes.IO
 						// return this marker (can't have a multi-point ShapeType and only one point)
 						if ( (count == 1 && (n == (count - 1) && _recordType == ShapefileRecordType.Point)) || 
 							(_recordType == ShapefileRecordType.PointM || _recordType == ShapefileRecordType.PointZ)) {
-							return GetPoint(marker.Location, (z.Length == 0) ? (object)0d : (object)z[0],
-											(m.Length == 0) ? (object)0d : (object)m[0]);
+							return GetPoint(marker.Location, (z.Length == 0) ? null : (object)z[0],
+											(m.Length == 0) ? null : (object)m[0]);
 						}
 						else {
 							if (_recordType == ShapefileRecordType.Point || _recordType == ShapefileRecordType.PointM || _recordType == ShapefileRecordType.PointZ) {
-								_shapeRecords.Add(GetPoint(marker.Location, (z.Length == 0) ? (object)0d : (object)z[0],
-													(m.Length == 0) ? (object)0d : (object)m[0]));
+								_shapeRecords.Add(GetPoint(marker.Location, (z.Length == 0) ? null : (object)z[0],
+													(m.Length == 0) ? null : (object)m[0]));
 							}
 							else {
 								GetXY(marker.Location, out x, out y);

@@ -1039,6 +1039,9 @@ namespace TorveLin.Shapes.IO
 
 		protected override void Dispose(bool disposing)
 		{
+			// SyncRoot is null when a derived constructor failed (a missing file) before this class's constructor ran.
+			if (SyncRoot == null)
+				return;
 			lock (SyncRoot)
 			{
 				CancelLoad();

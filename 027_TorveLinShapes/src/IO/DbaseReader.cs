@@ -291,8 +291,8 @@ namespace TorveLin.Shapes.IO
 
 		public bool GetBoolean(DbaseColumn column)
 		{
-			// Convert.ToBoolean of a byte is true for any nonzero value.
-			return System.Convert.ToBoolean(_Buffer[column.ByteOffset]);
+			// Logical fields hold one character: T, t, Y or y is true.
+			return "TtYy".IndexOf((char)_Buffer[column.ByteOffset]) >= 0;
 		}
 
 		public byte GetByte(int i)
@@ -332,9 +332,8 @@ namespace TorveLin.Shapes.IO
 
 		public DateTime GetDateTime(DbaseColumn column)
 		{
-			// Takes the three binary bytes after the field's first byte as year above 1900, month
-			// and day.
-			return new DateTime(System.Convert.ToInt32(_Buffer[column.ByteOffset + 1]) + 1900, System.Convert.ToInt32(_Buffer[column.ByteOffset + 2]), System.Convert.ToInt32(_Buffer[column.ByteOffset + 3]));
+			// Date fields are text: yyyyMMdd.
+			return DateTime.ParseExact(GetString(column), "yyyyMMdd", CultureInfo.InvariantCulture);
 		}
 
 		public decimal GetDecimal(int i)
@@ -359,8 +358,7 @@ namespace TorveLin.Shapes.IO
 
 		public float GetFloat(DbaseColumn column)
 		{
-			// Reads four raw bytes from the field's start as a single.
-			return BitConverter.ToSingle(_Buffer, column.ByteOffset);
+			return (float)GetValue(column);
 		}
 
 		public System.Guid GetGuid(int i)
@@ -416,21 +414,20 @@ namespace TorveLin.Shapes.IO
 			switch (column.ColumnType)
 			{
 				case DbaseColumnType.Boolean:
-					return GetBoolean(column);
+					// '?' or a blank is no value.
+					return "? ".IndexOf((char)_Buffer[byteOffset]) >= 0 ? null : (object)GetBoolean(column);
 
 				case DbaseColumnType.Date:
 					return GetDateTime(column);
-
-				case DbaseColumnType.Float:
-					return GetFloat(column);
 
 				case DbaseColumnType.String:
 				case DbaseColumnType.Memo:
 					return GetString(column);
 
+				case DbaseColumnType.Float:
 				case DbaseColumnType.Number:
 				{
-					// Number fields are text: NULs are dropped, then the text is trimmed and
+					// Float and Number fields are text: NULs are dropped, then the text is trimmed and
 					// parsed with the invariant culture, so '  12.50' gives 12.5 and an all-blank
 					// field gives 0.
 					string temp = _Encoding.GetString(_Buffer, byteOffset, column.ByteLength).Replace("\0", "").Trim();

@@ -94,28 +94,39 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
-		public void WrittenPolygonRecordFollowsTheShapefileLayout()
+		public void WrittenRecordsFollowTheShapefileLayout()
 		{
 			using (TempFolder folder = new TempFolder())
 			{
 				Layer layer = new Layer();
 				layer.Add(new Polygon(Ring(Outer)));
 				WriteShapefile(layer, folder.File("out.shp"), ShapefileRecordType.Polygon);
+				Layer point = new Layer();
+				point.Add(new Marker(new Position(new Latitude(50), new Longitude(10))));
+				WriteShapefile(point, folder.File("point.shp"), ShapefileRecordType.Point);
 
 				byte[] bytes = File.ReadAllBytes(folder.File("out.shp"));
 
-				// Header: file code big-endian, version and shape type little-endian.
+				// Header: file code and file length in 16-bit words big-endian, version and shape type little-endian.
 				Assert.Equal(9994, TempFolder.ReadBigEndian(bytes, 0));
+				Assert.Equal(bytes.Length / 2, TempFolder.ReadBigEndian(bytes, 24));
 				Assert.Equal(1000, BitConverter.ToInt32(bytes, 28));
 				Assert.Equal(5, BitConverter.ToInt32(bytes, 32));
 				// Record: number and content length in 16-bit words big-endian, then type, box, counts, part starts, points.
 				Assert.Equal(1, TempFolder.ReadBigEndian(bytes, 100));
 				Assert.Equal((bytes.Length - 108) / 2, TempFolder.ReadBigEndian(bytes, 104));
 				Assert.Equal(5, BitConverter.ToInt32(bytes, 108));
+				// Record box: x-min, y-min, x-max, y-max of the ring (0, 0)-(10, 10).
+				Assert.Equal(new[] { 0.0, 0.0, 10.0, 10.0 }, Enumerable.Range(0, 4).Select(i => Math.Round(BitConverter.ToDouble(bytes, 112 + 8 * i), 4)));
 				Assert.Equal(1, BitConverter.ToInt32(bytes, 144));
 				Assert.Equal(5, BitConverter.ToInt32(bytes, 148));
 				Assert.Equal(0, BitConverter.ToInt32(bytes, 152));
 				Assert.Equal(10.0, BitConverter.ToDouble(bytes, 156 + 16 + 8), 6);
+
+				// A marker without z or m values is a plain Point record (type 1) of 10 words: x and y.
+				bytes = File.ReadAllBytes(folder.File("point.shp"));
+				Assert.Equal(1, BitConverter.ToInt32(bytes, 108));
+				Assert.Equal(10, TempFolder.ReadBigEndian(bytes, 104));
 			}
 		}
 
@@ -178,12 +189,13 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
-		public void DbaseFieldTypesMapToDataTypesAndNumbersParseInvariantly()
+		public void DbaseFieldTypesMapToDataTypesAndValuesParseFromText()
 		{
 			using (TempFolder folder = new TempFolder())
 			{
-				File.WriteAllBytes(folder.File("t.dbf"), TempFolder.Dbase(new[] { "LONGTEXT,C,12", "SHORT,C,3", "AREA,N,8", "OPEN,L,1", "SINCE,D,8" },
-					new[] { "  padded  ", "ab", "12.50", "T", "20240102" }, new[] { "x", "y", "", "F", "20240102" }));
+				File.WriteAllBytes(folder.File("t.dbf"), TempFolder.Dbase(new[] { "LONGTEXT,C,12", "SHORT,C,3", "AREA,N,8", "OPEN,L,1", "SINCE,D,8", "RATE,F,8" },
+					new[] { "  padded  ", "ab", "12.50", "T", "10480101", "12.75" }, new[] { "x", "y", "", "F", "20240102", "" },
+					new[] { "", "", "", "?", "20240102", "" }));
 
 				using (DbaseReader reader = new DbaseReader(folder.File("t.dbf")))
 				{
@@ -199,10 +211,26 @@ namespace TorveLin.Tests.Shapes
 					reader.Read();
 					Assert.Equal("padded", reader.GetValue(0));
 					Assert.Equal(12.5f, reader.GetValue(2));
+					Assert.Equal(true, reader.GetValue(3));
+					Assert.Equal(new DateTime(1048, 1, 1), reader.GetValue(4));
+					Assert.Equal(12.75f, reader.GetValue(5));
 					reader.Read();
 					Assert.Equal(0f, reader.GetValue(2));
+					Assert.Equal(false, reader.GetValue(3));
+					reader.Read();
+					Assert.Null(reader.GetValue(3));
 				}
 			}
+		}
+
+		[Fact]
+		public void AFileThatFailedToOpenIsFinalizedQuietly()
+		{
+			// The runner dies if a finalizer throws, so passing the collection is the check.
+			foreach (string name in new[] { "none.shp", "none.gml", "none.mif" })
+				Assert.Throws<FileNotFoundException>(() => GeographicDataSource.Open(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name)));
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 		}
 
 		/// <summary>Calls the shapefile writer, which has no public entry point.</summary>
