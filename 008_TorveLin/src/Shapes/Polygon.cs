@@ -912,12 +912,15 @@ namespace TorveLin.Shapes
             }
 
             Position a, b, c;
+            int prev = index, next = index;
 
-            // prev is the element previous to the index, wrapping around it is the first
-            a = polygon[(index == 0 ? length - 1 : index - 1)];
+            // prev and next are the nearest elements before and after the index, wrapping around,
+            // that differ from it (a closed ring repeats its first point as its last)
+            do prev = (prev == 0 ? length - 1 : prev - 1); while (polygon[prev] == polygon[index] && prev != index);
+            do next = (next == length - 1 ? 0 : next + 1); while (polygon[next] == polygon[index] && next != index);
+            a = polygon[prev];
             b = polygon[index];
-            // next is the element after the (possibly) wrapped around by index
-            c = polygon[(index == length - 1 ? 0 : index + 1)];
+            c = polygon[next];
 
             double triangleLength = (b.Longitude.DecimalDegrees - a.Longitude.DecimalDegrees)
                 * (-c.Latitude.DecimalDegrees - -a.Latitude.DecimalDegrees)

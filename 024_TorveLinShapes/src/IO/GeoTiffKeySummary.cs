@@ -33,7 +33,7 @@ namespace TorveLin.Shapes.IO {
 		private ModelTypeCode _modelType;
 		private RasterTypeCode _rasterType;
 		private GeographicCoordinateSystemTypeCode _geographicCSTypeCode;
-		private string _geographicCitation;
+		private string _geographicCitation = string.Empty;
 		private DatumCode _geographicGeodeticDatum;
 		private PrimeMeridianCode _geographicPrimeMeridian;
 		private LinearUnitCode _geographicLinearUnits;
@@ -46,7 +46,7 @@ namespace TorveLin.Shapes.IO {
 		private double _geographicInvFlattening;
 		private AngularUnitCode _geographicAzimuthUnits;
 		private ProjectedCoordinateSystemTypeCode _projectedCSTypeCode;
-		private string _projectedCitation;
+		private string _projectedCitation = string.Empty;
 		private ProjectionTypeCode _projectionType;
 		private CoordinateTransformationCode _projectedCoordTrans;
 		private LinearUnitCode _projectedLinearUnits;
@@ -1523,7 +1523,7 @@ namespace TorveLin.Shapes.IO {
 			{
 				writer.WriteLine();
 				writer.WriteLine("Geographic Coordinate System: {0}", _geographicCSTypeCode);
-				if (_geographicCitation != null) 
+				if (_geographicCitation != string.Empty) 
 				{
 					writer.WriteLine("    Citation: {0}", _geographicCitation);
 				}
@@ -1583,7 +1583,7 @@ namespace TorveLin.Shapes.IO {
 				{
 					writer.WriteLine("Projected Coordinate System: {0}", _projectedCSTypeCode);
 				}
-				if (_projectedCitation != null) 
+				if (_projectedCitation != string.Empty) 
 				{
 					writer.WriteLine("    Citation: {0}", _projectedCitation);
 				}

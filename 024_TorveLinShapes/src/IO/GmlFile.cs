@@ -311,12 +311,13 @@ namespace TorveLin.Shapes.IO
             {
                case XmlNodeType.Element:
 
-                  OnReadXml(_Reader);
-
-                  if (_CurrentObject != null && _Reader.NodeType == XmlNodeType.Element)
+                  // A finished object is handed out before the next element is read.
+                  if (_CurrentObject != null)
                   {
                      return _CurrentObject;
                   }
+
+                  OnReadXml(_Reader);
 
                   break;
 

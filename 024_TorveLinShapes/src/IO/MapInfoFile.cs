@@ -66,7 +66,7 @@ namespace TorveLin.Shapes.IO
 
 		[FileIOPermission(SecurityAction.LinkDemand, AllFiles = FileIOPermissionAccess.Read)]
 		public MapInfoFile(string filePath, Type pointType, Type lineType, Type polygonType, Encoding encoding, string textColumnName)
-			: this(new FileStream(Path.GetFullPath(filePath), System.IO.FileMode.Open, FileAccess.Read, FileShare.Read, 8192, false), pointType, lineType, polygonType, encoding, textColumnName)
+			: this(new FileStream(GetMifPath(filePath), System.IO.FileMode.Open, FileAccess.Read, FileShare.Read, 8192, false), pointType, lineType, polygonType, encoding, textColumnName)
 
 		{
 
@@ -140,6 +140,21 @@ namespace TorveLin.Shapes.IO
 			ReadHeader();
 			BeginLoad();
 
+		}
+
+		/// <summary>Returns the full path, or for a .mid the .mif beside it, in upper case when only that exists.</summary>
+		private static string GetMifPath(string filePath)
+		{
+			string path = Path.GetFullPath(filePath);
+
+			if (!Path.GetExtension(path).Equals(".mid", StringComparison.OrdinalIgnoreCase))
+			{
+				return path;
+			}
+
+			string mifPath = Path.ChangeExtension(path, ".mif");
+
+			return File.Exists(mifPath) ? mifPath : Path.ChangeExtension(path, ".MIF");
 		}
 
 		public static bool IsStyleApplied

@@ -263,10 +263,10 @@ namespace TorveLin.Shapes.IO
 									case MapInfoFileSummary.KeyWordsHeaderCoordsys:
 										this._CoordSys = block[1];
 
-										String[] subrecord = this._CurrentRecord.ToUpper(CultureInfo.InvariantCulture).Replace("  "," ").Split(MapInfoFileSummary.KeyWordsSubHeaderCoordSysBounds.ToCharArray());
+										String[] subrecord = this._CurrentRecord.ToUpper(CultureInfo.InvariantCulture).Replace("  "," ").Split(new String[] { MapInfoFileSummary.KeyWordsSubHeaderCoordSysBounds }, StringSplitOptions.None);
 										if (block.Length > 2)
 										{
-											String[] block2 = subrecord[0].Replace("  "," ").Split(MapInfoFileSummary.KeyWordsSubHeaderCoordSysProjection.ToCharArray());
+											String[] block2 = subrecord[0].Replace("  "," ").Split(new String[] { MapInfoFileSummary.KeyWordsSubHeaderCoordSysProjection }, StringSplitOptions.None);
 											String[] parameters = new String[0];
 											if (block2.Length > 1)
 											{

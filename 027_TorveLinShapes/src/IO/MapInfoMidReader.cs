@@ -332,10 +332,8 @@ namespace TorveLin.Shapes.IO
                 {
                     if (!withinStringBoundaries)
                     {
-                        // The invariant culture means a period is expected as the decimal
-                        // separator whatever the device settings are. Text that cannot convert to
-                        // the column type makes Convert.ChangeType throw here.
-                        this._RowValues[columnId] = Convert.ChangeType(currentValue.ToString(), this._SchemaTable.Columns[columnId].DataType, CultureInfo.InvariantCulture);
+                        // Text that cannot convert to the column type makes ChangeType throw here.
+                        this._RowValues[columnId] = ChangeType(currentValue.ToString(), this._SchemaTable.Columns[columnId].DataType);
                         columnId++;
                         currentValue = new StringBuilder();
                     }
@@ -358,9 +356,27 @@ namespace TorveLin.Shapes.IO
 
             // Stores the final field, which has no trailing delimiter. An empty line still stores
             // one empty string in column 0.
-            this._RowValues[columnId] = Convert.ChangeType(currentValue.ToString(), this._SchemaTable.Columns[columnId].DataType, CultureInfo.InvariantCulture);
+            this._RowValues[columnId] = ChangeType(currentValue.ToString(), this._SchemaTable.Columns[columnId].DataType);
 
             return true;
+        }
+
+        /// <summary>
+        /// Converts a field to the column type. A logical is written T or F and a date as yyyyMMdd,
+        /// forms Convert.ChangeType does not know; the invariant culture means a period is expected
+        /// as the decimal separator whatever the device settings are.
+        /// </summary>
+        private static object ChangeType(String text, Type type)
+        {
+            if (type == typeof(Boolean) && (text == "T" || text == "F"))
+            {
+                return text == "T";
+            }
+            if (type == typeof(DateTime) && text.Length == 8)
+            {
+                return DateTime.ParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture);
+            }
+            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
 
         /// <summary>

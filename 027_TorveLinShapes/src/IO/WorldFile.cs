@@ -89,20 +89,20 @@ namespace TorveLin.Shapes.IO
         }
 
         /// <summary>
-        /// Expects at least six lines in file order. Each line is trimmed and parsed as a decimal
-        /// with the invariant culture, then cast to double. A missing line makes ReadLine return
-        /// null and Trim throw.
+        /// Expects at least six lines in file order. Each line is trimmed and parsed as a double
+        /// with the invariant culture, so exponent notation such as Save writes is read. A missing
+        /// line makes ReadLine return null and Trim throw.
         /// </summary>
         public WorldFile(Stream worldFileStream)
         {
             StreamReader reader = new StreamReader(worldFileStream);
 
-            this._scaleX = (double)decimal.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
-            this._shearY = (double)decimal.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
-            this._shearX = (double)decimal.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
-            this._scaleY = (double)decimal.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
-            this._offsetX = (double)decimal.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
-            this._offsetY = (double)decimal.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
+            this._scaleX = double.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
+            this._shearY = double.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
+            this._shearX = double.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
+            this._scaleY = double.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
+            this._offsetX = double.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
+            this._offsetY = double.Parse(reader.ReadLine().Trim(), CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -43,6 +43,24 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void AnObjectWrittenJustBeforeALayerStaysOutOfIt()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				LabeledMarker town = new LabeledMarker(new Position(new Latitude(50), new Longitude(10)));
+				town.Text = "Alpha";
+				Layer layer = new Layer(new LabeledMarker(new Position(new Latitude(51), new Longitude(11))), new LabeledMarker(new Position(new Latitude(52), new Longitude(12))));
+				new GmlWriter(folder.File("a.gml"), town, layer).Save();
+
+				GeographicDataSource source = Load(new GmlFile(folder.File("a.gml")));
+
+				Assert.Equal(2, source.Count);
+				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(source[0]).Text);
+				Assert.Equal(2, Assert.IsType<Layer>(source[1]).Count);
+			}
+		}
+
+		[Fact]
 		public void ReadsAKmlPlacemark()
 		{
 			using (TempFolder folder = new TempFolder())
@@ -123,6 +141,65 @@ namespace TorveLin.Tests.Shapes
 				Assert.Equal(2, source.Count);
 				LabeledMarker last = source.OfType<LabeledMarker>().Single(marker => marker.Text == "Beta");
 				Assert.Equal(51, last.Location.Latitude.DecimalDegrees, 6);
+			}
+		}
+
+		[Fact]
+		public void OpeningTheMidOfAPairReadsTheMifBesideIt()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("a.mif"), MifHeader + "Point 10 50\n");
+				File.WriteAllText(folder.File("a.mid"), "\"Alpha\"\n");
+
+				GeographicDataSource source = Load(GeographicDataSource.Open(folder.File("a.mid")));
+
+				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(Assert.Single(source)).Text);
+			}
+		}
+
+		[Fact]
+		public void ReadsLogicalAndDateColumnsOfTheMid()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("a.mif"), "Version 300\nDelimiter \",\"\nColumns 3\n  Name Char(20)\n  Open Logical\n  Built Date\nData\n\nPoint 10 50\n");
+				File.WriteAllText(folder.File("a.mid"), "\"Alpha\",T,20240315\n");
+
+				GeographicDataSource source = Load(new MapInfoFile(folder.File("a.mif")));
+
+				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(Assert.Single(source)).Text);
+			}
+		}
+
+		[Fact]
+		public void ReadsProjectedCoordinatesInTheCoordSysOfTheMif()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("utm.mif"), "Version 300\nCoordSys Earth Projection 8, 104, \"m\", 9, 0, 0.9996, 500000, 0\nColumns 1\n  Name Char(20)\nData\n\nPoint 500000 6650000\n");
+
+				GeographicDataSource source = Load(new MapInfoFile(folder.File("utm.mif")));
+
+				Position location = Assert.IsAssignableFrom<Marker>(Assert.Single(source)).Location;
+				Assert.Equal(9, location.Longitude.DecimalDegrees, 6);
+				Assert.Equal(59.987, location.Latitude.DecimalDegrees, 3);
+			}
+		}
+
+		[Fact]
+		public void ARegionWithAHoleStartingAtItsWesternmostVertexIsOnePolygon()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				// A clockwise outer ring and a counter-clockwise hole, each starting at its smallest x
+				// and closed by repeating that point.
+				File.WriteAllText(folder.File("r.mif"), "Version 300\nColumns 1\n  Name Char(20)\nData\n\nRegion 2\n  5\n0 0\n0 10\n10 10\n10 0\n0 0\n  5\n2 2\n8 2\n8 8\n2 8\n2 2\n");
+
+				GeographicDataSource source = Load(new MapInfoFile(folder.File("r.mif")));
+
+				Polygon outer = Assert.IsAssignableFrom<Polygon>(Assert.Single(Assert.IsType<Layer>(Assert.Single(source))));
+				Assert.Single(outer.Holes);
 			}
 		}
 	}

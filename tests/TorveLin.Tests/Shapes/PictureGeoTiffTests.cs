@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using TorveLin.Geodesy;
 using TorveLin.Shapes;
 using TorveLin.Shapes.IO;
 using Xunit;
@@ -34,6 +36,45 @@ namespace TorveLin.Tests.Shapes
 				Assert.Equal(10, picture.TiePoints[0].Longitude.DecimalDegrees, 9);
 				Assert.Equal(49, picture.TiePoints[1].Latitude.DecimalDegrees, 9);
 				Assert.Equal(11, picture.TiePoints[1].Longitude.DecimalDegrees, 9);
+			}
+		}
+
+		[Fact]
+		public void AWorldFileSavedWithExponentValuesOpensAgain()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				using (Bitmap image = new Bitmap(2, 2))
+				{
+					image.Save(folder.File("city.png"), ImageFormat.Png);
+				}
+				WorldFile world = new WorldFile();
+				world.Scale = new PointD(8.98315284119522E-06, -8.98315284119522E-06);
+				world.Offset = new PointD(10, 50);
+				world.SaveAs(folder.File("city.png"));
+
+				Picture picture = Picture.OpenWorldFileImage(folder.File("city.png"));
+
+				Assert.Equal(10 + 2 * 8.98315284119522E-06, picture.TiePoints[1].Longitude.DecimalDegrees, 9);
+			}
+		}
+
+		[Fact]
+		public void WritesAGeoTiffFromASummaryBuiltOfTiePointsScaleAndAProjectedSystemOnly()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				List<GeoTiffTiePoint> tiePoints = new List<GeoTiffTiePoint> { new GeoTiffProjectedTiePoint(new Point(0, 0), new PointD(500000, 6650000)) };
+				GeoTiffKeySummary written = new GeoTiffKeySummary(tiePoints, new PointD(10, 10), null, ProjectedCoordinateSystem.FromEPSGNumber(32632), new Size(4, 4));
+
+				using (Bitmap image = new Bitmap(4, 4))
+				{
+					GeoTiff.CreateTo(image, folder.File("utm.tif"), written);
+				}
+
+				GeoTiffKeySummary summary = GeoTiff.FromFile(folder.File("utm.tif"));
+				Assert.Equal(ModelTypeCode.ModelTypeProjected, summary.ModelType);
+				Assert.Equal(9, summary.TiePoints[0].Longitude.DecimalDegrees, 6);
 			}
 		}
 
