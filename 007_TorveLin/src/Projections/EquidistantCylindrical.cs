@@ -40,13 +40,19 @@ namespace TorveLin.Projections {
 		public EquidistantCylindrical(Latitude referrenceParallel)
 			: base(referrenceParallel, Latitude.Empty, Latitude.Empty, Latitude.Empty, Longitude.Empty, Distance.Empty, Distance.Empty, 1, 0,
 			Ellipsoid.NormalSphere) {
-			double phitRadians = referrenceParallel.ToRadians().Value;
-			if ((rc = Math.Cos(phitRadians)) < EPS10) {
-				throw new LatitudeOutOfRangeException();
-			}
 			this.Project = new Forward(ProjectAll);
 			this.Deproject = new Inverse(DeprojectAll);
 			SetTitle("Equidistant Cylindrical");
+		}
+
+		/// <summary>
+		/// Computes the cosine of the reference parallel, also after the projection is read from XML.
+		/// </summary>
+		protected override void Initialize() {
+			base.Initialize();
+			if ((rc = Math.Cos(phit)) < EPS10) {
+				throw new LatitudeOutOfRangeException();
+			}
 		}
 
 		#region Public Properties

@@ -1045,7 +1045,10 @@ namespace TorveLin.Projections {
 					}
 				}
 			}
+			// Initialize of a derived class sets its default title; the name read here stays.
+			string name = _name;
 			Initialize();
+			_name = name;
 		}
 
 		/// <summary>

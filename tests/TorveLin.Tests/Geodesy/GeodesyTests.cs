@@ -68,6 +68,14 @@ namespace TorveLin.Tests.Geodesy
 			Assert.Equal("31U DQ 4825 1193", mgrs.ToResolution(MetricGridResolution.TenMeters).ToString());
 		}
 
+		[Theory]
+		[InlineData("32V KN 97230 00510")]
+		[InlineData("36N VF 53265 55266")]
+		public void MgrsTextReadsBackAsTheSameText(string text)
+		{
+			Assert.Equal(text, MilitaryGridReferenceSystemCoordinate.Parse(text).ToString());
+		}
+
 		[Fact]
 		public void DatumShiftsWithThreeAndSevenParametersMatchTheEpsgMethods()
 		{
@@ -85,6 +93,13 @@ namespace TorveLin.Tests.Geodesy
 			Near(49.998857264, shifted.Latitude.DecimalDegrees, 1e-7);
 			Near(9.998813925, shifted.Longitude.DecimalDegrees, 1e-7);
 			Assert.True(At(50, 10).Equals(dhdn.FromWGS84(shifted), 7));
+
+			// ED50 to WGS 84 (18): position vector with rotations X and Y zero.
+			CoordinateSystemTransformation ukooa = CoordinateSystemTransformation.FromEPSGNumber(1311);
+			Assert.Equal(DatumShiftType.Shift7, ukooa.ShiftType);
+			shifted = ukooa.ToWGS84(At(56, 2));
+			Near(55.999310100, shifted.Latitude.DecimalDegrees, 1e-7);
+			Near(1.998504299, shifted.Longitude.DecimalDegrees, 1e-7);
 		}
 
 		[Fact]

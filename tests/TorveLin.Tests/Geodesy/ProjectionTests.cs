@@ -83,24 +83,41 @@ namespace TorveLin.Tests.Geodesy
 			Assert.Equal(lon, back.Longitude.DecimalDegrees, 7);
 		}
 
+		static Projection ReadBack(Projection projection)
+		{
+			StringWriter text = new StringWriter();
+			using (XmlWriter writer = XmlWriter.Create(text))
+				projection.WriteXml(writer);
+			using (XmlReader reader = XmlReader.Create(new StringReader(text.ToString()))) {
+				reader.MoveToContent();
+				return Common.Deserialize(reader);
+			}
+		}
+
 		[Fact]
 		public void ProjectionWrittenAsXmlIsReadBackByDeserialize()
 		{
 			AzimuthalEquidistant guam = new AzimuthalEquidistant(new Latitude(Dms(13, 28, 20.87887)), new Longitude(Dms(144, 44, 55.50254)), M(50000), M(50000), Ellipsoid.FromEPSGNumber(7008), true);
-			StringWriter text = new StringWriter();
-			using (XmlWriter writer = XmlWriter.Create(text))
-				guam.WriteXml(writer);
-
-			Projection copy;
-			using (XmlReader reader = XmlReader.Create(new StringReader(text.ToString()))) {
-				reader.MoveToContent();
-				copy = Common.Deserialize(reader);
-			}
+			Projection copy = ReadBack(guam);
 
 			Assert.IsType<AzimuthalEquidistant>(copy);
 			Assert.True(guam.Equals(copy));
 			Position p = new Position(new Latitude(Dms(13, 20, 20.53846)), new Longitude(Dms(144, 38, 7.19265)));
 			Assert.Equal(guam.ToProjectedCoordinate(p).EastingValue, copy.ToProjectedCoordinate(p).EastingValue, 6);
+		}
+
+		[Fact]
+		public void NamedUtmAndAParallelOfEquidistantCylindricalReadBackFromXml()
+		{
+			Position p = new Position(new Latitude(48.8583), new Longitude(2.2945));
+			foreach (Projection projection in new Projection[] { Common.UTM(ZoneLetter.U, 31), new EquidistantCylindrical(new Latitude(37.5)) }) {
+				Projection copy = ReadBack(projection);
+				Assert.Equal(projection.Name, copy.Name);
+				Assert.True(projection.Equals(copy));
+				ProjectedCoordinate expected = projection.ToProjectedCoordinate(p), actual = copy.ToProjectedCoordinate(p);
+				Assert.Equal(expected.EastingValue, actual.EastingValue, 6);
+				Assert.Equal(expected.NorthingValue, actual.NorthingValue, 6);
+			}
 		}
 	}
 }

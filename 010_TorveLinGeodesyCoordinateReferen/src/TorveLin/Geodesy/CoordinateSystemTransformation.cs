@@ -93,14 +93,14 @@ namespace TorveLin.Geodesy
 					}
 
 					// if the length is more than 3
-					// and none of the last four parms is equal to zero
+					// and any of the last four parms is not zero
 					// we have a 7 parameter transformation
 					// overrides the 3-parameter definition
 
 					if (_TransformParameters.Length > 3)
 					{
-						if (_TransformParameters[3] != 0 && _TransformParameters[4] != 0
-							&& _TransformParameters[5] != 0 && _TransformParameters[6] != 0)
+						if (_TransformParameters[3] != 0 || _TransformParameters[4] != 0
+							|| _TransformParameters[5] != 0 || _TransformParameters[6] != 0)
 						{
 							_ShiftType = DatumShiftType.Shift7;
 						}

@@ -507,9 +507,9 @@ namespace TorveLin.Geodesy
             // end.
             result._resolution = (MetricGridResolution)digits;
 
-            // Scale that turns the digit string into a fraction of a 100 km square; for example, 5
-            // digits gives 1e-5.
-            double multi = 1.0 / Math.Pow(10, digits);
+            // Scale that turns the digit string into whole meters within the 100 km square; for
+            // example, 5 digits gives 1 and 3 digits gives 100.
+            double multi = Math.Pow(10, 5 - digits);
 
             double easting = 0.0;
             try
@@ -524,17 +524,14 @@ namespace TorveLin.Geodesy
                     mgrsRepresentation));
             }
             // Inverse of FromPosition: scale the digits, add the column index and subtract the
-            // zone set's block start. Example 31UDQ4825111932: 48251 * 1e-5 = 0.48251, then + 3
-            // (D) - 0 = 3.48251.
+            // zone set's block start, in 100 km. Example 31UDQ4825111932: 48251 m, then + 3
+            // (D) - 0 = 3 squares, 348,251 m.
             easting *= multi;
-            easting += (int)result._gridColumn - (8 * (((result._zoneNumber - 1) % 3)));
+            easting += 1e5 * ((int)result._gridColumn - (8 * (((result._zoneNumber - 1) % 3))));
             // Standard orientation adds one back because FromPosition subtracted one, and
-            // alternate subtracts nine after FromPosition added nine. In the example, 3.48251 + 1
-            // = 4.48251.
-            easting += result._orientation == GridOrientation.AL ? -9 : 1;
-
-            // Converts 100 km units to meters, so 4.48251 becomes 448,251 m.
-            easting *= 1e5;
+            // alternate subtracts nine after FromPosition added nine. In the example, 348,251 m +
+            // 100 km = 448,251 m, exact in whole meters.
+            easting += 1e5 * (result._orientation == GridOrientation.AL ? -9 : 1);
 
             // Rows repeat every 20 letters (2,000 km), so the row letter fixes northing only
             // within that cycle. northingBand counts how many full cycles to add, chosen from the
@@ -630,14 +627,12 @@ namespace TorveLin.Geodesy
                     "Value \"{0}\" is not a valid MGRS coordinate. Northing portion could not be parsed. ",
                     mgrsRepresentation));
             }
-            // Northing in 100 km units is the digit fraction plus the row index plus 20 per cycle.
-            // Example with band U and row Q (14), cycle 2 because Q is not below D: 0.11932 + 14 +
-            // 40 = 54.11932, which is 5,411,932 m after the scaling below.
+            // Northing is the digit meters plus 100 km per row index plus 2,000 km per cycle.
+            // Example with band U and row Q (14), cycle 2 because Q is not below D: 11,932 m +
+            // 1,400 km + 4,000 km = 5,411,932 m.
             northing *= multi;
-            northing += (int)rl;
-            northing += 20 * northingBand;
-
-            northing *= 1e5;
+            northing += 1e5 * (int)rl;
+            northing += 2e6 * northingBand;
 
             // Stored in meters at the precision the digits gave; a coarser target resolution does
             // not truncate it.
@@ -800,22 +795,20 @@ namespace TorveLin.Geodesy
         /// </summary>
         public int Easting
         {
-            // Drops the whole 100 km squares and scales the remainder to the resolution's digit
-            // count. Example: 448,251 m gives 4.48251 and a fraction of 0.48251, which is 48251 at
-            // OneMeter, 482 at OneHundredMeters and 0 at OneHundredKilometers.
+            // Drops the whole 100 km squares from the whole meters and divides the remainder down
+            // to the resolution's digit count, all in exact whole numbers. Example: 448,251 m
+            // gives 48,251 m, which is 48251 at OneMeter, 482 at OneHundredMeters and 0 at
+            // OneHundredKilometers.
             get
             {
-                double tempVal = _coordinate.EastingValue * 1e-5;
-                double rise = Math.Floor(tempVal);
+                double tempVal = Math.Floor(_coordinate.EastingValue);
+                double rise = Math.Floor(tempVal / 1e5) * 1e5;
                 tempVal -= rise;
-                // Need to round the value out to 15 decimals to prevent floating
-                // point error.
-                tempVal = Math.Round(tempVal, 15);
                 int resolution = (int)_resolution;
-                double resMult = Math.Pow(10, resolution);
+                double resMult = Math.Pow(10, 5 - resolution);
                 // Floor rather than rounding, so the value is truncated toward the square's
                 // south-west corner; 448,259 m at TenMeters gives 4825.9 and then 4825.
-                return (int)Math.Floor(tempVal * resMult);
+                return (int)Math.Floor(tempVal / resMult);
             }
         }
         /// <summary>
@@ -824,19 +817,16 @@ namespace TorveLin.Geodesy
         public int Northing
         {
             // Same method as Easting applied to northing; the row letter and cycle count both fall
-            // into the discarded whole part, so 5,411,932 m gives 0.11932 and then 11932 at
+            // into the discarded 100 km squares, so 5,411,932 m gives 11,932 m and then 11932 at
             // OneMeter.
             get
             {
-                double tempVal = _coordinate.NorthingValue * 1e-5;
-                double rise = Math.Floor(tempVal);
+                double tempVal = Math.Floor(_coordinate.NorthingValue);
+                double rise = Math.Floor(tempVal / 1e5) * 1e5;
                 tempVal -= rise;
-                // Need to round the value out to 15 decimals to prevent floating
-                // point error.
-                tempVal = Math.Round(tempVal, 15);
                 int resolution = (int)_resolution;
-                double resMult = Math.Pow(10, resolution);
-                return (int)Math.Floor(tempVal * resMult);
+                double resMult = Math.Pow(10, 5 - resolution);
+                return (int)Math.Floor(tempVal / resMult);
             }
         }
         /// <summary>
