@@ -123,9 +123,10 @@ namespace TorveLin
             return new RectangleD(rectangle.Left, -rectangle.Top, rectangle.Right, -rectangle.Bottom);
         }
 
+        /// <summary>Returns whether the point lies in the rectangle or on its edges, so a box of no height holds the points of its level line.</summary>
         public static bool Contains(RectangleF rectangle, PointF point)
         {
-            return rectangle.Contains(point);
+            return point.X >= rectangle.Left && point.X <= rectangle.Right && point.Y >= rectangle.Top && point.Y <= rectangle.Bottom;
         }
 
         public static bool IntersectsWith(RectangleF rectangle, RectangleF other)
@@ -133,11 +134,11 @@ namespace TorveLin
             return rectangle.IntersectsWith(other);
         }
 
-        /// <summary>Returns the union of two rectangles; an empty one adds nothing.</summary>
+        /// <summary>Returns the union of two rectangles; one with no width and no height adds nothing.</summary>
         public static RectangleF Union(RectangleF rectangle, RectangleF other)
         {
-            if (rectangle.IsEmpty) return other;
-            if (other.IsEmpty) return rectangle;
+            if (rectangle.Size.IsEmpty) return other;
+            if (other.Size.IsEmpty) return rectangle;
             return RectangleF.Union(rectangle, other);
         }
     }

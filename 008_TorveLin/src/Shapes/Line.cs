@@ -262,7 +262,7 @@ namespace TorveLin.Shapes
         {
             if( IsSearchable && results.Count < MaximumSearchResults && Visible )
             {
-                if( ProjectedExtent.Contains( projectedPoint ) )
+                if( RectangleFHelper.Contains( ProjectedExtent, projectedPoint ) )
                 {
                     float threshold = 0;
 

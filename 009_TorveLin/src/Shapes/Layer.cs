@@ -188,6 +188,16 @@ namespace TorveLin.Shapes {
       }
     }
 
+    public override void Search(PointF projectedPoint, List<GeographicObject> results, Single tolerance) {
+      if(this.Visible == false || this.IsSearchable == false) {
+        return;
+      }
+
+      for(Int32 i = 0; i < this._ItemCount; i++) {
+        this._Items[i].Search(projectedPoint, results, tolerance);
+      }
+    }
+
     #endregion
 
     #region Lifetime Control
@@ -216,8 +226,8 @@ namespace TorveLin.Shapes {
       for(Int32 i = 0; i < this._ItemCount; i++) {
         RectangleF projected = this._Items[i].ProjectedExtent;
 
-        if(!projected.IsEmpty) {
-          if(extent.IsEmpty) {
+        if(!projected.Size.IsEmpty) {
+          if(extent.Size.IsEmpty) {
             extent = projected;
           }
           else {

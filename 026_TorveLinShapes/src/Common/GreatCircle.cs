@@ -100,9 +100,9 @@ namespace TorveLin.Shapes.Common
 
             base.Add(_Start);
 
-            // The total distance is divided by the point count minus two. At the default of 100, a
-            // 980-mile route gives 10-mile steps.
-            Distance deltaDistance = _Start.DistanceTo(_End).Divide(_PointCount - 2);
+            // The total distance is divided by the point count, so the last step lands on the end.
+            // At the default of 100, a 980-mile route gives 9.8-mile steps.
+            Distance deltaDistance = _Start.DistanceTo(_End).Divide(_PointCount);
 
             Position currentPosition = _Start;
             for (int i = 0; i < _PointCount; i++)

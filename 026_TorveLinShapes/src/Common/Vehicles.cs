@@ -76,10 +76,10 @@ namespace TorveLin.Shapes.Common
 		#region Public Constructors
 		
         public Helicopter ( Position location )
-            : base(null, Style.DefaultText, Styles.Taxi, location, TorveLin.Distance.FromMeters ( 5 )) {}
+            : base(null, Style.DefaultText, Styles.Helicopter, location, TorveLin.Distance.FromMeters ( 5 )) {}
 
         public Helicopter (String name, Position location )
-            : base(name, Style.DefaultText, Styles.Taxi, location, TorveLin.Distance.FromMeters ( 5 )) {}
+            : base(name, Style.DefaultText, Styles.Helicopter, location, TorveLin.Distance.FromMeters ( 5 )) {}
 
 		#endregion
 	}

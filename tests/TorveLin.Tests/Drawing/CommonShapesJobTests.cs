@@ -41,5 +41,16 @@ namespace TorveLin.Tests.Drawing
 			// One shield for each name, numbers only.
 			Assert.Equal(new[] { "70", "40" }, road.Shields.ConvertAll(s => s.Text).ToArray());
 		}
+
+		[Fact]
+		public void AGreatCircleEndsAtItsEndPointWithTheArcsLength()
+		{
+			Position start = P(-0.2, 0.05), end = P(-0.2, 0.45);
+			GreatCircle circle = new GreatCircle(start, end, 10);
+			// the points are made with the extent
+			Assert.True(circle.ProjectedExtent.Width > 0);
+			Assert.Equal(end, circle[circle.Count - 1]);
+			Assert.Equal(start.DistanceTo(end).ToKilometers().Value, circle.ArcLength.ToKilometers().Value, 2);
+		}
 	}
 }

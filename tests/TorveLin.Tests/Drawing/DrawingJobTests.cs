@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using TorveLin.Drawing;
 using TorveLin.Drawing.Styles;
@@ -40,6 +41,26 @@ namespace TorveLin.Tests.Drawing
 				Assert.True(canvas.Count(Color.Black, P(7, 12), P(3, 18)) > 100);
 				Assert.Equal(0, canvas.Count(Color.Black, P(-1, 11), P(-9, 19)));
 			}
+		}
+
+		[Fact]
+		public void ALayerOfALevelLineIsPaintedAndFindsItAtAPointOnIt()
+		{
+			Line road = new Line(new OutlinedStyle(new Pen(Color.Blue, Projection.Default.ToPointF(P(0, 1)).X / 2)), P(-5, -9), P(-5, -1));
+			Layer layer = new Layer(road);
+			using (Canvas canvas = new Canvas(Projection.Default, new GeographicRectangle(-10, 0, 10, -10), 200, 100))
+			{
+				canvas.Paint(layer);
+				Assert.Equal(Color.Blue.ToArgb(), canvas.At(P(-5, -5)).ToArgb());
+			}
+			List<GeographicObject> found = new List<GeographicObject>();
+			layer.Search(P(-5, -3), found);
+			// a layer of two level lines holds and finds both
+			Line other = new Line(P(-7, -9), P(-7, -1));
+			layer = new Layer(road, other);
+			layer.Search(P(-5, -3), found);
+			layer.Search(P(-7, -3), found);
+			Assert.Equal(new GeographicObject[] { road, road, other }, found);
 		}
 	}
 }

@@ -38,5 +38,19 @@ namespace TorveLin.Tests.Drawing
 			east.Deselect();
 			Assert.Equal(new[] { "selected True", "deselected True" }, events);
 		}
+
+		[Fact]
+		public void ALayerFindsALineWithinTolerance()
+		{
+			Line line = new Line(P(39.2, -105), P(39.3, -104));
+			Layer layer = new Layer(line);
+			List<GeographicObject> found = new List<GeographicObject>();
+			// about 3 km south of the line
+			PointF point = Projection.Default.ToPointF(P(39.22, -104.5));
+			layer.Search(point, found, Distance.FromKilometers(1));
+			Assert.Empty(found);
+			layer.Search(point, found, Distance.FromKilometers(5));
+			Assert.Equal(new GeographicObject[] { line }, found);
+		}
 	}
 }
