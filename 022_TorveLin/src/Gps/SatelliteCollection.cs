@@ -120,10 +120,10 @@ namespace TorveLin.Gps
             int[] signalToNoiseRatios = { 46, 48, 41, 29, 39, 10, 21, 5 };
 
             SatelliteCollection result = new SatelliteCollection();
-            // One random base azimuth is drawn per call and every satellite's offset is added to
-            // it, so the satellites keep their relative spacing; each sum, for example the base
+            // One base azimuth is drawn from the seed per call and every satellite's offset is added
+            // to it, so the satellites keep their relative spacing; each sum, for example the base
             // plus 306, is passed through Normalize before use.
-            Azimuth azimuth = Azimuth.Random();
+            Azimuth azimuth = new Azimuth(new System.Random(seed).NextDouble() * 360.0);
             // The last argument is true only for ratios above 35, so with these tables the
             // satellites at 46, 48, 41 and 39 get true and the other four false; the ratios total
             // 239, which FixLikelihood reports as Certain.
@@ -176,10 +176,12 @@ namespace TorveLin.Gps
         /// </returns>
         public SatelliteCollection Clone()
         {
-            // MemberwiseClone copies only field values, so the clone and the original share one
-            // ArrayList: items added, removed or reordered through either show in both, and the
-            // clone keeps the same read-only flag.
-            return (SatelliteCollection)this.MemberwiseClone();
+            // The clone keeps the same read-only flag and Satellite references but gets its own
+            // copy of the list, so items added, removed or reordered through one do not show in
+            // the other.
+            SatelliteCollection clone = (SatelliteCollection)this.MemberwiseClone();
+            clone.pItems = (ArrayList)this.pItems.Clone();
+            return clone;
         }
 
         /// <override></override>

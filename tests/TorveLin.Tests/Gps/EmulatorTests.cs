@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using TorveLin.Gps;
 using TorveLin.Gps.Emulators;
 using TorveLin.Gps.Nmea;
 using Xunit;
@@ -28,6 +29,42 @@ namespace TorveLin.Tests.Gps
 			}
 			foreach (string command in new[] { "$GPRMC", "$GPGGA", "$GPGSA", "$GPGSV", "$GPGLL" })
 				Assert.Contains(command, commands);
+		}
+
+		/// <summary>A program's own NMEA emulator whose passes are run on demand rather than by its thread.</summary>
+		private sealed class SteppedEmulator : NmeaEmulator
+		{
+			public void RunPass() { OnEmulation(); }
+		}
+
+		[Fact]
+		public void FixedSatellitesStayFixedPassAfterPass()
+		{
+			SteppedEmulator emulator = new SteppedEmulator();
+			for (int pass = 0; pass < 60; pass++)
+				emulator.RunPass();
+			Assert.Equal(4, emulator.Satellites.FixedSatellites.Count);
+			Assert.Equal(DilutionOfPrecision.Good, emulator.HorizontalDilutionOfPrecision);
+		}
+
+		[Fact]
+		public void DorlerenEmulatorReportsItsOwnAltitudeEveryPass()
+		{
+			DorlerenEtrexVistaNmeaEmulator emulator = new DorlerenEtrexVistaNmeaEmulator();
+			int altitudes = 0;
+			using (NmeaStream stream = new NmeaStream(emulator))
+			{
+				DateTime end = DateTime.Now.AddSeconds(5);
+				while (altitudes < 3)
+				{
+					Assert.True(DateTime.Now < end, "Too few $PGRMZ sentences.");
+					PgrmzSentence pgrmz = stream.ReadSentence() as PgrmzSentence;
+					if (pgrmz == null)
+						continue;
+					Assert.InRange(pgrmz.Altitude.ToMeters().Value - emulator.Altitude.ToMeters().Value, -5, 5);
+					altitudes++;
+				}
+			}
 		}
 	}
 }

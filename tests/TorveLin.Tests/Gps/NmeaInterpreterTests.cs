@@ -85,6 +85,30 @@ namespace TorveLin.Tests.Gps
 		}
 
 		[Fact]
+		public void ParsesAPlainSentenceIntoItsTypedFormAndRaisesItsEvents()
+		{
+			Position reported = Position.Empty;
+			bool speedChanged = false;
+			using (NmeaInterpreter interpreter = new NmeaInterpreter())
+			{
+				interpreter.PositionChanged += delegate(object sender, PositionEventArgs e) { reported = e.Position; };
+				interpreter.SpeedChanged += delegate { speedChanged = true; };
+				interpreter.Parse(new NmeaSentence("$GPRMC,123519,A,4807.038,N,01131.000,E,022.4,084.4,230394,003.1,W*6A"));
+			}
+			Assert.Equal(48.1173, reported.Latitude.DecimalDegrees, 4);
+			Assert.Equal(11.5167, reported.Longitude.DecimalDegrees, 4);
+			Assert.True(speedChanged);
+		}
+
+		[Fact]
+		public void WritesAGllLongitudeWithThreeDegreeDigits()
+		{
+			GpgllSentence gll = new GpgllSentence(new Position(new Latitude(52.5), new Longitude(5.25)), DateTime.UtcNow, true);
+			Assert.Equal("5230.0000", gll.Words[1]);
+			Assert.Equal("00515.0000", gll.Words[3]);
+		}
+
+		[Fact]
 		public void MovesThroughItsExecutionStates()
 		{
 			NmeaInterpreter interpreter = new NmeaInterpreter(new DeLormeEarthmateUsbEmulator());

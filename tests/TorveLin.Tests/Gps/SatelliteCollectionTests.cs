@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using TorveLin.Gps;
 using Xunit;
 
@@ -18,6 +19,18 @@ namespace TorveLin.Tests.Gps
 			Assert.Equal(239, satellites.TotalSignalStrength.Value);
 			Assert.Equal(FixLikelihood.Certain, satellites.FixLikelihood);
 			Assert.Equal(46, satellites.GetSatellite(25).SignalToNoiseRatio.Value);
+		}
+
+		[Fact]
+		public void RandomRepeatsForOneSeedAndACloneIsIndependent()
+		{
+			SatelliteCollection satellites = SatelliteCollection.Random(7);
+			Assert.Equal(satellites.Cast<Satellite>(), SatelliteCollection.Random(7).Cast<Satellite>());
+
+			SatelliteCollection clone = satellites.Clone();
+			clone.Add(new Satellite(2, new Azimuth(90), new Elevation(45), new SignalToNoiseRatio(30)));
+			Assert.Equal(9, clone.Count);
+			Assert.Equal(8, satellites.Count);
 		}
 
 		[Theory]

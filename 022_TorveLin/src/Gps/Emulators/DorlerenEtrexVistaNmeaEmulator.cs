@@ -3,8 +3,9 @@
  * sentences plus a fixed block of extra literal lines, each group on its own timer, then sleeps
  * 250 ms per pass. Unlike the other emulator, timing uses DateTime.Now and each last-sent time is
  * stamped after writing, while the sentence contents still carry UtcDateTime. Generated sentences
- * go out as lines of their ToString text, and the RMB line and the extra block are literal strings,
- * all written with WriteLineToClient. Clone copies the configurable settings onto a new instance.
+ * go out as lines of their ToString text, and the RMB line and the extra block are literal strings
+ * (the $PGRMZ line carries the altitude), all written with WriteLineToClient. Clone copies the
+ * configurable settings onto a new instance.
  */
 using System;
 using System.Threading;
@@ -145,11 +146,12 @@ namespace TorveLin.Gps.Emulators
             // Perform GPBOD emulations.
             if (DateTime.Now.Subtract(pGpbodLastSent).TotalMilliseconds > pGpbodInterval.TotalMilliseconds)
             {
-                // All of these literal lines go out together on a single timer governed by
-                // pGpbodInterval, and like RMB this block has no zero check.
+                // All of these lines, literal but for the $PGRMZ altitude in feet, go out together on
+                // a single timer governed by pGpbodInterval, and like RMB this block has no zero check.
                 WriteLineToClient("$GPBOD,,T,,M,,*47");
                 WriteLineToClient("$PGRME,15.0,M,22.5,M,27.0,M*1A");
-                WriteLineToClient("$PGRMZ,5404,f*31");
+                string pgrmz = "$PGRMZ," + Math.Round(Altitude.ToUnitType(DistanceUnit.Feet).Value).ToString(NmeaSentence.NmeaCultureInfo) + ",f";
+                WriteLineToClient(pgrmz + "*" + NmeaSentence.CalculateChecksum(pgrmz));
                 WriteLineToClient("$PGRMM,WGS 84*06");
                 WriteLineToClient("$HCHDG,120.0,,,10.1,E*1A");
                 WriteLineToClient("$GPRTE,1,1,c,*37");

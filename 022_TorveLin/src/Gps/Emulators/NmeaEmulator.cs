@@ -149,14 +149,15 @@ namespace TorveLin.Gps.Emulators
                             // Increment yields 51 the copy is stored with 50.
                             if (x > MaximumInterpolationIterations) x = MaximumInterpolationIterations;
 
-                            // The copy keeps the PseudorandomNumber, azimuth and elevation, so
-                            // after MergeWith only the SNR differs.
+                            // The copy keeps the PseudorandomNumber, azimuth, elevation and fixed
+                            // state, so after MergeWith only the SNR differs.
                             FixableSatellites.Add(
                                 new Satellite(
                                 satellite.PseudorandomNumber,
                                 satellite.Azimuth,
                                 satellite.Elevation,
-                                new SignalToNoiseRatio(x)));
+                                new SignalToNoiseRatio(x),
+                                satellite.IsFixed));
                         }
                         else
                         {
@@ -172,7 +173,8 @@ namespace TorveLin.Gps.Emulators
                                 satellite.PseudorandomNumber,
                                 satellite.Azimuth,
                                 satellite.Elevation,
-                                new SignalToNoiseRatio(y)));
+                                new SignalToNoiseRatio(y),
+                                satellite.IsFixed));
                         }
                     }
 

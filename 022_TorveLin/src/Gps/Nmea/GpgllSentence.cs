@@ -65,7 +65,7 @@ namespace TorveLin.Gps.Nmea
       s.Append(",");
       if (Position != null)
       {
-        s.Append(this.Position.Longitude.ToString("hhmm." + "".PadLeft(MaximumPrecisionDigits, 'm'), NmeaCultureInfo).Replace("-", ""));
+        s.Append(this.Position.Longitude.ToString("hhhmm." + "".PadLeft(MaximumPrecisionDigits, 'm'), NmeaCultureInfo).Replace("-", ""));
       }
       s.Append(",");
       if (Position != null)

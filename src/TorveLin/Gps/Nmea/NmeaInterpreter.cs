@@ -207,7 +207,7 @@ namespace TorveLin.Gps.Nmea
 		public override void Parse(Packet packet)
 		{
 			NmeaSentence sentence = packet as NmeaSentence;
-			if (sentence == null)
+			if (sentence == null || sentence.GetType() == typeof(NmeaSentence))
 			{
 				string text = packet.ToString("G", NmeaSentence.NmeaCultureInfo);
 				byte[] bytes = Encoding.ASCII.GetBytes(text.EndsWith("\n") ? text : text + "\r\n");
