@@ -434,7 +434,13 @@ namespace TorveLin.Gps.Dorleren {
 		/// </summary>
 		protected override void OnParseIncomingData () {
 			//Can we read at least one sentence?
-			DorlerenTextSentence sentence = pDorlerenTextStream.ReadSentence();
+			DorlerenTextSentence sentence;
+			try {
+				sentence = pDorlerenTextStream.ReadSentence();
+			} catch (DorlerenTextSentenceException ex) {
+				OnSentenceExceptionOccurred(ex);
+				throw;
+			}
 			OnPacketReceived(sentence);//msg the packet has been received
 			OnSentenceReceived(sentence);
 			ParseSentence(sentence);

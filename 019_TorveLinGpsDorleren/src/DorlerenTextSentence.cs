@@ -144,15 +144,29 @@ namespace TorveLin.Gps.Dorleren {
 					int longitudeDegrees = Math.Abs(int.Parse(longitudeString.Substring(0, 3), DorlerenTextCultureInfo));
 					double longitudeMinutes = double.Parse(longitudeString.Substring(3, 2) + '.' + longitudeString.Substring(5), DorlerenTextCultureInfo);
 
+					double latitude = latitudeDegrees + latitudeMinutes / 60.0;
 					if (latitudeHemisphere==LatitudeHemisphere.South){
-						latitudeDegrees = -latitudeDegrees;
+						latitude = -latitude;
 					}
 
-					if (longitudeHemisphere == LongitudeHemisphere.West) {
-						longitudeDegrees = -longitudeDegrees;
-					}
+					pPosition = new Position(new Latitude(latitude), new Longitude(longitudeDegrees + longitudeMinutes / 60.0, longitudeHemisphere));
+				}
 
-					pPosition = new Position(new Latitude(latitudeDegrees, latitudeMinutes), new Longitude(longitudeDegrees, longitudeMinutes));
+				//fix, by the writer's map: upper case for a 3D fix
+				if (sentence.Length > 30) {
+					switch (char.ToUpper(sentence[30], DorlerenTextCultureInfo)) {
+						case 'S':
+							pFixQuality = FixQuality.NoFix;
+							break;
+						case 'D':
+							pFixQuality = FixQuality.DifferentialGpsFix;
+							pFixMethod = sentence[30] == 'D' ? FixMethod.Fix3D : FixMethod.Fix2D;
+							break;
+						case 'G':
+							pFixQuality = FixQuality.GpsFix;
+							pFixMethod = sentence[30] == 'G' ? FixMethod.Fix3D : FixMethod.Fix2D;
+							break;
+					}
 				}
 
 				if (sentence.Length > 39 && !(sentence.Substring(31, 9) == "_________")) {
@@ -294,7 +308,7 @@ namespace TorveLin.Gps.Dorleren {
 				} else {
 					sentence.Append("U");
 				}
-				sentence.Append(VerticalSpeed.ToMetersPerSecond().ToString("vv.vv", DorlerenTextCultureInfo).Replace(".", "").PadLeft(4, '0'));
+				sentence.Append(Math.Abs(VerticalSpeed.ToMetersPerSecond().Value).ToString("00.00", DorlerenTextCultureInfo).Replace(".", "").PadLeft(4, '0'));
 
 				pValue = sentence.ToString();
 			}
@@ -364,6 +378,16 @@ namespace TorveLin.Gps.Dorleren {
 		public string Value {
 			get {
 				return pValue + "\r\n";
+			}
+		}
+
+		/// <summary>
+		/// Gets whether the sentence is a whole Dorleren® text sentence: an '@' and 54 characters.
+		/// </summary>
+		public override bool IsValid {
+			get {
+				string value = pValue.TrimEnd('\r', '\n');
+				return value.Length == 55 && value[0] == '@';
 			}
 		}
 		#endregion

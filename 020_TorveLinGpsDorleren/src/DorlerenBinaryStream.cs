@@ -4312,7 +4312,7 @@ namespace TorveLin.Gps.Dorleren
 		/// <returns>An <see cref="ArrayList"/> of <see cref="DorlerenPacketCollection"/> instances.</returns>
 		/// <remarks>The track logs read from the device will contain one or more collections, one for each 
 		/// track log transmitted by the device.  A new collection begins with each track log header, or 
-		/// with a track log point that marks the start of a log.</remarks>
+		/// with a track log point that marks the start of a log not just after its header.</remarks>
 		/// <remarks>This protocol is used by Phase I and higher.</remarks>
 		public ArrayList ReadTrackLogs()
 		{
@@ -4348,14 +4348,15 @@ namespace TorveLin.Gps.Dorleren
 						DorlerenPacket packet = ReadNonPositionVelocityTimePacket();
 
 						// A point flagged as start of log closes the open collection and opens a
-						// new one; a point arriving with no open collection, because no header was
-						// sent, opens one too.
+						// new one, unless that collection holds only the header just received; a
+						// point arriving with no open collection, because no header was sent, opens
+						// one too.
 						if (packet is DorlerenTrackLogPointPacket)
 						{
 							DorlerenTrackLogPointPacket trackLogPointPacket = (DorlerenTrackLogPointPacket)packet;
 
 							// Since some devices don't implement this rule correctly, a track point starting a log means an old (or current) collection is done
-							if (trackLogPointPacket.TrackLogPoint.IsStartOfLog)
+							if (trackLogPointPacket.TrackLogPoint.IsStartOfLog && !(collection != null && collection[collection.Count - 1] is DorlerenTrackLogHeaderPacket))
 							{
 								// Points A (start), B, C (start), D without headers give the
 								// collections [A, B] and [C, D]; the first is emitted when C

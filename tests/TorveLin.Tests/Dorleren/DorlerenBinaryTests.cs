@@ -34,16 +34,21 @@ namespace TorveLin.Tests.Dorleren
 				route.Add(point);
 			}
 			device.Routes.Add(route);
-			DorlerenTrackLog track = new DorlerenTrackLog();
-			track.Header.Text = "ACTIVE LOG";
-			for (int i = 0; i < 3; i++)
+			// Two logs, each point that starts a log flagged as a device sends them.
+			for (int log = 0; log < 2; log++)
 			{
-				DorlerenTrackLogPoint point = new DorlerenTrackLogPoint(new Latitude(41), new Longitude(-104 + i * 0.001));
-				point.DateTime = new DateTime(2007, 5, 1, 12, 0, i, DateTimeKind.Utc);
-				point.Altitude = new Distance(1500 + i, DistanceUnit.Meters);
-				track.Add(point);
+				DorlerenTrackLog track = new DorlerenTrackLog();
+				track.Header.Text = log == 0 ? "ACTIVE LOG" : "TRACK2";
+				for (int i = 0; i < 3 - log; i++)
+				{
+					DorlerenTrackLogPoint point = new DorlerenTrackLogPoint(new Latitude(41), new Longitude(-104 + i * 0.001));
+					point.DateTime = new DateTime(2007, 5, 1, 12, 0, i, DateTimeKind.Utc);
+					point.Altitude = new Distance(1500 + i, DistanceUnit.Meters);
+					point.IsStartOfLog = i == 0;
+					track.Add(point);
+				}
+				device.TrackLogs.Add(track);
 			}
-			device.TrackLogs.Add(track);
 			DorlerenAlmanac almanac = new DorlerenAlmanac();
 			almanac.WeekNumber = 400;
 			almanac.Eccentricity = 0.01;
@@ -78,9 +83,13 @@ namespace TorveLin.Tests.Dorleren
 				Assert.Equal(2, downloadedRoute.Count);
 				Assert.Equal(41, downloadedRoute[1].Latitude.DecimalDegrees, 6);
 
-				DorlerenTrackLog downloadedTrack = (DorlerenTrackLog)gps.DownloadTrackLogs()[0];
+				ArrayList trackLogs = gps.DownloadTrackLogs();
+				Assert.Equal(2, trackLogs.Count);
+				DorlerenTrackLog downloadedTrack = (DorlerenTrackLog)trackLogs[0];
 				Assert.Equal("ACTIVE LOG", downloadedTrack.Header.Text);
 				Assert.Equal(3, downloadedTrack.Count);
+				Assert.Equal("TRACK2", ((DorlerenTrackLog)trackLogs[1]).Header.Text);
+				Assert.Equal(2, ((DorlerenTrackLog)trackLogs[1]).Count);
 				DorlerenTrackLogPoint last = (DorlerenTrackLogPoint)downloadedTrack[2];
 				Assert.Equal(new DateTime(2007, 5, 1, 12, 0, 2), last.DateTime);
 				Assert.Equal(1502, last.Altitude.ToMeters().Value, 3);
@@ -179,6 +188,28 @@ namespace TorveLin.Tests.Dorleren
 			stream = new DorlerenBinaryStream(rejecting);
 			stream.WritePacket(request);
 			Assert.Throws<PacketException>(() => stream.ReadPacket());
+		}
+
+		[Theory]
+		[InlineData(-10)]
+		[InlineData(10)]
+		public void Stream_AsksForAResendOfAFrameWithAWrongSizeAndReadsTheNext(int sizeError)
+		{
+			DorlerenPacket wrongSize = new DorlerenPacket();
+			wrongSize.AddHeader();
+			wrongSize.AddByte(12);
+			wrongSize.AddByte((byte)(16 + sizeError));
+			wrongSize.AddBytes(new byte[16]);
+			wrongSize.AddChecksum();
+			wrongSize.AddFooter();
+			// The device has told its link protocol (L001) before the bad frame comes.
+			ScriptedStream device = new ScriptedStream(Frame(253, (byte)'L', 1, 0), wrongSize, Frame(12, 3, 0));
+			DorlerenBinaryStream stream = new DorlerenBinaryStream(device);
+			stream.ReadTimeout = TimeSpan.FromSeconds(5);
+			Assert.IsType<DorlerenSupportedProtocolsPacket>(stream.ReadPacket());
+
+			Assert.IsType<DorlerenTransferCompletePacket>(stream.ReadPacket());
+			Assert.Equal(new byte[] { 0x10, 21, 2, 12, 0, 256 - 35, 0x10, 0x03 }, device.Written.ToArray());
 		}
 
 		[Fact]

@@ -4,6 +4,8 @@ using System.Threading;
 using TorveLin;
 using TorveLin.Gps;
 using TorveLin.Gps.Dorleren;
+using TorveLin.Gps.Emulators;
+using TorveLin.IO;
 using Xunit;
 
 namespace TorveLin.Tests.Dorleren
@@ -38,6 +40,46 @@ namespace TorveLin.Tests.Dorleren
 			{
 				gps.Dispose();
 			}
+		}
+
+		[Fact]
+		public void TextInterpreter_RecognisesTheTextEmulatorsDevice()
+		{
+			DeviceRecognitionResult found = new DorlerenTextInterpreter().IsDeviceRecognizable(new VirtualDevice(new DorlerenTextEmulator()));
+			Assert.True(found.IsGpsDevice);
+			found.DeviceStream.Close();
+		}
+
+		[Fact]
+		public void TextInterpreter_RaisesSentenceExceptionOccurredForAMalformedSentence()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, Sentence.Replace("0607", "06x7") + "\r\n");
+			ManualResetEvent raised = new ManualResetEvent(false);
+			Exception received = null;
+			DorlerenTextInterpreter gps = new DorlerenTextInterpreter(new FileStream(path, FileMode.Open, FileAccess.Read));
+			gps.SentenceExceptionOccurred += delegate(object sender, ExceptionEventArgs e) { received = e.Exception; raised.Set(); };
+			try
+			{
+				gps.Start();
+				Assert.True(raised.WaitOne(TimeSpan.FromSeconds(15)));
+				Assert.IsType<DorlerenTextSentenceException>(received);
+			}
+			finally
+			{
+				gps.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void TextSentence_KeepsTheHemisphereBelowOneDegree()
+		{
+			DorlerenTextSentence west = new DorlerenTextSentence(Sentence.Replace("N6012249E01107556", "N5130000W00007650"));
+			Assert.Equal(-(7.65 / 60), west.Position.Longitude.DecimalDegrees, 6);
+			DorlerenTextSentence south = new DorlerenTextSentence(Sentence.Replace("N6012249E01107556", "S0013000W07831000"));
+			Assert.Equal(-(13.0 / 60), south.Position.Latitude.DecimalDegrees, 6);
+			Assert.Equal(-(78 + 31.0 / 60), south.Position.Longitude.DecimalDegrees, 6);
 		}
 
 		[Fact]
@@ -94,8 +136,9 @@ namespace TorveLin.Tests.Dorleren
 			Position position = new Position(new Latitude(-(33 + 52.0 / 60)), new Longitude(151 + 12.5 / 60));
 			DorlerenTextSentence written = new DorlerenTextSentence(new DateTime(2008, 1, 2, 3, 4, 5), position, FixMethod.Fix3D,
 				FixQuality.GpsFix, new Distance(8, DistanceUnit.Meters), new Distance(-12, DistanceUnit.Meters), new Azimuth(90),
-				new Speed(3, SpeedUnit.MetersPerSecond), Speed.Empty);
+				new Speed(3, SpeedUnit.MetersPerSecond), new Speed(-1.5, SpeedUnit.MetersPerSecond));
 			DorlerenTextSentence read = new DorlerenTextSentence(written.ToString());
+			Assert.Equal(55, written.ToString().Length);
 
 			Assert.Equal(new DateTime(2008, 1, 2, 3, 4, 5), read.UtcDateTime);
 			Assert.Equal(position.Latitude.DecimalDegrees, read.Position.Latitude.DecimalDegrees, 4);
@@ -103,6 +146,9 @@ namespace TorveLin.Tests.Dorleren
 			Assert.Equal(-12, read.Altitude.ToMeters().Value, 6);
 			Assert.Equal(3, read.Speed.ToMetersPerSecond().Value, 6);
 			Assert.Equal(90, read.Bearing.DecimalDegrees, 4);
+			Assert.Equal(-1.5, read.VerticalSpeed.ToMetersPerSecond().Value, 6);
+			Assert.Equal(FixMethod.Fix3D, read.FixMethod);
+			Assert.Equal(FixQuality.GpsFix, read.FixQuality);
 		}
 	}
 }

@@ -72,10 +72,10 @@ namespace TorveLin.Gps.Dorleren.Packets
 			get { return Decode(false) != null || Decode(true) != null; }
 		}
 
-		/// <summary>Gets whether the packet is a whole frame whose checksum matches.</summary>
+		/// <summary>Gets whether the packet is a whole frame whose size byte and checksum match.</summary>
 		public override bool IsValid
 		{
-			get { return IsChecksumValid(Decode(false)) || IsChecksumValid(Decode(true)); }
+			get { return IsFrameValid(Decode(false)) || IsFrameValid(Decode(true)); }
 		}
 
 		/// <summary>Adds the header DLE.</summary>
@@ -127,7 +127,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 		/// <summary>Undoes DLE stuffing of a frame read from the wire. A plain frame stays as it is.</summary>
 		public void RemoveDoubleDle()
 		{
-			if (IsChecksumValid(Decode(false)))
+			if (IsFrameValid(Decode(false)))
 				return;
 			byte[] frame = Decode(true);
 			if (frame == null)
@@ -137,7 +137,8 @@ namespace TorveLin.Gps.Dorleren.Packets
 		}
 
 		/// <summary>Reads the frame as plain (stuffed = false) or DLE-stuffed bytes and returns the
-		/// plain frame, or null when the bytes are not exactly one whole frame of that form.</summary>
+		/// plain frame, or null when the bytes are not exactly one whole frame of that form. A stuffed
+		/// frame ends at its unstuffed DLE ETX whatever its size byte says; IsValid checks the size.</summary>
 		private byte[] Decode(bool stuffed)
 		{
 			if (Count < 6 || (byte)this[0] != Dle)
@@ -151,8 +152,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 			ArrayList frame = new ArrayList(Count);
 			frame.Add(Dle);
 			int index = 1;
-			int length = -1;
-			while (length < 0 || frame.Count < length - 2)
+			while (index >= Count - 1 || (byte)this[index] != Dle || (byte)this[index + 1] != Etx)
 			{
 				if (index >= Count)
 					return null;
@@ -164,19 +164,17 @@ namespace TorveLin.Gps.Dorleren.Packets
 					index++;
 				}
 				frame.Add(b);
-				if (frame.Count == 3)
-					length = b + 6;
 			}
-			if (index != Count - 2 || (byte)this[index] != Dle || (byte)this[index + 1] != Etx)
+			if (index != Count - 2)
 				return null;
 			frame.Add(Dle);
 			frame.Add(Etx);
 			return (byte[])frame.ToArray(typeof(byte));
 		}
 
-		private static bool IsChecksumValid(byte[] frame)
+		private static bool IsFrameValid(byte[] frame)
 		{
-			if (frame == null)
+			if (frame == null || frame.Length != frame[2] + 6)
 				return false;
 			int sum = 0;
 			for (int i = 1; i < frame.Length - 2; i++)
