@@ -125,6 +125,9 @@ namespace TorveLin.Tests.Shapes
 				Assert.Equal("Alpha", marker.Text);
 				Assert.Equal(50, marker.Location.Latitude.DecimalDegrees, 6);
 				Assert.Equal(10, marker.Location.Longitude.DecimalDegrees, 6);
+
+				// Given the .mid of the pair, the .mif beside it is read.
+				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(Assert.Single(Load(GeographicDataSource.Open(folder.File("a.mid"))))).Text);
 			}
 		}
 
@@ -141,20 +144,6 @@ namespace TorveLin.Tests.Shapes
 				Assert.Equal(2, source.Count);
 				LabeledMarker last = source.OfType<LabeledMarker>().Single(marker => marker.Text == "Beta");
 				Assert.Equal(51, last.Location.Latitude.DecimalDegrees, 6);
-			}
-		}
-
-		[Fact]
-		public void OpeningTheMidOfAPairReadsTheMifBesideIt()
-		{
-			using (TempFolder folder = new TempFolder())
-			{
-				File.WriteAllText(folder.File("a.mif"), MifHeader + "Point 10 50\n");
-				File.WriteAllText(folder.File("a.mid"), "\"Alpha\"\n");
-
-				GeographicDataSource source = Load(GeographicDataSource.Open(folder.File("a.mid")));
-
-				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(Assert.Single(source)).Text);
 			}
 		}
 
