@@ -288,6 +288,14 @@ namespace TorveLin.Shapes.IO
 			return null;
 		}
 
+		/// <summary>Returns the file beside the path with the extension, in lower or upper case.</summary>
+		internal static string GetSibling(string filePath, string extension)
+		{
+			string path = Path.ChangeExtension(Path.GetFullPath(filePath), extension);
+			string upper = Path.ChangeExtension(path, extension.ToUpperInvariant());
+			return File.Exists(path) || !File.Exists(upper) ? path : upper;
+		}
+
 		/// <summary>Reads the whole response into memory: loading needs a stream with a length.</summary>
 		private static Stream Download(Uri url)
 		{

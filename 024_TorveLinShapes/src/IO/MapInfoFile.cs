@@ -142,19 +142,10 @@ namespace TorveLin.Shapes.IO
 
 		}
 
-		/// <summary>Returns the full path, or for a .mid the .mif beside it, in upper case when only that exists.</summary>
+		/// <summary>Returns the full path, or for a .mid the .mif beside it.</summary>
 		private static string GetMifPath(string filePath)
 		{
-			string path = Path.GetFullPath(filePath);
-
-			if (!Path.GetExtension(path).Equals(".mid", StringComparison.OrdinalIgnoreCase))
-			{
-				return path;
-			}
-
-			string mifPath = Path.ChangeExtension(path, ".mif");
-
-			return File.Exists(mifPath) ? mifPath : Path.ChangeExtension(path, ".MIF");
+			return Path.GetExtension(filePath).Equals(".mid", StringComparison.OrdinalIgnoreCase) ? GetSibling(filePath, ".mif") : Path.GetFullPath(filePath);
 		}
 
 		public static bool IsStyleApplied

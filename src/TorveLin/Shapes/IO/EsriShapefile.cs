@@ -59,14 +59,6 @@ namespace TorveLin.Shapes.IO
 			get { return _ShapeType; }
 		}
 
-		/// <summary>Returns the file beside the path with the extension, in lower or upper case.</summary>
-		private static string GetSibling(string filePath, string extension)
-		{
-			string path = Path.ChangeExtension(Path.GetFullPath(filePath), extension);
-			string upper = Path.ChangeExtension(path, extension.ToUpperInvariant());
-			return File.Exists(path) || !File.Exists(upper) ? path : upper;
-		}
-
 		protected override void ReadHeader()
 		{
 			if (ReadBigEndianInt32() != EsriFileHeader.FileCode)
