@@ -1829,6 +1829,8 @@ namespace TorveLin.Gis
                 CreateContexts();
                 Transpose(_CurrentProjectedExtent);
             }
+            else
+                Repaint();
         }
 
 

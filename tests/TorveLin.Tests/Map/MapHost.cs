@@ -26,7 +26,7 @@ namespace TorveLin.Tests.Map
 		public readonly Form Form;
 		public readonly TorveLin.Gis.Map Map;
 
-		/// <summary>With <paramref name="shown"/> false, <see cref="Show"/> puts the Map on the form and shows it after adding its shapes.</summary>
+		/// <summary>With <paramref name="shown"/> false, <see cref="Show"/> puts the Map on the form and shows it after adding its shapes, and nothing else.</summary>
 		public MapHost(bool shown = true)
 		{
 			Map = new TorveLin.Gis.Map();
@@ -49,8 +49,8 @@ namespace TorveLin.Tests.Map
 		static Position P(double lat, double lon) { return new Position(new Latitude(lat), new Longitude(lon)); }
 
 		/// <summary>
-		/// Adds the items over a land of 100° × 80° (the map keeps its view within its shapes) and shows
-		/// 66⅔° × 50° around 5°N, 10°W: 9.6 pixels a degree.
+		/// Adds the items over a land of 100° × 80° (the map keeps its view within its shapes) and, on a Map
+		/// already shown, shows 66⅔° × 50° around 5°N, 10°W: 9.6 pixels a degree.
 		/// </summary>
 		public void Show(params GeographicObject[] items)
 		{
@@ -58,7 +58,8 @@ namespace TorveLin.Tests.Map
 			Map.AddRange(items);
 			if (Map.Parent == null)
 				ShowForm();
-			Map.ZoomTo(new GeographicRectangle(-40, 30, 20, -20));
+			else
+				Map.ZoomTo(new GeographicRectangle(-40, 30, 20, -20));
 			Pump(100);
 		}
 

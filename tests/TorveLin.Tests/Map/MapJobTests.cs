@@ -36,7 +36,8 @@ namespace TorveLin.Tests.Map
 		[Fact]
 		public void LayersAndShapesArePaintedThroughTheMapsProjection()
 		{
-			// The shapes are added before the Map is put on the form and shown, as a plain caller does.
+			// The shapes are added before the Map is put on the form and shown, as a plain caller does, and nothing
+			// else is called: the control itself paints them, fitted to its first size.
 			using (MapHost host = new MapHost(false))
 			{
 				Polygon box = Box();
@@ -44,7 +45,7 @@ namespace TorveLin.Tests.Map
 					new Line(new OutlinedStyle(new Pen(Color.Blue, 100)), P(-10, -30), P(-10, 10)),
 					new Marker(new OutlinedFilledStyle(Pens.Black, new SolidBrush(Color.Lime)), P(20, 10), Distance.FromKilometers(300)));
 				host.Show(box, layer);
-				Bitmap bitmap = host.Map.ToBitmap();
+				Bitmap bitmap = host.Draw();
 				Assert.Equal(3, host.Map.Count);
 				Assert.Equal(Color.Red.ToArgb(), Argb(bitmap, host.Map.PixelAt(P(5, -10))));
 				Assert.Equal(Color.Blue.ToArgb(), Argb(bitmap, host.Map.PixelAt(P(-10, -10))));
