@@ -370,17 +370,18 @@ namespace TorveLin.Shapes
 
                 if (Tolerance(previous, current, testPoint) <= tolSq)
                 {
-                    // create a vector normal to a vector from the test point to the center
+                    // offset each end along a vector normal to the segment, so the test point
+                    // lies between the ends when it is on opposite sides of the two normals
                     normalizedPrevious = new PointF(
-                        previous.Y - testPoint.Y,
-                        -(previous.X - testPoint.X));
+                        previous.X + current.Y - previous.Y,
+                        previous.Y - (current.X - previous.X));
 
                     normalizedCurrent = new PointF(
-                        current.Y - testPoint.Y,
-                        -(current.X - testPoint.X));
+                        current.X + current.Y - previous.Y,
+                        current.Y - (current.X - previous.X));
 
-                    previousCross = Orientation(previous, normalizedPrevious, PointF.Empty);
-                    currentCross = Orientation(current, normalizedCurrent, PointF.Empty);
+                    previousCross = Orientation(previous, normalizedPrevious, testPoint);
+                    currentCross = Orientation(current, normalizedCurrent, testPoint);
 
                     if (previousCross >= 0 && currentCross <= 0) return true;
                     if (previousCross <= 0 && currentCross >= 0) return true;

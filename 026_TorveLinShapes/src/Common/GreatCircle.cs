@@ -100,12 +100,12 @@ namespace TorveLin.Shapes.Common
 
             base.Add(_Start);
 
-            // The total distance is divided by the point count, so the last step lands on the end.
-            // At the default of 100, a 980-mile route gives 9.8-mile steps.
-            Distance deltaDistance = _Start.DistanceTo(_End).Divide(_PointCount);
+            // The total distance is divided by the point count minus one, the steps between the
+            // start and the end. At the default of 100, a 980-mile route gives 9.9-mile steps.
+            Distance deltaDistance = _Start.DistanceTo(_End).Divide(_PointCount - 1);
 
             Position currentPosition = _Start;
-            for (int i = 0; i < _PointCount; i++)
+            for (int i = 0; i < _PointCount - 2; i++)
             {
                 // The bearing toward the end is recomputed from each new position, so the path
                 // follows the curving shortest route rather than a single compass heading.

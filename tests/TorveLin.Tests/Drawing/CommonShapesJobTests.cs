@@ -49,6 +49,7 @@ namespace TorveLin.Tests.Drawing
 			GreatCircle circle = new GreatCircle(start, end, 10);
 			// the points are made with the extent
 			Assert.True(circle.ProjectedExtent.Width > 0);
+			Assert.Equal(10, circle.Count);
 			Assert.Equal(end, circle[circle.Count - 1]);
 			Assert.Equal(start.DistanceTo(end).ToKilometers().Value, circle.ArcLength.ToKilometers().Value, 2);
 		}

@@ -52,5 +52,19 @@ namespace TorveLin.Tests.Drawing
 			layer.Search(point, found, Distance.FromKilometers(5));
 			Assert.Equal(new GeographicObject[] { line }, found);
 		}
+
+		[Fact]
+		public void ALayerFindsALineAcrossLongitudeZeroAtAPointAndWithinTolerance()
+		{
+			Line line = new Line(P(51.5, -1), P(51.5, 1));
+			Layer layer = new Layer(line);
+			List<GeographicObject> found = new List<GeographicObject>();
+			layer.Search(P(51.5, 0.5), found);
+			Assert.Equal(new GeographicObject[] { line }, found);
+			found.Clear();
+			// about 1 km north of the line
+			layer.Search(Projection.Default.ToPointF(P(51.51, 0)), found, Distance.FromKilometers(5));
+			Assert.Equal(new GeographicObject[] { line }, found);
+		}
 	}
 }
