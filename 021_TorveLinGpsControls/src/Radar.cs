@@ -90,6 +90,9 @@ namespace TorveLin.Gps.Controls
 					{
 						_blips[k].SetRange(_range);
 					}
+
+					_rangeLabel.Text = _range.ToString();
+					Repaint();
 				}
 			}
 			get

@@ -78,7 +78,7 @@ namespace TorveLin.Gps.Controls
 				{
 					_text = value;
 					SizeF size = GraphicsContext.DesktopGraphics.MeasureString(_text, _font);
-					_layoutRectangle = RectangleFHelper.CenterOn(new RectangleF(0, 0, size.Width, size.Height), PointF.Empty);
+					_layoutRectangle = RectangleFHelper.CenterOn(new RectangleF(0, 0, size.Width, size.Height), RectangleFHelper.Center(_layoutRectangle));
 					OnInvalidated();
 				}
 			}

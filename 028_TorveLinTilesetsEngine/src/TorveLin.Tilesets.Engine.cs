@@ -339,6 +339,7 @@ namespace TorveLin.Tilesets.Engine
 					float coverageRatio = Tileset.CalculateCoverageRatio((Int32)parameters.TileSize, (Int32)parameters.TargetResolution);
 
 					// configuration for the geographic object indicating how to query its internal tree structures
+					int maximumSearchResults = GeographicObject.MaximumSearchResults;
 					GeographicObject.MaximumSearchResults = 1;
 
 					int smallTileSize = (int)parameters.TileSize;
@@ -373,6 +374,8 @@ namespace TorveLin.Tilesets.Engine
 							break;
 						}
 					}
+
+					GeographicObject.MaximumSearchResults = maximumSearchResults;
 				}
 			}
 		}

@@ -109,6 +109,7 @@ namespace TorveLin.Shapes.Decorations
 		{
 			_Minimum = minimum;
 			_Maximum = maximum;
+			_Value = minimum;
 
 			_Size = size;
 			_Alignment = alignment;

@@ -256,6 +256,28 @@ namespace TorveLin.Shapes.Decorations
 					10.0F);
 
 				break;
+
+				// Middle:
+			case ContentAlignment.MiddleLeft:
+				_Adjustment.Translate(10.0F, (context.PixelExtent.Height * 0.5F) - (shapeBounds.Height * 0.5F));
+				break;
+			case ContentAlignment.MiddleCenter:
+				_Adjustment.Translate((context.PixelExtent.Width * 0.5F) - (shapeBounds.Width * 0.5F), (context.PixelExtent.Height * 0.5F) - (shapeBounds.Height * 0.5F));
+				break;
+			case ContentAlignment.MiddleRight:
+				_Adjustment.Translate(context.PixelExtent.Width - shapeBounds.Width - 10.0F, (context.PixelExtent.Height * 0.5F) - (shapeBounds.Height * 0.5F));
+				break;
+
+				// Bottom:
+			case ContentAlignment.BottomLeft:
+				_Adjustment.Translate(10.0F, context.PixelExtent.Height - shapeBounds.Height - 10.0F);
+				break;
+			case ContentAlignment.BottomCenter:
+				_Adjustment.Translate((context.PixelExtent.Width * 0.5F) - (shapeBounds.Width * 0.5F), context.PixelExtent.Height - shapeBounds.Height - 10.0F);
+				break;
+			case ContentAlignment.BottomRight:
+				_Adjustment.Translate(context.PixelExtent.Width - shapeBounds.Width - 10.0F, context.PixelExtent.Height - shapeBounds.Height - 10.0F);
+				break;
 			}
 
 			double rawDirection = 0.0;
@@ -275,7 +297,7 @@ namespace TorveLin.Shapes.Decorations
 				context.ReverseTransform.TransformPoints(points);
 
 				rawDirection = (float) LineAngle(points[0],
-					context.Projection.ToPointF(Position.NorthPole));
+					context.Projection.ToPointF(context.Projection.ToPosition(points[0]).TranslateTo(0.0, Distance.FromKilometers(1))));
 
 				break;
 
@@ -284,7 +306,7 @@ namespace TorveLin.Shapes.Decorations
 				// direction is based on the center of the screen
 				rawDirection =
 					(float) LineAngle(RectangleFHelper.Center(context.ProjectedExtent),
-					context.Projection.ToPointF(Position.NorthPole));
+					context.Projection.ToPointF(context.Projection.ToPosition(RectangleFHelper.Center(context.ProjectedExtent)).TranslateTo(0.0, Distance.FromKilometers(1))));
 
 				break;
 

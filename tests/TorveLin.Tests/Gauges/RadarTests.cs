@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using TorveLin.Gps.Controls;
 using TorveLin.Gps.Nmea;
@@ -67,6 +69,30 @@ namespace TorveLin.Tests.Gauges
 				{
 					Assert.True(IsGreen(GaugeHost.At(bitmap, 0.25, 90)));
 					Assert.False(IsGreen(GaugeHost.At(bitmap, 0.5, 90)));
+				}
+			}
+		}
+
+		[Fact]
+		public void ABlipMovedAlongItsBearingAndARangeSetWhileShownAreRedrawn()
+		{
+			Radar radar = new Radar();
+			radar.Center = Centre;
+			radar.Add(Centre.TranslateTo(new Azimuth(0), Distance.FromMeters(500)));
+			using (GaugeHost host = new GaugeHost(radar))
+			using (Bitmap before = host.Draw())
+			{
+				radar[0] = Centre.TranslateTo(new Azimuth(0), Distance.FromMeters(600));
+				using (Bitmap moved = host.Draw())
+					Assert.True(IsGreen(GaugeHost.At(moved, 0.6, 0)));
+				radar.Range = Distance.FromMeters(2000);
+				using (Bitmap after = host.Draw())
+				{
+					Assert.True(IsGreen(GaugeHost.At(after, 0.3, 0)));
+					// The range label below the centre reads the new range in its place.
+					List<Point> label = Enumerable.Range(0, 60 * 20).Select(i => new Point(70 + i % 60, 160 + i / 60)).ToList();
+					Assert.Contains(label, p => before.GetPixel(p.X, p.Y) != after.GetPixel(p.X, p.Y));
+					Assert.Contains(label, p => after.GetPixel(p.X, p.Y).GetBrightness() < 0.3);
 				}
 			}
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using TorveLin.Shapes.Decorations;
 using TorveLin.Tests.Map;
 using Xunit;
@@ -28,6 +29,7 @@ namespace TorveLin.Tests.Tiles
 					g.Clear(Color.Blue);
 				host.Map.Add(new Logo(image, ContentAlignment.BottomCenter));
 				host.Map.Add(new Compass(ContentAlignment.TopRight, CompassBearingOrigin.CenterCompass));
+				host.Map.Add(new Compass(ContentAlignment.MiddleLeft, CompassBearingOrigin.CenterScreen));
 				ProgressIndicator progress = new ProgressIndicator(100);
 				progress.Value = 40;
 				host.Map.Add(progress);
@@ -36,7 +38,7 @@ namespace TorveLin.Tests.Tiles
 				host.Map.Add(StreamMonitor.Current);
 				try
 				{
-					// Far from the pole's meridian the compass turns to point at the pole.
+					// Far from the pole's meridian the compasses still point straight up, as the meridians run.
 					host.Map.ZoomTo(new GeographicRectangle(0, 40, 80, -20));
 					Bitmap map = host.Map.ToBitmap();
 					// The logo keeps 10 pixels from the bottom, centred: (300, 450) to (340, 470).
@@ -45,6 +47,9 @@ namespace TorveLin.Tests.Tiles
 					// The compass turns about its centre, where its quadrants meet, 47 pixels in from its corner (556, 10).
 					Assert.NotEqual(Color.White.ToArgb(), map.GetPixel(603, 57).ToArgb());
 					Assert.Equal(Color.White.ToArgb(), map.GetPixel(540, 57).ToArgb());
+					// Their north arms, 30 pixels up from their centres: (603, 57), and (57, 250) at the middle left.
+					Assert.NotEqual(Color.White.ToArgb(), map.GetPixel(603, 27).ToArgb());
+					Assert.NotEqual(Color.White.ToArgb(), map.GetPixel(57, 220).ToArgb());
 					// 150 × 20 bars: the indicator at the top centre filled to 40 %, the stream's bar at the
 					// bottom left filled to 25 %, the monitored stream's bar 4 pixels in from the bottom right at 75 %.
 					Assert.True(Near(map.GetPixel(290, 15), ProgressIndicator.DefaultFillColor));
@@ -81,9 +86,12 @@ namespace TorveLin.Tests.Tiles
 			using (MapHost host = new MapHost())
 			{
 				ProgressIndicator progress = new ProgressIndicator(50, 150, new SizeF(100, 20), ContentAlignment.TopLeft, Color.White, Color.Green, Color.Black, Color.Black, ProgressIndicator.DefaultFont);
+				host.Map.Add(progress);
+				// Until its value is set it shows its minimum, 0 %, not -50: nothing is written past the first digit.
+				Bitmap start = host.Map.ToBitmap();
+				Assert.DoesNotContain(Enumerable.Range(0, 30 * 14), i => start.GetPixel(16 + i % 30, 3 + i / 30).GetBrightness() < 0.3);
 				progress.IsPercentageDisplayed = false;
 				progress.Value = 100;
-				host.Map.Add(progress);
 				Bitmap map = host.Map.ToBitmap();
 				Assert.Equal(Color.Green.ToArgb(), map.GetPixel(45, 10).ToArgb());
 				Assert.Equal(Color.White.ToArgb(), map.GetPixel(55, 10).ToArgb());

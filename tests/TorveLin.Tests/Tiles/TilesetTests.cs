@@ -15,7 +15,7 @@ namespace TorveLin.Tests.Tiles
 	/// <summary>
 	/// Tilesets generated from a red box (30°W–30°E, 20°S–40°N) into a temporary folder, at zoom levels 1 and 2
 	/// in tiles of 64 pixels: 8 × 8 tiles at level 1 and 16 × 16 at level 2. The generator sets the shared
-	/// GeographicObject.MaximumSearchResults, so these tests run in the Map collection and restore it.
+	/// GeographicObject.MaximumSearchResults while it runs, so these tests run in the Map collection and restore it.
 	/// </summary>
 	[Collection("Map")]
 	public class TilesetTests : IDisposable
@@ -122,6 +122,8 @@ namespace TorveLin.Tests.Tiles
 			Assert.True(Tileset.Exists(_Directory));
 			Assert.Equal(new string[] { "started", "zoom level", "completed Red box" }, events.FindAll(delegate(string e) { return e != "interval"; }));
 			Assert.Contains("interval", events);
+			// The generator gives back the search limit it narrows for its own tile queries.
+			Assert.Equal(_MaximumSearchResults, GeographicObject.MaximumSearchResults);
 		}
 
 		[Fact]

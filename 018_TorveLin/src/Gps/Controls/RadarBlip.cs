@@ -27,6 +27,7 @@ namespace TorveLin.Gps.Controls {
                     Distance range = _orientation.DistanceTo(_location).ToMeters();
                     _rangeLength = new PointF(0.0F, -1.0F + _rangeScale * (float)range.Value);
                     Value = _orientation.BearingTo(_location).DecimalDegrees;
+                    OnInvalidated();
                 }
             }
         }
@@ -39,6 +40,7 @@ namespace TorveLin.Gps.Controls {
                     Distance range = _orientation.DistanceTo(_location).ToMeters();
                     _rangeLength = new PointF(0.0F, -1.0F + _rangeScale * (float)range.Value);
                     Value = _orientation.BearingTo(_location).DecimalDegrees;
+                    OnInvalidated();
                 }
             }
         }
