@@ -441,6 +441,11 @@ namespace TorveLin.Gps.Dorleren {
 				OnSentenceExceptionOccurred(ex);
 				throw;
 			}
+			if (sentence == null) {
+				// End of a recorded file: wait for the next sentence.
+				Thread.Sleep(10);
+				return;
+			}
 			OnPacketReceived(sentence);//msg the packet has been received
 			OnSentenceReceived(sentence);
 			ParseSentence(sentence);

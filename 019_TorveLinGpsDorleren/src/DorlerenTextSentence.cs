@@ -254,7 +254,7 @@ namespace TorveLin.Gps.Dorleren {
 				sentence.Append(this.Position.Longitude.ToString("hhhmm.mmm", DorlerenTextCultureInfo).Replace(".", ""));
 
 				switch (this.FixQuality) {
-					case FixQuality.Unknown:
+					default:
 						sentence.Append("_");
 						break;
 					case FixQuality.NoFix:

@@ -499,7 +499,23 @@ namespace TorveLin.Gps.Dorleren
     /// </param>
     public DorlerenTextSentence ReadSentence(bool allowExceptions)
     {
-      return new DorlerenTextSentence(ReadLine());
+      string line = ReadLine(allowExceptions);
+      if (line == null)
+      {
+        return null;
+      }
+      try
+      {
+        return new DorlerenTextSentence(line);
+      }
+      catch (DorlerenTextSentenceException)
+      {
+        if (allowExceptions)
+        {
+          throw;
+        }
+        return null;
+      }
     }
 
     // ReadSentence().Position

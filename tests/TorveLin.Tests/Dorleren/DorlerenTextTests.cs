@@ -43,11 +43,36 @@ namespace TorveLin.Tests.Dorleren
 		}
 
 		[Fact]
-		public void TextInterpreter_RecognisesTheTextEmulatorsDevice()
+		public void TextInterpreter_RecognisesTheTextEmulatorsDeviceButNotAnNmeaOne()
 		{
 			DeviceRecognitionResult found = new DorlerenTextInterpreter().IsDeviceRecognizable(new VirtualDevice(new DorlerenTextEmulator()));
 			Assert.True(found.IsGpsDevice);
 			found.DeviceStream.Close();
+			Assert.False(new DorlerenTextInterpreter().IsDeviceRecognizable(new VirtualDevice(new DeLormeEarthmateUsbEmulator())).IsGpsDevice);
+		}
+
+		[Fact]
+		public void TextInterpreter_WaitsQuietlyAtTheEndOfAFile()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, Sentence + "\r\n");
+			ManualResetEvent position = new ManualResetEvent(false);
+			int exceptions = 0;
+			DorlerenTextInterpreter gps = new DorlerenTextInterpreter(new FileStream(path, FileMode.Open, FileAccess.Read));
+			gps.PositionChanged += delegate { position.Set(); };
+			gps.ExceptionOccurred += delegate { exceptions++; };
+			try
+			{
+				gps.Start();
+				Assert.True(position.WaitOne(TimeSpan.FromSeconds(15)));
+				Thread.Sleep(500);
+				Assert.Equal(0, exceptions);
+			}
+			finally
+			{
+				gps.Dispose();
+				File.Delete(path);
+			}
 		}
 
 		[Fact]
@@ -104,7 +129,7 @@ namespace TorveLin.Tests.Dorleren
 					Position second = stream.ReadPosition();
 					Assert.Equal(-(33 + 52.0 / 60), second.Latitude.DecimalDegrees, 6);
 					Assert.Equal(-(70 + 7.556 / 60), second.Longitude.DecimalDegrees, 6);
-					Assert.Null(stream.ReadLine());
+					Assert.Null(stream.ReadSentence());
 				}
 			}
 			finally
@@ -149,6 +174,13 @@ namespace TorveLin.Tests.Dorleren
 			Assert.Equal(-1.5, read.VerticalSpeed.ToMetersPerSecond().Value, 6);
 			Assert.Equal(FixMethod.Fix3D, read.FixMethod);
 			Assert.Equal(FixQuality.GpsFix, read.FixQuality);
+
+			DorlerenTextSentence estimated = new DorlerenTextSentence(new DorlerenTextSentence(new DateTime(2008, 1, 2, 3, 4, 5), position, FixMethod.Fix3D,
+				FixQuality.Estimated, new Distance(8, DistanceUnit.Meters), new Distance(-12, DistanceUnit.Meters), new Azimuth(90),
+				new Speed(3, SpeedUnit.MetersPerSecond), new Speed(-1.5, SpeedUnit.MetersPerSecond)).ToString());
+			Assert.Equal(FixQuality.Unknown, estimated.FixQuality);
+			Assert.Equal(-12, estimated.Altitude.ToMeters().Value, 6);
+			Assert.Equal(-1.5, estimated.VerticalSpeed.ToMetersPerSecond().Value, 6);
 		}
 	}
 }

@@ -101,11 +101,13 @@ namespace TorveLin.Tests.Gps
 		}
 
 		[Fact]
-		public void WritesAGllLongitudeWithThreeDegreeDigits()
+		public void WritesGllAndGgkLongitudesWithThreeDegreeDigits()
 		{
 			GpgllSentence gll = new GpgllSentence(new Position(new Latitude(52.5), new Longitude(5.25)), DateTime.UtcNow, true);
 			Assert.Equal("5230.0000", gll.Words[1]);
 			Assert.Equal("00515.0000", gll.Words[3]);
+			GpggkSentence ggk = new GpggkSentence(DateTime.UtcNow, new Position(new Latitude(52.5), new Longitude(8.25)), FixQuality.NoFix, 0, new DilutionOfPrecision(1), new Distance(0, DistanceUnit.Meters));
+			Assert.Equal("00815.0000", ggk.Words[4]);
 		}
 
 		[Fact]

@@ -43,13 +43,13 @@ namespace TorveLin.Gps.Nmea
       s.Append(".");
       s.Append(UtcDateTime.Millisecond.ToString(NmeaCultureInfo).PadLeft(3, '0'));
       s.Append(",");
-      // Both coordinates use 'hhmm.' plus MaximumPrecisionDigits minute digits, with the minus
-      // sign stripped.
+      // Latitude uses 'hhmm.' and longitude 'hhhmm.', plus MaximumPrecisionDigits minute digits,
+      // with the minus sign stripped.
       s.Append(this.Position.Latitude.ToString("hhmm." + "".PadLeft(MaximumPrecisionDigits, 'm'), NmeaCultureInfo).Replace("-", ""));
       s.Append(",");
       s.Append(this.Position.Latitude.ToString("i"));
       s.Append(",");
-      s.Append(this.Position.Longitude.ToString("hhmm." + "".PadLeft(MaximumPrecisionDigits, 'm'), NmeaCultureInfo).Replace("-", ""));
+      s.Append(this.Position.Longitude.ToString("hhhmm." + "".PadLeft(MaximumPrecisionDigits, 'm'), NmeaCultureInfo).Replace("-", ""));
       s.Append(",");
       s.Append(this.Position.Longitude.ToString("i"));
       s.Append(",");
