@@ -83,7 +83,12 @@ namespace TorveLin.Shapes.IO {
 		/// <value>The content length in units.</value>
 		public override Int32 ContentLength {
 			get {
-				int unitLength = base.ContentLength + 16 + 2 + 2 + _indices.Count * 2 + _points.Count * 4 * 2;
+				int unitLength = base.ContentLength + 16 + 2 + _points.Count * 4 * 2;
+
+				if (ShapeType != ShapefileRecordType.MultiPoint && ShapeType != ShapefileRecordType.MultiPointM &&
+					ShapeType != ShapefileRecordType.MultiPointZ) {
+					unitLength += 2 + _indices.Count * 2;
+				}
 
 				if (ShapeType == ShapefileRecordType.MultiPointZ || ShapeType == ShapefileRecordType.PolygonZ ||
 					ShapeType == ShapefileRecordType.PolyLineZ) {

@@ -91,7 +91,9 @@ namespace TorveLin.Shapes.IO
 
 				for (int n = 0; n < length; n++) {
 					Add(layer[n]);
-					fileLength += _shapeRecords[n].RecordLength;
+				}
+				foreach (ShapeRecord record in _shapeRecords) {
+					fileLength += record.RecordLength;
 				}
 				
 				// 16-bit WORD counting
@@ -204,9 +206,9 @@ namespace TorveLin.Shapes.IO
 
 					// add to the shape container
 					if (marker != null) {
-						// If the shapefile is a POINT ShapeType and the layer contains one marker,
-						// return this marker (can't have a multi-point ShapeType and only one point)
-						if ( (count == 1 && (n == (count - 1) && _recordType == ShapefileRecordType.Point)) || 
+						// If the shapefile is a POINT ShapeType, return the layer's last marker
+						// (the markers before it were added as records of their own)
+						if ( (n == (count - 1) && _recordType == ShapefileRecordType.Point) || 
 							(_recordType == ShapefileRecordType.PointM || _recordType == ShapefileRecordType.PointZ)) {
 							return GetPoint(marker.Location, (z.Length == 0) ? null : (object)z[0],
 											(m.Length == 0) ? null : (object)m[0]);

@@ -140,7 +140,7 @@ namespace TorveLin.Shapes.IO {
             modelPixelScale[1] = scale.Y;
 
             //geotiff keys
-            values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GTModelTypeGeoKey, TiffTagLocation.Local, 1, (ushort)ModelTypeCode.ModelTypeProjected));
+            values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GTModelTypeGeoKey, TiffTagLocation.Local, 1, (ushort)(projectedCoordinateSystem == null ? ModelTypeCode.ModelTypeGeographic : ModelTypeCode.ModelTypeProjected)));
             values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GTRasterTypeGeoKey, TiffTagLocation.Local, 1, (ushort)RasterTypeCode.RasterPixelIsArea));
             values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GTCitationGeoKey, TiffTagLocation.GeoAsciiParmsTag, 0, 0, CITATION));
             if (geographicCoordinateSystem != null)

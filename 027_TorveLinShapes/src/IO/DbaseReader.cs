@@ -418,7 +418,8 @@ namespace TorveLin.Shapes.IO
 					return "? ".IndexOf((char)_Buffer[byteOffset]) >= 0 ? null : (object)GetBoolean(column);
 
 				case DbaseColumnType.Date:
-					return GetDateTime(column);
+					// A blank date is no value.
+					return GetString(column).Length == 0 ? null : (object)GetDateTime(column);
 
 				case DbaseColumnType.String:
 				case DbaseColumnType.Memo:

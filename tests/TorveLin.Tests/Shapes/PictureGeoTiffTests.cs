@@ -79,6 +79,25 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void AGeoTiffOfAGeographicSystemAloneIsOfTheGeographicModelType()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				List<GeoTiffTiePoint> tiePoints = new List<GeoTiffTiePoint> { new GeoTiffGeographicTiePoint(new Point(0, 0), new Position(new Latitude(60), new Longitude(10))) };
+				GeoTiffKeySummary written = new GeoTiffKeySummary(tiePoints, new PointD(0.25, 0.375), GeographicCoordinateSystem.FromEPSGNumber(4326), null, new Size(4, 4));
+
+				using (Bitmap image = new Bitmap(4, 4))
+				{
+					GeoTiff.CreateTo(image, folder.File("wgs.tif"), written);
+				}
+
+				GeoTiffKeySummary summary = GeoTiff.FromFile(folder.File("wgs.tif"));
+				Assert.Equal(ModelTypeCode.ModelTypeGeographic, summary.ModelType);
+				Assert.Equal(58.5, summary.TiePoints[1].Latitude.DecimalDegrees, 6);
+			}
+		}
+
+		[Fact]
 		public void WritesAGeoreferencedPictureAsGeoTiffAndReadsItsKeysAndTiePointsBack()
 		{
 			using (TempFolder folder = new TempFolder())

@@ -103,7 +103,14 @@ namespace TorveLin.Tests.Shapes
 				WriteShapefile(layer, folder.File("out.shp"), ShapefileRecordType.Polygon);
 				Layer point = new Layer();
 				point.Add(new Marker(new Position(new Latitude(50), new Longitude(10))));
+				Layer markers = new Layer();
+				foreach (double x in new double[] { 1, 3, 5 })
+					markers.Add(new Marker(new Position(new Latitude(x + 1), new Longitude(x))));
+				point.Add(markers);
 				WriteShapefile(point, folder.File("point.shp"), ShapefileRecordType.Point);
+				Layer line = new Layer();
+				line.Add(new Line(Ring(new double[] { 1, 2, 3, 4, 5, 6 })));
+				WriteShapefile(line, folder.File("multi.shp"), ShapefileRecordType.MultiPoint);
 
 				byte[] bytes = File.ReadAllBytes(folder.File("out.shp"));
 
@@ -127,6 +134,13 @@ namespace TorveLin.Tests.Shapes
 				bytes = File.ReadAllBytes(folder.File("point.shp"));
 				Assert.Equal(1, BitConverter.ToInt32(bytes, 108));
 				Assert.Equal(10, TempFolder.ReadBigEndian(bytes, 104));
+				// A layer of markers is one Point record a marker, all counted in the file length.
+				Assert.Equal(100 + 4 * 28, bytes.Length);
+				Assert.Equal(bytes.Length / 2, TempFolder.ReadBigEndian(bytes, 24));
+
+				// A MultiPoint record has no part count or part starts.
+				bytes = File.ReadAllBytes(folder.File("multi.shp"));
+				Assert.Equal((bytes.Length - 108) / 2, TempFolder.ReadBigEndian(bytes, 104));
 			}
 		}
 
@@ -195,7 +209,7 @@ namespace TorveLin.Tests.Shapes
 			{
 				File.WriteAllBytes(folder.File("t.dbf"), TempFolder.Dbase(new[] { "LONGTEXT,C,12", "SHORT,C,3", "AREA,N,8", "OPEN,L,1", "SINCE,D,8", "RATE,F,8" },
 					new[] { "  padded  ", "ab", "12.50", "T", "10480101", "12.75" }, new[] { "x", "y", "", "F", "20240102", "" },
-					new[] { "", "", "", "?", "20240102", "" }));
+					new[] { "", "", "", "?", "", "" }));
 
 				using (DbaseReader reader = new DbaseReader(folder.File("t.dbf")))
 				{
@@ -219,6 +233,8 @@ namespace TorveLin.Tests.Shapes
 					Assert.Equal(false, reader.GetValue(3));
 					reader.Read();
 					Assert.Null(reader.GetValue(3));
+					// A blank date is no value.
+					Assert.Null(reader.GetValue(4));
 				}
 			}
 		}
