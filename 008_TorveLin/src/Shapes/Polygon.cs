@@ -891,7 +891,7 @@ namespace TorveLin.Shapes
         /// <returns>Returns true if the polygon is clockwise.</returns>
         public static bool IsClockwise(Polygon polygon)
         {
-            // Find the index of the point with the smallest x value
+            // Find the index of the point with the smallest x value, and of those the smallest y, a corner
             // The other two points that are on the outside of the polygon are next to it
             double smallestX = double.MaxValue;
             double x;
@@ -904,7 +904,7 @@ namespace TorveLin.Shapes
                 Position item = polygon[i];
                 x = item.Longitude.DecimalDegrees;
 
-                if (x < smallestX)
+                if (x < smallestX || (x == smallestX && item.Latitude.DecimalDegrees < polygon[index].Latitude.DecimalDegrees))
                 {
                     smallestX = x;
                     index = i;

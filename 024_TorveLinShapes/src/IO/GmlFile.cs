@@ -697,7 +697,7 @@ namespace TorveLin.Shapes.IO
 
                case XmlNodeType.EndElement:
 
-                  if (object.ReferenceEquals(name, ElementMultiPolygon))
+                  if (object.ReferenceEquals(name, ElementMultiPolygon) || object.ReferenceEquals(name, ElementMultiGeometry))
                   {
                      _Reader.Read();
 

@@ -364,10 +364,15 @@ namespace TorveLin.Shapes.IO
         /// <summary>
         /// Converts a field to the column type. A logical is written T or F and a date as yyyyMMdd,
         /// forms Convert.ChangeType does not know; the invariant culture means a period is expected
-        /// as the decimal separator whatever the device settings are.
+        /// as the decimal separator whatever the device settings are. A blank value of a typed
+        /// column is no value.
         /// </summary>
         private static object ChangeType(String text, Type type)
         {
+            if (type != typeof(String) && text.Trim().Length == 0)
+            {
+                return null;
+            }
             if (type == typeof(Boolean) && (text == "T" || text == "F"))
             {
                 return text == "T";

@@ -72,6 +72,11 @@ namespace TorveLin.Tests.Shapes
 				LabeledMarker placemark = Assert.IsType<LabeledMarker>(Assert.Single(source));
 				Assert.Equal("A", placemark.Text);
 				Assert.Equal(50, placemark.Location.Latitude.DecimalDegrees, 6);
+
+				// A MultiGeometry ends at its own end tag; the placemark after it is read too.
+				string ring = "<Polygon><outerBoundaryIs><LinearRing><coordinates>0,0 0,1 1,1 0,0</coordinates></LinearRing></outerBoundaryIs></Polygon>";
+				File.WriteAllText(folder.File("b.kml"), Kml.Replace("<Document>", "<Document><Placemark><name>M</name><MultiGeometry>" + ring + ring + "</MultiGeometry></Placemark>"));
+				Assert.Equal(2, Load(GeographicDataSource.Open(folder.File("b.kml"))).Count);
 			}
 		}
 
@@ -158,6 +163,11 @@ namespace TorveLin.Tests.Shapes
 				GeographicDataSource source = Load(new MapInfoFile(folder.File("a.mif")));
 
 				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(Assert.Single(source)).Text);
+
+				// A blank logical or date reads as no value.
+				File.WriteAllText(folder.File("b.mif"), File.ReadAllText(folder.File("a.mif")) + "Point 11 51\nPoint 12 52\nPoint 13 53\n");
+				File.WriteAllText(folder.File("b.mid"), "\"Alpha\",T,20240315\nB,F,\nC,T,        \nD,,19991231\n");
+				Assert.Equal("ABCD", string.Concat(Load(new MapInfoFile(folder.File("b.mif"))).Cast<LabeledMarker>().Select(marker => marker.Text[0])));
 			}
 		}
 
@@ -177,13 +187,14 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
-		public void ARegionWithAHoleStartingAtItsWesternmostVertexIsOnePolygon()
+		public void ARegionWithACounterClockwiseHoleIsOnePolygon()
 		{
+			// A clockwise outer ring and a counter-clockwise hole, starting at its smallest x and
+			// closed by repeating that point, or starting half-way along its left edge.
+			foreach (string hole in new[] { "2 2\n8 2\n8 8\n2 8\n2 2\n", "2 3\n2 2\n4 2\n4 4\n2 4\n" })
 			using (TempFolder folder = new TempFolder())
 			{
-				// A clockwise outer ring and a counter-clockwise hole, each starting at its smallest x
-				// and closed by repeating that point.
-				File.WriteAllText(folder.File("r.mif"), "Version 300\nColumns 1\n  Name Char(20)\nData\n\nRegion 2\n  5\n0 0\n0 10\n10 10\n10 0\n0 0\n  5\n2 2\n8 2\n8 8\n2 8\n2 2\n");
+				File.WriteAllText(folder.File("r.mif"), "Version 300\nColumns 1\n  Name Char(20)\nData\n\nRegion 2\n  5\n0 0\n0 10\n10 10\n10 0\n0 0\n  5\n" + hole);
 
 				GeographicDataSource source = Load(new MapInfoFile(folder.File("r.mif")));
 
