@@ -218,6 +218,12 @@ namespace TorveLin.Shapes.Decorations
 			return 90.0 + 180 * Math.Atan2(dy, dx) / Math.PI;
 		}
 
+		/// <summary>The angle from a projected point toward a position a little north of its own.</summary>
+		private double NorthAngle(GraphicsContext context, PointF point)
+		{
+			return LineAngle(point, context.Projection.ToPointF(context.Projection.ToPosition(point).TranslateTo(0.0, Distance.FromKilometers(1))));
+		}
+
 		/// <summary>
 		/// Handles the renering of the compass.
 		/// </summary>
@@ -296,17 +302,14 @@ namespace TorveLin.Shapes.Decorations
 
 				context.ReverseTransform.TransformPoints(points);
 
-				rawDirection = (float) LineAngle(points[0],
-					context.Projection.ToPointF(context.Projection.ToPosition(points[0]).TranslateTo(0.0, Distance.FromKilometers(1))));
+				rawDirection = (float) NorthAngle(context, points[0]);
 
 				break;
 
 			case CompassBearingOrigin.CenterScreen:
 
 				// direction is based on the center of the screen
-				rawDirection =
-					(float) LineAngle(RectangleFHelper.Center(context.ProjectedExtent),
-					context.Projection.ToPointF(context.Projection.ToPosition(RectangleFHelper.Center(context.ProjectedExtent)).TranslateTo(0.0, Distance.FromKilometers(1))));
+				rawDirection = (float) NorthAngle(context, RectangleFHelper.Center(context.ProjectedExtent));
 
 				break;
 
