@@ -359,7 +359,7 @@ namespace TorveLin.Shapes.IO
 
 							if (_IsStyleApplied)
 							{
-								tokens = _CurrentLine.Split(new char[] { ' ' });
+								tokens = _CurrentLine.Trim().Split(new char[] { ' ' });
 
 								switch (tokens[0].ToUpper(System.Globalization.CultureInfo.InvariantCulture))
 								{
@@ -393,7 +393,7 @@ namespace TorveLin.Shapes.IO
 							}
 							if (_IsStyleApplied)
 							{
-								tokens = _CurrentLine.Split(new char[] { ' ' });
+								tokens = _CurrentLine.Trim().Split(new char[] { ' ' });
 
 								switch (tokens[0].ToUpper(System.Globalization.CultureInfo.InvariantCulture))
 								{
@@ -481,7 +481,7 @@ namespace TorveLin.Shapes.IO
 
 									if (_IsStyleApplied)
 									{
-										tokens = _CurrentLine.Split(new char[] { ' ' });
+										tokens = _CurrentLine.Trim().Split(new char[] { ' ' });
 
 										switch (tokens[0].ToUpper(System.Globalization.CultureInfo.InvariantCulture))
 										{
@@ -555,7 +555,7 @@ namespace TorveLin.Shapes.IO
 							}
 
 							string dt = _CurrentLine;
-							tokens = dt.Split(new char[] { ' ' });
+							tokens = dt.Trim().Split(new char[] { ' ' });
 
 							switch (tokens[0].ToUpper(System.Globalization.CultureInfo.InvariantCulture))
 							{
@@ -652,21 +652,14 @@ namespace TorveLin.Shapes.IO
 
 							if (nRegionCount > 1)
 							{
-								if (polyhole == null)
+								if (polyhole == null || Polygon.IsClockwise(poly))
 								{
 									polyhole = poly;
 									layer.Add(poly);
 								}
 								else
 								{
-									if (Polygon.IsClockwise(poly))
-									{
-										layer.Add(poly);
-									}
-									else
-									{
-										polyhole.AddHole(poly);
-									}
+									polyhole.AddHole(poly);
 								}
 							}
 
@@ -683,7 +676,7 @@ namespace TorveLin.Shapes.IO
 
 							if (_IsStyleApplied)
 							{
-								tokens = _CurrentLine.Split(new char[] { ' ' });
+								tokens = _CurrentLine.Trim().Split(new char[] { ' ' });
 
 								switch (tokens[0].ToUpper(System.Globalization.CultureInfo.InvariantCulture))
 								{
@@ -704,17 +697,28 @@ namespace TorveLin.Shapes.IO
 						}
 						if (_IsStyleApplied)
 						{
+							Style regionStyle = null;
+
 							if (brush != null && pen != null)
 							{
-								((GeographicPath)poly).Style = new OutlinedFilledStyle(pen, brush);
+								regionStyle = new OutlinedFilledStyle(pen, brush);
 							}
 							else if (brush != null && pen == null)
 							{
-								((GeographicPath)poly).Style = new FilledStyle(brush);
+								regionStyle = new FilledStyle(brush);
 							}
 							else if (brush == null && pen != null)
 							{
-								((GeographicPath)poly).Style = new OutlinedStyle(pen);
+								regionStyle = new OutlinedStyle(pen);
+							}
+
+							// The style is the region's: each of its polygons takes it, not only the ring read last.
+							foreach (GeographicPath part in layer ?? (IEnumerable<GeographicObject>)new[] { poly })
+							{
+								if (regionStyle != null)
+								{
+									part.Style = regionStyle;
+								}
 							}
 						}
 
@@ -858,7 +862,7 @@ namespace TorveLin.Shapes.IO
 			string s = _CurrentLine.Replace(" ,", "").Replace(", ", "").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
 			string[] StyleArgs = s.Split(new char[] { ',' });
 
-			return TorveLin.Drawing.DisposalManager.SolidBrush(Color.FromArgb(System.Convert.ToInt32(StyleArgs[2])));
+			return TorveLin.Drawing.DisposalManager.SolidBrush(Color.FromArgb(255, Color.FromArgb(System.Convert.ToInt32(StyleArgs[1]))));
 		}
 
 		private Pen ReadPen()
@@ -866,7 +870,7 @@ namespace TorveLin.Shapes.IO
 			string s = _CurrentLine.Replace(" ,", "").Replace(", ", "").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
 			string[] StyleArgs = s.Split(new char[] { ',' });
 
-			return TorveLin.Drawing.DisposalManager.Pen(Color.FromArgb(System.Convert.ToInt32(StyleArgs[2])), System.Convert.ToSingle(StyleArgs[0]));
+			return TorveLin.Drawing.DisposalManager.Pen(Color.FromArgb(255, Color.FromArgb(System.Convert.ToInt32(StyleArgs[2]))), System.Convert.ToSingle(StyleArgs[0]));
 		}
 
 		private TorveLin.Drawing.Styles.Style ReadSymbol()
@@ -881,9 +885,7 @@ namespace TorveLin.Shapes.IO
 				return TorveLin.Drawing.Styles.Style.Default;
 			}
 
-
-
-			return null;
+			return new FilledStyle(TorveLin.Drawing.DisposalManager.SolidBrush(Color.FromArgb(255, Color.FromArgb(System.Convert.ToInt32(StyleArgs[1])))));
 		}
 	}
 

@@ -1,10 +1,12 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using TorveLin.Drawing.Styles;
 using TorveLin.Shapes;
 using TorveLin.Shapes.IO;
 using Xunit;
@@ -200,6 +202,43 @@ namespace TorveLin.Tests.Shapes
 
 				Polygon outer = Assert.IsAssignableFrom<Polygon>(Assert.Single(Assert.IsType<Layer>(Assert.Single(source))));
 				Assert.Single(outer.Holes);
+			}
+
+			// Two islands, each with its hole: a hole belongs to the outer ring read last before it.
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("r.mif"), "Version 300\nColumns 1\n  Name Char(20)\nData\n\nRegion 4\n  4\n0 0\n0 10\n10 10\n10 0\n  4\n2 2\n4 2\n4 4\n2 4\n"
+					+ "  4\n20 0\n20 10\n30 10\n30 0\n  4\n22 2\n24 2\n24 4\n22 4\n");
+
+				Layer islands = Assert.IsType<Layer>(Assert.Single(Load(new MapInfoFile(folder.File("r.mif")))));
+				Assert.Equal(new[] { 1, 1 }, islands.Cast<Polygon>().Select(island => island.HoleCount).ToArray());
+			}
+		}
+
+		[Fact]
+		public void AppliesTheIndentedPenBrushAndSymbolOfAMif()
+		{
+			MapInfoFile.IsStyleApplied = true;
+			try
+			{
+				using (TempFolder folder = new TempFolder())
+				{
+					// The region's polygon is outlined in the pen's colour and filled with the brush's foreground, opaque.
+					File.WriteAllText(folder.File("r.mif"), "Version 300\nColumns 1\n  Name Char(20)\nData\n\nRegion 2\n  4\n0 0\n0 10\n10 10\n10 0\n  4\n2 2\n4 2\n4 4\n2 4\n"
+						+ "    Pen (1,2,255)\n    Brush (2,16711680,16777215)\n");
+					OutlinedFilledStyle style = Assert.IsType<OutlinedFilledStyle>(((Polygon)Assert.IsType<Layer>(Assert.Single(Load(new MapInfoFile(folder.File("r.mif")))))[0]).Style);
+					Assert.Equal("FF0000FF FFFF0000", style.OutlineColor.ToArgb().ToString("X8") + " " + style.FillColor.ToArgb().ToString("X8"));
+
+					// A symbol fills its marker with the symbol's colour.
+					File.WriteAllText(folder.File("p.mif"), MifHeader + "Point 10 50\n    Symbol (35,255,12)\nPoint 11 51\n    Symbol (35,255,12)\n");
+					GeographicDataSource points = Load(new MapInfoFile(folder.File("p.mif")));
+					Assert.Equal(2, points.Count);
+					Assert.All(points, point => Assert.Equal(Color.Blue.ToArgb(), Assert.IsType<FilledStyle>(((GeographicPath)point).Style).FillColor.ToArgb()));
+				}
+			}
+			finally
+			{
+				MapInfoFile.IsStyleApplied = false;
 			}
 		}
 	}
