@@ -276,7 +276,7 @@ namespace TorveLin.Gps.Dorleren {
 						break;
 				}
 
-				sentence.Append(HorizontalPositionError.ToString("v", DorlerenTextCultureInfo).PadLeft(3, '0'));
+				sentence.Append(HorizontalPositionError.ToMeters().ToString("v", DorlerenTextCultureInfo).PadLeft(3, '0'));
 				if (Altitude.Value<0.0D) {
 					sentence.Append("-");
 				} else {

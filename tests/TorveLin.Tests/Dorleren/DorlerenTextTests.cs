@@ -181,6 +181,11 @@ namespace TorveLin.Tests.Dorleren
 			Assert.Equal(FixQuality.Unknown, estimated.FixQuality);
 			Assert.Equal(-12, estimated.Altitude.ToMeters().Value, 6);
 			Assert.Equal(-1.5, estimated.VerticalSpeed.ToMetersPerSecond().Value, 6);
+
+			DorlerenTextSentence feet = new DorlerenTextSentence(new DorlerenTextSentence(new DateTime(2008, 1, 2, 3, 4, 5), position, FixMethod.Fix3D,
+				FixQuality.GpsFix, new Distance(20, DistanceUnit.Feet), new Distance(-12, DistanceUnit.Meters), new Azimuth(90),
+				new Speed(3, SpeedUnit.MetersPerSecond), new Speed(-1.5, SpeedUnit.MetersPerSecond)).ToString());
+			Assert.Equal(6, feet.HorizontalPositionError.ToMeters().Value, 6);
 		}
 	}
 }

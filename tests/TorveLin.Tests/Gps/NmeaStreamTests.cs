@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using TorveLin.Gps;
@@ -162,6 +163,22 @@ namespace TorveLin.Tests.Gps
 			Assert.Equal(2, second.MessageNumber);
 			Assert.Equal(8, second.SatellitesInView);
 			Assert.Equal(20, second.Satellites[0].PseudorandomNumber);
+
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				PgrmeSentence pgrme = new PgrmeSentence(new PgrmeSentence(new Distance(4.5, DistanceUnit.Meters), new Distance(6.5, DistanceUnit.Meters), new Distance(7.8, DistanceUnit.Meters)).Value);
+				Assert.Equal(4.5, pgrme.HorizontalPositionError.ToMeters().Value, 6);
+				Assert.Equal(6.5, pgrme.VerticalPositionError.ToMeters().Value, 6);
+				Assert.Equal(7.8, pgrme.MeanPositionError.ToMeters().Value, 6);
+				GpggkSentence ggk = new GpggkSentence(new GpggkSentence(time, position, FixQuality.RealTimePositionAmbiguitiesFixed, 7, new DilutionOfPrecision(1.2), new Distance(45.3, DistanceUnit.Meters)).Value);
+				Assert.Equal(45.3, ggk.AltitudeAboveEllipsoid.ToMeters().Value, 6);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 	}
 }

@@ -78,11 +78,11 @@ namespace TorveLin.Gps.Nmea
             // set a default sentence for calculating a checksum
             StringBuilder sentenceBuilder = new StringBuilder();
             sentenceBuilder.Append("$PGRME,");
-            sentenceBuilder.Append(this.HorizontalPositionError.ToMeters().ToString("d.d"));
+            sentenceBuilder.Append(this.HorizontalPositionError.ToMeters().ToString("d.d", NmeaCultureInfo));
             sentenceBuilder.Append(",M,");
-            sentenceBuilder.Append(this.VerticalPositionError.ToMeters().ToString("d.d"));
+            sentenceBuilder.Append(this.VerticalPositionError.ToMeters().ToString("d.d", NmeaCultureInfo));
             sentenceBuilder.Append(",M,");
-            sentenceBuilder.Append(this.MeanPositionError.ToMeters().ToString("d.d"));
+            sentenceBuilder.Append(this.MeanPositionError.ToMeters().ToString("d.d", NmeaCultureInfo));
             sentenceBuilder.Append(",M");
             
             this.SetSentence(sentenceBuilder.ToString());
