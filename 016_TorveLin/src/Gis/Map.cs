@@ -526,6 +526,9 @@ namespace TorveLin.Gis
 
                 ProposeNewExtent(value.ToRectangleF(positions));
 
+                if (_PermanentItemGraphicsContext != null)
+                    CreateContexts();
+
                 Repaint();
             }
         }
@@ -1107,6 +1110,13 @@ namespace TorveLin.Gis
                     lock (PermanentItemsPaintingSyncRoot)
                     {
                         _PermanentItemGraphicsContext.Rotate(_Rotation);
+                        lock (MatrixSwitchingSyncRoot)
+                        {
+                            _WorldTransform.Dispose();
+                            _WorldReverseTransform.Dispose();
+                            _WorldTransform = _PermanentItemGraphicsContext.Transform.Clone();
+                            _WorldReverseTransform = _PermanentItemGraphicsContext.ReverseTransform.Clone();
+                        }
                     }
                     Repaint();
                 }

@@ -57,6 +57,57 @@ namespace TorveLin.Tests.Map
 		}
 
 		[Fact]
+		public void ACompassIsTurnedToTheNorthOfTheProjectionSetOnTheMap()
+		{
+			using (MapHost host = new MapHost())
+			{
+				host.Map.BackColor = MapHost.Land;
+				host.Map.Add(new Compass(ContentAlignment.BottomLeft, CompassBearingOrigin.CenterCompass));
+				host.Map.Add(new Compass(ContentAlignment.BottomRight, CompassBearingOrigin.CenterCompass));
+				host.Map.Projection = new SansonFlamsteed();
+				host.Map.ZoomTo(new GeographicRectangle(70, 60, 130, 30));
+				MapHost.Pump(200);
+				Bitmap bitmap = host.Draw();
+				// The rose's four arms lie 90° apart from its turn; each rose's centre is 37 pixels in from its corner.
+				foreach (Point centre in new Point[] { new Point(57, host.Map.Height - 37), new Point(host.Map.Width - 37, host.Map.Height - 37) })
+				{
+					double s = 0, c = 0;
+					for (int degree = 0; degree < 360; degree++)
+					{
+						double a = degree * Math.PI / 180;
+						if (bitmap.GetPixel(centre.X + (int)Math.Round(20 * Math.Cos(a)), centre.Y + (int)Math.Round(20 * Math.Sin(a))).ToArgb() != MapHost.Land.ToArgb())
+						{
+							s += Math.Sin(4 * a);
+							c += Math.Cos(4 * a);
+						}
+					}
+					Point north = host.Map.PixelAt(host.Map.PositionAt(centre).TranslateTo(0.0, Distance.FromKilometers(100)));
+					double expected = Math.Atan2(north.Y - centre.Y, north.X - centre.X) * 180 / Math.PI;
+					Assert.True(Math.Abs(expected + 90) > 10, "north leans on this projection");
+					Assert.Equal(0, Math.IEEERemainder(Math.Atan2(s, c) * 45 / Math.PI - expected, 90), 3.0);
+				}
+			}
+		}
+
+		[Fact]
+		public void ARotatedMapIsPointedAtClickedAndDraggedWhereItIsDrawn()
+		{
+			using (MapHost host = new MapHost())
+			{
+				Polygon east = new Polygon(new OutlinedFilledStyle(Pens.Black, new SolidBrush(Color.Orange)), P(12, 8), P(12, 12), P(8, 12), P(8, 8));
+				host.Show(east);
+				host.Map.Rotation = new Angle(30);
+				MapHost.Pump(200);
+				Point pixel = host.Map.PixelAt(P(10, 10));
+				Assert.Equal(Color.Orange.ToArgb(), Argb(host.Draw(), pixel));
+				host.Drag(MouseButtons.Left, pixel.X, pixel.Y, pixel.X - 50, pixel.Y + 30);
+				Assert.Equal(new Point(pixel.X - 50, pixel.Y + 30), host.Map.PixelAt(P(10, 10)));
+				host.Mouse("OnMouseDoubleClick", MouseButtons.Middle, pixel.X - 50, pixel.Y + 30);
+				Assert.Equal(new Point(320, 240), host.Map.PixelAt(P(10, 10)));
+			}
+		}
+
+		[Fact]
 		public void TheMouseZoomsWithTheWheelAndDoubleClicksAndPansByDragging()
 		{
 			using (MapHost host = new MapHost())
