@@ -33,14 +33,17 @@ namespace TorveLin.Tests.Tiles
 				ProgressIndicator progress = new ProgressIndicator(100);
 				progress.Value = 40;
 				host.Map.Add(progress);
-				host.Map.Add(new StreamProgressBar(loading, new SizeF(150, 20), ContentAlignment.BottomLeft, Color.White, Color.Green, Color.Black, Color.Black, ProgressIndicator.DefaultFont));
+				StreamProgressBar bar = new StreamProgressBar(loading, new SizeF(150, 20), ContentAlignment.BottomLeft, Color.White, Color.Green, Color.Black, Color.Black, ProgressIndicator.DefaultFont);
+				host.Map.Add(bar);
 				StreamMonitor.Current.Add(monitored);
 				host.Map.Add(StreamMonitor.Current);
 				try
 				{
 					// Far from the pole's meridian the compasses still point straight up, as the meridians run.
 					host.Map.ZoomTo(new GeographicRectangle(0, 40, 80, -20));
-					Bitmap map = host.Map.ToBitmap();
+					// The stream bars take their values on their refresh timers' first ticks, late on a busy machine.
+					Bitmap map = null;
+					MapHost.Until(() => bar.Value == 250 && Near((map = host.Map.ToBitmap()).GetPixel(590, 470), ProgressIndicator.DefaultFillColor));
 					// The logo keeps 10 pixels from the bottom, centred: (300, 450) to (340, 470).
 					Assert.Equal(Color.Blue.ToArgb(), map.GetPixel(301, 469).ToArgb());
 					Assert.NotEqual(Color.Blue.ToArgb(), map.GetPixel(320, 472).ToArgb());
@@ -62,6 +65,7 @@ namespace TorveLin.Tests.Tiles
 				finally
 				{
 					StreamMonitor.Current.Remove(monitored);
+					bar.Dispose();
 				}
 			}
 		}
