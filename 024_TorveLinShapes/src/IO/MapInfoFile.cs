@@ -713,9 +713,9 @@ namespace TorveLin.Shapes.IO
 							}
 
 							// The style is the region's: each of its polygons takes it, not only the ring read last.
-							foreach (GeographicPath part in layer ?? (IEnumerable<GeographicObject>)new[] { poly })
+							if (regionStyle != null)
 							{
-								if (regionStyle != null)
+								foreach (GeographicPath part in layer ?? (IEnumerable<GeographicObject>)new[] { poly })
 								{
 									part.Style = regionStyle;
 								}
