@@ -194,9 +194,9 @@ namespace TorveLin.Tests.Map
 					host.Map.Add(Box());
 					Assert.Equal(ZoomModes.FixedZoomLevel, host.Map.ZoomMode);
 					// Zoom level 2 of tiles of 128 pixels for a 240 pixel screen: tiles of 48° from 180°W, 90°N.
-					MapHost.Until(delegate { return host.Draw().GetPixel(600, 400).ToArgb() == Color.Green.ToArgb(); });
-					Bitmap bitmap = host.Draw();
-					Assert.Equal(Color.Yellow.ToArgb(), Argb(bitmap, host.Map.PixelAt(P(20, 20))));
+					// The tiles load on their own threads: wait, bounded, until both of the tiles checked are drawn.
+					Bitmap bitmap = null;
+					MapHost.Until(delegate { bitmap = host.Draw(); return bitmap.GetPixel(600, 400).ToArgb() == Color.Green.ToArgb() && Argb(bitmap, host.Map.PixelAt(P(20, 20))) == Color.Yellow.ToArgb(); });
 					Assert.Equal(Color.Red.ToArgb(), Argb(bitmap, host.Map.PixelAt(P(5, -10))));
 					Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(20, 20).ToArgb());
 				}
