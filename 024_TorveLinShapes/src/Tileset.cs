@@ -1049,10 +1049,13 @@ namespace TorveLin.Shapes
                     }
                     else if (x < 0 || y < 0)
                     {
-                        _EmptyTiles.Add(fileName);
+                        lock (_DefaultTileSyncRoot)
+                            _EmptyTiles.Add(fileName);
                     }
                     else
                     {
+                        // the loading thread moves these lists' entries under the same lock
+                        lock (_DefaultTileSyncRoot)
                         if (!_DefaultTiles.Contains(fileName))
                         {
                             _DefaultTiles.Add(fileName);
@@ -1273,7 +1276,9 @@ namespace TorveLin.Shapes
                                 if (GetMemoryTile(loadingTile.ZoomLevel, loadingTile.X, loadingTile.Y) == null)
                                 {
                                     Tile memoryTile = RetrieveTile(loadingTile.ZoomLevel, loadingTile.X, loadingTile.Y);
-                                    AddMemoryTile(loadingTile.ZoomLevel, memoryTile);
+                                    // no tile when its file is gone or older than the tileset
+                                    if (memoryTile != null)
+                                        AddMemoryTile(loadingTile.ZoomLevel, memoryTile);
                                 }
                                 _TilesToLoad.RemoveAt(0);
                                 loadingTile.Dispose();
@@ -1437,7 +1442,8 @@ namespace TorveLin.Shapes
             int zoomLevel = 0;
             Tile.ParseTileNameString(tileName, out zoomLevel, out x, out y);
             Tile result = RetrieveTile(zoomLevel, x, y, fileName);
-            AddMemoryTile(zoomLevel, result);
+            if (result != null)
+                AddMemoryTile(zoomLevel, result);
             return result;
         }
 

@@ -156,6 +156,24 @@ namespace TorveLin.Tests.Tiles
 		}
 
 		[Fact]
+		public void TheTilesAreStillLoadedWhenADefaultImageIsGone()
+		{
+			Generate(new TilesetGenerator(Parameters()), null, new List<string>());
+			File.Delete(Path.Combine(_Directory, "_Default" + Color.Red.ToArgb() + ".png"));
+			using (Tileset tiles = Tileset.Open(_Directory))
+			using (MapHost host = new MapHost())
+			{
+				tiles.HideTileGrid();
+				host.Map.Add(tiles);
+				host.Map.ZoomTo(Covered);
+				// The loading thread passes the defaulted tile it cannot read and draws the written edge tile.
+				Point edge = host.Map.PixelAt(P(38, 5)), inside = host.Map.PixelAt(P(10, 5));
+				MapHost.Until(delegate { return host.Map.ToBitmap().GetPixel(edge.X, edge.Y).ToArgb() == Color.Red.ToArgb(); });
+				Assert.NotEqual(Color.Red.ToArgb(), host.Map.ToBitmap().GetPixel(inside.X, inside.Y).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void EmptyAndSingleColourTilesAreWrittenWhenTheParametersAskForThem()
 		{
 			TilesetGenerationParameters parameters = Parameters();
