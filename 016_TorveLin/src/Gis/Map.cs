@@ -1110,13 +1110,7 @@ namespace TorveLin.Gis
                     lock (PermanentItemsPaintingSyncRoot)
                     {
                         _PermanentItemGraphicsContext.Rotate(_Rotation);
-                        lock (MatrixSwitchingSyncRoot)
-                        {
-                            _WorldTransform.Dispose();
-                            _WorldReverseTransform.Dispose();
-                            _WorldTransform = _PermanentItemGraphicsContext.Transform.Clone();
-                            _WorldReverseTransform = _PermanentItemGraphicsContext.ReverseTransform.Clone();
-                        }
+                        CopyWorldTransforms();
                     }
                     Repaint();
                 }
@@ -1892,17 +1886,7 @@ namespace TorveLin.Gis
                     _DecorationGraphicsContext = _PermanentItemGraphicsContext.Clone();
                 }
 
-                lock (MatrixSwitchingSyncRoot)
-                {
-                    if (_WorldTransform != null) 
-                        _WorldTransform.Dispose();
-                    
-                    if (_WorldReverseTransform != null) 
-                        _WorldReverseTransform.Dispose();
-                    
-                    _WorldTransform = _PermanentItemGraphicsContext.Transform.Clone();
-                    _WorldReverseTransform = _PermanentItemGraphicsContext.ReverseTransform.Clone();
-                }
+                CopyWorldTransforms();
             }
         }
         
@@ -3338,6 +3322,20 @@ namespace TorveLin.Gis
             return false;
         }
 
+        /// <summary>Copies the permanent items' context transforms, which PixelAt, ProjectedAt and the mouse use.</summary>
+        void CopyWorldTransforms()
+        {
+            lock (MatrixSwitchingSyncRoot)
+            {
+                if (_WorldReverseTransform != null)
+                    _WorldReverseTransform.Dispose();
+                if (_WorldTransform != null)
+                    _WorldTransform.Dispose();
+                _WorldTransform = _PermanentItemGraphicsContext.Transform.Clone();
+                _WorldReverseTransform = _PermanentItemGraphicsContext.ReverseTransform.Clone();
+            }
+        }
+
         void ReTransformContexts()
         {
             if (_PermanentItemGraphicsContext != null && !_CurrentProjectedExtent.Equals(_PermanentItemGraphicsContext.ProjectedExtent))
@@ -3345,15 +3343,7 @@ namespace TorveLin.Gis
                 lock (PermanentItemsPaintingSyncRoot)
                 {
                     _PermanentItemGraphicsContext.TransformExtent(_CurrentProjectedExtent);
-                    lock (MatrixSwitchingSyncRoot)
-                    {
-                        if (_WorldReverseTransform != null)
-                            _WorldReverseTransform.Dispose();
-                        if (_WorldTransform != null)
-                            _WorldTransform.Dispose();
-                        _WorldTransform = _PermanentItemGraphicsContext.Transform.Clone();
-                        _WorldReverseTransform = _PermanentItemGraphicsContext.ReverseTransform.Clone();
-                    }
+                    CopyWorldTransforms();
                 }
                 lock (MovableItemsPaintingSyncRoot)
                 {

@@ -862,7 +862,7 @@ namespace TorveLin.Shapes.IO
 			string s = _CurrentLine.Replace(" ,", "").Replace(", ", "").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
 			string[] StyleArgs = s.Split(new char[] { ',' });
 
-			return TorveLin.Drawing.DisposalManager.SolidBrush(Color.FromArgb(255, Color.FromArgb(System.Convert.ToInt32(StyleArgs[1]))));
+			return TorveLin.Drawing.DisposalManager.SolidBrush(OpaqueColor(StyleArgs[1]));
 		}
 
 		private Pen ReadPen()
@@ -870,7 +870,13 @@ namespace TorveLin.Shapes.IO
 			string s = _CurrentLine.Replace(" ,", "").Replace(", ", "").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
 			string[] StyleArgs = s.Split(new char[] { ',' });
 
-			return TorveLin.Drawing.DisposalManager.Pen(Color.FromArgb(255, Color.FromArgb(System.Convert.ToInt32(StyleArgs[2]))), System.Convert.ToSingle(StyleArgs[0]));
+			return TorveLin.Drawing.DisposalManager.Pen(OpaqueColor(StyleArgs[2]), System.Convert.ToSingle(StyleArgs[0]));
+		}
+
+		/// <summary>MapInfo colours are 24-bit RGB values with no alpha: they are read opaque.</summary>
+		private static Color OpaqueColor(string rgb)
+		{
+			return Color.FromArgb(255, Color.FromArgb(System.Convert.ToInt32(rgb)));
 		}
 
 		private TorveLin.Drawing.Styles.Style ReadSymbol()
@@ -885,7 +891,7 @@ namespace TorveLin.Shapes.IO
 				return TorveLin.Drawing.Styles.Style.Default;
 			}
 
-			return new FilledStyle(TorveLin.Drawing.DisposalManager.SolidBrush(Color.FromArgb(255, Color.FromArgb(System.Convert.ToInt32(StyleArgs[1])))));
+			return new FilledStyle(TorveLin.Drawing.DisposalManager.SolidBrush(OpaqueColor(StyleArgs[1])));
 		}
 	}
 
