@@ -859,7 +859,7 @@ namespace TorveLin.Shapes.IO
 
 		private SolidBrush ReadBrush()
 		{
-			string s = _CurrentLine.Replace(" ,", "").Replace(", ", "").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
+			string s = _CurrentLine.Replace(" ,", ",").Replace(", ", ",").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
 			string[] StyleArgs = s.Split(new char[] { ',' });
 
 			return TorveLin.Drawing.DisposalManager.SolidBrush(OpaqueColor(StyleArgs[1]));
@@ -867,7 +867,7 @@ namespace TorveLin.Shapes.IO
 
 		private Pen ReadPen()
 		{
-			string s = _CurrentLine.Replace(" ,", "").Replace(", ", "").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
+			string s = _CurrentLine.Replace(" ,", ",").Replace(", ", ",").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
 			string[] StyleArgs = s.Split(new char[] { ',' });
 
 			return TorveLin.Drawing.DisposalManager.Pen(OpaqueColor(StyleArgs[2]), System.Convert.ToSingle(StyleArgs[0]));
@@ -882,7 +882,7 @@ namespace TorveLin.Shapes.IO
 		private TorveLin.Drawing.Styles.Style ReadSymbol()
 		{
 
-			string s = _CurrentLine.Replace(" ,", "").Replace(", ", "").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
+			string s = _CurrentLine.Replace(" ,", ",").Replace(", ", ",").Substring(_CurrentLine.IndexOf("(")).Replace("(", "").Replace(")", "");
 			string[] StyleArgs = s.Split(new char[] { ',' });
 			int count = StyleArgs.Length;
 

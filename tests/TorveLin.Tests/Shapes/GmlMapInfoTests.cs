@@ -221,16 +221,18 @@ namespace TorveLin.Tests.Shapes
 			MapInfoFile.IsStyleApplied = true;
 			try
 			{
+				// The clauses read alike with or without a space after their commas.
+				foreach (string comma in new[] { ",", ", " })
 				using (TempFolder folder = new TempFolder())
 				{
 					// The region's polygon is outlined in the pen's colour and filled with the brush's foreground, opaque.
 					File.WriteAllText(folder.File("r.mif"), "Version 300\nColumns 1\n  Name Char(20)\nData\n\nRegion 2\n  4\n0 0\n0 10\n10 10\n10 0\n  4\n2 2\n4 2\n4 4\n2 4\n"
-						+ "    Pen (1,2,255)\n    Brush (2,16711680,16777215)\n");
+						+ "    Pen (1,2,255)\n    Brush (2,16711680,16777215)\n".Replace(",", comma));
 					OutlinedFilledStyle style = Assert.IsType<OutlinedFilledStyle>(((Polygon)Assert.IsType<Layer>(Assert.Single(Load(new MapInfoFile(folder.File("r.mif")))))[0]).Style);
 					Assert.Equal("FF0000FF FFFF0000", style.OutlineColor.ToArgb().ToString("X8") + " " + style.FillColor.ToArgb().ToString("X8"));
 
 					// A symbol fills its marker with the symbol's colour.
-					File.WriteAllText(folder.File("p.mif"), MifHeader + "Point 10 50\n    Symbol (35,255,12)\nPoint 11 51\n    Symbol (35,255,12)\n");
+					File.WriteAllText(folder.File("p.mif"), MifHeader + "Point 10 50\n    Symbol (35,255,12)\nPoint 11 51\n    Symbol (35,255,12)\n".Replace(",", comma));
 					GeographicDataSource points = Load(new MapInfoFile(folder.File("p.mif")));
 					Assert.Equal(2, points.Count);
 					Assert.All(points, point => Assert.Equal(Color.Blue.ToArgb(), Assert.IsType<FilledStyle>(((GeographicPath)point).Style).FillColor.ToArgb()));
