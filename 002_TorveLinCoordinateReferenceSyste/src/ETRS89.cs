@@ -27,7 +27,7 @@ namespace TorveLin.CoordinateReferenceSystems.Europe
             19862,
             9001,
             new LambertConformalConic(
-                new Latitude(50.8144816666667),
+                new Latitude(50.797815),
                 new Longitude(4.35921583333333),
                 new Latitude(49.8333333333333),
                 new Latitude(51.1666666666667),
