@@ -135,7 +135,7 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia
         public static readonly CoordinateSystemTransformation 
             Variant01 = new CoordinateSystemTransformation(
                 1773, 
-                GeographicCoordinateSystem.FromEPSGNumber(4694), 
+                GeographicCoordinateSystem.FromEPSGNumber(4190), 
                 "POSGAR 98 to WGS 84 (1)", 
                 new double[7]
         );
