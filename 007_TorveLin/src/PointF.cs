@@ -28,8 +28,8 @@ namespace TorveLin
 		#region Constructors
 
 		public ProjectedCoordinate(Distance easting, Distance northing)
-			: this(easting.Units != northing.Units ? easting.ToMeters().Value : easting.Value,
-				  northing.Units != easting.Units ? northing.ToMeters().Value : northing.Value, DistanceUnit.Meters) { }
+			: this(easting.ToMeters().Value,
+				  northing.ToMeters().Value, DistanceUnit.Meters) { }
 
 		public ProjectedCoordinate(Distance easting, Distance northing, DistanceUnit unit)
 			: this(easting.Units != unit ? easting.ToUnitType(unit).Value : easting.Value,
@@ -165,7 +165,7 @@ namespace TorveLin
 
 		public ProjectedCoordinate Add(double offsetX, double offsetY)
 		{
-			return new ProjectedCoordinate(this._coordinateValue.Add(offsetX, offsetY));
+			return new ProjectedCoordinate(this._coordinateValue.Add(offsetX, offsetY), this._linearUnit);
 		}
 
 		public ProjectedCoordinate Subtract(ProjectedCoordinate offset)
@@ -184,7 +184,7 @@ namespace TorveLin
 
 		public ProjectedCoordinate Subtract(double offsetX, double offsetY)
 		{
-			return new ProjectedCoordinate(this._coordinateValue.Subtract(offsetX, offsetY));
+			return new ProjectedCoordinate(this._coordinateValue.Subtract(offsetX, offsetY), this._linearUnit);
 		}
 
 		#endregion Offset
