@@ -75,6 +75,7 @@ namespace TorveLin.Projections {
 		/// method the reader will be positioned on the closing element of the projection or the end of file.
 		/// </remarks>
 		protected Projection(XmlReader reader) {
+			_isDefaultHandlingEnabled = true;
 			ReadXml(reader);
 			Initialize();
 		}
