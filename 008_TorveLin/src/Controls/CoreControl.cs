@@ -135,6 +135,7 @@ namespace TorveLin.Controls
 
 					if (BackBuffer != null)
 					{
+						_graphicsSettings.Apply(BackBuffer.Graphics);
 						Repaint();
 					}
 				}
