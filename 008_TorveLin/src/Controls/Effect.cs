@@ -96,6 +96,7 @@ namespace TorveLin.Controls
 		/// <param name="brush"><see cref="Brush"/> to set.</param>
 		protected void SetBrush(Brush brush)
 		{
+			if (_effectBrush != null && !ReferenceEquals(_effectBrush, brush)) { _effectBrush.Dispose(); }
 			_effectBrush = brush;
 		}
 
