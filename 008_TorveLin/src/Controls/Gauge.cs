@@ -434,7 +434,7 @@ namespace TorveLin.Controls
 
                 calculatedInterpolationTime /= (_elapsed.TotalSeconds == 0 ? 1d : _elapsed.TotalSeconds);
 
-				_interpolationTime = new TimeSpan(0, 0, calculatedInterpolationTime < _elapsed.TotalSeconds ? (int)_elapsed.TotalSeconds : (int)calculatedInterpolationTime);
+				_interpolationTime = new TimeSpan(0, 0, calculatedInterpolationTime < _elapsed.TotalSeconds ? Math.Max((int)calculatedInterpolationTime, 1) : (int)calculatedInterpolationTime);
 			}
 
 			_last = DateTime.Now;
@@ -991,7 +991,7 @@ namespace TorveLin.Controls
 
 			if(this.BackgroundImage == null)
 			{
-				_faceStyle ^= GaugeFaceStyle.BackgroundImage;
+				_faceStyle &= ~GaugeFaceStyle.BackgroundImage;
 			}
 			else
 			{
