@@ -32,7 +32,10 @@ namespace TorveLin.Drawing
             // Null is rejected here so the disposal loop never has to check for it.
             if (item == null) throw 
                 new ArgumentNullException("item", "The unmanaged resource editor cannot accept null items during the Add method.");
-            _Items.Add(item);
+            lock (SyncRoot)
+            {
+                _Items.Add(item);
+            }
             return item;
         }
 
