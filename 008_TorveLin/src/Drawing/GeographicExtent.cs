@@ -51,7 +51,7 @@ namespace TorveLin.Drawing
                     UpperLeft.Latitude == UpperRight.Latitude && 
                     UpperLeft.Longitude == LowerLeft.Longitude && 
                     LowerLeft.Latitude == LowerRight.Latitude &&
-                    LowerLeft.Longitude == LowerRight.Longitude;
+                    UpperRight.Longitude == LowerRight.Longitude;
             }
         }
 
@@ -148,7 +148,7 @@ namespace TorveLin.Drawing
                 return GeographicRectangle.ToString();
             // The provider must be a CultureInfo, since any other type fails this cast; its list
             // separator joins the corner entries.
-            CultureInfo cultureInfo = (CultureInfo)formatProvider;
+            CultureInfo cultureInfo = (CultureInfo)(formatProvider ?? CultureInfo.CurrentCulture);
             return "Upper Left " + UpperLeft.ToString(format, cultureInfo) + cultureInfo.TextInfo.ListSeparator + 
                 " Upper Right " + UpperRight.ToString(format, cultureInfo) + cultureInfo.TextInfo.ListSeparator +
                 " Lower Left " + LowerLeft.ToString(format, cultureInfo) + cultureInfo.TextInfo.ListSeparator +
