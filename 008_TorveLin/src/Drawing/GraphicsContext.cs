@@ -284,8 +284,8 @@ namespace TorveLin.Drawing {
 
         /// <summary>
         /// Maps two pixels one pixel apart around the centre of the bitmap back through the rotated
-        /// reverse matrix. It treats the horizontal projected difference between them as
-        /// kilometres, then converts that to local units.
+        /// reverse matrix. It treats the projected distance between them as kilometres, then
+        /// converts that to local units.
         /// </summary>
         public Distance ScalePerPixel {
             get {
@@ -296,7 +296,7 @@ namespace TorveLin.Drawing {
                 PointF left = this.ToProjected(midX + delta, midY);
                 PointF right = this.ToProjected(midX - delta, midY);
 
-                return Distance.FromKilometers(Math.Abs(left.X - right.X)).ToLocalUnitType();
+                return Distance.FromKilometers((float)Math.Sqrt((left.X - right.X) * (left.X - right.X) + (left.Y - right.Y) * (left.Y - right.Y))).ToLocalUnitType();
             }
         }
 
@@ -430,7 +430,7 @@ namespace TorveLin.Drawing {
         /// drawn into this context's bitmap is not copied.
         /// </summary>
         internal GraphicsContext Clone() {
-            return new GraphicsContext(this._Projection, this._Settings, this._ProjectedExtent, this._PixelExtent, this._BackColor, this._Rotation, this._PaintReason, this._CanCancel);
+            return new GraphicsContext(this._Projection, this._Settings, this._UnrotatedProjectedExtent, this._PixelExtent, this._BackColor, this._Rotation, this._PaintReason, this._CanCancel);
         }
 
         /// <summary>
@@ -443,6 +443,10 @@ namespace TorveLin.Drawing {
             // The extent as given is kept here, so that Rotate can rebuild from it without
             // stacking one rotation on another.
             this._UnrotatedProjectedExtent = this._ProjectedExtent;
+            if ( this._Transform != null ) { this._Transform.Dispose(); }
+            if ( this._ReverseTransform != null ) { this._ReverseTransform.Dispose(); }
+            if ( this._UnrotatedTransform != null ) { this._UnrotatedTransform.Dispose(); }
+            if ( this._UnrotatedReverseTransform != null ) { this._UnrotatedReverseTransform.Dispose(); }
             this._Transform = new Matrix();
             // With MatrixOrder.Append the translation comes first and the scale second, as in the
             // formula above.
