@@ -52,7 +52,7 @@ namespace TorveLin.Drawing {
 
             // A zero angle adds nothing; any other angle rotates about the centre of the buffer.
             if ( angle != 0 ) {
-                this._transform.RotateAt(angle, center);
+                this._transform.RotateAt(angle, center, MatrixOrder.Append);
             }
 
             this._reverseTransform = this._transform.Clone();
@@ -183,7 +183,8 @@ namespace TorveLin.Drawing {
 
             Matrix temp = transform.Clone();
             temp.Invert();
-            _reverseTransform.Multiply(temp, order);
+            _reverseTransform.Multiply(temp, order == MatrixOrder.Append ? MatrixOrder.Prepend : MatrixOrder.Append);
+            temp.Dispose();
         }
 
         /// <summary>
