@@ -141,6 +141,9 @@ namespace TorveLin.Drawing.Styles
         
             // Determine whether the image needs to be resized for display
             Size requestedSize = context.ToPixelSize(rectangle).ToSize();
+            if (requestedSize.Width <= 0) {
+                return;
+            }
             Image scaledImage;
             // The cache is keyed by pixel size only; every cached copy comes from the same source
             // image.
@@ -169,6 +172,9 @@ namespace TorveLin.Drawing.Styles
                 // Clear the cache if there are too many or tiles or too many
                 // different requested sizes, otherwise it can have a huge memory
                 // impact
+                foreach (Image cached in _ScaledImages.Values) {
+                    cached.Dispose();
+                }
                 _ScaledImages.Clear();
             }
             // No entry for this size exists at this point, so Add cannot collide with an existing
@@ -229,6 +235,10 @@ namespace TorveLin.Drawing.Styles
             {
                 try
                 {
+                    foreach (Image cached in _ScaledImages.Values)
+                    {
+                        cached.Dispose();
+                    }
                     _ScaledImages.Clear();
                 }
                 catch { }
@@ -270,9 +280,21 @@ namespace TorveLin.Drawing.Styles
         /// <returns>ImageStyle</returns>
         public static ImageStyle FromUri(Uri uri)
         {
-            // Downloads the image through WebRequest and builds an owned bitmap from the response
-            // stream.
-            return new ImageStyle(WebRequest.Create(uri).GetResponse().GetResponseStream());
+            // Downloads the image through WebRequest and builds an owned bitmap from a copy of the
+            // response stream.
+            using (WebResponse response = WebRequest.Create(uri).GetResponse())
+            using (Stream responseStream = response.GetResponseStream())
+            {
+                MemoryStream buffer = new MemoryStream();
+                byte[] chunk = new byte[4096];
+                int read;
+                while ((read = responseStream.Read(chunk, 0, chunk.Length)) > 0)
+                {
+                    buffer.Write(chunk, 0, read);
+                }
+                buffer.Position = 0;
+                return new ImageStyle(buffer);
+            }
         }
         #endregion
 
@@ -280,9 +302,11 @@ namespace TorveLin.Drawing.Styles
 
         public ImageStyle Clone()
         {
-            // The copy of the image goes through the Image constructor, so the clone neither owns
-            // nor disposes that copy.
-            return new ImageStyle((_Image.Clone()) as Image);
+            // The copy of the image goes through the Image constructor, and the clone is then
+            // marked as its owner.
+            ImageStyle clone = new ImageStyle((_Image.Clone()) as Image);
+            clone._IsImagePwned = true;
+            return clone;
         }
 
         #endregion
