@@ -87,7 +87,9 @@ namespace TorveLin.Drawing.Styles
 
         public new OutlinedTextStyle Clone()
         {
-            return new OutlinedTextStyle(Font.Clone() as Font, Brush.Clone() as SolidBrush, _ExteriorPen.Clone() as Pen, Alignment, AlignmentPrecision);
+            OutlinedTextStyle clone = new OutlinedTextStyle(Font.Clone() as Font, Brush.Clone() as SolidBrush, _ExteriorPen.Clone() as Pen, Alignment, AlignmentPrecision);
+            clone.OutlineBrushColor = OutlineBrushColor;
+            return clone;
         }
     }
 }
