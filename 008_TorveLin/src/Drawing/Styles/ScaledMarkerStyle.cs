@@ -87,19 +87,21 @@ namespace TorveLin.Drawing.Styles
 
             if (!objectExtent.Equals(markerExtent))
             {
-                float xScale = markerExtent.Width / objectExtent.Width;
-                float yScale = markerExtent.Height / objectExtent.Height;
-                Matrix matrix = new Matrix();
+                float xScale = objectExtent.Width == 0 ? 1 : markerExtent.Width / objectExtent.Width;
+                float yScale = objectExtent.Height == 0 ? 1 : markerExtent.Height / objectExtent.Height;
+                using (Matrix matrix = new Matrix())
+                {
+                    matrix.Translate(-objectExtent.X, -objectExtent.Y, MatrixOrder.Append);
+                    matrix.Scale(xScale, yScale, MatrixOrder.Append);
+                    matrix.Translate(markerExtent.X + (markerExtent.Width - objectExtent.Width * xScale) / 2, markerExtent.Y + (markerExtent.Height - objectExtent.Height * yScale) / 2, MatrixOrder.Append);
 
-                matrix.Translate(-objectExtent.X, -objectExtent.Y, MatrixOrder.Append);
-                matrix.Scale(xScale, yScale, MatrixOrder.Append);
-                matrix.Translate(markerExtent.X, markerExtent.Y, MatrixOrder.Append);
+                    using (GraphicsPath transformed = path.Clone() as GraphicsPath)
+                    {
+                        transformed.Transform(matrix);
 
-                GraphicsPath transformed = path.Clone() as GraphicsPath;
-                transformed.Transform(matrix);
-
-                base.OnPaint(context, transformed);
-                transformed.Dispose();
+                        base.OnPaint(context, transformed);
+                    }
+                }
             }
             else
             {
