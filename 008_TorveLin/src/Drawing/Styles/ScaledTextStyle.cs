@@ -226,6 +226,7 @@ namespace TorveLin.Drawing.Styles
 
                 GraphicsPath clone = path.Clone() as GraphicsPath;
                 clone.Transform(scaling);
+                scaling.Dispose();
 
                 base.OnPaint(context, clone);
                 clone.Dispose();
@@ -252,7 +253,7 @@ namespace TorveLin.Drawing.Styles
                 else actualExtent.Height = _MaximumHeight;
 
                 SizeF size = context.ToProjectedSize(actualExtent);
-                Single difference = size.Height / rectangle.Height;
+                Single difference = rectangle.Height > 0f ? size.Height / rectangle.Height : 1f;
 
                 PointF center = RectangleFHelper.Center(rectangle);
                 rectangle.Width *= difference;
@@ -266,6 +267,7 @@ namespace TorveLin.Drawing.Styles
                     context.Graphics.Transform = rotation;
                     context.Graphics.DrawString(text, Font, Brush, rectangle);
                     context.Graphics.Transform = context.Transform;
+                    rotation.Dispose();
                 }
                 else context.Graphics.DrawString(text, Font, Brush, rectangle);
                 return;
