@@ -72,6 +72,11 @@ namespace TorveLin.Drawing.Styles
         /// </summary>
         /// <remarks>Equals 7 feet.</remarks>
         internal readonly Distance PercisionThreshold = Distance.FromFeet(7);
+
+        /// <summary>
+        /// Forwards PaintStarted to this style through a weak reference.
+        /// </summary>
+        private readonly PaintRelay paintRelay;
         #endregion
 
         #region Constructors & Destructor
@@ -79,10 +84,11 @@ namespace TorveLin.Drawing.Styles
         ///<summary>Initializes a new instance of a Style.</summary>
         protected Style()
         {
-            // The static event keeps a reference to this instance until Dispose removes the
-            // handler. The handler runs for every context that starts painting, not only the
+            // The static event holds only a weak reference to this instance through the relay.
+            // The handler runs for every context that starts painting, not only the
             // contexts this style draws to.
-            GraphicsContext.PaintStarted += GraphicsContext_PaintStarted;
+            paintRelay = new PaintRelay(this);
+            GraphicsContext.PaintStarted += paintRelay.Handle;
         }
 
         /// <summary>Initializes a new instance of a Style from an XmlReader object that may be xml serialized.</summary>
@@ -157,6 +163,25 @@ namespace TorveLin.Drawing.Styles
             OnPaintStarted(e.GraphicsContext);
         }
 
+        private sealed class PaintRelay
+        {
+            private readonly WeakReference target;
+
+            public PaintRelay(Style style)
+            {
+                target = new WeakReference(style);
+            }
+
+            public void Handle(object sender, GraphicsContextEventArgs e)
+            {
+                Style style = target.Target as Style;
+                if (style != null)
+                    style.GraphicsContext_PaintStarted(sender, e);
+                else
+                    GraphicsContext.PaintStarted -= Handle;
+            }
+        }
+
         internal void InvokePaintStarted(GraphicsContext context)
         {
             // Runs the same per-paint setup for one context directly, without raising the static
@@ -196,7 +221,7 @@ namespace TorveLin.Drawing.Styles
             if (disposing)
             {
                 //Unhook from the paint event
-                try { GraphicsContext.PaintStarted -= GraphicsContext_PaintStarted; }
+                try { GraphicsContext.PaintStarted -= paintRelay.Handle; }
                 catch { /* An exception isn't normal in most cases */ }
             }
         }
