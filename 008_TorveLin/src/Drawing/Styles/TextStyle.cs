@@ -296,7 +296,7 @@ namespace TorveLin.Drawing.Styles
             if (!_BackColor.IsEmpty)
             {
                 _Brush.Color = _BackColor;
-                context.Graphics.FillPath((System.Drawing.Brush)_Brush, path);
+                context.Graphics.FillRectangle((System.Drawing.Brush)_Brush, path.GetBounds());
                 _Brush.Color = _TextColor;
             }
 
@@ -318,6 +318,7 @@ namespace TorveLin.Drawing.Styles
                 context.Graphics.Transform = m;
                 context.Graphics.DrawString(text, Font, Brush, p);
                 context.Graphics.Transform = context.Transform;
+                m.Dispose();
             }
             else
             {
@@ -343,7 +344,7 @@ namespace TorveLin.Drawing.Styles
                 m.Rotate((float)alignment.DecimalDegrees, MatrixOrder.Append);
             }
 
-            float size = (float)TextHeight.Value;
+            float size = (float)TextHeight.ToKilometers().Value;
 
             if (size != 0)
             {
@@ -360,6 +361,8 @@ namespace TorveLin.Drawing.Styles
 
             context.Graphics.ResetTransform();
             OnPaint(context, path);
+            m.Dispose();
+            path.Dispose();
 
             context.Graphics.Transform = context.Transform;
         }
@@ -373,7 +376,12 @@ namespace TorveLin.Drawing.Styles
 
         public TextStyle Clone()
         {
-            return new TextStyle(Font.Clone() as Font, new SolidBrush(Brush.Color), Alignment, AlignmentPrecision);
+            TextStyle clone = new TextStyle(Font.Clone() as Font, new SolidBrush(Brush.Color), Alignment, AlignmentPrecision);
+            clone._BackColor = _BackColor;
+            clone._Angle = _Angle;
+            clone._TextHeight = _TextHeight;
+            clone._IsAngleAutomatic = _IsAngleAutomatic;
+            return clone;
         }
     }
 }
