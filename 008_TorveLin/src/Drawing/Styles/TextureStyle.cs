@@ -55,7 +55,8 @@ namespace TorveLin.Drawing.Styles
 
         public TextureStyle Clone()
         {
-            return new TextureStyle(new TextureBrush(Brush.Image.Clone() as Image));
+            using (Image image = Brush.Image)
+                return new TextureStyle(new TextureBrush(image));
         }
 
         #endregion
