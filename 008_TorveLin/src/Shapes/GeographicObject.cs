@@ -179,9 +179,13 @@ namespace TorveLin.Shapes
             // derived override executes before the derived constructor body; it can rely on
             // derived field initializers but not on anything that body assigns.
             this.ReadXml( reader );
-            // Reassigned after reading, so the object leaves the constructor with CanPaintVisible
-            // no matter which paint test the reading code installed along the way.
-            CanPaintMethod = new CanPaintDelegate( CanPaintVisible );
+            // Reassigned after reading when visible, so such an object leaves the constructor with
+            // CanPaintVisible no matter which paint test the reading code installed along the way;
+            // a hidden object keeps the test the Visible setter installed.
+            if ( _Visible )
+            {
+                CanPaintMethod = new CanPaintDelegate( CanPaintVisible );
+            }
         }
 
         /// <summary>
@@ -1533,6 +1537,7 @@ namespace TorveLin.Shapes
             if ( disposing )
             {
                 _Invalidated = null;
+                _Click = null;
                 _MouseEnter = null;
                 _MouseLeave = null;
                 MouseMoveInternal = null;
