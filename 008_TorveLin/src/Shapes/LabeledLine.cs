@@ -109,6 +109,7 @@ namespace TorveLin.Shapes
 		/// </summary>
 		public LabeledLine(Projection projection) : base(projection)
 		{
+			_TextStyle = _DefaultTextStyle;
 		}
 
 		/// <summary>
@@ -1189,6 +1190,7 @@ namespace TorveLin.Shapes
 
 				//Lastly, paint the text with our newly scaled text graphics path
 				_TextStyle.InvokePaint(context, p);
+				p.Dispose();
 			}
 		}
 
