@@ -440,6 +440,7 @@ namespace TorveLin.Shapes {
         scaledTextStyle.MatchCurrentExtent(context, Style.MatchCurrentExtent(
           context, _FixedTextAlignmentExtent), textPath);
         _TextStyle.InvokePaint(context, textPath);
+        textPath.Dispose();
       }
     }
 
@@ -454,6 +455,7 @@ namespace TorveLin.Shapes {
         textPath = _TextGraphicsPath.Clone() as GraphicsPath;
         scaledTextStyle.MatchCurrentExtent(context, _FixedTextAlignmentExtent, textPath);
         _TextStyle.InvokePaint(context, textPath);
+        textPath.Dispose();
       }
     }
 
@@ -478,6 +480,7 @@ namespace TorveLin.Shapes {
         scaledTextStyle.MatchCurrentExtent(context, Style.MatchCurrentExtent(
           context, _FixedTextAlignmentExtent), textPath);
         _TextStyle.InvokePaint(context, textPath);
+        textPath.Dispose();
       }
     }
 
@@ -492,6 +495,7 @@ namespace TorveLin.Shapes {
         textPath = _TextGraphicsPath.Clone() as GraphicsPath;
         scaledTextStyle.MatchCurrentExtent(context, _FixedTextAlignmentExtent, textPath);
         _TextStyle.InvokePaint(context, textPath);
+        textPath.Dispose();
       }
     }
 
