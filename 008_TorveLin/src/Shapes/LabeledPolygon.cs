@@ -1158,6 +1158,7 @@ namespace TorveLin.Shapes
 					scaledText.MatchCurrentExtent( context, _FixedTextAlignmentExtent, shiftedTextGraphicsPath );
 
 					_TextStyle.InvokePaint( context, shiftedTextGraphicsPath );
+					shiftedTextGraphicsPath.Dispose();
 
 					// Setting clip area... just in case.
 					if (_TextGraphicsPath.GetBounds().Height > context.MinimumProjectedTextSize.Height) {
@@ -1178,6 +1179,7 @@ namespace TorveLin.Shapes
 					scaledText.MatchCurrentExtent( context, _FixedTextAlignmentExtent, shiftedTextGraphicsPath );
 
 					_TextStyle.InvokePaint( context, shiftedTextGraphicsPath );
+					shiftedTextGraphicsPath.Dispose();
 				}
 			}
 		}
