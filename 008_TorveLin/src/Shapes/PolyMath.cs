@@ -100,6 +100,15 @@ namespace TorveLin.Shapes
 
             if (orient1 * orient2 > 0f) return false;
 
+            if (orient1 == 0f && orient2 == 0f)
+            {
+                // colinear segments only meet if their extents overlap
+                return Math.Max(s1.X, e1.X) >= Math.Min(s2.X, e2.X) &&
+                    Math.Max(s2.X, e2.X) >= Math.Min(s1.X, e1.X) &&
+                    Math.Max(s1.Y, e1.Y) >= Math.Min(s2.Y, e2.Y) &&
+                    Math.Max(s2.Y, e2.Y) >= Math.Min(s1.Y, e1.Y);
+            }
+
             return true;
         }
 
@@ -176,14 +185,14 @@ namespace TorveLin.Shapes
         public static bool IsEnclosing(PointF left, PointF right, PointF point)
         {
             return Coincident(left, right, point) &&
-                (Length(PointF.Empty, point) >= Length(PointF.Empty, left)) &&
-                (Length(PointF.Empty, point) <= Length(PointF.Empty, right));
+                (point.X >= Math.Min(left.X, right.X)) && (point.X <= Math.Max(left.X, right.X)) &&
+                (point.Y >= Math.Min(left.Y, right.Y)) && (point.Y <= Math.Max(left.Y, right.Y));
         }
 
         public static bool Perpendicular(PointF u, PointF v)
         {
-            float det = Math.Abs(Determinant(u, v));
-            return det > 1f && det < 1f;
+            float dot = Math.Abs(Dot(u, v));
+            return dot > -1e-45f && dot < float.Epsilon;
         }
 
         public static bool Parallel(PointF u, PointF v)
@@ -262,7 +271,7 @@ namespace TorveLin.Shapes
         /// <returns>True if the areas formed by the given sets of points overlap.</returns>
         public static bool IsOverlapping(PointF[] left, PointF[] right)
         {
-            return PolyMath.IsOverlapping(left, false, right, false);
+            return PolyMath.IsOverlapping(left, true, right, true);
         }
 
         public static bool IsOverlapping(PointF[] left, bool closeLeft, PointF[] right, bool closeRight)
