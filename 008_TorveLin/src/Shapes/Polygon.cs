@@ -43,7 +43,7 @@ namespace TorveLin.Shapes
 		/// <summary>
 		/// Stores the percentage factor that indicates smoothing to be used when rendering the polygon.
 		/// </summary>
-		private Percent _Smoothing;
+		private Percent _Smoothing = _DefaultSmoothing;
 
 		/// <summary>
 		/// Occurs when the smoothing factor has changed, via the Smoothing property.
@@ -700,7 +700,7 @@ namespace TorveLin.Shapes
 			// Take into account that if the polygon contains a closing segment in-line with
 			// the rest of its point, calculation is altered slightly
 			int index = 1;
-			if (Start.Equals(End)) { index++; }
+			if (Start.Equals(End)) { idTest--; }
 
 			p0 = Start;
 
