@@ -268,8 +268,15 @@ namespace TorveLin.Controls
 		{
 			if (Monitor.TryEnter(BufferAccessSyncRoot))
 			{
-				e.Graphics.DrawImage(_backBuffer.BufferedImage, 0, 0);
-				Monitor.Exit(BufferAccessSyncRoot);
+				try
+				{
+					if (_backBuffer != null)
+						e.Graphics.DrawImage(_backBuffer.BufferedImage, 0, 0);
+				}
+				finally
+				{
+					Monitor.Exit(BufferAccessSyncRoot);
+				}
 			}
 			base.OnPaint(e);
 		}
