@@ -192,7 +192,7 @@ namespace TorveLin.Controls
 				else
 					swift = (double)_interpolationRate;
 				swift /= (_elapsed.TotalSeconds == 0 ? 1 : _elapsed.TotalSeconds);
-				_interpolationTime = new TimeSpan(0, 0, swift < _elapsed.TotalSeconds ? (int)_elapsed.TotalSeconds : (int)swift);
+				_interpolationTime = new TimeSpan(0, 0, swift < _elapsed.TotalSeconds ? Math.Max((int)swift, 1) : (int)swift);
 			}
 			_last = DateTime.Now;
 			Swing(fromValue, toValue);
