@@ -175,7 +175,7 @@ namespace TorveLin.Drawing
             else
             {
                 // formatProvider must be a CultureInfo; any other provider makes this cast throw.
-                CultureInfo info = (CultureInfo)formatProvider;
+                CultureInfo info = (CultureInfo)formatProvider ?? CultureInfo.CurrentCulture;
                 // The corners are joined with the culture's list separator, such as a comma or a
                 // semicolon.
                 return "Upper Left " + UpperLeft.ToString(format, info) + info.TextInfo.ListSeparator +
