@@ -245,7 +245,7 @@ namespace TorveLin.Drawing
 
         internal GraphicsContext Clone()
         {
-            return new GraphicsContext(_Projection, _ProjectedExtent, _PixelExtent, _BackColor,
+            return new GraphicsContext(_Projection, _UnrotatedProjectedExtent, _PixelExtent, _BackColor,
                 _Rotation, _PaintReason, _CanCancel);
         }
 
@@ -254,10 +254,19 @@ namespace TorveLin.Drawing
             _ProjectedExtent = projectedExtent;
             _UnrotatedProjectedExtent = _ProjectedExtent;
 
+            if (_Transform != null)
+                _Transform.Dispose();
+            if (_ReverseTransform != null)
+                _ReverseTransform.Dispose();
+            if (_UnrotatedTransform != null)
+                _UnrotatedTransform.Dispose();
+            if (_UnrotatedReverseTransform != null)
+                _UnrotatedReverseTransform.Dispose();
+
             _Transform = new Matrix();
             _Transform.Translate(-_ProjectedExtent.X, -_ProjectedExtent.Y, MatrixOrder.Prepend);
             _Transform.Scale(_PixelExtent.Width / _ProjectedExtent.Width,
-                _PixelExtent.Height / _ProjectedExtent.Height, MatrixOrder.Prepend);
+                _PixelExtent.Height / _ProjectedExtent.Height, MatrixOrder.Append);
 
             _UnrotatedTransform = _Transform.Clone();
             _UnrotatedReverseTransform = _UnrotatedTransform.Clone();
@@ -447,7 +456,7 @@ namespace TorveLin.Drawing
 
             if (0 == s)
             {
-                return Color.FromArgb(Convert.ToInt32(b * 255), Convert.ToInt32(b * 255), Convert.ToInt32(b * 255));
+                return Color.FromArgb(a, Convert.ToInt32(b * 255), Convert.ToInt32(b * 255), Convert.ToInt32(b * 255));
             }
 
             float fMax, fMid, fMin;
@@ -487,22 +496,22 @@ namespace TorveLin.Drawing
             switch (iSextant)
             {
                 case 1:
-                    return Color.FromArgb(iMid, iMax, iMin);
+                    return Color.FromArgb(a, iMid, iMax, iMin);
 
                 case 2:
-                    return Color.FromArgb(iMin, iMax, iMid);
+                    return Color.FromArgb(a, iMin, iMax, iMid);
 
                 case 3:
-                    return Color.FromArgb(iMin, iMid, iMax);
+                    return Color.FromArgb(a, iMin, iMid, iMax);
 
                 case 4:
-                    return Color.FromArgb(iMid, iMin, iMax);
+                    return Color.FromArgb(a, iMid, iMin, iMax);
 
                 case 5:
-                    return Color.FromArgb(iMax, iMin, iMid);
+                    return Color.FromArgb(a, iMax, iMin, iMid);
 
                 default:
-                    return Color.FromArgb(iMax, iMid, iMin);
+                    return Color.FromArgb(a, iMax, iMid, iMin);
             }
         }
 
