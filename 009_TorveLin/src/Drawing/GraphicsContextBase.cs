@@ -144,7 +144,8 @@ namespace TorveLin.Drawing
             _transform.Multiply(transform, order);
             Matrix reverse = transform.Clone();
             reverse.Invert();
-            _reverseTransform.Multiply(reverse, order);
+            _reverseTransform.Multiply(reverse, order == MatrixOrder.Prepend
+                ? MatrixOrder.Append : MatrixOrder.Prepend);
         }
 
         public Size ScreenSize
