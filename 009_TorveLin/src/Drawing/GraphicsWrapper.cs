@@ -4,7 +4,7 @@
  * before handing them to the Graphics. Moving, scaling or rotating a drawing is therefore done by
  * calling the transform methods before the draw calls. Images, text and Clear bypass the matrix
  * and land at the given device coordinates. One GraphicsPath is reused as scratch space by the
- * shape methods, and Dispose releases the Graphics and that path.
+ * shape methods, and Dispose releases the Graphics, that path and the matrix.
  */
 using System;
 using System.Drawing;
@@ -430,7 +430,9 @@ namespace TorveLin.Drawing
             {
                 // Stores a copy, so later changes to the caller's matrix have no effect. Passing
                 // null throws when Clone is called.
+                Matrix previous = _transform;
                 _transform = value.Clone();
+                previous.Dispose();
             }
         }
  
@@ -446,8 +448,12 @@ namespace TorveLin.Drawing
             // The flag makes any call after the first do nothing.
             if (!_isDisposed)
             {
-                _graphics.Dispose();
-                _graphicsPath.Dispose();
+                if (isDisposing)
+                {
+                    _graphics.Dispose();
+                    _graphicsPath.Dispose();
+                    _transform.Dispose();
+                }
                 _isDisposed = true;
             }
         }
@@ -457,6 +463,7 @@ namespace TorveLin.Drawing
         public void Dispose()
         {
             Dispose(true);
+            GC.SuppressFinalize(this);
         }
  
 		#endregion
