@@ -68,7 +68,7 @@ namespace TorveLin.Drawing
 					else
 					{
 						clippable = layer.Projection.MaximumProjectedExtent;
-						RectangleFHelper.Intersect(clippable, layer.ProjectedExtent);
+						clippable = RectangleFHelper.Intersect(clippable, layer.ProjectedExtent);
 						clippable = layer.Projection.ProjectedArea(clippable, screenSize);
 					}
 				}
