@@ -198,7 +198,19 @@ namespace TorveLin.Drawing.Styles
 		/// <returns>A new ImageStyle.</returns>
 		public static ImageStyle FromUri(Uri uri)
 		{
-			return new ImageStyle(WebRequest.Create(uri).GetResponse().GetResponseStream());
+			using( WebResponse response = WebRequest.Create(uri).GetResponse() )
+			using( Stream responseStream = response.GetResponseStream() )
+			{
+				MemoryStream memory = new MemoryStream();
+				byte[] buffer = new byte[4096];
+				int read;
+				while( (read = responseStream.Read(buffer, 0, buffer.Length)) > 0 )
+				{
+					memory.Write(buffer, 0, read);
+				}
+				memory.Position = 0;
+				return new ImageStyle(memory);
+			}
 		}
 
 		#region ICloneable<ImageStyle> Members
@@ -209,7 +221,9 @@ namespace TorveLin.Drawing.Styles
 		/// <returns>A new ImageStyle.</returns>
 		public ImageStyle Clone()
 		{
-			return new ImageStyle(_Image.Clone() as Image);
+			ImageStyle clone = new ImageStyle(_Image.Clone() as Image);
+			clone._IsImagePwned = true;
+			return clone;
 		}
 
 		#endregion
