@@ -87,7 +87,7 @@ namespace TorveLin.Drawing.Styles
 			base.OnPaintStarted(context);
 			PointF[] borders = new PointF[] { new PointF(OutlinePenWidth, OutlinePenWidth) };
 			context.UnrotatedTransform.TransformVectors(borders);
-			_OutlinePen.Width = PenWidth * borders[0].X;
+			_OutlinePen.Width = borders[0].X;
 		}
 
 		/// <summary>
@@ -143,7 +143,7 @@ namespace TorveLin.Drawing.Styles
 				}
 				else
 				{
-					Pen.Width = OutlinePenWidth;
+					Pen.Width = _OutlinePen.Width;
 					path.DrawPath(context, Pen);
 				}
 			}
