@@ -196,7 +196,7 @@ namespace TorveLin.Drawing.Styles
 			writer.WriteString(((strokeColor >> 24) & 0xFF).ToString("X2"));					// stroke-opacity:#AA
 			writer.WriteString(";");
 			writer.WriteString("stroke-width:#");
-			writer.WriteString(_Pen.Width.ToString("G7", CultureInfo.InvariantCulture));		// stroke-width:#0.0000000
+			writer.WriteString(PenWidth.ToString("G7", CultureInfo.InvariantCulture));		// stroke-width:#0.0000000
 			writer.WriteString(";");
 			
 			writer.WriteEndElement();
