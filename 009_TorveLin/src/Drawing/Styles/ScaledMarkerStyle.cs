@@ -162,14 +162,17 @@ namespace TorveLin.Drawing.Styles
 			{
 				float scaleX = currentExtent.Width / originalExtent.Width;
 				float scaleY = currentExtent.Height / originalExtent.Height;
-				Matrix transform = new Matrix();
-				transform.Translate(-originalExtent.X, -originalExtent.Y, MatrixOrder.Append);
-				transform.Scale(scaleX, scaleY, MatrixOrder.Append);
-				transform.Translate(currentExtent.X, currentExtent.Y, MatrixOrder.Append);
-				GraphicsPath scaledPath = path.Clone() as GraphicsPath;
-				scaledPath.Transform(transform);
-				base.OnPaint(context, scaledPath);
-				scaledPath.Dispose();
+				using (Matrix transform = new Matrix())
+				{
+					transform.Translate(-originalExtent.X, -originalExtent.Y, MatrixOrder.Append);
+					transform.Scale(scaleX, scaleY, MatrixOrder.Append);
+					transform.Translate(currentExtent.X, currentExtent.Y, MatrixOrder.Append);
+					using (GraphicsPath scaledPath = path.Clone() as GraphicsPath)
+					{
+						scaledPath.Transform(transform);
+						base.OnPaint(context, scaledPath);
+					}
+				}
 			}
 			else
 			{
