@@ -52,8 +52,10 @@ namespace TorveLin.Drawing.Styles
 				return SizeF.Empty;
 			}
 			Angle rotation = new Angle(360).Subtract(angle.Normalize());
-			Font rotatedFont = GetRotatedFont(rotation, (int)((96 / text.Length) * _Font.Size));
-			return GraphicsContext.DesktopGraphics.MeasureString(text, rotatedFont);
+			Font rotatedFont = GetRotatedFont(rotation, (int)((96f / text.Length) * _Font.Size));
+			SizeF textSize = GraphicsContext.DesktopGraphics.MeasureString(text, rotatedFont);
+			rotatedFont.Dispose();
+			return textSize;
 		}
 
 		#endregion
@@ -308,7 +310,7 @@ namespace TorveLin.Drawing.Styles
 			logFont.Quality = LogFontQuality.Default;
 			logFont.CharSet = LogFontCharSet.Default;
 			logFont.ClipPrecision = LogFontClipPrecision.Default;
-			logFont.Escapement = (int)angle.DecimalDegrees * 10;
+			logFont.Escapement = (int)(angle.DecimalDegrees * 10);
 			logFont.Orientation = logFont.Escapement;
 			logFont.FaceName = _Font.Name;
 			logFont.Italic = (_Font.Style & FontStyle.Italic) == 0 ? (byte)0 : (byte)1;
@@ -393,7 +395,7 @@ namespace TorveLin.Drawing.Styles
 		internal Image GetTextGlyph (String text, Angle angle)
 		{
 			Angle rotation = new Angle(360).Subtract(angle.Normalize());
-			Font textFont = GetRotatedFont(rotation, (int)((96 / text.Length) * _Font.Size));
+			Font textFont = GetRotatedFont(rotation, (int)((96f / text.Length) * _Font.Size));
 			SizeF measure = GraphicsContext.DesktopGraphics.MeasureString(text, textFont);
 			PointF renderLocation;
 			RectangleF renderRectangle;
@@ -439,7 +441,12 @@ namespace TorveLin.Drawing.Styles
 
 		public TextStyle Clone ()
 		{
-			return new TextStyle(Font.Clone() as Font, new SolidBrush(Brush.Color), Alignment, AlignmentPrecision);
+			TextStyle clone = new TextStyle(Font.Clone() as Font, new SolidBrush(Brush.Color), Alignment, AlignmentPrecision);
+			clone.Angle = Angle;
+			clone.TextHeight = TextHeight;
+			clone.BackColor = BackColor;
+			clone.IsAngleAutomatic = IsAngleAutomatic;
+			return clone;
 		}
 
 		#endregion
