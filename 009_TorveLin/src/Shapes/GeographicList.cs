@@ -284,7 +284,7 @@ namespace TorveLin.Shapes
           throw new FormatException(string.Concat("The dimension '", dimension.ToString(CultureInfo.InvariantCulture), "' of a GML coordinate list must be two or greater."));
         }
 
-        string[] coordinates = reader.ReadElementContentAsString().Split(' ');
+        string[] coordinates = reader.ReadElementContentAsString().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
         int elementCount = coordinates.Length;
         List<Position> positions = new List<Position>(elementCount/dimension);
 
@@ -431,7 +431,11 @@ namespace TorveLin.Shapes
     }
     public void RemoveAt(int index)
     {
-      Remove(this[index]);
+      Position item = _Items[index];
+      _Items.RemoveAt(index);
+      IsProjectedExtentNeeded = true;
+      IsGraphicsPathNeeded = true;
+      OnItemRemoved(item);
     }
     public Position this[int index] 
     {
