@@ -108,16 +108,25 @@ namespace TorveLin.Shapes
       {
         if(PaintMethod == PaintNewPath)
         {
-          PaintMethod = PaintExistingPath;
-
           lock(GraphicsPathSyncRoot)
           {
-            if(_GraphicsPath != null)
+            if(PaintMethod == PaintNewPath)
             {
-              _GraphicsPath.Dispose();
-            }
+              GraphicsPath newPath = CalculateGraphicsPath();
 
-            _GraphicsPath = CalculateGraphicsPath();
+              if(_GraphicsPath != null)
+              {
+                _GraphicsPath.Dispose();
+              }
+
+              _GraphicsPath = newPath;
+
+              // a calculation that chose its own paint method (labelled shapes) keeps it.
+              if(PaintMethod == PaintNewPath)
+              {
+                PaintMethod = PaintExistingPath;
+              }
+            }
           }
         }
 
@@ -249,9 +258,10 @@ namespace TorveLin.Shapes
         return(false);
       }
 
-      //for polygons, check to see if the path IS a rectangle, and then that the other rectangle does not
+      //for polygons, check to see if the path IS a rectangle, and then that the other rectangle does
       //completely envelope us
-      if(RectangleFHelper.IsRectangle(path.GraphicsPath.PathPoints))
+      if(RectangleFHelper.IsRectangle(path.GraphicsPath.PathPoints) &&
+         RectangleFHelper.Contains(path.ProjectedExtent, ProjectedExtent))
       {
         return(true);
       }
