@@ -204,6 +204,10 @@ namespace TorveLin.Shapes {
 
     protected override void Dispose(Boolean disposing) {
       if(disposing && this._Items != null) {
+        for(Int32 i = 0; i < this._ItemCount; i++) {
+          this.OnItemRemoved(this._Items[i]);
+        }
+
         this._Items.Clear();
         this._ItemCount = 0;
         this._Items = null;
