@@ -170,6 +170,8 @@ namespace TorveLin.Shapes
         this.IsGraphicsPathNeeded = true;
 
         OnRadiusChanged();
+        OnProjectedExtentNeeded();
+        Refresh();
       }
     }
 
