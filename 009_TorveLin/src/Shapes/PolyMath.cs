@@ -188,7 +188,7 @@ namespace TorveLin.Shapes {
       // we're co-inear.
       return Coincident(left, right, point) &&
         // we're in the length of the segment
-        Length(PointF.Empty, point) >= Length(PointF.Empty, left) && Length(PointF.Empty, point) <= Length(PointF.Empty, right);
+        Math.Min(left.X, right.X) <= point.X && point.X <= Math.Max(left.X, right.X) && Math.Min(left.Y, right.Y) <= point.Y && point.Y <= Math.Max(left.Y, right.Y);
     }
 
     /// <summary>
@@ -316,7 +316,7 @@ namespace TorveLin.Shapes {
       }
 
       // make sure no crossings happen.
-      return PolyMath.IsIntersecting(left, right) == false;
+      return PolyMath.IsIntersecting(left, closeLeft, right, closeRight) == false;
     }
 
     public static Boolean IsEnclosing(PointF[] left, PointF[] right) {
