@@ -289,7 +289,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(
 				17805, 9001,
 				new TorveLin.Projections.TransverseMercator(
-					new Latitude(36), new Longitude(134.361111111111),
+					new Latitude(36), new Longitude(134.333333333333),
 					new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters),
 					0.9999, Ellipsoid.FromEPSGNumber(7019)), "JGD2000 / Japan Plane Rectangular CS V");
 
