@@ -16,7 +16,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             9001,
             new TransverseMercator(
                 new Latitude(39.6666666666667),
-                new Longitude(-8.11809388888889),
+                new Longitude(-8.13190611111111),
                 new Distance(180.598, DistanceUnit.Meters),
                 new Distance(-86.99, DistanceUnit.Meters),
                 1,
