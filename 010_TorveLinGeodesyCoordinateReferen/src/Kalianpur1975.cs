@@ -14,7 +14,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new ProjectedCoordinateSystem(
                 24378,
                 9001,
-                new LambertConformalConic(new Latitude(32.5277777777778),
+                new LambertConformalConic(new Latitude(32.5),
                                           new Longitude(68),
                                           new Distance(2.7431955e+006, DistanceUnit.Meters),
                                           new Distance(914398.5, DistanceUnit.Meters),
