@@ -713,7 +713,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
     [EPSGNumber(32134)]
     public static readonly ProjectedCoordinateSystem SouthDakotaNorth;
 
-    [EPSGNumber(15395)]
+    [EPSGNumber(15394)]
     public static readonly ProjectedCoordinateSystem SouthDakotaNorth_ftUS;
 
     [EPSGNumber(32135)]
@@ -3922,12 +3922,12 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         "NAD83 / South Dakota North");
 
       SouthDakotaNorth_ftUS = new ProjectedCoordinateSystem(
-        15395, 9003,
+        15394, 9003,
         new LambertConformalConic(
-          new Latitude(42.3333333333333),
-          new Longitude(-100.333333333333),
-          new Latitude(44.4),
-          new Latitude(42.8333333333333),
+          new Latitude(43.8333333333333),
+          new Longitude(-100),
+          new Latitude(45.6833333333333),
+          new Latitude(44.4166666666667),
           new Distance(600000,
                        DistanceUnit.Meters),
           new Distance(0, DistanceUnit.Meters),
