@@ -22,7 +22,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSIX = new ProjectedCoordinateSystem(30169, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(36), new Longitude(139.833333333333), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7004)), "Tokyo / Japan Plane Rectangular CS IX");
 
 		[EPSGNumber(30165)]
-		public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSV = new ProjectedCoordinateSystem(30165, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(36), new Longitude(134.361111111111), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7004)), "Tokyo / Japan Plane Rectangular CS V");
+		public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSV = new ProjectedCoordinateSystem(30165, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(36), new Longitude(134.333333333333), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7004)), "Tokyo / Japan Plane Rectangular CS V");
 
 		[EPSGNumber(30166)]
 		public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSVI = new ProjectedCoordinateSystem(30166, 9001, new TorveLin.Projections.TransverseMercator(new Latitude(36), new Longitude(136), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7004)), "Tokyo / Japan Plane Rectangular CS VI");
