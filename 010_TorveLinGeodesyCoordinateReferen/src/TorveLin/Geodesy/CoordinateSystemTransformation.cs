@@ -135,6 +135,8 @@ namespace TorveLin.Geodesy
 		[ReflectionPermission(SecurityAction.LinkDemand)]
 		public static CoordinateSystemTransformation FromEPSGNumber(int epsgNumber)
 		{
+			lock (_EPSGTypes)
+			{
 			if (_EPSGTypes.Count == 0)
 			{
 				Assembly assembly = Assembly.GetExecutingAssembly();
@@ -162,6 +164,7 @@ namespace TorveLin.Geodesy
 						}
 					}
 				}
+			}
 			}
 
 			foreach (Type type in _EPSGTypes)
@@ -280,13 +283,36 @@ namespace TorveLin.Geodesy
 			{
 				if (_GeographicCoordinateSystem.Datum.Equals(transformation._GeographicCoordinateSystem.Datum) &&
 					_ShiftType == transformation._ShiftType &&
-					_TransformParameters == transformation._TransformParameters)
+					ParametersEqual(_TransformParameters, transformation._TransformParameters))
 				{
 					return true;
 				}
 			}
 
 			return false;
+		}
+
+		private static bool ParametersEqual(double[] first, double[] second)
+		{
+			if (first == second)
+			{
+				return true;
+			}
+
+			if (first == null || second == null || first.Length != second.Length)
+			{
+				return false;
+			}
+
+			for (int index = 0; index < first.Length; ++index)
+			{
+				if (first[index] != second[index])
+				{
+					return false;
+				}
+			}
+
+			return true;
 		}
 
 		public Position ToWGS84(Position position)
@@ -538,10 +564,10 @@ namespace TorveLin.Geodesy
 			double dx1 = cst._TransformParameters[0];
 			double dy1 = cst._TransformParameters[1];
 			double dz1 = cst._TransformParameters[2];
-			double dx2 = cst._TransformParameters[3];
-			double dy2 = cst._TransformParameters[4];
-			double dz2 = cst._TransformParameters[5];
-			double s1 = cst._TransformParameters[6];
+			double dx2 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[3] : 0;
+			double dy2 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[4] : 0;
+			double dz2 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[5] : 0;
+			double s1 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[6] : 1;
 
 			// Do the transformation
 			double x2;
@@ -588,10 +614,10 @@ namespace TorveLin.Geodesy
 			double dx1 = cst._TransformParameters[0];
 			double dy1 = cst._TransformParameters[1];
 			double dz1 = cst._TransformParameters[2];
-			double dx2 = cst._TransformParameters[3];
-			double dy2 = cst._TransformParameters[4];
-			double dz2 = cst._TransformParameters[5];
-			double s1 = cst._TransformParameters[6];
+			double dx2 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[3] : 0;
+			double dy2 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[4] : 0;
+			double dz2 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[5] : 0;
+			double s1 = cst.ShiftType == DatumShiftType.Shift7 ? cst._TransformParameters[6] : 1;
 
 			// Do the transformation
 			double x2;
