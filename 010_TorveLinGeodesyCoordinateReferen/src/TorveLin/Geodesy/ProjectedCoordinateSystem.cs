@@ -114,6 +114,7 @@ namespace TorveLin.Geodesy {
         [System.Security.Permissions.ReflectionPermission( System.Security.Permissions.SecurityAction.LinkDemand )]
         public static ProjectedCoordinateSystem FromEPSGNumber( int epsgNumber ) {
             // first populate the _EPSGTypes
+            lock (_EPSGTypes) {
             if (_EPSGTypes.Count == 0) {
                 // reflect using the current assembly of this type:
                 Assembly thisAssembly = Assembly.GetExecutingAssembly();
@@ -141,6 +142,7 @@ namespace TorveLin.Geodesy {
                         }
                     }
                 }
+            }
             }
 
             // now pick out EPSGNumberAttributes in the _EPSGType members for a match:
@@ -231,7 +233,7 @@ namespace TorveLin.Geodesy {
         /// EPSG numbers still compare equal if their projections are equal.
         /// </summary>
         public bool Equals( ProjectedCoordinateSystem projectedCoordinateSystem ) {
-            return this.Projection.Equals( projectedCoordinateSystem.Projection );
+            return projectedCoordinateSystem != null && this.Projection.Equals( projectedCoordinateSystem.Projection );
         }
 
         public override string ToString() {
