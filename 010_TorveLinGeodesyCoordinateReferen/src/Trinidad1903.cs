@@ -7,7 +7,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 	public static class Trinidad1903
 	{
 		[EPSGNumber(30200)]
-		public static readonly ProjectedCoordinateSystem TrinidadGrid = new ProjectedCoordinateSystem(30200, 9039, new TorveLin.Projections.Cassini(new Latitude(10.4416666666667), new Longitude(-61.3333333333333), new Distance(430000, DistanceUnit.Meters), new Distance(325000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7007)), "Trinidad 1903 / Trinidad Grid");
+		public static readonly ProjectedCoordinateSystem TrinidadGrid = new ProjectedCoordinateSystem(30200, 9039, new TorveLin.Projections.Cassini(new Latitude(10.4416666666667), new Longitude(-61.3333333333333), new Distance(86501.4638396653, DistanceUnit.Meters), new Distance(65379.0133671889, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7007)), "Trinidad 1903 / Trinidad Grid");
 
 		[EPSGNumber(19975)]
 		public static readonly ProjectedCoordinateSystem TrinidadGrid_ftCla = new ProjectedCoordinateSystem(19975, 9005, new TorveLin.Projections.Cassini(new Latitude(10.4416666666667), new Longitude(-61.3333333333333), new Distance(86501.4638396653, DistanceUnit.Meters), new Distance(65379.0133671889, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7007)), "Trinidad 1903 / Trinidad Grid (ftCla)");
