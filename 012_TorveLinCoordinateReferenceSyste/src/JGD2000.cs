@@ -22,7 +22,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
         public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSIX = new ProjectedCoordinateSystem(17809, 9001, new TransverseMercator(new Latitude(36), new Longitude(139.833333333333), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7019)), "JGD2000 / Japan Plane Rectangular CS IX");
         
         [EPSGNumber(17805)]
-        public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSV = new ProjectedCoordinateSystem(17805, 9001, new TransverseMercator(new Latitude(36), new Longitude(134.361111111111), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7019)), "JGD2000 / Japan Plane Rectangular CS V");
+        public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSV = new ProjectedCoordinateSystem(17805, 9001, new TransverseMercator(new Latitude(36), new Longitude(134.333333333333), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7019)), "JGD2000 / Japan Plane Rectangular CS V");
 
         [EPSGNumber(17806)]
         public static readonly ProjectedCoordinateSystem JapanPlaneRectangularCSVI = new ProjectedCoordinateSystem(17806, 9001, new TransverseMercator(new Latitude(36), new Longitude(136), new Distance(0, DistanceUnit.Meters), new Distance(0, DistanceUnit.Meters), 0.9999, Ellipsoid.FromEPSGNumber(7019)), "JGD2000 / Japan Plane Rectangular CS VI");
