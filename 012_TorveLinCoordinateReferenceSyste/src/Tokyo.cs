@@ -80,7 +80,7 @@ namespace TorveLin.CoordinateReferenceSystems.Asia
 			9001,
 			new TransverseMercator(
 				new Latitude(36),
-				new Longitude(134.361111111111),
+				new Longitude(134.333333333333),
 				new Distance(0, DistanceUnit.Meters),
 				new Distance(0, DistanceUnit.Meters),
 				.9999,
