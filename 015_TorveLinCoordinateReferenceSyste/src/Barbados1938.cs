@@ -21,7 +21,7 @@ namespace TorveLin.CoordinateReferenceSystems
             9001,
             new TransverseMercator(
                 new Latitude(13.1763888888889),
-                new Longitude(-59.5402777777778),
+                new Longitude(-59.5597222222222),
                 new Distance(30000, DistanceUnit.Meters),
                 new Distance(75000, DistanceUnit.Meters),
                 0.9999986,
