@@ -23,7 +23,7 @@ namespace TorveLin.CoordinateReferenceSystems
             9001,
             new AzimuthalEquidistant(
                 new Latitude(13.4724663611111),
-                new Longitude(144.7654175),
+                new Longitude(144.748750833333),
                 new Distance(50000, DistanceUnit.Meters),
                 new Distance(50000, DistanceUnit.Meters),
                 Ellipsoid.FromEPSGNumber(7008)),
