@@ -318,7 +318,7 @@ namespace TorveLin.CoordinateReferenceSystems
 			"WGS 84 / NSIDC Sea Ice Polar Stereographic North"
 			);
 		/// <summary>
-		/// Mercator with Latitude.Empty, meridian -150, scale 1.0 and zero offsets, so x is 0 on
+		/// Mercator with Latitude.Empty, meridian 150, scale 1.0 and zero offsets, so x is 0 on
 		/// that meridian and grows eastward. WorldMercator below is identical except for
 		/// Longitude.Empty in the meridian slot.
 		/// </summary>
@@ -329,7 +329,7 @@ namespace TorveLin.CoordinateReferenceSystems
 			9001,
 			new Mercator(
 				Latitude.Empty,
-				new Longitude(-150),
+				new Longitude(150),
 				new Distance(0.0, DistanceUnit.Meters),
 				new Distance(0.0, DistanceUnit.Meters),
 				1.0,
