@@ -176,6 +176,7 @@ namespace TorveLin.Shapes.Decorations
 				GraphicsPath lineEndedPath = path.Clone() as GraphicsPath;
 				lock (SyncRoot)
 					_CommittedSelectionPath.AddPath(lineEndedPath, false);
+				lineEndedPath.Dispose();
 				OnSelectionAdded();
 			}
 			else
@@ -198,7 +199,9 @@ namespace TorveLin.Shapes.Decorations
 					Boolean isClosed;
 					iterator.NextSubpath(subpath, out isClosed);
 					_SelectionShapes.Add(new Polygon(Projection, TorveLin.Drawing.Styles.Style.Default, Percent.Zero, Projection.ToPosition(subpath.PathPoints)));
+					subpath.Dispose();
 				}
+				iterator.Dispose();
 			}
 		}
 		public void Add(GeographicObject item)
@@ -213,6 +216,7 @@ namespace TorveLin.Shapes.Decorations
 			GraphicsPath rectanglePath = new GraphicsPath();
 			rectanglePath.AddRectangle(item.ProjectedExtent);
 			Add(rectanglePath);
+			rectanglePath.Dispose();
 		}
 		/// <summary>
 		/// Clears and disposed all selection and searching resources.
@@ -368,9 +372,11 @@ namespace TorveLin.Shapes.Decorations
 			if (IsEmpty)
 				return "(Empty)";
 			GraphicsPathIterator i = new GraphicsPathIterator(_CommittedSelectionPath);
-			if (i.SubpathCount == 1)
+			int count = i.SubpathCount;
+			i.Dispose();
+			if (count == 1)
 				return "(1 shape)";
-			return "(" + i.SubpathCount.ToString() + " shapes)";
+			return "(" + count.ToString() + " shapes)";
 		}
 
 		/// <summary>
@@ -613,11 +619,12 @@ namespace TorveLin.Shapes.Decorations
 		{
 			lock(SyncRoot)
 			{
-				if (_CommittedSelectionPath == null || _CommittedSelectionPath.PointCount == 0)
+				if (_CommittedSelectionPath == null || (_CommittedSelectionPath.PointCount == 0 && _EditingSelectionPath.PointCount == 0))
 					return false;
 
 				bool isVisible = false;
-				isVisible = PolyMath.IsEnclosing(_CommittedSelectionPath.PathPoints, true, projectedCoordinate);
+				if (_CommittedSelectionPath.PointCount != 0)
+					isVisible = PolyMath.IsEnclosing(_CommittedSelectionPath.PathPoints, true, projectedCoordinate);
 
 				if(!isVisible && _EditingSelectionPath.PointCount != 0)
 					isVisible = PolyMath.IsEnclosing(_EditingSelectionPath.PathPoints, false, projectedCoordinate);
@@ -741,7 +748,7 @@ namespace TorveLin.Shapes.Decorations
 
 				// Iterate through the shapes and add them to the list of shapes.
 				Int32 maximum = items.Count;
-				for (Int32 i = 0; i < maximum; i++)
+				for (Int32 i = 0; i < maximum && _Items.Count < MaximumSelectedItems; i++)
 				{
 					GeographicObject item = items[i];
 					if (!_Items.Contains(item))
@@ -751,7 +758,13 @@ namespace TorveLin.Shapes.Decorations
 						if (gp == null)
 							_SelectedPolygonPath.AddRectangle(item.ProjectedExtent);
 						else
-							_SelectedPolygonPath.AddPath(gp.GetGraphicsPath(), false);
+						{
+							GraphicsPath path = gp.GetGraphicsPath();
+							if (path.PointCount != 0 && path.PathTypes[path.PointCount - 1] == (byte)PathPointType.Line)
+								_SelectedLinePath.AddPath(path, false);
+							else
+								_SelectedPolygonPath.AddPath(path, false);
+						}
 					}
 				}
 				_Items.Sort(new Comparison<GeographicObject>(GeographicObject.ZOrderReverseComparison));
@@ -773,6 +786,8 @@ namespace TorveLin.Shapes.Decorations
 
 				foreach (GeographicObject geo in items)
 				{
+					if (_Items.Count >= MaximumSelectedItems)
+						break;
 					if (!_Items.Contains(geo))
 					{
 						_Items.Add(geo);
@@ -780,7 +795,13 @@ namespace TorveLin.Shapes.Decorations
 						if (gp == null)
 							_SelectedPolygonPath.AddRectangle(geo.ProjectedExtent);
 						else
-							_SelectedPolygonPath.AddPath(gp.GetGraphicsPath(), false);
+						{
+							GraphicsPath path = gp.GetGraphicsPath();
+							if (path.PointCount != 0 && path.PathTypes[path.PointCount - 1] == (byte)PathPointType.Line)
+								_SelectedLinePath.AddPath(path, false);
+							else
+								_SelectedPolygonPath.AddPath(path, false);
+						}
 					}
 				}
 				_Items.Sort(new Comparison<GeographicObject>(GeographicObject.ZOrderReverseComparison));
