@@ -543,7 +543,9 @@ namespace TorveLin.Gis {
 
             RectangleF movement =
                 new RectangleF(
-                    startPoint.X, startPoint.Y, endPoint.X, endPoint.Y);
+                    startPoint.X, startPoint.Y,
+                    Math.Abs(endPoint.X - startPoint.X),
+                    Math.Abs(endPoint.Y - startPoint.Y));
 
             Percent percent = new Percent(
                     RectangleFHelper.Hypotenuse(movement) /
@@ -606,9 +608,10 @@ namespace TorveLin.Gis {
         /// <param name="delta">Physical unit pixel amount to pan the view port.
         /// </param>
         public void Pan(Point delta) {
-            PointF[] d = new PointF[1] { new PointF(delta.X, delta.Y) };
+            PointF[] d = new PointF[2] {
+                new PointF(0, 0), new PointF(delta.X, delta.Y) };
             _WorldReverseTransform.TransformPoints(d);
-            this.Pan(d[0]);
+            this.Pan(new PointF(d[1].X - d[0].X, d[1].Y - d[0].Y));
         }
 
         /// <summary>
@@ -618,7 +621,7 @@ namespace TorveLin.Gis {
         /// </param>
         public void Pan(PointF delta) {
             RectangleF zoom = _CurrentProjectedExtent;
-            RectangleFHelper.Offset(zoom, delta.X, delta.Y);
+            zoom = RectangleFHelper.Offset(zoom, delta.X, delta.Y);
             Transpose(zoom);
         }
         #endregion
@@ -769,7 +772,7 @@ namespace TorveLin.Gis {
             if (!size.IsEmpty) {
                 current = _CurrentProjectedExtent;
                 if (!this._PixelExtent.IsEmpty) {
-                    RectangleF inflated =
+                    current =
                         RectangleFHelper.Inflate(
                             current,
                             (current.Width * Size.Width /
@@ -1437,8 +1440,9 @@ namespace TorveLin.Gis {
         protected override void OnClick(EventArgs e) {
             base.OnClick(e);
 
+            Point clientPosition = PointToClient(MousePosition);
             MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1,
-                MousePosition.X, MousePosition.Y, 0);
+                clientPosition.X, clientPosition.Y, 0);
 
             switch (_LeftMouseClickAction) {
                 case MouseClickAction.Recenter:
@@ -1637,6 +1641,9 @@ namespace TorveLin.Gis {
             }
 
             lock (MatrixSwitchingSyncRoot) {
+                if (_MouseReverseTransform != null) {
+                    _MouseReverseTransform.Dispose();
+                }
                 _MouseReverseTransform = _WorldReverseTransform.Clone();
             }
             _MouseDownProjectedExtent = _CurrentProjectedExtent;
@@ -3011,6 +3018,24 @@ namespace TorveLin.Gis {
             }
             finally {
                 _MovableItemsThread = null;
+            }
+            if (_MovableItemGraphicsContext != null) {
+                try {
+                    _MovableItemGraphicsContext.Dispose();
+                }
+                catch { }
+                finally {
+                    _MovableItemGraphicsContext = null;
+                }
+            }
+            if (_MovableItemsPaintingWaitHandle != null) {
+                try {
+                    _MovableItemsPaintingWaitHandle.Close();
+                }
+                catch { }
+                finally {
+                    _MovableItemsPaintingWaitHandle = null;
+                }
             }
             if (disposing) {
                 if (_MovableItems != null) {
