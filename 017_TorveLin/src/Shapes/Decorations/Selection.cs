@@ -384,6 +384,7 @@ namespace TorveLin.Shapes.Decorations
 				{
 					this._CommittedSelectionPath.AddPath(test, false);
 				}
+				test.Dispose();
 				OnSelectionAdded();
 			}
 			else
@@ -426,6 +427,7 @@ namespace TorveLin.Shapes.Decorations
 				TorveLin.Drawing.GraphicsPath gp = new TorveLin.Drawing.GraphicsPath();
 				gp.AddRectangle(item.ProjectedExtent);
 				Add(gp);
+				gp.Dispose();
 			}
 		}
 
@@ -441,14 +443,14 @@ namespace TorveLin.Shapes.Decorations
 			lock (SyncRoot)
 			{
 				if (this._CommittedSelectionPath == null ||
-					this._CommittedSelectionPath.PointCount == 0)
+					(this._CommittedSelectionPath.PointCount == 0 && this._EditingSelectionPath.PointCount == 0))
 				{
 					return false;
 				}
 
 				bool result = false;
 
-				result = TorveLin.Shapes.PolyMath.IsEnclosing(
+				result = this._CommittedSelectionPath.PointCount != 0 && TorveLin.Shapes.PolyMath.IsEnclosing(
 					this._CommittedSelectionPath.PathPoints, true, projectedCoordinate);
 				if (!result && this._EditingSelectionPath.PointCount != 0)
 				{
@@ -530,6 +532,10 @@ namespace TorveLin.Shapes.Decorations
 				int count = items.Count;
 				for (int index = 0; index < count; index++)
 				{
+					if (this._Items.Count >= MaximumSelectedItems)
+					{
+						break;
+					}
 					GeographicObject obj = items[index];
 					if (this._Items.Contains(obj) == false)
 					{
@@ -543,7 +549,15 @@ namespace TorveLin.Shapes.Decorations
 						{
 							lock (path.GraphicsPathSyncRoot)
 							{
-								this._SelectedPolygonPath.AddPath(path.GetGraphicsPath(), false);
+								TorveLin.Drawing.GraphicsPath gp = path.GetGraphicsPath();
+								if (gp.PointCount != 0 && gp.PathTypes[gp.PointCount - 1] == (byte)System.Drawing.Drawing2D.PathPointType.Line)
+								{
+									this._SelectedLinePath.AddPath(gp, false);
+								}
+								else
+								{
+									this._SelectedPolygonPath.AddPath(gp, false);
+								}
 							}
 						}
 					}
@@ -570,6 +584,10 @@ namespace TorveLin.Shapes.Decorations
 
 				foreach (GeographicObject obj in items)
 				{
+					if (this._Items.Count >= MaximumSelectedItems)
+					{
+						break;
+					}
 					if (this._Items.Contains(obj) == false)
 					{
 						this._Items.Add(obj);
@@ -582,7 +600,15 @@ namespace TorveLin.Shapes.Decorations
 						{
 							lock (path.GraphicsPathSyncRoot)
 							{
-								this._SelectedPolygonPath.AddPath(path.GetGraphicsPath(), false);
+								TorveLin.Drawing.GraphicsPath gp = path.GetGraphicsPath();
+								if (gp.PointCount != 0 && gp.PathTypes[gp.PointCount - 1] == (byte)System.Drawing.Drawing2D.PathPointType.Line)
+								{
+									this._SelectedLinePath.AddPath(gp, false);
+								}
+								else
+								{
+									this._SelectedPolygonPath.AddPath(gp, false);
+								}
 							}
 						}
 					}
@@ -724,6 +750,7 @@ namespace TorveLin.Shapes.Decorations
 									this._CurrentSelectionStartPoint.Y + tempYDelta);
 								this._EditingSelectionPath.AddEllipse(new System.Drawing.RectangleF(tempStartPoint.X, tempStartPoint.Y,
 									tempEndPoint.X - tempStartPoint.X, tempEndPoint.Y - tempStartPoint.Y));
+								this._RulerTextStartPoint = this._CurrentSelectionStartPoint;
 								this._RulerTextEndPoint = new TorveLin.PointF(
 									tempEndPoint.X,
 									(tempEndPoint.Y + tempStartPoint.Y) * 0.5F);
@@ -784,6 +811,7 @@ namespace TorveLin.Shapes.Decorations
 									this._CurrentSelectionStartPoint.X + diameter, this._CurrentSelectionStartPoint.Y + diameter);
 								this._EditingSelectionPath.AddEllipse(new System.Drawing.RectangleF(tempP.X, tempP.Y,
 									tempQ.X - tempP.X, tempQ.Y - tempP.Y));
+								this._RulerTextStartPoint = this._CurrentSelectionStartPoint;
 								this._RulerTextEndPoint = projectedCoordinate;
 								break;
 						}
@@ -837,6 +865,7 @@ namespace TorveLin.Shapes.Decorations
 
 								this._EditingSelectionPath.AddRectangle(TorveLin.RectangleFHelper.FromLTRB(
 									Math.Min(p.X, q.X), Math.Min(p.Y, q.Y), Math.Max(p.X, q.X), Math.Max(p.Y, q.Y)));
+								this._RulerTextStartPoint = this._CurrentSelectionStartPoint;
 								this._RulerTextEndPoint = new TorveLin.PointF(q.X, (q.Y + p.Y) * 0.5F);
 								this._RulerTextVerticalEndPoint = new TorveLin.PointF((q.X + p.X) * 0.5F, q.Y);
 								break;
@@ -874,6 +903,7 @@ namespace TorveLin.Shapes.Decorations
 								this._EditingSelectionPath.AddRectangle(TorveLin.RectangleFHelper.FromLTRB(
 									Math.Min(startPoint.X, endPoint.X), Math.Min(startPoint.Y, endPoint.Y),
 									Math.Max(startPoint.X, endPoint.X), Math.Max(startPoint.Y, endPoint.Y)));
+								this._RulerTextStartPoint = this._CurrentSelectionStartPoint;
 								this._RulerTextEndPoint = new TorveLin.PointF(
 									endPoint.X,
 									(endPoint.Y + startPoint.Y) * 0.5F);
@@ -965,13 +995,13 @@ namespace TorveLin.Shapes.Decorations
 				this._DisplayIterator += 0.15;
 				this._DisplayIterator2 += 0.45;
 
-				if (this._DisplayIterator > 360)
+				if (this._DisplayIterator > 2 * Math.PI)
 				{
-					this._DisplayIterator %= 360;
+					this._DisplayIterator %= 2 * Math.PI;
 				}
-				if (this._DisplayIterator2 > 360)
+				if (this._DisplayIterator2 > 2 * Math.PI)
 				{
-					this._DisplayIterator2 %= 360;
+					this._DisplayIterator2 %= 2 * Math.PI;
 				}
 
 				double value = Math.Sin(this._DisplayIterator);
