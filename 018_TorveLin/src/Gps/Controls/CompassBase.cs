@@ -85,6 +85,10 @@ namespace TorveLin.Gps.Controls {
 		protected override void OnValueChanged(object sender, EventArgs args) {
 		    AzimuthEventArgs e = (AzimuthEventArgs)args;
 
+            if(_displayMode == CompassDisplayMode.Manual) {
+                return;
+            }
+
             if(_value.DecimalDegrees != e.Azimuth.DecimalDegrees) {
                 double start = _value.Normalize().DecimalDegrees, end = e.Azimuth.Normalize().DecimalDegrees;
 
@@ -176,6 +180,9 @@ namespace TorveLin.Gps.Controls {
         }
 
         public virtual void SetInterpreter(Interpreter interpreter) {
+            if(_interpreter != null) {
+                _interpreter.BearingChanged -= OnValueChanged;
+            }
             _interpreter = interpreter;
             _interpreter.BearingChanged += OnValueChanged;
             DisplayMode = CompassDisplayMode.SatelliteDerivedBearing;
