@@ -366,16 +366,18 @@ namespace TorveLin.Gps.Controls
 				Percent innerRadius, Percent outerRadius, PointF origin, GraphicsPath shadowPath)
 				: base(
 					minValue, zeroValue, maxValue, threeSixtyValue,
-					innerRadius, outerRadius, ShadowFall)
+					innerRadius, outerRadius,
+					new PointF(origin.X + ShadowFall.X, origin.Y + ShadowFall.Y))
 			{
 				_shadowPath = (GraphicsPath)shadowPath.Clone();
 				// Winding fill makes the overlapping hub, pointer and tail figures fill as one
 				// solid shape; with alternate fill their overlaps would be left empty.
 				_shadowPath.FillMode = FillMode.Winding;
 				Matrix transform = new Matrix();
-				// Shifts the copy by ShadowFall plus the needle origin. With an empty origin that
-				// is 0.03 right and 0.07 down, in the same units as the radii.
-				transform.Translate(ShadowFall.X + origin.X, ShadowFall.Y + origin.Y);
+				// Shifts the copy by ShadowFall. Turned about the needle origin plus ShadowFall, it
+				// stays 0.03 right and 0.07 down of the needle at every angle, in the same units as
+				// the radii.
+				transform.Translate(ShadowFall.X, ShadowFall.Y);
 				_shadowPath.Transform(transform);
 				transform.Dispose();
 			}
