@@ -77,6 +77,7 @@ namespace TorveLin.Gps.Controls {
 
             PointF[] points = new PointF[] { new PointF(0, -1.0F - _elevationLength.Y) };
             transform.TransformPoints(points);
+            transform.Dispose();
             LayoutRectangle = RectangleFHelper.CenterOn(LayoutRectangle, points[0]);
         }
 
