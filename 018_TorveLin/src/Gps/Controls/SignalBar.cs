@@ -323,9 +323,10 @@ namespace TorveLin.Gps.Controls
 			get { return _satellite; }
 			set
 			{
-				// Only a differing SignalToNoiseRatio replaces the satellite and rebuilds the
-				// colours, texts and brushes.
-				if (!_satellite.SignalToNoiseRatio.Equals(value.SignalToNoiseRatio))
+				// Only a different satellite or a differing SignalToNoiseRatio replaces the
+				// satellite and rebuilds the colours, texts and brushes.
+				if (!Object.ReferenceEquals(_satellite, value) ||
+					!_satellite.SignalToNoiseRatio.Equals(value.SignalToNoiseRatio))
 				{
 					_satellite = value;
 					SetColorValue();
@@ -371,6 +372,10 @@ namespace TorveLin.Gps.Controls
 			Color bottomLight = GraphicsContext.FromAhsb(255, meterHue, 0.6f, 0.4042f);
 
 			//generating bar brushes
+			if (_barTopBrush != null)
+				_barTopBrush.Dispose();
+			if (_barBottomBrush != null)
+				_barBottomBrush.Dispose();
 			_barTopBrush = new LinearGradientBrush(
 				new RectangleF(Frame.Left, Frame.Top, Frame.Width, 0.6f),
 				topDark, topLight, LinearGradientMode.Vertical);
