@@ -155,7 +155,7 @@ namespace TorveLin.Gps.Nmea
 
         public Boolean IsFixObtained
         {
-            get { return pFixQuality == FixQuality.DifferentialGpsFix || pFixQuality == FixQuality.GpsFix || pFixQuality == FixQuality.RealTimePositionAmbiguitiesFixed || pFixQuality == FixQuality.RealTimePositionAmbiguitiesNotFixed; }
+            get { return pFixQuality == FixQuality.DifferentialGpsFix || pFixQuality == FixQuality.GpsFix || pFixQuality == FixQuality.NavigationFixNoRealtimePosition || pFixQuality == FixQuality.RealTimePositionAmbiguitiesFixed || pFixQuality == FixQuality.RealTimePositionAmbiguitiesNotFixed; }
         }
 
         public Int32 FixedSatelliteCount
