@@ -74,6 +74,8 @@ namespace TorveLin.Gps.Nmea
             sentenceBuilder.Append(",");
             sentenceBuilder.Append(this.MagneticDeviation.ToString("d.d", NmeaCultureInfo));
             sentenceBuilder.Append(",");
+            sentenceBuilder.Append(this.MagneticDeviation.ToString("i", NmeaCultureInfo));
+            sentenceBuilder.Append(",");
             sentenceBuilder.Append(this.MagneticVariation.ToString("d.d", NmeaCultureInfo));
             sentenceBuilder.Append(",");
             sentenceBuilder.Append(this.MagneticVariation.ToString("i", NmeaCultureInfo));
