@@ -469,7 +469,7 @@ namespace TorveLin.Gps.Nmea
                                 try
                                 {
                                     int commandIdx = noiseFilterValue.IndexOf("$");
-                                    int checksumIdx = noiseFilterValue.IndexOf("*", commandIdx) + 2;
+                                    int checksumIdx = noiseFilterValue.IndexOf("*", commandIdx) + 3;
                                     string filteredNmeaSentence = noiseFilterValue.Substring(commandIdx, checksumIdx-commandIdx);
                                     
                                     return filteredNmeaSentence;
@@ -750,6 +750,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
 
                 if(dataSentence is GpggaSentence)
                 {
@@ -778,7 +779,7 @@ namespace TorveLin.Gps.Nmea
                 }
             }
             
-            // if we make it this far then the stream was closed
+            // if we make it this far then the stream was closed or has ended
             return TorveLin.Position.Empty;
         }
         #endregion
