@@ -236,7 +236,9 @@ namespace TorveLin.IO
         {
             try
             {
-                int endIndex = IndexOf(Convert.ToByte(0), index, Count - index - 1);
+                int endIndex = IndexOf(Convert.ToByte(0), index, Count - index);
+                if (endIndex < 0)
+                    endIndex = Count;
                 return GetString(index, endIndex - index);
             }
             catch (ArgumentOutOfRangeException e)
