@@ -302,7 +302,7 @@ namespace TorveLin.IO
         {
             get
             {
-                return true;
+                return pItems.IsSynchronized;
             }
         }
 
