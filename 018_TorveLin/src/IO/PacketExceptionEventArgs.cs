@@ -34,7 +34,8 @@ namespace TorveLin.IO
         {
             get
             {
-                return ((PacketException)base.Exception).Packet;
+                PacketException exception = (PacketException)base.Exception;
+                return exception == null ? null : exception.Packet;
             }
         }
     }
