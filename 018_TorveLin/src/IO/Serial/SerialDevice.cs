@@ -52,6 +52,7 @@ namespace TorveLin.IO.Serial
 			pFlowControl = flowControl;
 
 			SetDeviceName();
+			if(deviceName != null) { pDeviceName = deviceName; }
 		}
 		public SerialDevice(string portName) : this(portName, BaudRate.Baud57600, DataBits.Eight, Parity.None, StopBits.One, FlowControl.None){}
 		public SerialDevice(string portName, BaudRate baudRate) : this(portName, baudRate, DataBits.Eight, Parity.None, StopBits.One, FlowControl.None){}
@@ -93,6 +94,7 @@ namespace TorveLin.IO.Serial
 			pFlowControl = flowControl;
 
 			SetDeviceName();
+			if(deviceName != null) { pDeviceName = deviceName; }
 		}
 
 		internal void SetDeviceName(string name)
@@ -233,7 +235,7 @@ namespace TorveLin.IO.Serial
 									string port = subKey.GetValue("Port") as string;
 									if(port == null)
 									{
-										return;
+										continue;
 									}
 
 									int portNumber = Convert.ToInt32(port.Substring(3));
