@@ -284,7 +284,7 @@ namespace TorveLin.IO.Serial
 									if (rkName != null)
 									{
 										string portUsed = rkName.GetValue("Port") as string;
-										if (portUsed == null) { return; }
+										if (portUsed == null) { continue; }
 										int iPortUsed = Convert.ToInt32(portUsed.Substring(3));
 										if ((int)pPort == iPortUsed)
 										{
@@ -524,7 +524,7 @@ namespace TorveLin.IO.Serial
 				Array.Copy(readBytes, 0, buffer, offset, count); 
 				return Convert.ToInt32(CharactersRead);
 			}
-			return -1;
+			return 0;
 		}
 
 		[System.Security.SuppressUnmanagedCodeSecurity]
@@ -621,7 +621,7 @@ namespace TorveLin.IO.Serial
 		public override int EndRead(IAsyncResult asyncResult)
 		{
 			while(!asyncResult.IsCompleted) { Thread.Sleep(50); }
-			return pReadDelegate.EndInvoke(asyncResult);
+			return ((ReadDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)asyncResult).AsyncDelegate).EndInvoke(asyncResult);
 		}
 
 		private delegate void WriteDelegate(byte[] buffer, int offset, int count);
@@ -663,6 +663,7 @@ namespace TorveLin.IO.Serial
 		{
 			ctm.ReadTotalTimeoutConstant = (int)pReadTimeout.TotalMilliseconds;
 			ctm.WriteTotalTimeoutConstant = (int)pWriteTimeout.TotalMilliseconds;
+			if(!IsOpen) { return; }
 			NativeMethods.SetCommTimeouts(pFileHandle, ref ctm);
 		}
 
@@ -706,6 +707,7 @@ namespace TorveLin.IO.Serial
 			if (pIsStreamClosed) { return; }
 
 			pLength = (uint)value;
+			if(!IsOpen) { return; }
 			NativeMethods.SetupComm(pFileHandle, pLength, pLength);
 		}
 
@@ -878,8 +880,12 @@ namespace TorveLin.IO.Serial
 				{
 					lock(SerialPortSyncLocks.SyncRoot)
 					{
-						portLock = new object();
-						SerialPortSyncLocks.Add(PortName, portLock);
+						portLock = SerialPortSyncLocks[PortName];
+						if(portLock == null)
+						{
+							portLock = new object();
+							SerialPortSyncLocks.Add(PortName, portLock);
+						}
 					}
 				}
 
