@@ -30,79 +30,78 @@ namespace TorveLin.Gps.Dorleren
                     } 
                     break; 
                 case DorlerenWaypointType.D108: 
-                    switch (color) { // range is 0..16; 255 is "default"
-                        case 0: 
+                    switch (color) { // range is 0..15; 255 is "default"
                         case 255: 
                             return DorlerenWaypointColor.Default; 
-                        case 1: 
+                        case 0: 
                             return DorlerenWaypointColor.Black; 
-                        case 2: 
+                        case 1: 
                             return DorlerenWaypointColor.DarkRed; 
-                        case 3: 
+                        case 2: 
                             return DorlerenWaypointColor.DarkGreen; 
-                        case 4: 
+                        case 3: 
                             return DorlerenWaypointColor.Brown; 
-                        case 5: 
+                        case 4: 
                             return DorlerenWaypointColor.DarkBlue; 
-                        case 6: 
+                        case 5: 
                             return DorlerenWaypointColor.DarkMagenta; 
-                        case 7: 
+                        case 6: 
                             return DorlerenWaypointColor.DarkCyan; 
-                        case 8: 
+                        case 7: 
                             return DorlerenWaypointColor.LightGray; 
-                        case 9: 
+                        case 8: 
                             return DorlerenWaypointColor.DarkGray; 
-                        case 10: 
+                        case 9: 
                             return DorlerenWaypointColor.Red; 
-                        case 11: 
+                        case 10: 
                             return DorlerenWaypointColor.Green; 
-                        case 12: 
+                        case 11: 
                             return DorlerenWaypointColor.Yellow; 
-                        case 13: 
+                        case 12: 
                             return DorlerenWaypointColor.Blue; 
-                        case 14: 
+                        case 13: 
                             return DorlerenWaypointColor.Magenta; 
-                        case 15: 
+                        case 14: 
                             return DorlerenWaypointColor.Cyan; 
-                        case 16: 
+                        case 15: 
                             return DorlerenWaypointColor.White; 
                     } 
                     break; 
                 case DorlerenWaypointType.D109: 
-                    switch (color & 0x001F) { // range is 0..16; 31 is "default"
+                    switch (color & 0x001F) { // range is 0..15; 31 is "default"
                         case 0x001F: 
                             return DorlerenWaypointColor.Default; 
-                        case 0x0001: 
+                        case 0x0000: 
                             return DorlerenWaypointColor.Black; 
-                        case 0x0002: 
+                        case 0x0001: 
                             return DorlerenWaypointColor.DarkRed; 
-                        case 0x0003: 
+                        case 0x0002: 
                             return DorlerenWaypointColor.DarkGreen; 
-                        case 0x0004: 
+                        case 0x0003: 
                             return DorlerenWaypointColor.Brown; 
-                        case 0x0005: 
+                        case 0x0004: 
                             return DorlerenWaypointColor.DarkBlue; 
-                        case 0x0006: 
+                        case 0x0005: 
                             return DorlerenWaypointColor.DarkMagenta; 
-                        case 0x0007: 
+                        case 0x0006: 
                             return DorlerenWaypointColor.DarkCyan; 
-                        case 0x0008: 
+                        case 0x0007: 
                             return DorlerenWaypointColor.LightGray; 
-                        case 0x0009: 
+                        case 0x0008: 
                             return DorlerenWaypointColor.DarkGray; 
-                        case 0x000A: 
+                        case 0x0009: 
                             return DorlerenWaypointColor.Red; 
-                        case 0x000B: 
+                        case 0x000A: 
                             return DorlerenWaypointColor.Green; 
-                        case 0x000C: 
+                        case 0x000B: 
                             return DorlerenWaypointColor.Yellow; 
-                        case 0x000D: 
+                        case 0x000C: 
                             return DorlerenWaypointColor.Blue; 
-                        case 0x000E: 
+                        case 0x000D: 
                             return DorlerenWaypointColor.Magenta; 
-                        case 0x000F: 
+                        case 0x000E: 
                             return DorlerenWaypointColor.Cyan; 
-                        case 0x0010: 
+                        case 0x000F: 
                             return DorlerenWaypointColor.White; 
                     } 
                     break; 
@@ -673,6 +672,8 @@ namespace TorveLin.Gps.Dorleren
                         case 131: 
                             return DorlerenWaypointClass.MapAddress; 
                         case 132: 
+                            return DorlerenWaypointClass.MapLabel; 
+                        case 133: 
                             return DorlerenWaypointClass.MapLine; 
                     } 
                     break; 
@@ -869,8 +870,14 @@ namespace TorveLin.Gps.Dorleren
 
         public static int ToInt32(DorlerenWaypointClass value, DorlerenWaypointType type) { 
             switch (type) { 
+                case DorlerenWaypointType.D106: 
+                    if (value == DorlerenWaypointClass.UserDefined) { 
+                        return 0x00; 
+                    } 
+                    break; 
                 case DorlerenWaypointType.D108: 
                 case DorlerenWaypointType.D109: 
+                case DorlerenWaypointType.D110: 
                     switch (value) { 
                         case DorlerenWaypointClass.UserDefined: 
                             return 0x00; 
@@ -963,8 +970,10 @@ namespace TorveLin.Gps.Dorleren
                             return 0x00; 
                         case DorlerenWaypointClass.AviationIntersection: 
                             return 0x01; 
-                        case DorlerenWaypointClass.AviationAirportNonDirectionalBeacon: 
+                        case DorlerenWaypointClass.AviationNonDirectionalBeacon: 
                             return 0x02; 
+                        case DorlerenWaypointClass.AviationAirportNonDirectionalBeacon: 
+                            return 0x07; 
                         case DorlerenWaypointClass.AviationVhfOmniDirectionalRange: 
                             return 0x03; 
                         case DorlerenWaypointClass.UserDefined: 
