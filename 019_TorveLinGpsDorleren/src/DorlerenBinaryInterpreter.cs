@@ -1341,17 +1341,17 @@ namespace TorveLin.Gps.Dorleren
 				{
 					var pvt = (DorlerenPositionVelocityTimePacket) packet;
 					
-					OnAltitudeAboveEllipsoidReceived(pvt.AltitudeAboveEllipsoid);
-					OnBearingReceived(pvt.Bearing);
+					OnHorizontalPositionErrorReceived(pvt.HorizontalPositionError);
+					OnVerticalPositionErrorReceived(pvt.VerticalPositionError);
+					OnMeanPositionErrorReceived(pvt.MeanPositionError);
+					OnUtcDateTimeReceived(pvt.UtcDateTime);
 					OnFixMethodReceived(pvt.FixMethod);
 					OnFixQualityReceived(pvt.FixQuality);
 					OnGeoidalHeightReceived(pvt.GeoidalHeight);
-					OnHorizontalPositionErrorReceived(pvt.HorizontalPositionError);
-					OnMeanPositionErrorReceived(pvt.MeanPositionError);
+					OnAltitudeAboveEllipsoidReceived(pvt.AltitudeAboveEllipsoid);
+					OnBearingReceived(pvt.Bearing);
 					OnPositionReceived(pvt.Position);
 					OnSpeedReceived(pvt.Speed);
-					OnUtcDateTimeReceived(pvt.UtcDateTime);
-					OnVerticalPositionErrorReceived(pvt.VerticalPositionError);
 					OnVerticalSpeedReceived(pvt.VerticalSpeed);
 				}
 
@@ -1430,6 +1430,15 @@ namespace TorveLin.Gps.Dorleren
 			DynamicEvent.Invoke(GeoidalHeightChanged,
 								this,
 								new DistanceEventArgs(pGeoidalHeight));
+
+			if (!pAltitudeAboveEllipsoid.IsEmpty)
+			{
+				Devices.SetCurrentAltitude(this, Altitude);
+
+				DynamicEvent.Invoke(AltitudeChanged,
+									this,
+									new DistanceEventArgs(Altitude));
+			}
         }
 
         private void OnHorizontalPositionErrorReceived(Distance horizontalPositionError)
