@@ -2651,7 +2651,7 @@ namespace TorveLin.Gps.Dorleren
 
 						foreach (DorlerenRoutePoint dorlerenRoutePoint in trackLog)
 						{
-							waypoint = new DorlerenWaypointPacket((DorlerenWaypoint)dorlerenRoutePoint, LinkProtocol, WaypointType);
+							waypoint = new DorlerenWaypointPacket((DorlerenWaypoint)dorlerenRoutePoint, LinkProtocol, RoutePointType);
 							route.Add(waypoint);
 							WritePacket(waypoint);
 							ReadNonPositionVelocityTimePacket();
@@ -2745,7 +2745,7 @@ namespace TorveLin.Gps.Dorleren
 
 						if (packet is DorlerenDeviceInformationPacket)
 						{
-							this.WritePacket(DorlerenAcknowledgePacket.AcknowledgeSupportedProtocols());
+							this.WritePacket(DorlerenAcknowledgePacket.AcknowledgeProductInformation());
 							return this.pDeviceInformationPacket;
 						}
 					}
@@ -2908,7 +2908,15 @@ namespace TorveLin.Gps.Dorleren
 						if (packet is DorlerenDateTimePacket)
 						{
 							dateTime = (DorlerenDateTimePacket)packet;
-							this.WritePacket(DorlerenCommandPacket.RequestDateTime(this.LinkProtocol, this.CommandProtocol));
+							DorlerenPacket acknowledgePacket = new DorlerenPacket();
+							acknowledgePacket.AddHeader();
+							acknowledgePacket.AddByte((byte)DorlerenPacketIdentifier.L001_Acknowledgment);
+							acknowledgePacket.AddByte((byte)2);
+							acknowledgePacket.AddByte(packet.PacketID);
+							acknowledgePacket.AddByte((byte)0);
+							acknowledgePacket.AddChecksum();
+							acknowledgePacket.AddFooter();
+							this.WritePacket(acknowledgePacket);
 							return dateTime.UtcDateTime;
 						}
 						else if (packet is DorlerenPositionVelocityTimePacket)
