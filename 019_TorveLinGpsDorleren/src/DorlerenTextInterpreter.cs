@@ -308,6 +308,10 @@ namespace TorveLin.Gps.Dorleren {
 			pUtcDateTime = DateTime.UtcNow;
 			pPosition = Position.Empty;
 			pSpeed = Speed.Empty;
+			pVerticalSpeed = Speed.Empty;
+			pHorizontalPositionError = Distance.Empty;
+			pFixMethod = default(FixMethod);
+			pFixQuality = default(FixQuality);
 		}
 		#endregion
 
@@ -425,6 +429,9 @@ namespace TorveLin.Gps.Dorleren {
 				return DeviceRecognitionResult.NotRecognized;
 			}
 			catch {
+				if (deviceStream != null) {
+					deviceStream.Close();
+				}
 				throw;
 			}
 		}
@@ -498,9 +505,9 @@ namespace TorveLin.Gps.Dorleren {
 				OnFixMethodReceived(sentence.FixMethod);
 				OnFixQualityReceived(sentence.FixQuality);
 				OnHorizontalPositionErrorReceived(sentence.HorizontalPositionError);
+				OnUtcDateTimeReceived(sentence.UtcDateTime);
 				OnPositionReceived(sentence.Position);
 				OnSpeedReceived(sentence.Speed);
-				OnUtcDateTimeReceived(sentence.UtcDateTime);
 				OnVerticalSpeedReceived(sentence.VerticalSpeed);
 			} catch {
 				throw;
