@@ -84,7 +84,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 					AddInt16(satellite.SignalToNoiseRatio.Value == 0 ? -1 : satellite.SignalToNoiseRatio.Value);
 					AddByte((byte)satellite.Elevation.Hours);
 					AddInt16(satellite.Azimuth.Hours);
-					AddByte((byte)(satellite.IsFixed ? 0x02 : 0x00));
+					AddByte((byte)(satellite.IsFixed ? 0x04 : 0x00));
 				}
 
 				for (int index = count; index <= 11; index++) {
