@@ -437,6 +437,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (WaypointProtocol != DorlerenWaypointProtocol.Unknown) {
 				pSupportedProtocols.Add(WaypointProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.Waypoints;
 			}
 
 			if (WaypointType != DorlerenWaypointType.Unknown) {
@@ -445,6 +446,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (RouteProtocol != DorlerenRouteProtocol.Unknown) {
 				pSupportedProtocols.Add(RouteProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.Routes;
 			}
 
 			if (RouteHeaderType != DorlerenRouteHeaderType.Unknown) {
@@ -457,6 +459,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (TrackLogProtocol != DorlerenTrackLogProtocol.Unknown) {
 				pSupportedProtocols.Add(TrackLogProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.TrackLogs;
 			}
 
 			if (TrackLogHeaderType != DorlerenTrackLogHeaderType.Unknown) {
@@ -469,6 +472,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (ProximityWaypointProtocol != DorlerenProximityWaypointProtocol.Unknown) {
 				pSupportedProtocols.Add(ProximityWaypointProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.ProximityWaypoints;
 			}
 
 			if (ProximityWaypointType != DorlerenProximityWaypointType.Unknown) {
@@ -477,6 +481,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (AlmanacProtocol != DorlerenAlmanacProtocol.Unknown) {
 				pSupportedProtocols.Add(AlmanacProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.Almanac;
 			}
 
 			if (AlmanacType != DorlerenAlmanacType.Unknown) {
@@ -485,6 +490,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (DateTimeProtocol != DorlerenDateTimeProtocol.Unknown) {
 				pSupportedProtocols.Add(DateTimeProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.DateTime;
 			}
 
 			if (DateTimeType != DorlerenDateTimeType.Unknown) {
@@ -493,6 +499,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (FlightBookProtocol != DorlerenFlightBookProtocol.Unknown) {
 				pSupportedProtocols.Add(FlightBookProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.FlightBooks;
 			}
 
 			if (FlightBookType != DorlerenFlightBookType.Unknown) {
@@ -501,6 +508,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (PositionProtocol != DorlerenPositionProtocol.Unknown) {
 				pSupportedProtocols.Add(PositionProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.Position;
 			}
 
 			if (PositionType != DorlerenPositionType.Unknown) {
@@ -509,6 +517,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (PositionVelocityTimeProtocol != DorlerenPositionVelocityTimeProtocol.Unknown) {
 				pSupportedProtocols.Add(PositionVelocityTimeProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.PositionVelocityTime;
 			}
 
 			if (PositionVelocityTimeType != DorlerenPositionVelocityTimeType.Unknown) {
@@ -517,6 +526,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 
 			if (LapProtocol != DorlerenLapProtocol.Unknown) {
 				pSupportedProtocols.Add(LapProtocol.ToString());
+				pDeviceFeatures |= DorlerenDeviceFeatures.Laps;
 			}
 
 			if (LapType != DorlerenLapType.Unknown) {
