@@ -63,7 +63,9 @@ namespace TorveLin.Gps.Dorleren.Packets
 					break;
 
 				case DorlerenTrackLogHeaderType.D311:
-					AddByte( ( byte )trackLogHeader.Index );
+					byte[] indexBytes = BitConverter.GetBytes( ( short )trackLogHeader.Index );
+					AddByte( indexBytes[0] );
+					AddByte( indexBytes[1] );
 					break;
 			}
 			
