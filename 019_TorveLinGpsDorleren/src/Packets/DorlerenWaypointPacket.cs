@@ -30,20 +30,20 @@ namespace TorveLin.Gps.Dorleren.Packets
                     position = base.GetSemicircle(9);
                     pWaypoint = new DorlerenWaypoint(position.Latitude, position.Longitude);
                     pWaypoint.Text = base.GetString(3, 6);
-                    pWaypoint.Description = base.GetString(29, 40);
+                    pWaypoint.Description = base.GetString(21, 40);
                     break;
                 case DorlerenWaypointType.D101:
                     position = GetSemicircle(9);
                     pWaypoint = new DorlerenWaypoint(position.Longitude, position.Latitude);
                     pWaypoint.Text = base.GetString(3, 6);
-                    pWaypoint.Description = base.GetString(29, 40);
+                    pWaypoint.Description = base.GetString(21, 40);
                     pWaypoint.Symbol = DorlerenBinaryConverter.ToWaypointSymbol(bytes[74], DorlerenWaypointType.D101);
                     break;
                 case DorlerenWaypointType.D102:
                     position = GetSemicircle(9);
                     pWaypoint = new DorlerenWaypoint(position.Longitude, position.Latitude);
                     pWaypoint.Text = base.GetString(3, 6);
-                    pWaypoint.Description = base.GetString(29, 40);
+                    pWaypoint.Description = base.GetString(21, 40);
                     pWaypoint.Symbol = DorlerenBinaryConverter.ToWaypointSymbol(BitConverter.ToInt16(bytes, 74), DorlerenWaypointType.D102);
                     break;
                 case DorlerenWaypointType.D103:
@@ -83,9 +83,9 @@ namespace TorveLin.Gps.Dorleren.Packets
                     pWaypoint = new DorlerenWaypoint(position.Latitude, position.Longitude);
                     pWaypoint.Text = base.GetString(3, 6);
                     pWaypoint.Description = base.GetString(21, 40);
-                    pWaypoint.Symbol = DorlerenBinaryConverter.ToWaypointSymbol(bytes[62], DorlerenWaypointType.D107);
-                    pWaypoint.DisplayMode = DorlerenBinaryConverter.ToWaypointDisplayMode(bytes[63], DorlerenWaypointType.D107);
-                    pWaypoint.ForeColor = DorlerenBinaryConverter.ToColor(DorlerenBinaryConverter.ToWaypointColor(bytes[68], DorlerenWaypointType.D107));
+                    pWaypoint.Symbol = DorlerenBinaryConverter.ToWaypointSymbol(bytes[61], DorlerenWaypointType.D107);
+                    pWaypoint.DisplayMode = DorlerenBinaryConverter.ToWaypointDisplayMode(bytes[62], DorlerenWaypointType.D107);
+                    pWaypoint.ForeColor = DorlerenBinaryConverter.ToColor(DorlerenBinaryConverter.ToWaypointColor(bytes[67], DorlerenWaypointType.D107));
                     break;
                 case DorlerenWaypointType.D108:
                     position = GetSemicircle(27);
@@ -158,6 +158,10 @@ namespace TorveLin.Gps.Dorleren.Packets
                     pWaypoint.Facility = base.GetString(j);
                     j += pWaypoint.Facility.Length + 1;
                     pWaypoint.City = base.GetString(j);
+                    j += pWaypoint.City.Length + 1;
+                    pWaypoint.Address = base.GetString(j);
+                    j += pWaypoint.Address.Length + 1;
+                    pWaypoint.IntersectingRoad = base.GetString(j);
                     break;
                 case DorlerenWaypointType.D150:
                     position = GetSemicircle(12);
@@ -374,7 +378,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                 case DorlerenWaypointType.D110:
                     base.AddByte((byte)0x01);
                     base.AddByte(DorlerenBinaryConverter.ToByte(waypoint.Class, DorlerenWaypointType.D110));
-                    base.AddByte(Convert.ToByte(((DorlerenBinaryConverter.ToByte(waypoint.DisplayMode, DorlerenWaypointType.D110) * Math.Pow(2.0, 6.0))
+                    base.AddByte(Convert.ToByte(((DorlerenBinaryConverter.ToByte(waypoint.DisplayMode, DorlerenWaypointType.D110) * Math.Pow(2.0, 5.0))
                         + (DorlerenBinaryConverter.ToByte(waypoint.ForeColor, DorlerenWaypointType.D110)))));
                     base.AddByte(0x80);
                     base.AddInt16(DorlerenBinaryConverter.ToInt16(waypoint.Symbol, DorlerenWaypointType.D110));
