@@ -3265,7 +3265,17 @@ namespace TorveLin.Gps.Dorleren
 						if (packet is DorlerenDateTimePacket)
 						{
 							DorlerenDateTimePacket dateTimePacket = (DorlerenDateTimePacket)packet;
-							WritePacket(DorlerenCommandPacket.RequestDateTime(LinkProtocol, CommandProtocol));
+
+							// Acknowledge the date-time reply, naming the received packet ID
+							DorlerenPacket acknowledgePacket = new DorlerenPacket();
+							acknowledgePacket.AddHeader();
+							acknowledgePacket.AddByte(0x06);
+							acknowledgePacket.AddByte(0x02);
+							acknowledgePacket.AddByte(packet.PacketID);
+							acknowledgePacket.AddByte(0x00);
+							acknowledgePacket.AddChecksum();
+							acknowledgePacket.AddFooter();
+							WritePacket(acknowledgePacket);
 							
 							return dateTimePacket.UtcDateTime;
 						}
