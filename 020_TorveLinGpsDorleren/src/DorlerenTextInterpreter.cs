@@ -303,6 +303,10 @@ namespace TorveLin.Gps.Dorleren
             pUtcDateTime = DateTime.UtcNow;
             pPosition = Position.Empty;
             pSpeed = Speed.Empty;
+            pFixMethod = default(FixMethod);
+            pFixQuality = default(FixQuality);
+            pHorizontalPositionError = Distance.Empty;
+            pVerticalSpeed = Speed.Empty;
         }
 
         #endregion
@@ -324,6 +328,7 @@ namespace TorveLin.Gps.Dorleren
         public override DeviceRecognitionResult IsDeviceRecognizable(Device device)
         {
             DorlerenTextStream stream = null;
+            Stream rawStream = null;
 
             try
             {
@@ -339,7 +344,7 @@ namespace TorveLin.Gps.Dorleren
                 }
 
                 // Attempt to open the device.
-                Stream rawStream = device.GetHardwareStream();
+                rawStream = device.GetHardwareStream();
 
                 // Check if the device is un-openable.
                 if (rawStream == null)
@@ -494,6 +499,8 @@ namespace TorveLin.Gps.Dorleren
             }
             catch
             {
+                if (stream != null) stream.Close();
+                else if (rawStream != null) rawStream.Close();
                 throw;
             }
         }
@@ -547,9 +554,9 @@ namespace TorveLin.Gps.Dorleren
                 OnFixMethodReceived(sentence.FixMethod);
                 OnFixQualityReceived(sentence.FixQuality);
                 OnHorizontalPositionErrorReceived(sentence.HorizontalPositionError);
+                OnUtcDateTimeReceived(sentence.UtcDateTime);
                 OnPositionReceived(sentence.Position);
                 OnSpeedReceived(sentence.Speed);
-                OnUtcDateTimeReceived(sentence.UtcDateTime);
                 OnVerticalSpeedReceived(sentence.VerticalSpeed);
             }
             catch
