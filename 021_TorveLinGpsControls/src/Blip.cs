@@ -92,8 +92,14 @@ namespace TorveLin.Gps.Controls
 
 			if (_isTextVisible)
 			{
+				Matrix savedTransform = buffer.Graphics.Transform;
+				RectangleF blipBounds = _blipPath.GetBounds();
+				PointF[] blipCenter = { new PointF(blipBounds.X + blipBounds.Width * 0.5F, blipBounds.Y + blipBounds.Height * 0.5F) };
+				savedTransform.TransformPoints(blipCenter);
 				buffer.Graphics.ResetTransform();
-				buffer.Graphics.DrawString(_text, _font, _textBrush, _layoutRectangle);
+				buffer.Graphics.DrawString(_text, _font, _textBrush, RectangleFHelper.CenterOn(_layoutRectangle, blipCenter[0]));
+				buffer.Graphics.Transform = savedTransform;
+				savedTransform.Dispose();
 			}
 		}
 
