@@ -154,9 +154,7 @@ namespace TorveLin.Gps.Controls
 			{
 				if (!_displayMode.Equals(value))
 				{
-					_displayMode = value;
-
-					switch (_displayMode)
+					switch (value)
 					{
 						case CompassDisplayMode.SatelliteDerivedBearing:
 							if (_interpreter == null && !IsDesignMode)
@@ -166,12 +164,16 @@ namespace TorveLin.Gps.Controls
 							Stop();
 							break;
 					}
+
+					_displayMode = value;
 				}
 			}
 		}
 
 		public virtual void SetInterpreter(Interpreter interpreter)
 		{
+			if (_interpreter != null)
+				_interpreter.BearingChanged -= OnValueChanged;
 			_interpreter = interpreter;
 			_interpreter.BearingChanged += OnValueChanged;
 			DisplayMode = CompassDisplayMode.SatelliteDerivedBearing;
