@@ -98,6 +98,7 @@ namespace TorveLin.Gps.Controls
 
 			PointF[] locationPoints = new PointF[]{_radius};
 			combinedMatrix.TransformPoints(locationPoints);
+			combinedMatrix.Dispose();
 
 			_layoutRectangle = RectangleFHelper.CenterOn(_layoutRectangle, locationPoints[0]);
 
