@@ -85,6 +85,7 @@ namespace TorveLin.Gps.Controls
 
 			PointF[] points = { new PointF(0, -1 - _elevationLength.Y) };
 			m.TransformPoints(points);
+			m.Dispose();
 
 			LayoutRectangle = RectangleFHelper.CenterOn(LayoutRectangle, points[0]);
 		}
