@@ -246,14 +246,14 @@ namespace TorveLin.Gps.Controls
             float adjustedTotalSignalHeight = (_barHeight - (_transformedPoints[1].Y + _transformedPoints[0].Y));
             // Keeps the height at least one dB-label high.
             adjustedSignalToNoiseHeight = (adjustedSignalToNoiseHeight <= _transformedPoints[0].Y) ? _transformedPoints[0].Y : adjustedSignalToNoiseHeight;
-            // The floor keeps the divisor in the translation nonzero and the vertical scale from
-            // collapsing to zero when the bar is shorter than both labels.
+            // The floor keeps the vertical scale from collapsing to zero when the bar is shorter
+            // than both labels.
             adjustedTotalSignalHeight = (adjustedTotalSignalHeight <= 0.0001f) ? 0.0001f : adjustedTotalSignalHeight;
             // The ellipse box spans the middle 0.6 of the width and exactly the id label's height
             // at the bottom.
             _idRect = new RectangleF(0.2f, 1f - _transformedPoints[1].Y, 0.6f, _transformedPoints[1].Y);
             _heightTransform.Reset();
-            _heightTransform.Translate(0f, (1f - adjustedSignalToNoiseHeight) / adjustedTotalSignalHeight);
+            _heightTransform.Translate(0f, 1f - adjustedSignalToNoiseHeight);
             // Prepend makes the scale apply before the translation, so Frame's 0..1 height is
             // scaled first and then shifted.
             _heightTransform.Scale(1f, adjustedTotalSignalHeight, MatrixOrder.Prepend);
