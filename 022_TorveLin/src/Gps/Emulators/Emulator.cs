@@ -130,6 +130,7 @@ namespace TorveLin.Gps.Emulators
 			// is started.
 			lock(ControlSyncRoot)
 			{
+				if (pIsOpen) return;
 				// Allow an instance of a derived class to initialize itself if necessary.
 				Initialize();
 
@@ -144,6 +145,7 @@ namespace TorveLin.Gps.Emulators
 					// first force-invokes the two ManualResetEvents before it can attempt to
 					// empty or fill its internal buffer.
 					EmulationThread = new Thread(new ThreadStart(EmulationThreadProc));
+					EmulationThread.IsBackground = true;
 
 					// The thread's priority is only set on Windows CE.
 					if(Environment.OSVersion.Platform == PlatformID.WinCE)
@@ -242,7 +244,10 @@ namespace TorveLin.Gps.Emulators
 					// Next(5) returns 0 to 4 with equal chance, and 0 matches no case. Each pass
 					// therefore has a one-in-five chance each of no change, altitude up or down 1
 					// metre, or speed up or down 0.5 km/h.
-					switch(Generator.Next(5))
+					int Step;
+					lock(Generator)
+						Step = Generator.Next(5);
+					switch(Step)
 					{
 						case 1:
 							this.pAltitude = this.pAltitude.Add(new Distance(1, DistanceUnit.Meters)).ToLocalUnitType();
