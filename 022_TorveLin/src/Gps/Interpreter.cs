@@ -174,7 +174,8 @@ namespace TorveLin.Gps
 				byte[] Buffer = packet.GetBytes ();
 				lock (this.RecordingSyncRoot)
 				{
-					pRecordingStream.Write (Buffer, 0, Buffer.Length);
+					if (pRecordingStream != null)
+						pRecordingStream.Write (Buffer, 0, Buffer.Length);
 				} // Lock
 
 				OnPacketRecorded (packet);
@@ -196,7 +197,11 @@ namespace TorveLin.Gps
 			{
 				// Read the packet as raw data and write it to the recording stream
 				byte[] Buffer = packet.GetBytes ();
-				pRecordingStream.Write (Buffer, 0, Buffer.Length);
+				lock (this.RecordingSyncRoot)
+				{
+					if (pRecordingStream != null)
+						pRecordingStream.Write (Buffer, 0, Buffer.Length);
+				} // Lock
 
 				OnPacketRecorded (packet);
 			} // !IsRecording
@@ -768,6 +773,7 @@ namespace TorveLin.Gps
 						}
 						catch
 						{
+							this.pState = ExecutionState.Stopped;
 							OnDisconnecting ();
 							OnDisconnected();
 							throw;
@@ -782,6 +788,7 @@ namespace TorveLin.Gps
 						}
 						catch
 						{
+							this.pState = ExecutionState.Stopped;
 							OnDisconnecting ();
 							OnDisconnected ();
 							throw;
@@ -836,13 +843,13 @@ namespace TorveLin.Gps
 		/// <seealso cref="Interpreter.Restart">Restart Method</seealso>
 		public void Start()
 		{
-			// Don't continue if already started
-			if (this.pState != ExecutionState.Stopped)
-				return;
-
 			// Make sure the stream isn't already being disposed of
 			if (this.pState == ExecutionState.Disposing || this.pState == ExecutionState.Disposed)
 				throw new ObjectDisposedException ((this.pBaseStream == null ? "Null" : this.pBaseStream.GetType().ToString()), "The interpreter was been shut down as a result of calling the Dispose method.  Please create a new instance and call the Start method again.");
+
+			// Don't continue if already started
+			if (this.pState != ExecutionState.Stopped)
+				return;
 
 			// Perform one-time initialization
 			if (!this.pIsInitialized)
@@ -1186,6 +1193,7 @@ namespace TorveLin.Gps
 
 										// Signal that we're connected
 										OnConnected ();
+										this._CurrentReconnectionAttempts = 0;
 										this.pState = ExecutionState.Running;
 										break;
 								}
