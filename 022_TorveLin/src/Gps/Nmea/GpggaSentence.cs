@@ -102,9 +102,9 @@ namespace TorveLin.Gps.Nmea
       s.Append(",M,");
       s.Append(((Distance)GeoidalSeparation).ToMeters().ToString("v.v", NmeaSentence.NmeaCultureInfo));
       s.Append(",M,");
-      // Takes the Milliseconds component over 1000, rounded to one decimal: 0.5 formats as '.5'
+      // Takes the whole age in seconds, rounded to one decimal: 0.5 formats as '.5'
       // and pads to '0.5', while zero formats as empty and pads to '000'.
-      var fAge = (double)Math.Round(DifferentialGps.Age.Milliseconds / 1000.0d, 1);
+      var fAge = (double)Math.Round(DifferentialGps.Age.TotalSeconds, 1);
       s.Append(fAge.ToString("#.#", NmeaCultureInfo).PadLeft(3, '0'));
       s.Append(",");
       // Zero-padded to four digits, e.g. station 23 becomes '0023'.
