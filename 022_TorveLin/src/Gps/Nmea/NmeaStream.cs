@@ -691,6 +691,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -739,6 +740,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GprmcSentence)
         {
           GprmcSentence temp = (GprmcSentence)sentence;
@@ -762,6 +764,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is HchdgSentence)
         {
           HchdgSentence temp = (HchdgSentence)sentence;
@@ -780,6 +783,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GprmcSentence)
         {
           GprmcSentence temp = (GprmcSentence)sentence;
@@ -796,6 +800,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpgllSentence)
         {
           GpgllSentence temp = (GpgllSentence)sentence;
@@ -817,6 +822,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpgsvSentence)
         {
           GpgsvSentence temp = (GpgsvSentence)sentence;
@@ -834,6 +840,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GprmcSentence)
         {
           GprmcSentence temp = (GprmcSentence)sentence;
@@ -856,6 +863,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -905,6 +913,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -943,6 +952,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -966,6 +976,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is PgrmeSentence)
         {
           PgrmeSentence temp = (PgrmeSentence)sentence;
@@ -984,6 +995,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is PgrmeSentence)
         {
           PgrmeSentence temp = (PgrmeSentence)sentence;
@@ -1002,6 +1014,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is PgrmeSentence)
         {
           PgrmeSentence temp = (PgrmeSentence)sentence;
@@ -1020,6 +1033,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -1043,6 +1057,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
           GpgsaSentence temp = (GpgsaSentence)sentence;
@@ -1061,6 +1076,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
           GpgsaSentence temp = (GpgsaSentence)sentence;
@@ -1100,6 +1116,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -1120,6 +1137,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
           GpgsaSentence temp = (GpgsaSentence)sentence;
@@ -1138,6 +1156,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -1156,6 +1175,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
           GpgsaSentence temp = (GpgsaSentence)sentence;
@@ -1174,6 +1194,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
           GpgsaSentence temp = (GpgsaSentence)sentence;
@@ -1192,6 +1213,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
@@ -1230,6 +1252,7 @@ namespace TorveLin.Gps.Nmea
       while (this.CanRead)
       {
         NmeaSentence sentence = this.ReadSentence();
+        if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
           GpggaSentence temp = (GpggaSentence)sentence;
