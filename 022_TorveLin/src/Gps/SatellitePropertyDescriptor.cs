@@ -35,7 +35,7 @@ namespace TorveLin.Gps
 
         public override bool CanResetValue(object component)
         {
-            return true;
+            return false;
         }
 
 
