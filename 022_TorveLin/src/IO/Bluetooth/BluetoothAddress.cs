@@ -25,9 +25,16 @@ namespace TorveLin.IO.Bluetooth
 
         /// <summary>Creates a new Bluetooth address based on a 48-bit number.</summary>
         public BluetoothAddress(long address)
-            : this(BitConverter.GetBytes(address))
+            : this(LowSixBytes(address))
         {
 
+        }
+
+        private static byte[] LowSixBytes(long value)
+        {
+            byte[] b = new byte[6];
+            Array.Copy(BitConverter.GetBytes(value), 0, b, 0, 6);
+            return b;
         }
 
         /// <summary>Creates a new Bluetooth address from a six-byte array.</summary>
@@ -93,13 +100,13 @@ namespace TorveLin.IO.Bluetooth
         public bool Equals(BluetoothAddress obj)
         {
             // Compares the cached text, which matches exactly when all six bytes match.
-            return this.ToString() == obj.ToString();
+            return (object)obj != null && this.ToString() == obj.ToString();
         }
 
         /// <summary>Overrides the base Equals function to compare with another object, returning a Boolean indicating equality.</summary>
         public override bool Equals(object obj)
         {
-            return this.Equals((BluetoothAddress)obj);
+            return obj is BluetoothAddress && this.Equals((BluetoothAddress)obj);
         }
 
         /// <summary>Overrides the base GetHashCode function, returning the string's hash code.</summary>
@@ -112,7 +119,9 @@ namespace TorveLin.IO.Bluetooth
         /// <returns>Returns the 64-bit value read from the address bytes.</returns>
         public long ToInt64()
         {
-            return BitConverter.ToInt64(pBuffer, 0);
+            byte[] b = new byte[8];
+            Array.Copy(pBuffer, 0, b, 0, 6);
+            return BitConverter.ToInt64(b, 0);
         }
 
         /// <summary>Returns the Bluetooth® 48-bit device address as a string.</summary>
