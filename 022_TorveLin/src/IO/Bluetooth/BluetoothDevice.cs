@@ -17,7 +17,7 @@ namespace TorveLin.IO.Bluetooth
         /// Supplied as the service GUID by the address-only constructor and the address-and-name
         /// constructor.
         /// </summary>
-        internal static Guid VirtualSerialPortServiceGuid;
+        internal static Guid VirtualSerialPortServiceGuid = new Guid("00001101-0000-1000-8000-00805F9B34FB");
 
         private BluetoothAddress pAddress;
         private Guid pServiceGuid;
