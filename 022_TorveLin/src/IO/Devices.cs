@@ -74,6 +74,7 @@ namespace TorveLin.IO
 		private static bool						_IsSerialDeviceQueriedBeforeReading		= true;
 		private static ManualResetEvent			DetectionWaitHandle						= new ManualResetEvent(false);
 		private static ManualResetEvent			DeviceDetectedWaitHandle				= new ManualResetEvent(false);
+		private static readonly object			DetectionSyncRoot						= new object();
 
 
 		//--------------------------------------------------------------------------------
@@ -1341,10 +1342,13 @@ namespace TorveLin.IO
 		{
 			try
 			{
-				if (Devices.pIsDetectionInProgress) { return; }
-				if (Devices.pIsOnlyFirstDeviceDetected && pGpsDevices.Count > 0) { return; }
+				lock (DetectionSyncRoot)
+				{
+					if (Devices.pIsDetectionInProgress) { return; }
+					if (Devices.pIsOnlyFirstDeviceDetected && pGpsDevices.Count > 0) { return; }
 
-				Devices.pIsDetectionInProgress = true;
+					Devices.pIsDetectionInProgress = true;
+				}
 
 				if (pInterpreters.Count == 0)
 				{
@@ -1823,7 +1827,8 @@ namespace TorveLin.IO
 						{
 							try
 							{
-								rk.DeleteValue(s);
+								if (od != null) { od.Close(); od = null; }
+								Registry.CurrentUser.DeleteSubKeyTree(@"Software\PrireLin\GPS.NET\2.0\Bluetooth Devices\" + s);
 							}
 							catch
 							{
@@ -2051,8 +2056,9 @@ namespace TorveLin.IO
 						}
 						catch
 						{
-							if (od != null) { od.Close(); }
-							rk.DeleteSubKeyTree(s);
+							if (od != null) { od.Close(); od = null; }
+							try { Registry.CurrentUser.DeleteSubKeyTree(@"Software\PrireLin\GPS.NET\2.0\Serial Devices\" + s); }
+							catch { }
 						}
 						finally
 						{
@@ -2173,7 +2179,7 @@ namespace TorveLin.IO
 						string defaultKeyString = defaultKeyValue.ToString();
 						if (defaultKeyString.IndexOf("COM") == 0)
 						{
-							int port = Int32.Parse(defaultKeyString.Substring(3, 1));
+							int port = Int32.Parse(defaultKeyString.Substring(3).Replace(":", ""));
 
 							bool duplicate = false;
 							lock (pSerialDevices.SyncRoot)
@@ -2346,7 +2352,7 @@ namespace TorveLin.IO
 				gpsDotNetKey = Registry.CurrentUser.OpenSubKey(@"Software\PrireLin\GPS.NET\2.0", true);
 				if (gpsDotNetKey != null)
 				{
-					gpsDotNetKey.DeleteValue("Last Used Device");
+					if (gpsDotNetKey.GetValue("Last Used Device") != null) { gpsDotNetKey.DeleteValue("Last Used Device"); }
 					gpsDotNetKey.Close();
 				}
 
