@@ -345,6 +345,8 @@ namespace TorveLin.IO
             try
             {
                 int count = IndexOf((byte)0, index, Count - index);
+                if (count < 0)
+                    count = Count;
                 return GetString (index, count - index);
             }
             catch (ArgumentOutOfRangeException e)
