@@ -359,7 +359,7 @@ namespace TorveLin.IO
         #region ICollection Members
         bool ICollection.IsSynchronized
         {
-            get { return true; }
+            get { return pItems.IsSynchronized; }
         }
 
         int ICollection.Count
