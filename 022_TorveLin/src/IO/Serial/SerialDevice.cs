@@ -89,6 +89,10 @@ namespace TorveLin.IO.Serial
 			pStopBits = stopBits;
 			pFlowControl = flowControl;
 			this.SetDeviceName();
+			if (deviceName != null)
+			{
+				pDeviceName = deviceName;
+			}
 		}
 
 		/// <summary>
@@ -188,6 +192,10 @@ namespace TorveLin.IO.Serial
 			pFlowControl = flowControl;
 
 			this.SetDeviceName();
+			if (deviceName != null)
+			{
+				pDeviceName = deviceName;
+			}
 		}
 
 		internal void SetDeviceName(string name)
@@ -333,7 +341,7 @@ namespace TorveLin.IO.Serial
 										string portString = subKey.GetValue("Port") as String;
 										if (portString == null)
 										{
-											return;
+											continue;
 										}
 										int port = Convert.ToInt32(portString.Substring(3));
 										if ((int)this.pPort == port)
