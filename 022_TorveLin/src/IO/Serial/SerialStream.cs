@@ -247,7 +247,7 @@ namespace TorveLin.IO.Serial
 
                                         if(strDevicePort == null) 
                                         {
-                                            return;
+                                            continue;
                                         }
 
                                         int intDevicePort=Convert.ToInt32(strDevicePort.Substring(3));
@@ -519,7 +519,7 @@ namespace TorveLin.IO.Serial
 
             if(!NativeMethods.ReadFile(this.pFileHandle, internalBuffer, (uint)count, out this.CharactersRead, this.pOverlapped) || this.CharactersRead <= 0)
             {
-                return -1;
+                return 0;
             }
             Array.Copy(internalBuffer, 0, buffer, offset, count);
             return Convert.ToInt32(this.CharactersRead);
@@ -890,8 +890,12 @@ namespace TorveLin.IO.Serial
                 {
                     lock(SerialStream.SerialPortSyncLocks.SyncRoot)
                     {
-                        syncLock = new object();
-                        SerialStream.SerialPortSyncLocks.Add(this.PortName, syncLock);
+                        syncLock = SerialStream.SerialPortSyncLocks[this.PortName];
+                        if(syncLock == null)
+                        {
+                            syncLock = new object();
+                            SerialStream.SerialPortSyncLocks.Add(this.PortName, syncLock);
+                        }
                     }
                 }
 
