@@ -53,7 +53,7 @@ namespace TorveLin.IO
                     // able to write. A denied or missing key lands in the catches below and marks
                     // the driver unsupported.
                     test = Registry.LocalMachine.OpenSubKey(IntermediateDriverKey, true);
-                    test.SetValue("GPS.NET", "Testing write registry permissions.  It's safe to delete this value.", RegistryValueKind.DWord);
+                    test.SetValue("GPS.NET", "Testing write registry permissions.  It's safe to delete this value.", RegistryValueKind.String);
                     test.DeleteValue("GPS.NET");
                     pIsSupported = true;
                 }
@@ -242,7 +242,7 @@ namespace TorveLin.IO
                 try
                 {
                     gps_settings = Registry.LocalMachine.OpenSubKey(@"ControlPanel\GPS Settings");
-                    if (gps_settings != null) return Convert.ToBoolean(gps_settings.GetValue("Hide", 0));
+                    if (gps_settings != null) return !Convert.ToBoolean(gps_settings.GetValue("Hide", 0));
 
                     return true;
                 }
@@ -260,14 +260,15 @@ namespace TorveLin.IO
                 RegistryKey gps_settings = null;
                 try
                 {
-                    gps_settings = Registry.LocalMachine.OpenSubKey(@"ControlPanel\GPS Settings");
+                    gps_settings = Registry.LocalMachine.OpenSubKey(@"ControlPanel\GPS Settings", true);
                     if (gps_settings != null)
                     {
-                        gps_settings.SetValue("Hide", 0);
+                        gps_settings.SetValue("Hide", value ? 0 : 1);
                     }
                 }
                 catch
                 {
+                    throw;
                 }
                 finally
                 {
@@ -406,7 +407,7 @@ namespace TorveLin.IO
                         return "Shared GPS Device (" + pSourceDevice.ToString() + ")";
                 }
                 else
-                    return "Shared GPS Device (" + pDeviceName + " on " + pSourceDevice.ToString() + ")";
+                    return "Shared GPS Device (" + pDeviceName + (pSourceDevice == null ? "" : " on " + pSourceDevice.ToString()) + ")";
             }
         }
 
@@ -429,9 +430,9 @@ namespace TorveLin.IO
             }
 
             // The port always comes from the Multiplexer DriverInterface value. Only the baud rate
-            // differs: the source device's rate when a proprietary driver is active, otherwise a
-            // fixed 115200.
-            if (IsProprietaryDriver)
+            // differs: the source device's rate when a proprietary driver is active and a source
+            // device is known, otherwise a fixed 115200.
+            if (IsProprietaryDriver && pSourceDevice != null)
             {
                 // some devices do not sit behind the Microsoft intermediate driver and consequently cannot use the Shared GPS Device protocol
                 return new SerialStream(this.SharedPortName, pSourceDevice.BaudRate);
