@@ -23,10 +23,18 @@ namespace TorveLin.IO
         public SharedReadStream(Stream baseStream)
         {
             // Reading Length up front means a source whose Length throws fails construction before
-            // any subscriber or thread is created. The reading loop also calls Length on every
-            // pass.
+            // any subscriber or thread is created, unless the source does not support Length at
+            // all, as with a network stream. The reading loop calls Length on every pass when the
+            // source supports it.
             pBaseStream = baseStream;
-            long test_length = pBaseStream.Length;
+            try
+            {
+                long test_length = pBaseStream.Length;
+            }
+            catch (NotSupportedException)
+            {
+                pIsLengthSupported = false;
+            }
 
             // Enables both reading and simple writing programmatically and by client code
             pDefaultStream = GetStream();
@@ -36,6 +44,7 @@ namespace TorveLin.IO
             // disposed.
             ReadingThread = new Thread(new ThreadStart(ReadingThreadProc));
             ReadingThread.Priority = pThreadPriority;
+            ReadingThread.IsBackground = true;
             ReadingThread.Start();
         }
 
@@ -74,6 +83,10 @@ namespace TorveLin.IO
         /// Set once by Close; the reading loop checks it at the top of every pass.
         /// </summary>
         bool pIsStreamClosed = false;
+        /// <summary>
+        /// Cleared by the constructor when the source's Length throws NotSupportedException.
+        /// </summary>
+        bool pIsLengthSupported = true;
         DualChannelStream pDefaultStream;
 
         #endregion Internals
@@ -127,7 +140,7 @@ namespace TorveLin.IO
             get { return pBufferSize; }
             set 
             {
-                if (pBufferSize < 1) throw new ArgumentOutOfRangeException("The SharedReadStream buffer size cannot be below a value of one.  A value of 1024 is recommended to take advantage of read-buffering and reduced CPU usage.");
+                if (value < 1) throw new ArgumentOutOfRangeException("The SharedReadStream buffer size cannot be below a value of one.  A value of 1024 is recommended to take advantage of read-buffering and reduced CPU usage.");
                 pBufferSize = value;
             }
         }
@@ -585,7 +598,7 @@ namespace TorveLin.IO
                     // the default 45, a source reporting 10 bytes gets a 45-byte read and one
                     // reporting 300 bytes gets a 300-byte read. A new array is allocated on every
                     // pass.
-                    long base_length = pBaseStream.Length;
+                    long base_length = pIsLengthSupported ? pBaseStream.Length : 0;
                     // Always allocate a MINIMUM buffer -- if an error happens during read, don't want infinite loop of doom.
                     // The buffer size is capable of hold the entire length of the input stream.
                     long read_length = base_length > pBufferSize ? base_length : pBufferSize;
@@ -674,11 +687,11 @@ namespace TorveLin.IO
                 }
                 catch
                 {
-
+                    Thread.Sleep(100);
                 }
                 finally
                 {
-                    // Any other exception is swallowed and the loop retries. The zero-length sleep
+                    // Any other exception is swallowed and the loop retries after 100 ms. The zero-length sleep
                     // after every pass gives up the rest of the time slice to other ready threads.
                     Thread.Sleep(0);
                 }
@@ -729,6 +742,13 @@ namespace TorveLin.IO
         public override void WriteByte(byte value)
         {
             lock (_WriteSyncRoot) _WriteStream.WriteByte(value);
+        }
+
+        /// <summary>Closes the contained reading sub-stream; the writing sub-stream is left open.</summary>
+        public override void Close()
+        {
+            lock (_ReadSyncRoot) _ReadStream.Close();
+            base.Close();
         }
 
         object _WriteSyncRoot = new object();
@@ -784,11 +804,11 @@ namespace TorveLin.IO
 
         /// <summary>
         /// Gets a value indicating whether the
-        ///     current contained reading stream supports writing.
+        ///     current contained writing stream supports writing.
         /// </summary>
         public override bool CanWrite
         {
-            get { return _ReadStream.CanWrite; }
+            get { return _WriteStream.CanWrite; }
         }
 
         /// <summary>
@@ -797,7 +817,7 @@ namespace TorveLin.IO
         /// </summary>
         public override void Flush()
         {
-            lock (_WriteSyncRoot) _ReadStream.Flush();
+            lock (_WriteSyncRoot) _WriteStream.Flush();
         }
 
         /// <summary>
