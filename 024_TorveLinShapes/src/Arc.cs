@@ -130,7 +130,7 @@ namespace TorveLin.Shapes
       GraphicsPath path = new GraphicsPath();
       // The arc is traced inside the projected extent rectangle, with both bearings converted to
       // single precision for the AddArc angle arguments.
-      path.AddArc(ProjectedExtent, Convert.ToSingle(_Start), Convert.ToSingle(_End));
+      path.AddArc(ProjectedExtent, (float)_Start.DecimalDegrees, (float)(_End.DecimalDegrees - _Start.DecimalDegrees));
       return path;
     }
   }
