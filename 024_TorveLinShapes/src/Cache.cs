@@ -270,9 +270,9 @@ namespace TorveLin.Shapes
         {
             if (item.IsMovable)
             {
-                throw new ArgumentException("item",
+                throw new ArgumentException(
                     "Only permanent (unmovable) objects are allowed inside a Cache.  Consider adding movable objects " +
-                    "to a Layer or directly to a Map control.");
+                    "to a Layer or directly to a Map control.", "item");
             } // if
 
             base.OnItemAdded(item);
@@ -280,6 +280,12 @@ namespace TorveLin.Shapes
             lock (SyncRoot)
             {
                 PaintMethod = null;
+
+                if (_CacheGraphicsContext != null)
+                {
+                    _CacheGraphicsContext.Dispose();
+                    _CacheGraphicsContext = null;
+                } // if
             } // lock
         } // OnItemAdded
 
@@ -470,7 +476,16 @@ namespace TorveLin.Shapes
         /// </param>
         protected override void OnPaint(GraphicsContext context)
         {
-            PaintMethod(context);
+            lock (SyncRoot)
+            {
+                // an item may have reset the cache on another thread since CanPaint ran...
+                if (PaintMethod == null || _CacheGraphicsContext == null)
+                {
+                    CanPaint(context);
+                } // if
+
+                PaintMethod(context);
+            } // lock
         } // OnPaint
 
         /// <summary>
@@ -552,6 +567,8 @@ namespace TorveLin.Shapes
                     newCacheGraphicsContext.Graphics.ResetTransform();
                     newCacheGraphicsContext.Graphics.DrawImage(uncachedGraphicsContext.ProjectedImage, targetArea,
                         uncachedGraphicsContext.PixelExtent, GraphicsUnit.Pixel);
+                    uncachedGraphicsContext.ProjectedImage.Dispose();
+                    uncachedGraphicsContext.Dispose();
                 } // for
 
                 // update this cache with the new version...
@@ -654,6 +671,7 @@ namespace TorveLin.Shapes
                 graphics.DrawImage(_CacheGraphicsContext.ProjectedImage, Point.Empty);
 
                 graphics.Dispose();
+                matrix.Dispose();
                 _CacheGraphicsContext.Rotate(context.Rotation);
             }
 
@@ -696,6 +714,12 @@ namespace TorveLin.Shapes
                 {
                     _CacheGraphicsContext = null;
                 } // try
+            } // if
+
+            if (_RotatedCacheImage != null)
+            {
+                _RotatedCacheImage.Dispose();
+                _RotatedCacheImage = null;
             } // if
 
             base.Dispose(disposing);
