@@ -67,6 +67,10 @@ namespace TorveLin.Shapes.Decorations
 			{
 				try
 				{
+					foreach(StreamProgressBar item in _Items)
+					{
+						item.Dispose();
+					}
 					_Items.Clear();
 				}
 				catch
@@ -93,11 +97,11 @@ namespace TorveLin.Shapes.Decorations
 			lock(SyncRoot)
 			{
 				_Items.Add(bar);
-			}
 
-			if(_Timer == null)
-			{
-				_Timer = new Timer(UpdateProgressBars, null, TimeSpan.Zero, StreamProgressBar.DefaultRefreshInterval);
+				if(_Timer == null)
+				{
+					_Timer = new Timer(UpdateProgressBars, null, TimeSpan.Zero, StreamProgressBar.DefaultRefreshInterval);
+				}
 			}
 		}
 
