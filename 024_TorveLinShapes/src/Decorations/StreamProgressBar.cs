@@ -81,10 +81,11 @@ namespace TorveLin.Shapes.Decorations {
         /// <remarks>This method is called automatically by the <see cref="Timer"/>.</remarks>
         private void UpdateStream(object chezburger) {
             try {
-                if (_Stream == null || !_Stream.CanRead || _Stream.Position >= this.Maximum)
+                Stream stream = _Stream;
+                if (stream == null || !stream.CanRead || stream.Position >= this.Maximum)
                     this.Stop();
-                else if (_Stream.Position >= 0)
-                    base.Value = _Stream.Position;
+                else if (stream.Position >= 0)
+                    base.Value = stream.Position;
             }
             catch (ObjectDisposedException) {
                 this.Stop();
