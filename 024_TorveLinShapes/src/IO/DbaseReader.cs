@@ -86,11 +86,9 @@ namespace TorveLin.Shapes.IO
 		/// <param name="encoding">The encoding.</param>
 		/// <param name="textColumnName">Name of the title column.</param>
 		[FileIOPermission(SecurityAction.LinkDemand, AllFiles = FileIOPermissionAccess.Read)]
-		public DbaseReader(string path, Encoding encoding, string textColumnName) : this(new FileStream(Path.GetFullPath(path), FileMode.Open, FileAccess.Read, FileShare.Read, 0x4000, false), encoding, textColumnName)
+		public DbaseReader(string path, Encoding encoding, string textColumnName) : this(new FileStream(Path.GetFullPath(path), FileMode.Open, FileAccess.Read, FileShare.Read, 0x4000, false), encoding, textColumnName, true)
 		{
-			// Set after the chained constructor has already run Initialize, so header parsing
-			// happens before ownership is recorded.
-			_IsStreamPwned = true;
+			// Ownership is recorded by the chained constructor before header parsing runs.
 		}
 
 		/// <summary>
@@ -99,7 +97,9 @@ namespace TorveLin.Shapes.IO
 		/// <param name="stream">The stream.</param>
 		/// <param name="encoding">The encoding.</param>
 		/// <param name="textColumnName">Name of the title column.</param>
-		public DbaseReader(Stream stream, Encoding encoding, string textColumnName)
+		public DbaseReader(Stream stream, Encoding encoding, string textColumnName) : this(stream, encoding, textColumnName, false) { }
+
+		DbaseReader(Stream stream, Encoding encoding, string textColumnName, bool isStreamPwned)
 		{
 			if (stream == null)
 				throw new ArgumentNullException("stream", "The underlying stream of a dBASE III stream cannot be null.");
@@ -107,7 +107,17 @@ namespace TorveLin.Shapes.IO
 			_Stream = stream;
 			_Encoding = encoding;
 			_TitleColumnName = textColumnName;
-			this.Initialize();
+			_IsStreamPwned = isStreamPwned;
+			try
+			{
+				this.Initialize();
+			}
+			catch
+			{
+				if (isStreamPwned)
+					stream.Close();
+				throw;
+			}
 		}
 
 		~DbaseReader()
@@ -224,7 +234,7 @@ namespace TorveLin.Shapes.IO
 			// Running byte offset of each column within the record buffer. Each field's length is
 			// added after its column is created, so columns are laid out back to back in
 			// descriptor order.
-			int offset = 2;
+			int offset = 1;
 			for (int i = 0; i < _FieldCount; i++)
 			{
 				_Stream.Read(buffer, 0, 32);
@@ -248,6 +258,10 @@ namespace TorveLin.Shapes.IO
 
 				offset += Convert.ToInt32(buffer[16]);
 			}
+
+			// Consumes the header terminator, so each Read starts at a record's deletion flag and
+			// the first field lies at offset 1.
+			_Stream.ReadByte();
 
 			// Falls back to TitleColumnResolver only when no column matched the requested name.
 			if (_TitleColumn == null)
