@@ -75,12 +75,24 @@ namespace TorveLin.Shapes.IO
             if (FreeImage.IsAvailable())
 			{
 				FreeImage.Message += new OutputMessageFunction(FreeImage_Message);
-				FIBITMAP bitmap = FreeImage.CreateFromBitmap((Bitmap)sourceImage, true);
+				try
+				{
+					FIBITMAP bitmap = FreeImage.CreateFromBitmap((Bitmap)sourceImage, true);
+					try
+					{
 				
-				summary.ToMetadata(bitmap); //prep for export
-				FreeImage.SaveToStream(bitmap, stream, FREE_IMAGE_FORMAT.FIF_TIFF, (FREE_IMAGE_SAVE_FLAGS)flags);
-				FreeImage.Unload(bitmap);
-				FreeImage.Message -= new OutputMessageFunction(FreeImage_Message);
+						summary.ToMetadata(bitmap); //prep for export
+						FreeImage.SaveToStream(bitmap, stream, FREE_IMAGE_FORMAT.FIF_TIFF, (FREE_IMAGE_SAVE_FLAGS)flags);
+					}
+					finally
+					{
+						FreeImage.Unload(bitmap);
+					}
+				}
+				finally
+				{
+					FreeImage.Message -= new OutputMessageFunction(FreeImage_Message);
+				}
 			}
 			else
 				throw new Exception("Cannot save a GeoTiff tagged file using GDI+ and the TorveLin.Imaging.FreeImage library could not be located.");
@@ -176,6 +188,8 @@ namespace TorveLin.Shapes.IO
 		/// <param name="image">An image of <c>Image</c> class.</param>
 		public GeoTiff(Image image) : base(image)
 		{
+			if (image != null && image.RawFormat.Guid == ImageFormat.Tiff.Guid)
+				_imageFormat = FREE_IMAGE_FORMAT.FIF_TIFF;
 			ReadTags();
 		}
 
@@ -195,12 +209,24 @@ namespace TorveLin.Shapes.IO
 			if (FreeImage.IsAvailable())
 			{
 				FreeImage.Message += new OutputMessageFunction(FreeImage_Message);
-				_imageFormat = FREE_IMAGE_FORMAT.FIF_UNKNOWN;
-				FIBITMAP bitmap = FreeImage.LoadFromStream(stream, ref _imageFormat);
-				Image image = FreeImage.GetBitmap(bitmap, true);
-				FreeImage.Unload(bitmap);
-				FreeImage.Message -= new OutputMessageFunction(FreeImage_Message);
-				return image;
+				try
+				{
+					_imageFormat = FREE_IMAGE_FORMAT.FIF_UNKNOWN;
+					FIBITMAP bitmap = FreeImage.LoadFromStream(stream, ref _imageFormat);
+					try
+					{
+						Image image = FreeImage.GetBitmap(bitmap, true);
+						return image;
+					}
+					finally
+					{
+						FreeImage.Unload(bitmap);
+					}
+				}
+				finally
+				{
+					FreeImage.Message -= new OutputMessageFunction(FreeImage_Message);
+				}
 			}
 			else
 			{
@@ -222,7 +248,7 @@ namespace TorveLin.Shapes.IO
 		/// </summary>
 		/// <param name="fileName">The name of the file to load a <c>Picture</c> from.</param>
 		[FileIOPermission(SecurityAction.LinkDemand, AllFiles = FileIOPermissionAccess.Read)]
-		public GeoTiff(string fileName) : this(new FileStream(fileName, FileMode.Open, FileAccess.Read))
+		public GeoTiff(string fileName) : this(new MemoryStream(File.ReadAllBytes(fileName)))
 		{
 			
 		}
@@ -313,6 +339,8 @@ namespace TorveLin.Shapes.IO
 				summary =  new GeoTiffKeySummary(_modelPixelTiePoint, _modelPixelScale, _modelPixelTransform, GeoTiffVersion, _geoTiffKeys, Image.Size);
 				ProcessTags(summary);
 			}
+			else if (IsValidityEnforced)
+				throw new GeoTiffInvalidException("Missing GeoTiff directory; GeoTiff tag structure is incomplete or invalid; Missing Coordinate System or ambigous/invalid transform");
 			
 		}
 
@@ -473,7 +501,12 @@ namespace TorveLin.Shapes.IO
 		/// </summary>
 		public string GeoTiffVersion
 		{
-			get { return string.Format("GeoTIFF Version {0}, Rev {1}.{2}", _geoTiffDirectory.KeyID, (int)_geoTiffDirectory.TIFFTagLocation, _geoTiffDirectory.ValueCount); }
+			get
+			{
+				if (_geoTiffDirectory == null)
+					return string.Empty;
+				return string.Format("GeoTIFF Version {0}, Rev {1}.{2}", _geoTiffDirectory.KeyID, (int)_geoTiffDirectory.TIFFTagLocation, _geoTiffDirectory.ValueCount);
+			}
 		}
 		
 		/// <summary>
