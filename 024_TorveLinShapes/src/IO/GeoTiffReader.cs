@@ -3,8 +3,8 @@
  * directory at the offset the header gives. If that directory holds tag 34735, it also parses the
  * GeoTIFF key directory at the offset stored in that entry. The parsed header, directory and key
  * directory are kept in fields and exposed read-only. Afterwards, the public Seek, ReadValues and
- * ReadValue methods let callers fetch tag values from the same stream. Every multi-byte buffer is
- * reversed when the header reports big-endian order, so the whole read path depends on _fileHeader
+ * ReadValue methods let callers fetch tag values from the same stream. Every multi-byte field is
+ * byte-swapped when the header reports big-endian order, so the whole read path depends on _fileHeader
  * being set first, and construction leaves the stream at position zero.
  */
 using System;
@@ -27,7 +27,7 @@ namespace TorveLin.Shapes.IO
         /// stream to the Stream constructor, so this reader is the only holder of that stream.
         /// </summary>
         public GeoTiffReader(string path, FileMode mode) : 
-            this(new FileStream(path, mode, FileAccess.Read))
+            this(new FileStream(path, mode, FileAccess.Read), true)
         {
             return;
         }
@@ -36,13 +36,26 @@ namespace TorveLin.Shapes.IO
         /// Throws IOException for an unreadable stream. Otherwise it parses the keys and then
         /// rewinds to position zero, so callers start from the beginning of the file.
         /// </summary>
-        public GeoTiffReader(Stream stream) : base(stream)
+        public GeoTiffReader(Stream stream) : this(stream, false)
+        {
+        }
+
+        private GeoTiffReader(Stream stream, bool ownsStream) : base(stream)
         {
             if (!stream.CanRead)
                 throw new IOException("Stream not readable");
 
-            ReadKeys();
-            Seek(0);
+            try
+            {
+                ReadKeys();
+                Seek(0);
+            }
+            catch
+            {
+                if (ownsStream)
+                    stream.Dispose();
+                throw;
+            }
         }
 
         #region -- Reader -----------------------------------------------------------------
@@ -134,8 +147,8 @@ namespace TorveLin.Shapes.IO
 
         /// <summary>
         /// Reads the 2-byte entry count at the given offset, then that many 12-byte entries that
-        /// follow it directly. In big-endian files, each buffer is reversed before it is passed to
-        /// its constructor.
+        /// follow it directly. In big-endian files, each field of a buffer is byte-swapped before it
+        /// is passed to its constructor.
         /// </summary>
         private ImageFileDirectory ReadImageFileDirectory(uint offset)
         {
@@ -160,7 +173,22 @@ namespace TorveLin.Shapes.IO
             byte[] buffer = ReadBytes(12);
 
             if (_fileHeader.IsBigEndian)
-                Array.Reverse(buffer);
+            {
+                Array.Reverse(buffer, 0, 2);
+                Array.Reverse(buffer, 2, 2);
+                Array.Reverse(buffer, 4, 4);
+
+                // A value of four bytes or less sits in the entry itself, in the order of its own
+                // type: single bytes stay, shorts swap in pairs; an offset or a long swaps whole.
+                ImageFileDirectoryEntry raw = new ImageFileDirectoryEntry(buffer);
+                if (raw.IsLocal && (raw.FieldType == TiffFieldType.UShort || raw.FieldType == TiffFieldType.Short))
+                {
+                    Array.Reverse(buffer, 8, 2);
+                    Array.Reverse(buffer, 10, 2);
+                }
+                else if (!raw.IsLocal || raw.GetBytLength() == 4)
+                    Array.Reverse(buffer, 8, 4);
+            }
 
             return new ImageFileDirectoryEntry(buffer);
         }
@@ -176,7 +204,8 @@ namespace TorveLin.Shapes.IO
             byte[] buffer = ReadBytes(8);
 
             if (_fileHeader.IsBigEndian)
-                Array.Reverse(buffer);
+                for (int i = 0; i < buffer.Length; i += 2)
+                    Array.Reverse(buffer, i, 2);
 
             GeoKeyDirectory Directory = new GeoKeyDirectory(buffer);
             int count = Directory.NumberOfKeys;
@@ -193,7 +222,8 @@ namespace TorveLin.Shapes.IO
             byte[] buffer = ReadBytes(8);
 
             if (_fileHeader.IsBigEndian)
-                Array.Reverse(buffer);
+                for (int i = 0; i < buffer.Length; i += 2)
+                    Array.Reverse(buffer, i, 2);
 
             return new GeoTiffKeyEntry(buffer);
         }
