@@ -11,13 +11,14 @@ namespace TorveLin.Shapes.IO
     internal class GeoTiffWriter : BinaryWriter
     {
         public GeoTiffWriter(string path, FileMode mode) : 
-            this(new FileStream(path, mode, FileAccess.Write))
+            this(new FileStream(path, mode, FileAccess.ReadWrite), true)
         {
             return;
         }
 
         public GeoTiffWriter(FileStream fs) : this((Stream)fs) { }
-        public GeoTiffWriter(Stream stream) : base(stream)
+        public GeoTiffWriter(Stream stream) : this(stream, false) { }
+        private GeoTiffWriter(Stream stream, bool ownsStream) : base(stream)
         {
             if (!stream.CanWrite)
                 throw new IOException("Stream not writeable");
@@ -26,8 +27,17 @@ namespace TorveLin.Shapes.IO
             // that constructor throws IOException. That reader leaves the stream at position zero.
             if (stream.Length > 0)
             {
-                GeoTiffReader reader = new GeoTiffReader(this.BaseStream);
-                _fileHeader = reader.FileHeader;
+                try
+                {
+                    GeoTiffReader reader = new GeoTiffReader(this.BaseStream);
+                    _fileHeader = reader.FileHeader;
+                }
+                catch
+                {
+                    if (ownsStream)
+                        stream.Dispose();
+                    throw;
+                }
             }
             else
                 _fileHeader = new TiffFileHeader();
