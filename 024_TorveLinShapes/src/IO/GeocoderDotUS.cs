@@ -22,8 +22,8 @@ namespace TorveLin.Shapes.IO {
     ///     </code>
     /// </example>
     public class GeocoderDotUS : GeocodingProvider {
-        private static string _Username;
-        private static string _Password;
+        private string _Username;
+        private string _Password;
 
         /// <summary>
         ///     Initializes a new instance of the <see cref="GeocoderDotUS"/> object.
