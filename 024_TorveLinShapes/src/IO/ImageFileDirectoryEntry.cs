@@ -52,7 +52,7 @@ namespace TorveLin.Shapes.IO {
 
         public Boolean IsLocal {
             get {
-                if (FieldCount > 1) {
+                if (GetBytLength() > 4) {
                     // the field algorithm occupies > 4 bytes
                     return false;
                 }
