@@ -27,11 +27,13 @@ namespace TorveLin.Shapes.IO {
             Boolean isBigEndian = (BitConverter.ToInt16(bytes, 0) == (Int16) BigEndian);
 
             this._formatCode   = BitConverter.ToUInt16(bytes, 0);
-            this._tiffConstant = BitConverter.ToUInt16(bytes, 2);
+            this._tiffConstant = isBigEndian ? (UInt16) ((bytes[2] << 8) | bytes[3]) : BitConverter.ToUInt16(bytes, 2);
 
-            if (isBigEndian) Array.Reverse(bytes);
+            Byte[] offsetBytes = new Byte[4];
+            Array.Copy(bytes, 4, offsetBytes, 0, 4);
+            if (isBigEndian) Array.Reverse(offsetBytes);
 
-            this._offsetIFD = BitConverter.ToUInt32(bytes, 4);
+            this._offsetIFD = BitConverter.ToUInt32(offsetBytes, 0);
         }
 
         public Byte[] Bytes() {
