@@ -209,6 +209,7 @@ namespace TorveLin.Shapes {
         /// <param name="image">A <see cref="Bitmap"/> or other image type.</param>
         protected internal void SetImage(Image image) {
             _Image = image;
+            this.ResetScalarContext();
         }
 
         #endregion
@@ -241,6 +242,7 @@ namespace TorveLin.Shapes {
             set {
                 if (this.IsProjectionLocked && !value.Equals(base.Projection)) { throw new ArgumentException("The projection cannot be set because the this georeferenced image already defines a specific projection."); }
                 base.Projection = value;
+                this.ResetScalarContext();
             }
         }
 
@@ -273,6 +275,7 @@ namespace TorveLin.Shapes {
         protected void SetTiePoints(params Position[] cornerPoints) {
             _cornerPoints = cornerPoints;
             base.IsProjectedExtentNeeded = true;
+            this.ResetScalarContext();
         }
         /// <summary>
         ///     Sets the corner and dimensions used to represent the 4 extent corners of the current <see cref="Picture"/> unit.
@@ -283,6 +286,7 @@ namespace TorveLin.Shapes {
         protected void SetTiePoints(Position cornerPoint, Distance width, Distance height) {
             this._cornerPoints = new Position[] { cornerPoint, cornerPoint.TranslateTo(Azimuth.South, height).TranslateTo(Azimuth.East, width) };
             base.IsProjectedExtentNeeded = true;
+            this.ResetScalarContext();
         }
         #endregion
         #region Drawing
@@ -299,6 +303,12 @@ namespace TorveLin.Shapes {
         ///     Returns a value indicating if the receiver is in an empty painting state.
         /// </summary>
         public override bool IsEmpty { get { return this._Image == null && this._cornerPoints == null; } }
+        /// <summary>
+        ///     Releases the cached scalar <see cref="GraphicsContext"/> so it is rebuilt on the next paint.
+        /// </summary>
+        private void ResetScalarContext() {
+            if (this._scalarContext != null) { try { this._scalarContext.Dispose(); } catch { } finally { this._scalarContext = null; } }
+        }
         #endregion
         #region Saving
 
