@@ -71,9 +71,11 @@ namespace TorveLin.Shapes
 			Monitor.Enter(SyncRoot);
 			try
 			{
-				FileStream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None);
-				base.Save(fileStream, ImageFormat.Png);
-				fileStream.Close();
+				using (FileStream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
+				{
+					base.Save(fileStream, ImageFormat.Png);
+					fileStream.Close();
+				}
 			}
 			catch (ArgumentException)
 			{
