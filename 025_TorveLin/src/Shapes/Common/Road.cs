@@ -342,6 +342,8 @@ namespace TorveLin.Shapes.Common
                 // as a plain line.
                 _Text = null;
 
+                _ShieldCount = 0;
+
                 if (_Shields != null)
                 {
                     _Shields.Clear();
@@ -375,6 +377,13 @@ namespace TorveLin.Shapes.Common
             LabeledMarker marker = null;
 
             RoadType roadType = RoadType.Unknown;
+
+            // Shields from an earlier calculation are dropped before laying out again.
+            _ShieldCount = 0;
+            if (_Shields != null)
+            {
+                _Shields.Clear();
+            }
 
             int length = names.Length;
             for (int x = 0; x < length; x++)
