@@ -433,6 +433,8 @@ namespace TorveLin.Shapes.Common
                     _Shields = null;
                 }
 
+                _ShieldCount = 0;
+
                 // Makes sure a road that had shields stops painting them.
                 PaintMethod = PaintExistingPath;
 
@@ -460,6 +462,11 @@ namespace TorveLin.Shapes.Common
           
             // Temporary marker.
             LabeledMarker marker = null;
+
+            if ( _Shields != null )
+            {
+                _Shields.Clear ( );
+            }
 
             RoadType roadType = RoadType.Unknown;
             
