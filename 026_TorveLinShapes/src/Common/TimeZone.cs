@@ -17,7 +17,7 @@ namespace TorveLin.Shapes.Common
         #region Public Constructors
 
         public TimeZone ( Projection projection, IEnumerable<Position> positions )
-            : base(Projection.Default, Styles.TimeZone, Styles.TimeZoneText, positions, String.Empty)
+            : base(projection, Styles.TimeZone, Styles.TimeZoneText, positions, String.Empty)
         {
         }
         #endregion
