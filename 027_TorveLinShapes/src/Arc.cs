@@ -134,9 +134,9 @@ namespace TorveLin.Shapes
 		protected override GraphicsPath CalculateGraphicsPath()
 		{
 			GraphicsPath graphicsPath = new GraphicsPath();
-			// Both azimuths pass through Convert.ToSingle and go to AddArc with ProjectedExtent as
-			// the bounding rectangle.
-			graphicsPath.AddArc(ProjectedExtent, Convert.ToSingle(_Start), Convert.ToSingle(_End));
+			// Both azimuths are converted to single precision; AddArc gets the start and the sweep
+			// from start to end, with ProjectedExtent as the bounding rectangle.
+			graphicsPath.AddArc(ProjectedExtent, (float)_Start.DecimalDegrees, (float)(_End.DecimalDegrees - _Start.DecimalDegrees));
 			return graphicsPath;
 		}
 
