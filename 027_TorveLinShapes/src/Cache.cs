@@ -168,7 +168,7 @@ namespace TorveLin.Shapes
 			// base processing.
 			if (item.IsMovable)
 			{
-				throw new ArgumentException("item", "Only permanent (unmovable) objects are allowed inside a Cache.  Consider adding movable objects to a Layer or directly to a Map control.");
+				throw new ArgumentException("Only permanent (unmovable) objects are allowed inside a Cache.  Consider adding movable objects to a Layer or directly to a Map control.", "item");
 			}
 			base.OnItemAdded(item);
 			lock (SyncRoot)
@@ -341,6 +341,11 @@ namespace TorveLin.Shapes
 					_CacheGraphicsContext = null;
 				}
 			}
+			if (_RotatedCacheImage != null)
+			{
+				_RotatedCacheImage.Dispose();
+				_RotatedCacheImage = null;
+			}
 			base.Dispose(disposing);
 		}
 
@@ -404,8 +409,8 @@ namespace TorveLin.Shapes
 
 				// Old pixels are reused only when a cache exists, the paint reason is a supported
 				// one and the old and new areas overlap. The scans then come from
-				// RectangleFHelper.GetRegionScans, and the old image is drawn into the same pixel
-				// rectangle of the new bitmap.
+				// RectangleFHelper.GetRegionScans, and the old image's overlap is drawn where the
+				// overlap lies in the new bitmap.
 				if ((_CacheGraphicsContext != null) &&
 					((_SupportedBitmapReusePaintReasons & context.PaintReason) != PaintReason.None) &&
 					RectangleFHelper.IntersectsWith(overrunProjectedExtent, _OverrunExtent))
@@ -414,9 +419,9 @@ namespace TorveLin.Shapes
 					// cached bitmap
 					scans = RectangleFHelper.GetRegionScans(_OverrunExtent, overrunProjectedExtent);
 					_OverrunExtent = RectangleFHelper.Intersect(_OverrunExtent, overrunProjectedExtent);
-					pixelOverlap = Rectangle.Round(_CacheGraphicsContext.ToPixelUnrotated(overrunProjectedExtent));
+					pixelOverlap = Rectangle.Round(_CacheGraphicsContext.ToPixelUnrotated(_OverrunExtent));
 					_OverrunExtent = _CacheGraphicsContext.ToProjectedUnrotated(pixelOverlap);
-					overrun.Graphics.DrawImage(_CacheGraphicsContext.ProjectedImage, pixelOverlap, pixelOverlap, GraphicsUnit.Pixel);
+					overrun.Graphics.DrawImage(_CacheGraphicsContext.ProjectedImage, overrun.ToPixelUnrotatedCF(_OverrunExtent), pixelOverlap, GraphicsUnit.Pixel);
 				}
 				length = scans.Length;
 				for (index = 0; index < length; index++)
@@ -435,6 +440,8 @@ namespace TorveLin.Shapes
 					Rectangle subcontextOffset; 
 					subcontextOffset = Rectangle.Round(overrun.ToPixelUnrotated(subcontext.ProjectedExtent));
 					overrun.Graphics.DrawImage(subcontext.ProjectedImage, subcontextOffset, subcontext.PixelExtent, GraphicsUnit.Pixel);
+					subcontext.ProjectedImage.Dispose();
+					subcontext.Dispose();
 				}
 				if (_CacheGraphicsContext != null)
 				{
