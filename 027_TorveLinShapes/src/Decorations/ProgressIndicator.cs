@@ -149,11 +149,11 @@ namespace TorveLin.Shapes.Decorations
 
 			set
 			{
-				if(_Value < _Minimum)
+				if(value < _Minimum)
 					throw new ArgumentOutOfRangeException("value",
 					"The value of a ProgressBar decoration cannot be below the minimum.");
 
-				if(_Value > _Maximum)
+				if(value > _Maximum)
 					throw new ArgumentOutOfRangeException("value",
 					"The value of a ProgressBar decoration cannot be above the maximum.");
 
@@ -398,7 +398,7 @@ namespace TorveLin.Shapes.Decorations
 		{
 			lock(SyncRoot)
 			{
-				var perc = Convert.ToDouble(_Value)/Convert.ToDouble(_Maximum - _Minimum);
+				var perc = Convert.ToDouble(_Value - _Minimum)/Convert.ToDouble(_Maximum - _Minimum);
 				var text = "";
 				if (_IsPercentageDisplayed)
 				{
