@@ -67,10 +67,12 @@ namespace TorveLin.Shapes.Decorations
 			var bar = new StreamProgressBar(stream);
 			bar.Alignment = ContentAlignment.TopLeft;
 			lock(SyncRoot)
+			{
 				_Items.Add(bar);
 
-			if(_Timer == null)
-				_Timer = new Timer(new TimerCallback(UpdateProgressBars), null, TimeSpan.Zero, StreamProgressBar.DefaultRefreshInterval);
+				if(_Timer == null)
+					_Timer = new Timer(new TimerCallback(UpdateProgressBars), null, TimeSpan.Zero, StreamProgressBar.DefaultRefreshInterval);
+			}
 		}
 
 		/// <summary>
