@@ -54,10 +54,11 @@ namespace TorveLin.Shapes.Decorations
 			{
 				// For a Length of 2048, Position 2048 ends polling while Position 512 sets Value
 				// to 512.
-				if ((_Stream == null) || (!_Stream.CanRead) || (_Stream.Position >= this.Maximum))
+				Stream stream = _Stream;
+				if ((stream == null) || (!stream.CanRead) || (stream.Position >= this.Maximum))
 					Stop();
-				else if (_Stream.Position >= 0)
-					this.Value = _Stream.Position;
+				else if (stream.Position >= 0)
+					this.Value = stream.Position;
 			}
 			catch (ObjectDisposedException)
 			{
