@@ -260,7 +260,7 @@ namespace TorveLin.Shapes
 			}
 			set
 			{
-				if (value.Value < 0 || value.Value > 0.1f)
+				if (value.Value < 0 || value.Value > 1f)
 					throw new ArgumentOutOfRangeException("value", "The default smoothing factor must be between zero and one.");
 				_DefaultSmoothing = value;
 			}
