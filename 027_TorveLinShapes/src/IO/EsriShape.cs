@@ -51,6 +51,12 @@ namespace TorveLin.Shapes.IO {
 		public void Clear() {
 			this._indices.Clear();
 			this._points.Clear();
+			this._zValues.Clear();
+			this._mValues.Clear();
+			this._zMin = Double.MaxValue;
+			this._zMax = Double.MinValue;
+			this._mMin = Double.MaxValue;
+			this._mMax = Double.MinValue;
 		}
 
 		private List<Int32> _indices;
@@ -65,7 +71,11 @@ namespace TorveLin.Shapes.IO {
 
 		public override int ContentLength {
 			get {
-				Int32 contentLength = base.ContentLength + 16 + 2 + 2 + (this._indices.Count * 2) + (this._points.Count * 4 * 2);
+				Int32 contentLength = base.ContentLength + 16 + 2 + (this._points.Count * 4 * 2);
+
+				// Add NumParts and the parts array if the ShapeType has parts
+				if(this.ShapeType == ShapefileRecordType.Polygon || this.ShapeType == ShapefileRecordType.PolygonM || this.ShapeType == ShapefileRecordType.PolygonZ || this.ShapeType == ShapefileRecordType.PolyLine || this.ShapeType == ShapefileRecordType.PolyLineM || this.ShapeType == ShapefileRecordType.PolyLineZ)
+					contentLength += 2 + (this._indices.Count * 2);
 
 				// Add ZMin, ZMax, and array of z-values if the ShapeType is Z shape
 				if(this.ShapeType == ShapefileRecordType.MultiPointZ || this.ShapeType == ShapefileRecordType.PolygonZ || this.ShapeType == ShapefileRecordType.PolyLineZ)
