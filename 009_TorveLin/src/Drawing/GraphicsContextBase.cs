@@ -39,7 +39,7 @@ namespace TorveLin.Drawing
             _unrotatedReverseTransform = _unrotatedTransform.Clone();
             _unrotatedReverseTransform.Invert();
             if (angle != 0)
-				_transform.RotateAt(angle, center);
+				_transform.RotateAt(angle, center, MatrixOrder.Append);
  
 			_reverseTransform = _transform.Clone();
             _reverseTransform.Invert();
@@ -146,6 +146,7 @@ namespace TorveLin.Drawing
             reverse.Invert();
             _reverseTransform.Multiply(reverse, order == MatrixOrder.Prepend
                 ? MatrixOrder.Append : MatrixOrder.Prepend);
+            reverse.Dispose();
         }
 
         public Size ScreenSize
