@@ -142,7 +142,7 @@ namespace TorveLin.Drawing
                 float centerY = _PixelExtent.Height * 0.5f;
                 PointF right = ToProjected(centerX + halfPixel, centerY);
                 PointF left = ToProjected(centerX - halfPixel, centerY);
-                return Distance.FromKilometers(Math.Abs(right.X - left.X)).ToLocalUnitType();
+                return Distance.FromKilometers((float)Math.Sqrt((right.X - left.X) * (right.X - left.X) + (right.Y - left.Y) * (right.Y - left.Y))).ToLocalUnitType();
             }
         }
 
@@ -275,7 +275,7 @@ namespace TorveLin.Drawing
             if (!_Rotation.IsEmpty)
             {
                 _Transform.RotateAt((float)_Rotation.DecimalDegrees,
-                    new PointF(_PixelExtent.Width * 0.5f, _PixelExtent.Height * 0.5f), MatrixOrder.Prepend);
+                    new PointF(_PixelExtent.Width * 0.5f, _PixelExtent.Height * 0.5f), MatrixOrder.Append);
                 _ProjectedExtent = RectangleFHelper.RotateAt(_ProjectedExtent, _Rotation,
                     RectangleFHelper.Center(_ProjectedExtent));
             }
