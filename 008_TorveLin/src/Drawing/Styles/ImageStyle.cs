@@ -25,9 +25,9 @@ namespace TorveLin.Drawing.Styles
         private Image _Image;
         /// <summary>
         /// True when the style loaded the image itself; Dispose uses it to decide whether to
-        /// release the image.
+        /// release the image. A subclass clone sets it for the copy it builds.
         /// </summary>
-        private bool _IsImagePwned;
+        internal bool _IsImagePwned;
 
         /// <summary>
         /// A collection of <see cref="Image">images</see> that have already been resized 
