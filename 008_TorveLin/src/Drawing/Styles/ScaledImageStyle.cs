@@ -52,7 +52,14 @@ namespace TorveLin.Drawing.Styles
 
         public static ScaledImageStyle FromUri(Uri uri)
         {
-            return new ScaledImageStyle(WebRequest.Create(uri).GetResponse().GetResponseStream());
+            using (WebResponse response = WebRequest.Create(uri).GetResponse())
+            using (Stream responseStream = response.GetResponseStream())
+            {
+                MemoryStream buffer = new MemoryStream();
+                responseStream.CopyTo(buffer);
+                buffer.Position = 0;
+                return new ScaledImageStyle(buffer);
+            }
         }
 
         public Size MinimumSize
@@ -134,7 +141,9 @@ namespace TorveLin.Drawing.Styles
 
         public ScaledImageStyle Clone()
         {
-            return new ScaledImageStyle(Image.Clone() as Image, _MinimumSize, _MaximumSize);
+            ScaledImageStyle clone = new ScaledImageStyle(Image.Clone() as Image, _MinimumSize, _MaximumSize);
+            clone._IsImagePwned = true;
+            return clone;
         }
     }
 }
