@@ -12,7 +12,7 @@ namespace TorveLin.Drawing.Styles
 	public class ImageStyle : Style, ICloneable<ImageStyle>
 	{
 		private Image _Image;
-		private bool _IsImagePwned;
+		internal bool _IsImagePwned;
 		private Dictionary<Size, Image> _ScaledImages = new Dictionary<Size, Image>(16);
 
 		/// <summary>
