@@ -53,7 +53,19 @@ namespace TorveLin.Drawing.Styles
 
 		public static ScaledImageStyle FromUri(Uri uri)
 		{
-			return new ScaledImageStyle(WebRequest.Create(uri).GetResponse().GetResponseStream());
+			using( WebResponse response = WebRequest.Create(uri).GetResponse() )
+			using( Stream responseStream = response.GetResponseStream() )
+			{
+				MemoryStream memory = new MemoryStream();
+				byte[] buffer = new byte[4096];
+				int read;
+				while( (read = responseStream.Read(buffer, 0, buffer.Length)) > 0 )
+				{
+					memory.Write(buffer, 0, read);
+				}
+				memory.Position = 0;
+				return new ScaledImageStyle(memory);
+			}
 		}
 
 		public Size MinimumSize
@@ -152,7 +164,9 @@ namespace TorveLin.Drawing.Styles
 
 		public new ScaledImageStyle Clone()
 		{
-			return new ScaledImageStyle(Image.Clone() as Image, _MinimumSize, _MaximumSize);
+			ScaledImageStyle clone = new ScaledImageStyle(Image.Clone() as Image, _MinimumSize, _MaximumSize);
+			clone._IsImagePwned = true;
+			return clone;
 		}
 
 		#endregion
