@@ -89,6 +89,10 @@ namespace TorveLin.Drawing.Styles
         {
             OutlinedTextStyle clone = new OutlinedTextStyle(Font.Clone() as Font, Brush.Clone() as SolidBrush, _ExteriorPen.Clone() as Pen, Alignment, AlignmentPrecision);
             clone.OutlineBrushColor = OutlineBrushColor;
+            clone.BackColor = BackColor;
+            clone.Angle = Angle;
+            clone.TextHeight = TextHeight;
+            clone.IsAngleAutomatic = IsAngleAutomatic;
             return clone;
         }
     }
