@@ -457,13 +457,18 @@ namespace TorveLin.Drawing.Styles
 
         public new ScaledTextStyle Clone()
         {
-            return new ScaledTextStyle(
+            ScaledTextStyle clone = new ScaledTextStyle(
                 Font.Clone() as Font,
                 new SolidBrush(Brush.Color),
                 Alignment,
                 AlignmentPrecision,
                 _MinimumHeight,
                 _MaximumHeight);
+            clone.BackColor = BackColor;
+            clone.Angle = Angle;
+            clone.TextHeight = TextHeight;
+            clone.IsAngleAutomatic = IsAngleAutomatic;
+            return clone;
         }
 
         #endregion
