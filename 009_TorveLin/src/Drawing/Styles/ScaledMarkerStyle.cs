@@ -160,13 +160,13 @@ namespace TorveLin.Drawing.Styles
 			RectangleF currentExtent = MatchCurrentExtent(context, originalExtent);
 			if (!originalExtent.Equals(currentExtent))
 			{
-				float scaleX = currentExtent.Width / originalExtent.Width;
-				float scaleY = currentExtent.Height / originalExtent.Height;
+				float scaleX = originalExtent.Width == 0 ? 1 : currentExtent.Width / originalExtent.Width;
+				float scaleY = originalExtent.Height == 0 ? 1 : currentExtent.Height / originalExtent.Height;
 				using (Matrix transform = new Matrix())
 				{
 					transform.Translate(-originalExtent.X, -originalExtent.Y, MatrixOrder.Append);
 					transform.Scale(scaleX, scaleY, MatrixOrder.Append);
-					transform.Translate(currentExtent.X, currentExtent.Y, MatrixOrder.Append);
+					transform.Translate(currentExtent.X + (currentExtent.Width - originalExtent.Width * scaleX) / 2, currentExtent.Y + (currentExtent.Height - originalExtent.Height * scaleY) / 2, MatrixOrder.Append);
 					using (GraphicsPath scaledPath = path.Clone() as GraphicsPath)
 					{
 						scaledPath.Transform(transform);
