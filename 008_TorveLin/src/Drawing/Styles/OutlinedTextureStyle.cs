@@ -82,7 +82,8 @@ namespace TorveLin.Drawing.Styles
 
         public OutlinedTextureStyle Clone()
         {
-            return new OutlinedTextureStyle(Pen.Clone() as Pen, new TextureBrush(Brush.Image.Clone() as Image));
+            using (Image image = Brush.Image)
+                return new OutlinedTextureStyle(Pen.Clone() as Pen, new TextureBrush(image));
         }
     }
 }
