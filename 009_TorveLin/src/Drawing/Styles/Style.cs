@@ -1,7 +1,8 @@
 /*
  * Defines the shared behaviour of drawing styles. Each instance subscribes to the static
- * GraphicsContext.PaintStarted event when constructed and forwards it to OnPaintStarted; the
- * subscription is removed only by Dispose. Painting enters through the two InvokePaint overloads,
+ * GraphicsContext.PaintStarted event when constructed, through a relay that holds the style weakly,
+ * and forwards it to OnPaintStarted; Dispose removes the subscription, and so does the relay once
+ * the style is collected. Painting enters through the two InvokePaint overloads,
  * which check CanPaint before calling the abstract OnPaint methods. Reading XML walks to the first
  * element and passes that element and each element nested inside it to OnReadXml, while writing
  * emits a GML style element that holds a null marker.
@@ -40,15 +41,21 @@ namespace TorveLin.Drawing.Styles
 
         protected readonly object SyncRoot = new object();
 
+        /// <summary>
+        /// Forwards PaintStarted to this style through a weak reference.
+        /// </summary>
+        private readonly PaintRelay paintRelay;
+
         #endregion
 
         #region Public Constructors
 
         protected Style()
         {
-            // The static event keeps a reference to this instance, so Dispose must be called to
-            // remove it; the finalizer passes false and never unsubscribes.
-            GraphicsContext.PaintStarted += GraphicsContext_PaintStarted;
+            // The static event holds only a weak reference to this instance through the relay,
+            // which unsubscribes itself once the style is collected; Dispose removes it at once.
+            paintRelay = new PaintRelay(this);
+            GraphicsContext.PaintStarted += paintRelay.Handle;
         }
 
         protected Style(XmlReader reader)
@@ -107,6 +114,29 @@ namespace TorveLin.Drawing.Styles
             OnPaintStarted(e.GraphicsContext);
         }
 
+        private sealed class PaintRelay
+        {
+            private readonly WeakReference target;
+
+            public PaintRelay(Style style)
+            {
+                target = new WeakReference(style);
+            }
+
+            public void Handle(object sender, GraphicsContextEventArgs e)
+            {
+                Style style = target.Target as Style;
+                if (style != null)
+                {
+                    style.GraphicsContext_PaintStarted(sender, e);
+                }
+                else
+                {
+                    GraphicsContext.PaintStarted -= Handle;
+                }
+            }
+        }
+
         internal void InvokePaintStarted(GraphicsContext context)
         {
             // This lets callers run OnPaintStarted directly, without raising the shared event.
@@ -127,7 +157,7 @@ namespace TorveLin.Drawing.Styles
                 // throws here.
                 try
                 {
-                    GraphicsContext.PaintStarted -= GraphicsContext_PaintStarted;
+                    GraphicsContext.PaintStarted -= paintRelay.Handle;
                 }
                 catch
                 {
