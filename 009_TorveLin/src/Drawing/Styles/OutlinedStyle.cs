@@ -121,7 +121,7 @@ namespace TorveLin.Drawing.Styles
 		{
 			PointF[] borders = new PointF[] { new PointF(PenWidth, PenWidth) };
 			context.UnrotatedTransform.TransformVectors(borders);
-			_Pen.Width = PenWidth * borders[0].X;
+			_Pen.Width = borders[0].X;
 		}
 
 		/// <summary>
