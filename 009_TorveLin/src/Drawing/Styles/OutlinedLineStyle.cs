@@ -138,7 +138,7 @@ namespace TorveLin.Drawing.Styles
 				if( CanPaint(context) )
 				{
 					path.DrawPath(context, _OutlinePen);
-					Pen.Width = PenWidth;
+					Pen.Width = _OutlinePen.Width * PenWidth / OutlinePenWidth;
 					path.DrawPath(context, Pen);
 				}
 				else
