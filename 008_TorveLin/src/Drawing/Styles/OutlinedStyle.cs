@@ -178,7 +178,7 @@ namespace TorveLin.Drawing.Styles
             writer.WriteString("stroke-width:#");
             // G7 with the invariant culture writes a period as the decimal separator whatever the
             // machine's culture is.
-            writer.WriteString((_Pen.Width).ToString("G7", CultureInfo.InvariantCulture));
+            writer.WriteString((PenWidth).ToString("G7", CultureInfo.InvariantCulture));
             writer.WriteString(";");
 
             writer.WriteEndElement();
