@@ -237,6 +237,7 @@ namespace TorveLin.Drawing.Styles
 			// Measure text for bounding box (at a system angle of zero degrees):
 			PointF[] points = new PointF[2] { PointF.Empty, new PointF(textSize.Width, textSize.Height) };
 			matrix.TransformPoints(points);
+			matrix.Dispose();
 			RectangleF textExtent = RectangleFHelper.ComputeBoundingBox(points);
 			textSize = new SizeF(textExtent.Width, textExtent.Height);
 
