@@ -303,7 +303,7 @@ namespace TorveLin.Shapes
         public static bool IsLeftEnclosing(PointF[] left, bool closeLeft, PointF[] right, bool closeRight)
         {
             if (!IsEnclosing(left, right[0])) return false;
-            if (IsIntersecting(left, right)) return false;
+            if (IsIntersecting(left, closeLeft, right, closeRight)) return false;
             return true;
         }
 
