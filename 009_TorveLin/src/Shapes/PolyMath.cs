@@ -71,6 +71,12 @@ namespace TorveLin.Shapes {
         return false;
       }
 
+      // co-linear segments only meet where their extents overlap.
+      if(o1 == +0f && o2 == +0f) {
+        return Math.Max(s1.X, e1.X) >= Math.Min(s2.X, e2.X) && Math.Max(s2.X, e2.X) >= Math.Min(s1.X, e1.X)
+          && Math.Max(s1.Y, e1.Y) >= Math.Min(s2.Y, e2.Y) && Math.Max(s2.Y, e2.Y) >= Math.Min(s1.Y, e1.Y);
+      }
+
       return true;
     }
 
@@ -282,7 +288,7 @@ namespace TorveLin.Shapes {
     }
 
     public static Boolean IsOverlapping(PointF[] left, PointF[] right) {
-      return IsOverlapping(left, false, right, false);
+      return IsOverlapping(left, true, right, true);
     }
 
     public static Boolean IsOverlapping(PointF[] left, Boolean closeLeft, PointF[] right, Boolean closeRight) {
