@@ -878,7 +878,7 @@ namespace TorveLin.Shapes
 				}
 
 				// Iterate the content:
-				string[] content = reader.ReadElementContentAsString().Split(' ');	// GML uses space delimiters for coord values
+				string[] content = reader.ReadElementContentAsString().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);	// GML uses white space delimiters for coord values
 				count = content.Length;
 				returnValue = new System.Collections.Generic.List<Position>(count / dimension);
 
@@ -893,7 +893,7 @@ namespace TorveLin.Shapes
 			}
 			else if (reader.LocalName.Equals(IO.GmlFileConstants.ElementCoordinates, StringComparison.Ordinal))
 			{
-				string[] content1 = reader.ReadElementContentAsString().Split(' ');	// GML uses space delimiters between coordinate pairs
+				string[] content1 = reader.ReadElementContentAsString().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);	// GML uses white space delimiters between coordinate pairs
 				count = content1.Length;
 				returnValue = new System.Collections.Generic.List<Position>(count);
 				for (int index = 0; index < count; index++)
