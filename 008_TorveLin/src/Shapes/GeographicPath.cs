@@ -364,7 +364,7 @@ namespace TorveLin.Shapes
 		public virtual bool OverlapsWith(GeographicPath path)
 		{
 			if (!path.ProjectedExtent.IntersectsWith(ProjectedExtent)) { return false; }
-			if (RectangleFHelper.IsRectangle(path.GraphicsPath.PathPoints)) { return true; }
+			if (RectangleFHelper.IsRectangle(path.GraphicsPath.PathPoints) && path.ProjectedExtent.Contains(ProjectedExtent)) { return true; }
 			// Normal overlap and intersection tests:
 			if (IsClosed && path.IsClosed && _BoundryTestPrefernce == BoundryTestBias.Speed)
 			{
