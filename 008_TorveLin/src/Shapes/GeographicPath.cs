@@ -119,15 +119,24 @@ namespace TorveLin.Shapes
 			{
 				if (PaintMethod == (Action<GraphicsContext>)PaintNewPath)
 				{
-					PaintMethod = PaintExistingPath;
 					Monitor.Enter(GraphicsPathSyncRoot);
 					try
 					{
-						if (_GraphicsPath != null)
+						// Another thread may have rebuilt the path while this one waited; the old path stays until the new one exists.
+						if (PaintMethod == (Action<GraphicsContext>)PaintNewPath)
 						{
-							_GraphicsPath.Dispose();
+							GraphicsPath newPath = CalculateGraphicsPath();
+							if (_GraphicsPath != null)
+							{
+								_GraphicsPath.Dispose();
+							}
+							_GraphicsPath = newPath;
+							// A calculation that chose its own paint method (labelled shapes) keeps it.
+							if (PaintMethod == (Action<GraphicsContext>)PaintNewPath)
+							{
+								PaintMethod = PaintExistingPath;
+							}
 						}
-						_GraphicsPath = CalculateGraphicsPath();
 					}
 					finally
 					{
