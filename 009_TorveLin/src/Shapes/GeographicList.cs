@@ -299,7 +299,7 @@ namespace TorveLin.Shapes
 
       if(reader.LocalName.Equals(GmlFileConstants.ElementCoordinates, StringComparison.Ordinal))
       {
-        string[] pairs = reader.ReadElementContentAsString().Split(' ');
+        string[] pairs = reader.ReadElementContentAsString().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
         int pairCount = pairs.Length;
 
         List<Position> positions = new List<Position>(pairCount);
