@@ -198,6 +198,8 @@ namespace TorveLin.Shapes
 				IsProjectedExtentNeeded = true;
 				IsGraphicsPathNeeded = true;
 				OnRadiusChanged();
+				OnProjectedExtentNeeded();
+				Refresh();
 			}
 		}
 		#endregion
