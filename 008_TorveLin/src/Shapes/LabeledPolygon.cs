@@ -99,13 +99,13 @@ namespace TorveLin.Shapes
 		}
 
 		/// <summary>
-		/// Leaves both text and text style unset, so a TextStyle must be assigned before any text
-		/// is rendered. CalculateGraphicsPath reads the style's font as soon as the text is
-		/// non-empty.
+		/// Leaves the text unset and takes the default text style, whose font CalculateGraphicsPath
+		/// reads as soon as the text is non-empty.
 		/// </summary>
 		public LabeledPolygon( Projection projection )
 		: base( projection )
 		{
+			_TextStyle = _DefaultTextStyle;
 		}
 
 		////////////////////////////////////////////////
