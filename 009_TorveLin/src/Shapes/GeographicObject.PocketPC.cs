@@ -103,9 +103,11 @@ namespace TorveLin.Shapes
       // The projection is assigned by the chained constructor before ReadXml runs, so OnReadXml
       // overrides can already use it.
       this.ReadXml(reader);
-      // Restores CanPaintVisible after reading, so the first paint check after loading goes
-      // through the ProjectedExtent getter whatever the reading did to the strategy.
-      this.CanPaintMethod = this.CanPaintVisible;
+      // Restores CanPaintVisible after reading a visible object, so the first paint check after
+      // loading goes through the ProjectedExtent getter whatever the reading did to the strategy;
+      // a hidden object keeps the test the Visible setter installed.
+      if (this._Visible)
+        this.CanPaintMethod = this.CanPaintVisible;
     }
 
     #endregion
@@ -996,6 +998,7 @@ namespace TorveLin.Shapes
         // Only the explicit Dispose path detaches handlers and drops the projection; the finalizer
         // path leaves them alone.
         Invalidated = null;
+        Click = null;
         ProjectedExtentNeeded = null;
         Selected = null;
         Deselected = null;
