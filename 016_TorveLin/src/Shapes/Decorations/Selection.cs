@@ -136,10 +136,10 @@ namespace TorveLin.Shapes.Decorations
 					return;
 				_DisplayIterator += 0.15;
 				_DisplayIterator2 += 0.45;
-				if (_DisplayIterator > 360)
-					_DisplayIterator %= 360;
-				if (_DisplayIterator2 > 360)
-					_DisplayIterator2 %= 360;
+				if (_DisplayIterator > 2 * Math.PI)
+					_DisplayIterator %= 2 * Math.PI;
+				if (_DisplayIterator2 > 2 * Math.PI)
+					_DisplayIterator2 %= 2 * Math.PI;
 				double SinDisplayIterator = Math.Sin(_DisplayIterator);
 				double SinDisplayIterator2 = Math.Sin(_DisplayIterator2);
 				int committedAlpha = Convert.ToInt32(((SinDisplayIterator + 1) * 0.5) * (255 - 245) + 0);
