@@ -354,7 +354,7 @@ namespace TorveLin.Gis
         public void Pan(Point delta)
         {
             PointF[] transposeDelta = new PointF[] { new PointF(delta.X, delta.Y) };
-            _WorldReverseTransform.TransformPoints(transposeDelta);
+            _WorldReverseTransform.TransformVectors(transposeDelta);
             Pan(transposeDelta[0]);
         }
 
