@@ -2278,6 +2278,8 @@ namespace TorveLin.Gis
 
             lock (MatrixSwitchingSyncRoot)
             {
+                if (_MouseReverseTransform != null)
+                    _MouseReverseTransform.Dispose();
                 _MouseReverseTransform = _WorldReverseTransform.Clone();
             }
 
