@@ -2899,6 +2899,32 @@ namespace TorveLin.Gis
                 catch { }
             }
             finally { _MovableItemsThread = null; }
+
+            if (_MovableItemGraphicsContext != null)
+            {
+                try
+                {
+                    try { _MovableItemGraphicsContext.Dispose(); }
+                    catch { }
+                }
+                finally
+                {
+                    _MovableItemGraphicsContext = null;
+                }
+            }
+
+            if (_MovableItemsPaintingWaitHandle != null)
+            {
+                try
+                {
+                    try { _MovableItemsPaintingWaitHandle.Close(); }
+                    catch { }
+                }
+                finally
+                {
+                    _MovableItemsPaintingWaitHandle = null;
+                }
+            }
             
             if (disposing && (_MovableItems != null))
             {
