@@ -41,7 +41,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 
 
         /// <summary>
-        /// Origin 50.8144816666667°N, 4.35921583333333°E, with standard parallels 49.8333333333333°
+        /// Origin 50.797815°N, 4.35921583333333°E, with standard parallels 49.8333333333333°
         /// (49°50') and 51.1666666666667° (51°10'). The parallels are given south-first here, while
         /// AustriaLambert gives them north-first. The offsets are 150,328 m and 166,262 m rather
         /// than round figures.
@@ -51,7 +51,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new ProjectedCoordinateSystem
                 (19862, 9001, 
                 new LambertConformalConic
-                (new Latitude(50.8144816666667), new Longitude(4.35921583333333)
+                (new Latitude(50.797815), new Longitude(4.35921583333333)
                 , new Latitude(49.8333333333333)
                 , new Latitude(51.1666666666667)
                 , new Distance(150328, /*LinearUnit*/ DistanceUnit.Meters)
