@@ -280,7 +280,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// HD72 / EOV
 		/// </summary>
 		[EPSGNumber(23700)]
-		public static readonly ProjectedCoordinateSystem EOV = new ProjectedCoordinateSystem(23700, 9001, new TorveLin.Projections.ObliqueMercator(new Latitude(47.1443937222222), new Longitude(19.0652384444445), new Distance(650000, DistanceUnit.Meters), new Distance(200000, DistanceUnit.Meters), 0.99993, 90, Ellipsoid.FromEPSGNumber(7036)), "HD72 / EOV");
+		public static readonly ProjectedCoordinateSystem EOV = new ProjectedCoordinateSystem(23700, 9001, new TorveLin.Projections.ObliqueMercator(new Latitude(47.1443937222222), new Longitude(19.0485717777778), new Distance(650000, DistanceUnit.Meters), new Distance(200000, DistanceUnit.Meters), 0.99993, 90, Ellipsoid.FromEPSGNumber(7036)), "HD72 / EOV");
 		/// <summary>
 		/// HD72 to WGS 84 (1)
 		/// </summary>
