@@ -152,7 +152,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 		/// Guam 1963 / Guam SPCS
 		/// </summary>
 		[EPSGNumber(15400)]
-		public static readonly ProjectedCoordinateSystem GuamSPCS = new ProjectedCoordinateSystem(15400, 9001, new TorveLin.Projections.AzimuthalEquidistant(new Latitude(13.4724663611111), new Longitude(144.7654175), new Distance(50000, DistanceUnit.Meters), new Distance(50000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7008)), "Guam 1963 / Guam SPCS");
+		public static readonly ProjectedCoordinateSystem GuamSPCS = new ProjectedCoordinateSystem(15400, 9001, new TorveLin.Projections.AzimuthalEquidistant(new Latitude(13.4724663611111), new Longitude(144.748750833333), new Distance(50000, DistanceUnit.Meters), new Distance(50000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7008)), "Guam 1963 / Guam SPCS");
 		/// <summary>
 		/// Guam 1963 / Yap Islands
 		/// </summary>
