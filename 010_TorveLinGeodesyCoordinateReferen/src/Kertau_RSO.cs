@@ -16,7 +16,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
                 9301,
                 new ObliqueMercator(new Latitude(4),
                                     new Longitude(102.25),
-                                    new Distance(40000, DistanceUnit.Meters),
+                                    new Distance(804670.24, DistanceUnit.Meters),
                                     new Distance(0, DistanceUnit.Meters),
                                     0.99984,
                                     323.1301025,
