@@ -49,6 +49,6 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// EPSG Number for Variant01.
         /// </summary>
         [EPSGNumber(1773)]
-        public static readonly CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(1773, GeographicCoordinateSystem.FromEPSGNumber(4694),"POSGAR 98 to WGS 84 (1)", new double[] { 0, 0, 0, 0, 0, 0, 0 });
+        public static readonly CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(1773, GeographicCoordinateSystem.FromEPSGNumber(4190),"POSGAR 98 to WGS 84 (1)", new double[] { 0, 0, 0, 0, 0, 0, 0 });
     }
 }
