@@ -14,7 +14,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
             new ProjectedCoordinateSystem(
                 24376,
                 9001,
-                new LambertConformalConic(new Latitude(32.5277777777778),
+                new LambertConformalConic(new Latitude(32.5),
                                           new Longitude(68),
                                           new Distance(2.7431964e+006, DistanceUnit.Meters),
                                           new Distance(914398.8, DistanceUnit.Meters),
