@@ -508,7 +508,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
 			new ProjectedCoordinateSystem(
 				24371, 9084,
 				new TorveLin.Projections.LambertConformalConic(
-					new Latitude(32.5277777777778), new Longitude(68),
+					new Latitude(32.5), new Longitude(68),
 					new Distance(2743195.66191038, DistanceUnit.Meters), new Distance(914398.553970127, DistanceUnit.Meters),
 					0.99878641, Ellipsoid.FromEPSGNumber(7042)), "Kalianpur 1880 / India zone I");
 
