@@ -320,7 +320,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
         );
 
         /// <summary>
-        /// Mercator with Latitude.Empty, central longitude -150, zero offsets and an explicit scale
+        /// Mercator with Latitude.Empty, central longitude 150, zero offsets and an explicit scale
         /// of 1.0. The Mercator constructor takes a scale factor before the ellipsoid, like
         /// TransverseMercator. WorldMercator uses the same overload with both angles empty.
         /// </summary>
@@ -331,7 +331,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
             9001,
             new Mercator(
                 Latitude.Empty,
-                new Longitude(-150),
+                new Longitude(150),
                 new Distance(0, DistanceUnit.Unspecified),
                 new Distance(0, DistanceUnit.Unspecified),
                 1.0,
@@ -4598,7 +4598,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems {
 
         /// <summary>
         /// Mercator with both Latitude.Empty and Longitude.Empty, zero offsets and scale 1.0. It
-        /// differs from PDCMercator only in the empty longitude, where PDCMercator passes -150, and
+        /// differs from PDCMercator only in the empty longitude, where PDCMercator passes 150, and
         /// in its code, 19883.
         /// </summary>
         [EPSGNumber(19883)]
