@@ -165,8 +165,7 @@ namespace TorveLin.Gps.Controls {
             get { return _displayMode; }
             set {
                 if(!_displayMode.Equals(value)) {
-                    _displayMode = value;
-                    switch(_displayMode) {
+                    switch(value) {
                         case CompassDisplayMode.SatelliteDerivedBearing:
                             if(_interpreter == null && !IsDesignMode)
                                 throw new ArgumentException("DisplayMode cannot be set to SatelliteDerived without an Interpreter present. Use the SetInterpreter method.");
@@ -175,6 +174,7 @@ namespace TorveLin.Gps.Controls {
                             Stop();
                             break;
                     }
+                    _displayMode = value;
                 }
             }
         }
