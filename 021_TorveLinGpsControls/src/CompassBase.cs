@@ -83,6 +83,9 @@ namespace TorveLin.Gps.Controls
 		{
 			AzimuthEventArgs e = (AzimuthEventArgs)args;
 
+			if (_displayMode == CompassDisplayMode.Manual)
+				return;
+
 			if (_value.DecimalDegrees != e.Azimuth.DecimalDegrees)
 			{
 				double start = _value.Normalize().DecimalDegrees;
