@@ -21,12 +21,12 @@ namespace TorveLin.Gps.Controls
 			private GraphicsPath _shadowPath;
 
 			public NeedleShadow(double minValue, double zeroValue, double maxValue, double threeSixtyValue, Percent innerRadius, Percent outerRadius, PointF origin, GraphicsPath shadowPath)
-				: base(minValue, zeroValue, maxValue, threeSixtyValue, innerRadius, outerRadius, ShadowFall)
+				: base(minValue, zeroValue, maxValue, threeSixtyValue, innerRadius, outerRadius, new PointF(origin.X + ShadowFall.X, origin.Y + ShadowFall.Y))
 			{
 				//copy shadow path and offset it as we don't want to take over the shadow path object just the copy
 				_shadowPath = (GraphicsPath)shadowPath.Clone();
 				Matrix m = new Matrix();
-				m.Translate(ShadowFall.X + origin.X, ShadowFall.Y + origin.Y);
+				m.Translate(ShadowFall.X, ShadowFall.Y);
 				_shadowPath.Transform(m);
 				m.Dispose();
 			}
