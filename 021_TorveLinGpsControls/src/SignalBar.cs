@@ -155,10 +155,10 @@ namespace TorveLin.Gps.Controls
             get { return _satellite; }
             set
             {
-                // Only a change in signal-to-noise ratio replaces the satellite and triggers
-                // recomputation. A value with the same ratio leaves the current satellite,
-                // including its id and fix state, in place.
-                if (!_satellite.SignalToNoiseRatio.Equals(value.SignalToNoiseRatio))
+                // Only a different satellite or a change in signal-to-noise ratio replaces the
+                // satellite and triggers recomputation.
+                if (!Object.ReferenceEquals(_satellite, value) ||
+                    !_satellite.SignalToNoiseRatio.Equals(value.SignalToNoiseRatio))
                 {
                     _satellite = value;
 
