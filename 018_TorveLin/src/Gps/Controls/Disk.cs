@@ -83,7 +83,7 @@ namespace TorveLin.Gps.Controls {
             }
 
             _fillBrush = new SolidBrush(diskColor);
-            _outlinePen = new Pen(outlineColor);
+            _outlinePen = new Pen(outlineColor, penWidth);
         }
 
         #region IVectorStyleHolder Interface
