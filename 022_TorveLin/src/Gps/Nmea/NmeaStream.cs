@@ -444,7 +444,7 @@ namespace TorveLin.Gps.Nmea
                 try
                 {
                   int start = data.IndexOf("$");
-                  int end = data.IndexOf("*", start) + 2;
+                  int end = data.IndexOf("*", start) + 3;
                   string trimmed = data.Substring(start, end - start);
                   return trimmed;
                 }
