@@ -795,6 +795,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
 
                 if(dataSentence is GprmcSentence)
                 {
@@ -824,6 +825,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is HchdgSentence)
                 {
@@ -846,6 +848,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
 
                 if(dataSentence is GprmcSentence)
                 {
@@ -870,6 +873,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpgllSentence)
                 {
@@ -899,6 +903,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpgsvSentence)
                 {
@@ -923,6 +928,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
 
                 if(dataSentence is GprmcSentence)
                 {
@@ -952,6 +958,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
@@ -996,6 +1003,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
@@ -1028,6 +1036,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
@@ -1057,6 +1066,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is PgrmeSentence)
                 {
@@ -1079,6 +1089,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is PgrmeSentence)
                 {
@@ -1101,6 +1112,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is PgrmeSentence)
                 {
@@ -1125,6 +1137,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
@@ -1152,6 +1165,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpgsaSentence)
                 {
@@ -1174,6 +1188,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpgsaSentence)
                 {
@@ -1208,6 +1223,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
@@ -1230,6 +1246,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpgsaSentence)
                 {
@@ -1252,6 +1269,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
@@ -1274,6 +1292,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpgsaSentence)
                 {
@@ -1296,6 +1315,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpgsaSentence)
                 {
@@ -1318,6 +1338,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
@@ -1350,6 +1371,7 @@ namespace TorveLin.Gps.Nmea
             while(CanRead)
             {
                 NmeaSentence dataSentence = this.ReadSentence();
+                if(dataSentence == null) break;
                 
                 if(dataSentence is GpggaSentence)
                 {
