@@ -121,7 +121,7 @@ namespace TorveLin.IO
 
         public Packet  Packet
         {
-            get { return ((PacketException)Exception).Packet; }
+            get { return Exception == null ? null : ((PacketException)Exception).Packet; }
         }
 
         /// <summary>
