@@ -659,6 +659,7 @@ namespace TorveLin.IO.Serial
         {
             ctm.ReadTotalTimeoutConstant = (int) pReadTimeout.TotalMilliseconds;
             ctm.WriteTotalTimeoutConstant = (int) pWriteTimeout.TotalMilliseconds;
+            if (!IsOpen) return;
             NativeMethods.SetCommTimeouts(pFileHandle, ref ctm);
         }
 
@@ -713,6 +714,7 @@ namespace TorveLin.IO.Serial
             if (this.pIsStreamClosed) return;
 
             this.pLength = (uint) value;
+            if (!this.IsOpen) return;
             NativeMethods.SetupComm(this.pFileHandle, this.pLength, this.pLength);
         }
         #endregion
