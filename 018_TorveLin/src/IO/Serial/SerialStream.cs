@@ -637,7 +637,7 @@ namespace TorveLin.IO.Serial
 
 		public override void EndWrite(IAsyncResult asyncResult)
 		{
-			pWriteDelegate.EndInvoke(asyncResult);
+			((WriteDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)asyncResult).AsyncDelegate).EndInvoke(asyncResult);
 		}
 
 		public TimeSpan CommandTimeout
