@@ -184,10 +184,11 @@ namespace TorveLin.Gps.Nmea
     {
       get
       {
-        // NavigationFixNoRealtimePosition, written as 1, counts as no fix here; of the written
-        // codes only the two RealTimePositionAmbiguities states give true.
+        // NavigationFixNoRealtimePosition, written as 1, and the two RealTimePositionAmbiguities
+        // states count as a fix; of the written codes only NoFix gives false.
         return this.pFixQuality == FixQuality.DifferentialGpsFix |
                this.pFixQuality == FixQuality.GpsFix |
+               this.pFixQuality == FixQuality.NavigationFixNoRealtimePosition |
                this.pFixQuality == FixQuality.RealTimePositionAmbiguitiesFixed |
                this.pFixQuality == FixQuality.RealTimePositionAmbiguitiesNotFixed;
       }
