@@ -153,9 +153,10 @@ namespace TorveLin.Gps.Nmea
       get
       {
         // GpsFix and DifferentialGpsFix, which this message writes as 0, still count as a fix,
-        // while NavigationFixNoRealtimePosition, written as 1, does not.
+        // as does NavigationFixNoRealtimePosition, written as 1.
         return this.pFixQuality == FixQuality.DifferentialGpsFix |
                this.pFixQuality == FixQuality.GpsFix |
+               this.pFixQuality == FixQuality.NavigationFixNoRealtimePosition |
                this.pFixQuality == FixQuality.RealTimePositionAmbiguitiesFixed |
                this.pFixQuality == FixQuality.RealTimePositionAmbiguitiesNotFixed;
       }
