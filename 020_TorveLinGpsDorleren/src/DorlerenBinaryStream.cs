@@ -2931,9 +2931,9 @@ namespace TorveLin.Gps.Dorleren
 						foreach (DorlerenRoutePoint data in route)
 						{
 							// Route point
-							DorlerenWaypointPacket routePointPacket = new DorlerenWaypointPacket((DorlerenWaypoint)data, LinkProtocol, WaypointType);
+							DorlerenWaypointPacket routePointPacket = new DorlerenWaypointPacket((DorlerenWaypoint)data, LinkProtocol, RoutePointType);
 							// Each route point is cast to DorlerenWaypoint and encoded with
-							// WaypointType before being recorded and sent.
+							// RoutePointType before being recorded and sent.
 							transmittedPackets.Add(routePointPacket);
 							WritePacket(routePointPacket);
 							ReadNonPositionVelocityTimePacket();
@@ -3070,8 +3070,8 @@ namespace TorveLin.Gps.Dorleren
 							// Check for a device information packet
 							if (packet is DorlerenDeviceInformationPacket)
 							{
-								// Acknowledge receipt of supported protocols (for initialization)
-								WritePacket(DorlerenAcknowledgePacket.AcknowledgeSupportedProtocols());
+								// Acknowledge receipt of the device information
+								WritePacket(DorlerenAcknowledgePacket.AcknowledgeProductInformation());
 
 								// Returns the field ReadPacket filled while decoding, which is the
 								// packet just read.
