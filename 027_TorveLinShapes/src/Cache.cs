@@ -173,9 +173,14 @@ namespace TorveLin.Shapes
 			base.OnItemAdded(item);
 			lock (SyncRoot)
 			{
-				// Only PaintMethod is cleared here; the cached context is kept, so the next
-				// PaintNewUnrotatedBitmap may copy pixels from it when the paint reason allows.
+				// The cached context is disposed too, so the next rebuild paints the new item
+				// instead of copying old pixels.
 				PaintMethod = null;
+				if (_CacheGraphicsContext != null)
+				{
+					_CacheGraphicsContext.Dispose();
+					_CacheGraphicsContext = null;
+				}
 			}
 		}
 
@@ -316,9 +321,14 @@ namespace TorveLin.Shapes
 		/// </summary>
 		protected override void OnPaint(GraphicsContext context)
 		{
-			// PaintMethod holds whatever CanPaint last chose; after any reset handler it is null
-			// until CanPaint runs again, so CanPaint must precede OnPaint.
-			PaintMethod(context);
+			// PaintMethod holds whatever CanPaint last chose; a reset handler on another thread may
+			// have cleared it or the cached context since, and CanPaint then chooses again.
+			lock (SyncRoot)
+			{
+				if ((PaintMethod == null) || (_CacheGraphicsContext == null))
+					CanPaint(context);
+				PaintMethod(context);
+			}
 		}
 
 		/// <summary>
@@ -529,6 +539,7 @@ namespace TorveLin.Shapes
 					_CacheGraphicsContext.PixelExtent.Height * 0.5f), MatrixOrder.Prepend);
 				graphics.DrawImage(_CacheGraphicsContext.ProjectedImage, 0, 0);
 				graphics.Dispose();
+				matrix.Dispose();
 				_CacheGraphicsContext.Rotate(context.Rotation);
 			}
 			RectangleF preRotatedBounds;
