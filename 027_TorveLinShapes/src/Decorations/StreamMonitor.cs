@@ -156,6 +156,8 @@ namespace TorveLin.Shapes.Decorations
 				{
 					try
 					{
+						foreach(StreamProgressBar item in _Items)
+							item.Dispose();
 						_Items.Clear();
 					}
 					catch
