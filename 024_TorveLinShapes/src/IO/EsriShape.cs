@@ -73,6 +73,12 @@ namespace TorveLin.Shapes.IO {
 		public void Clear() {
 			_indices.Clear();
 			_points.Clear();
+			_zValues.Clear();
+			_mValues.Clear();
+			_zMin = Double.MaxValue;
+			_zMax = Double.MinValue;
+			_mMin = Double.MaxValue;
+			_mMax = Double.MinValue;
 		}
 		#endregion
 
