@@ -117,8 +117,8 @@ namespace TorveLin.Shapes.IO {
 	}
 
 	public class GeocoderDotUS : GeocodingProvider {
-		static string _Username;
-		static string _Password;
+		string _Username;
+		string _Password;
 
 		public GeocoderDotUS() { }
 
