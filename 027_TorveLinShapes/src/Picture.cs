@@ -258,12 +258,13 @@ namespace TorveLin.Shapes
         #region Methods
 
         /// <summary>
-        /// Replaces only the reference: ownership is unchanged, and the cached pixel context keeps
-        /// the size of the image present at the first partial paint.
+        /// Replaces only the reference: ownership is unchanged, and the cached pixel context is
+        /// dropped so the next partial paint rebuilds it for the new image.
         /// </summary>
         protected internal void SetImage(Image image)
         {
             this._Image = image;
+            this.ResetScalarContext();
         }
 
         /// <summary>
@@ -273,6 +274,7 @@ namespace TorveLin.Shapes
         {
             this._cornerPoints = cornerPoints;
             this.IsProjectedExtentNeeded = true;
+            this.ResetScalarContext();
         }
 
         /// <summary>
@@ -286,6 +288,26 @@ namespace TorveLin.Shapes
                 cornerPoint.TranslateTo(Azimuth.South, height).TranslateTo(Azimuth.East, width)
             };
             this.IsProjectedExtentNeeded = true;
+            this.ResetScalarContext();
+        }
+
+        /// <summary>
+        /// Releases the cached pixel context so the next partial paint rebuilds it.
+        /// </summary>
+        private void ResetScalarContext()
+        {
+            if (this._scalarContext != null)
+            {
+                try
+                {
+                    this._scalarContext.Dispose();
+                }
+                catch { }
+                finally
+                {
+                    this._scalarContext = null;
+                }
+            }
         }
 
         #endregion
@@ -312,6 +334,7 @@ namespace TorveLin.Shapes
                 }
 
                 base.Projection = value;
+                this.ResetScalarContext();
             }
         }
 
