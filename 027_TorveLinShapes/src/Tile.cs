@@ -143,6 +143,11 @@ namespace TorveLin.Shapes
 				catch (ArgumentException)
 				{
 				}
+				finally
+				{
+					if (fileStream != null)
+						fileStream.Close();
+				}
 			}
 		}
 
