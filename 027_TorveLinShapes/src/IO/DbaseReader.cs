@@ -39,12 +39,11 @@ namespace TorveLin.Shapes.IO
 		public DbaseReader(string path, Encoding encoding) : this(path, encoding, null) {}
 		public DbaseReader(Stream stream, Encoding encoding) : this(stream, encoding, null) {}
 		public DbaseReader(string path, Encoding encoding, string textColumnName) : 
-			this(new FileStream(System.IO.Path.GetFullPath(path), FileMode.Open, FileAccess.Read, FileShare.Read, 16384), encoding, textColumnName)
-		{
-			_IsStreamPwned = true;
-		}
+			this(new FileStream(System.IO.Path.GetFullPath(path), FileMode.Open, FileAccess.Read, FileShare.Read, 16384), encoding, textColumnName, true) {}
 
-		public DbaseReader(Stream stream, Encoding encoding, string textColumnName)
+		public DbaseReader(Stream stream, Encoding encoding, string textColumnName) : this(stream, encoding, textColumnName, false) {}
+
+		private DbaseReader(Stream stream, Encoding encoding, string textColumnName, bool isStreamPwned)
 		{
 			if (stream == null)
 				throw new ArgumentNullException("stream", "The underlying stream of a dBASE III stream cannot be null.");
@@ -52,8 +51,18 @@ namespace TorveLin.Shapes.IO
 			_Stream = stream;
 			_Encoding = encoding;
 			_TitleColumnName = textColumnName;
-			
-			this.Initialize();
+			// Recorded before the header is parsed, so a stream opened from a path is closed when
+			// parsing fails.
+			_IsStreamPwned = isStreamPwned;
+			try
+			{
+				this.Initialize();
+			}
+			catch
+			{
+				this.Close();
+				throw;
+			}
 		}
 
 		~DbaseReader()
