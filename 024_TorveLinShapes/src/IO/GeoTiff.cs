@@ -134,12 +134,24 @@ namespace TorveLin.Shapes.IO
             if (FreeImage.IsAvailable())
 			{
 				FreeImage.Message += new OutputMessageFunction(FreeImage_Message);
-				FIBITMAP bitmap = FreeImage.CreateFromBitmap((Bitmap)sourceImage, true);
+				try
+				{
+					FIBITMAP bitmap = FreeImage.CreateFromBitmap((Bitmap)sourceImage, true);
+					try
+					{
 				
-				summary.ToMetadata(bitmap); //prep for export
-				FreeImage.SaveEx(ref bitmap, fileName, FREE_IMAGE_FORMAT.FIF_TIFF, (FREE_IMAGE_SAVE_FLAGS)flags, FREE_IMAGE_COLOR_DEPTH.FICD_24_BPP, true);
-				FreeImage.Unload(bitmap);
-				FreeImage.Message -= new OutputMessageFunction(FreeImage_Message);
+						summary.ToMetadata(bitmap); //prep for export
+						FreeImage.SaveEx(ref bitmap, fileName, FREE_IMAGE_FORMAT.FIF_TIFF, (FREE_IMAGE_SAVE_FLAGS)flags, FREE_IMAGE_COLOR_DEPTH.FICD_24_BPP, true);
+					}
+					finally
+					{
+						FreeImage.Unload(bitmap);
+					}
+				}
+				finally
+				{
+					FreeImage.Message -= new OutputMessageFunction(FreeImage_Message);
+				}
 			}
 			else
 				throw new Exception("Cannot save a GeoTiff tagged file using GDI+ and the TorveLin.Imaging.FreeImage library could not be located.");
