@@ -217,25 +217,25 @@ namespace TorveLin.Shapes.IO {
 			if (ifdEntry.IsEmpty == false) 
 			{
 				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
-				modelPixelTiePoint = GetDoubles(reader.ReadValues(ifdEntry));
+				modelPixelTiePoint = GetDoubles(reader.ReadValues(ifdEntry), reader.FileHeader.IsBigEndian);
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.GeoPixelScale];
 			if (ifdEntry.IsEmpty == false) 
 			{
 				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
-				modelPixelScale = GetDoubles(reader.ReadValues(ifdEntry));
+				modelPixelScale = GetDoubles(reader.ReadValues(ifdEntry), reader.FileHeader.IsBigEndian);
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.ModelTransformationTag];
 			if (ifdEntry.IsEmpty == false) 
 			{
 				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
-				modelTransformationTag = GetDoubles(reader.ReadValues(ifdEntry));
+				modelTransformationTag = GetDoubles(reader.ReadValues(ifdEntry), reader.FileHeader.IsBigEndian);
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.GeoDoubleParams];
 			if (ifdEntry.IsEmpty == false) 
 			{
 				reader.Seek(ifdEntry.ValueOffset, SeekOrigin.Begin);
-				geoDoubleParams = GetDoubles(reader.ReadValues(ifdEntry));
+				geoDoubleParams = GetDoubles(reader.ReadValues(ifdEntry), reader.FileHeader.IsBigEndian);
 			}
 			ifdEntry = reader.ImageFileDirectory[TiffTag.GeoASCIIParams];
 			if (ifdEntry.IsEmpty == false) 
@@ -772,10 +772,12 @@ namespace TorveLin.Shapes.IO {
 			}
 			return bytes;
 		}
-		private static double[] GetDoubles(byte[] values) {
+		private static double[] GetDoubles(byte[] values, bool isBigEndian) {
 			double[] result = new double[values.Length / 8];
 			for (int i = 0; i < result.Length; i++) 
 			{
+				if (isBigEndian)
+					Array.Reverse(values, i * 8, 8);
 				result[i] = BitConverter.ToDouble(values, i * 8);
 			}
 			return result;
