@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using TorveLin.Drawing;
+using TorveLin.Projections;
 using TorveLin.Shapes;
 using Xunit;
 
@@ -43,6 +44,15 @@ namespace TorveLin.Tests.Drawing
 			Assert.Equal(new RectangleF(-2, 0, 8, 4), RectangleFHelper.ToAspectRatio(new RectangleF(0, 0, 4, 4), 2));
 			RectangleD flipped = RectangleFHelper.FromRasterRectangle(new RectangleF(1, -5, 2, 3));
 			Assert.Equal(new[] { 1d, 5, 3, 2 }, new[] { flipped.Left, flipped.Top, flipped.Right, flipped.Bottom });
+		}
+
+		[Fact]
+		public void AnAlignedExtentIsARectangleAndASkewedOneFormatsWithoutAProvider()
+		{
+			EquidistantCylindrical projection = new EquidistantCylindrical();
+			Assert.True(new GeographicExtent(projection, new RectangleF(-20, -10, 40, 20)).IsRectangle);
+			GeographicExtent skewed = new GeographicExtent(projection, new PointF(-20, 12), new PointF(20, 10), new PointF(20, -10), new PointF(-20, -10));
+			Assert.StartsWith("Upper Left ", string.Format("{0}", skewed));
 		}
 
 		static RectangleF Round(RectangleF r)
