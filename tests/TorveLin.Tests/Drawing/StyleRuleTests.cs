@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml;
 using TorveLin.Drawing;
 using TorveLin.Drawing.Styles;
+using TorveLin.Projections;
 using TorveLin.Shapes;
 using TorveLin.Shapes.Common;
 using Xunit;
@@ -44,6 +45,41 @@ namespace TorveLin.Tests.Drawing
 			TextStyle textClone = text.Clone();
 			Assert.Equal(new object[] { Color.Navy, LabelAlignment.TopLeft, LabelAlignmentPrecision.High, 8f },
 				new object[] { textClone.TextColor, textClone.Alignment, textClone.AlignmentPrecision, textClone.Font.Size });
+		}
+
+		[Fact]
+		public void ATextStyleCloneKeepsBackColorAngleHeightAndOutline()
+		{
+			Font font = new Font(FontFamily.GenericSansSerif, 8);
+			OutlinedTextStyle outlined = new OutlinedTextStyle(font, new SolidBrush(Color.Navy), new Pen(Color.White), LabelAlignment.TopLeft, LabelAlignmentPrecision.High);
+			outlined.OutlineBrushColor = Color.Red;
+			ScaledTextStyle scaled = new ScaledTextStyle(font, new SolidBrush(Color.Navy), LabelAlignment.TopLeft, LabelAlignmentPrecision.High);
+			TextStyle plain = new TextStyle(font, new SolidBrush(Color.Navy), LabelAlignment.TopLeft, LabelAlignmentPrecision.High);
+			foreach (TextStyle style in new TextStyle[] { plain, outlined, scaled })
+			{
+				style.BackColor = Color.Yellow;
+				style.Angle = new Angle(30);
+				style.TextHeight = Distance.FromKilometers(3);
+				style.IsAngleAutomatic = false;
+			}
+			OutlinedTextStyle outlinedClone = outlined.Clone();
+			Assert.Equal(Color.Red, outlinedClone.OutlineBrushColor);
+			foreach (TextStyle clone in new TextStyle[] { plain.Clone(), outlinedClone, scaled.Clone() })
+				Assert.Equal(new object[] { Color.Yellow, new Angle(30), Distance.FromKilometers(3), false },
+					new object[] { clone.BackColor, clone.Angle, clone.TextHeight, clone.IsAngleAutomatic });
+		}
+
+		[Fact]
+		public void AnOutlinedLinePaintedThinStillWritesItsOwnWidth()
+		{
+			float degree = Projection.Default.ToPointF(P(0, 1)).X;
+			OutlinedLineStyle style = new OutlinedLineStyle(new Pen(Color.Black, degree), new Pen(Color.Red, degree / 10));
+			using (Canvas canvas = new Canvas(100, 100))
+				canvas.Paint(new Line(style, new[] { P(-5, 0), P(5, 0) }));
+			StringWriter text = new StringWriter();
+			using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+				style.WriteXml(writer);
+			Assert.Contains("stroke-width:#" + (degree / 10).ToString("G7", System.Globalization.CultureInfo.InvariantCulture) + ";", text.ToString());
 		}
 
 		[Fact]
@@ -98,6 +134,22 @@ namespace TorveLin.Tests.Drawing
 		}
 
 		[Fact]
+		public void AStyleNoLongerReferencedIsCollected()
+		{
+			WeakReference style = NewStyle();
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			GC.Collect();
+			Assert.False(style.IsAlive);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static WeakReference NewStyle()
+		{
+			return new WeakReference(new FilledStyle(Color.Red));
+		}
+
+		[Fact]
 		public void AnImageStyleMadeAfterPaintingStartedPaints()
 		{
 			using (Canvas canvas = new Canvas(100, 100))
@@ -106,6 +158,44 @@ namespace TorveLin.Tests.Drawing
 				using (Graphics g = Graphics.FromImage(image)) g.Clear(Color.Magenta);
 				canvas.Paint(new Marker(new ImageStyle(image), P(0, 0), Distance.FromKilometers(200)));
 				Assert.Equal(Color.Magenta.ToArgb(), canvas.At(P(0, 0)).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void AnImageStyleSkipsAShapeNarrowerThanAPixel()
+		{
+			using (Canvas canvas = new Canvas(100, 100))
+			{
+				Polygon narrow = new Polygon(new ImageStyle(new Bitmap(4, 4)), P(5, 0), P(5, 0.1), P(-5, 0.1), P(-5, 0));
+				Assert.Null(Record.Exception(() => canvas.Paint(narrow)));
+			}
+		}
+
+		[Fact]
+		public void ATextStyleFillsItsBackColorBehindTextOfItsHeight()
+		{
+			float degree = Projection.Default.ToPointF(P(0, 1)).X;
+			TextStyle style = new TextStyle(new Font(FontFamily.GenericSansSerif, 8), new SolidBrush(Color.Black), LabelAlignment.TopLeft, LabelAlignmentPrecision.High);
+			style.BackColor = Color.Yellow;
+			style.TextHeight = Distance.FromMeters(degree * 2000);
+			using (Canvas canvas = new Canvas(100, 100))
+			{
+				style.OnPaint(canvas.Context, "HH", Angle.Empty, new RectangleF(Projection.Default.ToPointF(P(0, 0)), SizeF.Empty));
+				int near = canvas.Count(Color.Yellow, P(1, -1), P(-3, 6));
+				Assert.True(near > 10);
+				Assert.Equal(near, canvas.Count(Color.Yellow, P(10, -10), P(-10, 10)));
+			}
+		}
+
+		[Fact]
+		public void AScaledTextStyleDrawsTextAtAPoint()
+		{
+			float degree = Projection.Default.ToPointF(P(0, 1)).X;
+			ScaledTextStyle style = new ScaledTextStyle(new Font(FontFamily.GenericSansSerif, degree * 2), new SolidBrush(Color.Black), LabelAlignment.TopLeft, LabelAlignmentPrecision.High, 10, 20);
+			using (Canvas canvas = new Canvas(100, 100))
+			{
+				style.OnPaint(canvas.Context, "HH", Angle.Empty, Projection.Default.ToPointF(P(0, 0)));
+				Assert.True(canvas.Count(Color.Black, P(10, -10), P(-10, 10)) > 10);
 			}
 		}
 	}
