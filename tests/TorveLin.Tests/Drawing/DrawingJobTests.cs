@@ -44,6 +44,33 @@ namespace TorveLin.Tests.Drawing
 		}
 
 		[Fact]
+		public void ALabeledLineAndPolygonMadePlainlyPaintTheirTextInTheDefaultStyle()
+		{
+			LabeledLine line = new LabeledLine();
+			line.Add(P(-5, 1));
+			line.Add(P(-5, 9));
+			line.Text = "HH";
+			LabeledPolygon polygon = new LabeledPolygon(Projection.Default);
+			polygon.Add(P(9, 1));
+			polygon.Add(P(9, 9));
+			polygon.Add(P(1, 9));
+			polygon.Text = "HH";
+			using (Canvas canvas = new Canvas(400, 200))
+			{
+				canvas.Paint(line);
+				canvas.Paint(polygon);
+			}
+		}
+
+		[Fact]
+		public void APolygonClosedByRepeatingItsFirstPointHasTheSameArea()
+		{
+			Polygon open = new Polygon(P(0, 0), P(0, 2), P(2, 2), P(2, 0));
+			Polygon closed = new Polygon(P(0, 0), P(0, 2), P(2, 2), P(2, 0), P(0, 0));
+			Assert.Equal(1, closed.Area.ToUnitType(AreaUnit.SquareMeter).Value / open.Area.ToUnitType(AreaUnit.SquareMeter).Value, 6);
+		}
+
+		[Fact]
 		public void ALayerOfALevelLineIsPaintedAndFindsItAtAPointOnIt()
 		{
 			Line road = new Line(new OutlinedStyle(new Pen(Color.Blue, Projection.Default.ToPointF(P(0, 1)).X / 2)), P(-5, -9), P(-5, -1));

@@ -40,6 +40,14 @@ namespace TorveLin.Tests.Drawing
 		}
 
 		[Fact]
+		public void LinesWithSegmentsInLineButApartDoNotCross()
+		{
+			Line a = new Line(P(0, 0), P(0, 1), P(5, 1), P(5, 5));
+			Line b = new Line(P(0, 3), P(0, 4), P(2, 4));
+			Assert.False(a.IntersectsWith(b));
+		}
+
+		[Fact]
 		public void AnAxisAlignedRectangleCountsAsCrossingUnlessItHoldsTheWholePath()
 		{
 			Polygon diamond = Diamond(0, 0, 4);

@@ -40,6 +40,19 @@ namespace TorveLin.Tests.Drawing
 		}
 
 		[Fact]
+		public void ARectangleOverlapsALineOnlyWhereItMeetsIt()
+		{
+			Line line = new Line(P(0, 0), P(8, 8));
+			Layer layer = new Layer(line);
+			List<GeographicObject> found = new List<GeographicObject>();
+			// Within the line's box but clear of the line itself.
+			layer.Search(new Polygon(P(8, 0), P(8, 2), P(6, 2), P(6, 0)), SearchMode.IsOverlapping, found);
+			Assert.Empty(found);
+			layer.Search(new Polygon(P(5, 3), P(5, 5), P(3, 5), P(3, 3)), SearchMode.IsOverlapping, found);
+			Assert.Equal(new GeographicObject[] { line }, found);
+		}
+
+		[Fact]
 		public void ALayerFindsALineWithinTolerance()
 		{
 			Line line = new Line(P(39.2, -105), P(39.3, -104));

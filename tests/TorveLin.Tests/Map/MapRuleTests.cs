@@ -103,6 +103,11 @@ namespace TorveLin.Tests.Map
 				Position centre = host.Map.PositionAt(320, 240);
 				host.Map.PanRight(Distance.FromKilometers(1000));
 				Assert.Equal(1000, centre.DistanceTo(host.Map.PositionAt(320, 240)).ToKilometers().Value, 10.0);
+				// A pan by a pixel displacement moves the view that many pixels.
+				start = host.Map.PixelAt(P(5, -10));
+				host.Map.Pan(new Point(-30, 20));
+				Assert.Equal(start.X + 30, host.Map.PixelAt(P(5, -10)).X, 1.0);
+				Assert.Equal(start.Y - 20, host.Map.PixelAt(P(5, -10)).Y, 1.0);
 			}
 		}
 
@@ -181,6 +186,25 @@ namespace TorveLin.Tests.Map
 				host.Map.LeftMouseDoubleClickAction = MouseDoubleClickAction.None;
 				host.Mouse("OnMouseDoubleClick", MouseButtons.Left, 100, 100);
 				Assert.Equal(new Point(320, 240), host.Map.PixelAt(P(5, -10)));
+			}
+		}
+
+		[Fact]
+		public void SelectingAListStopsAtTheMaximumOfSelectedItems()
+		{
+			int maximum = Selection.MaximumSelectedItems;
+			Selection.MaximumSelectedItems = 1;
+			try
+			{
+				using (MapHost host = new MapHost())
+				{
+					host.Map.Selection.Select(new GeographicObject[] { MapJobTests.Box(), MapJobTests.Box() });
+					Assert.Single(host.Map.Selection.Items);
+				}
+			}
+			finally
+			{
+				Selection.MaximumSelectedItems = maximum;
 			}
 		}
 

@@ -45,6 +45,21 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void ReadsAPosListSpreadOverLines()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("a.gml"), "<torvelin:map xmlns:torvelin=\"http://www.prirelin.example/gml\"><gml:featureMembers xmlns:gml=\"http://www.opengis.net/gml\">"
+					+ "<gml:featureMember><gml:LineString><gml:posList dimension=\"2\">\n  10 50\n  11  51\n</gml:posList></gml:LineString></gml:featureMember></gml:featureMembers></torvelin:map>");
+
+				Line line = Assert.IsAssignableFrom<Line>(Assert.Single(Load(new GmlFile(folder.File("a.gml")))));
+
+				Assert.Equal(2, line.Count);
+				Assert.Equal(51, line[1].Latitude.DecimalDegrees, 6);
+			}
+		}
+
+		[Fact]
 		public void AnObjectWrittenJustBeforeALayerStaysOutOfIt()
 		{
 			using (TempFolder folder = new TempFolder())
