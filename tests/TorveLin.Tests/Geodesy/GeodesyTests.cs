@@ -27,6 +27,14 @@ namespace TorveLin.Tests.Geodesy
 		[InlineData(27700, 50.5, 0.5, 577274.984, 69740.492)]
 		[InlineData(31467, 50.5, 10.0, 3570940.105, 5596367.870)]
 		[InlineData(32631, 48.8583, 2.2945, 448251.898, 5411943.794)]
+		// At the natural origin a grid gives its false easting and northing (in metres).
+		[InlineData(19898, 0.0, 150.0, 0.0, 0.0)]
+		[InlineData(30165, 36.0, 134.333333333333, 0.0, 0.0)]
+		[InlineData(15394, 43.8333333333333, -100.0, 600000.0, 0.0)]
+		[InlineData(24378, 32.5, 68.0, 2743195.5, 914398.5)]
+		[InlineData(27492, 39.6666666666667, -8.13190611111111, 180.598, -86.99)]
+		[InlineData(21292, 13.1763888888889, -59.5597222222222, 30000.0, 75000.0)]
+		[InlineData(30200, 10.4416666666667, -61.3333333333333, 86501.464, 65379.013)]
 		public void ProjectedSystemsFoundByEpsgNumberGiveThePublishedGridValues(int epsg, double latitude, double longitude, double easting, double northing)
 		{
 			ProjectedCoordinateSystem system = ProjectedCoordinateSystem.FromEPSGNumber(epsg);
@@ -45,6 +53,9 @@ namespace TorveLin.Tests.Geodesy
 			Near(448251.898, utm.NumericCoordinate.EastingValue, 0.01);
 			Near(5411943.794, utm.NumericCoordinate.NorthingValue, 0.01);
 			Assert.True(eiffelTower.Equals(utm.ToPosition(), 7));
+			UniversalTransverseMercatorCoordinate inKilometres = new UniversalTransverseMercatorCoordinate(31, ZoneLetter.U,
+				Distance.FromKilometers(448.251898), Distance.FromKilometers(5411.943794));
+			Assert.True(eiffelTower.Equals(inKilometres.ToPosition(), 7));
 
 			MilitaryGridReferenceSystemCoordinate mgrs = MilitaryGridReferenceSystemCoordinate.FromPosition(eiffelTower);
 			Assert.Equal("31U DQ 48251 11943", mgrs.ToString());
@@ -85,6 +96,11 @@ namespace TorveLin.Tests.Geodesy
 			Position shifted = ed50.ToWGS84(At(50, 10));
 			Near(49.999198592, shifted.Latitude.DecimalDegrees, 1e-7);
 			Near(9.998864620, shifted.Longitude.DecimalDegrees, 1e-7);
+			// The same shift given as its three translations alone.
+			CoordinateSystemTransformation three = new CoordinateSystemTransformation("ED50 three", GeographicCoordinateSystem.FromEPSGNumber(4230), new double[] { -87, -98, -121 });
+			shifted = three.ToWGS84(At(50, 10));
+			Near(49.999198592, shifted.Latitude.DecimalDegrees, 1e-7);
+			Assert.True(At(50, 10).Equals(three.FromWGS84(shifted), 7));
 
 			// DHDN to WGS 84 (2): position vector seven-parameter transformation, and back.
 			CoordinateSystemTransformation dhdn = CoordinateSystemTransformation.FromEPSGNumber(1777);
@@ -225,6 +241,7 @@ namespace TorveLin.Tests.Geodesy
 			Assert.Equal(1314, read.EPSGNumber);
 			Assert.Equal(DatumShiftType.Shift7, read.ShiftType);
 			Assert.True(read.TransformEquals(CoordinateSystemTransformation.FromEPSGNumber(1314)));
+			Assert.True(read.Equals(CoordinateSystemTransformation.FromEPSGNumber(1314)));
 
 			Projection grid = ProjectedCoordinateSystem.FromEPSGNumber(27700).Projection;
 			text.Length = 0;
