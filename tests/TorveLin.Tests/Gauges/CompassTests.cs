@@ -35,6 +35,30 @@ namespace TorveLin.Tests.Gauges
 		}
 
 		[Fact]
+		public void IgnoresTheInterpretersBearingInManualModeAndFollowsItAgainAfter()
+		{
+			Compass compass = new Compass();
+			using (GaugeHost host = new GaugeHost(compass))
+			{
+				// refused without an interpreter, so the mode stays manual
+				Assert.Throws<ArgumentException>(() => compass.DisplayMode = CompassDisplayMode.SatelliteDerivedBearing);
+				Assert.Equal(CompassDisplayMode.Manual, compass.DisplayMode);
+
+				NmeaInterpreter interpreter = new NmeaInterpreter();
+				compass.SetInterpreter(interpreter);
+				compass.DisplayMode = CompassDisplayMode.Manual;
+				interpreter.Parse(RadarTests.Fix(new Position(new Latitude(10), new Longitude(10)), 90));
+				GaugeHost.Pump(1500);
+				Assert.Equal(0, compass.Bearing.DecimalDegrees, 9);
+
+				compass.DisplayMode = CompassDisplayMode.SatelliteDerivedBearing;
+				interpreter.Parse(RadarTests.Fix(new Position(new Latitude(10), new Longitude(10)), 45));
+				GaugeHost.Until(() => Math.Abs(compass.Bearing.DecimalDegrees - 45) < 1e-9);
+				interpreter.Dispose();
+			}
+		}
+
+		[Fact]
 		public void SwingsTheShortWayThroughNorth()
 		{
 			Compass compass = new Compass();

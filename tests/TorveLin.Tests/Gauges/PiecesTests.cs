@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using TorveLin.Controls;
 using TorveLin.Gps;
 using TorveLin.Gps.Controls;
@@ -85,6 +86,44 @@ namespace TorveLin.Tests.Gauges
 				Assert.True(IsWhite(bitmap.GetPixel(w.Left + w.Width / 2, y)));
 				Color weakColor = bitmap.GetPixel(w.Left + w.Width / 2, w.Top + w.Height * 85 / 100);
 				Assert.InRange(weakColor.GetHue(), 0, 45);
+			}
+		}
+
+		[Fact]
+		public void ASignalBarShowsANewSatelliteWithTheSameRatio()
+		{
+			SignalBar bar = new SignalBar(new Satellite(5, new Azimuth(10), new Elevation(20), new SignalToNoiseRatio(30), false));
+			SignalBarGauge gauge = new SignalBarGauge(bar);
+			using (GaugeHost host = new GaugeHost(gauge))
+			using (Bitmap before = host.Draw())
+			{
+				bar.Satellite = new Satellite(17, new Azimuth(10), new Elevation(20), new SignalToNoiseRatio(30), true);
+				gauge.Repaint();
+				using (Bitmap after = host.Draw())
+				{
+					// the new satellite has a fix: its circle shows below the bar
+					Rectangle slot = SignalBarGauge.Slot(0);
+					Color circle = after.GetPixel(slot.Left + 17, slot.Bottom - 5);
+					Assert.True(IsWhite(before.GetPixel(slot.Left + 17, slot.Bottom - 5)));
+					Assert.True(circle.B < 230 && circle.R > 200);
+				}
+			}
+		}
+
+		[Fact]
+		public void BlipLabelsAreDrawnAtTheirBlips()
+		{
+			Font font = new Font("Tahoma", 12, FontStyle.Bold);
+			Blip blip = new Blip(new Percent(0.6f), new Percent(0.1f), Color.Lime, Color.Black, 1, font, Color.Black, "WWWW");
+			SatelliteBlip satellite = new SatelliteBlip(new Satellite(77, new Azimuth(90), new Elevation(45), new SignalToNoiseRatio(40), true), font, Color.Black);
+			blip.IsTextVisible = true;
+			satellite.IsTextVisible = true;
+			using (GaugeHost host = new GaugeHost(new DialGauge(blip, satellite)))
+			using (Bitmap bitmap = host.Draw())
+			{
+				// beside the blip at the top (100, 40) and on the satellite blip at the right (150, 100)
+				Assert.Contains(Enumerable.Range(110, 15), x => bitmap.GetPixel(x, 40).GetBrightness() < 0.3);
+				Assert.Contains(Enumerable.Range(140, 20), x => bitmap.GetPixel(x, 100).GetBrightness() < 0.3);
 			}
 		}
 
