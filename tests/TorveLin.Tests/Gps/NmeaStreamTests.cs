@@ -60,6 +60,7 @@ namespace TorveLin.Tests.Gps
 					Assert.Equal(84.4, Bounded(() => stream.ReadTrueBearing()).DecimalDegrees, 6);
 					Assert.Equal(5404, Bounded(() => stream.ReadAltitude()).ToUnitType(DistanceUnit.Feet).Value, 6);
 					Assert.Null(stream.ReadSentence());
+					Assert.True(Bounded(() => stream.ReadPosition()).IsEmpty);
 				}
 			}
 			finally
@@ -120,6 +121,10 @@ namespace TorveLin.Tests.Gps
 			{
 				File.Delete(path);
 			}
+
+			// A line reaching the length limit without a line feed still gives its whole sentence.
+			using (NmeaStream stream = new NmeaStream(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(Gga + new string(' ', 128)))))
+				Assert.True(stream.ReadSentence().IsValid);
 		}
 
 		[Fact]
@@ -156,6 +161,11 @@ namespace TorveLin.Tests.Gps
 			Assert.Equal(7, ggaRead.FixedSatelliteCount);
 			Assert.Equal(35.5, ggaRead.Altitude.ToMeters().Value, 6);
 			Assert.Equal(23, ggaRead.DifferentialGps.StationId);
+			Assert.Equal(12.5, new GpggaSentence(new GpggaSentence(time, position, FixQuality.DifferentialGpsFix, 7, new DilutionOfPrecision(1.2), Distance.Empty, Distance.Empty, TimeSpan.FromSeconds(12.5), 23).Value).DifferentialGps.Age.TotalSeconds, 6);
+
+			HchdgSentence hdg = new HchdgSentence(new HchdgSentence(new Azimuth(120), new Longitude(2.5), new Longitude(10.1)).Value);
+			Assert.Equal(2.5, hdg.MagneticDeviation.DecimalDegrees, 6);
+			Assert.Equal(10.1, hdg.MagneticVariation.DecimalDegrees, 6);
 
 			GpgsvSentence[] gsv = GpgsvSentence.FromSatellites(SatelliteCollection.Random(1));
 			Assert.Equal(2, gsv.Length);
