@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using TorveLin;
 using TorveLin.Gps;
@@ -118,6 +119,21 @@ namespace TorveLin.Tests.Dorleren
 		}
 
 		[Fact]
+		public void Interpreter_TimesAndFiltersEachPositionByItsOwnPacket()
+		{
+			DorlerenBinaryInterpreter gps = new DorlerenBinaryInterpreter();
+			gps.MaximumHorizontalPositionError = new Distance(50, DistanceUnit.Meters);
+			List<PositionEventArgs> received = new List<PositionEventArgs>();
+			gps.PositionChanged += delegate(object sender, PositionEventArgs e) { received.Add(e); };
+			DateTime first = new DateTime(2007, 5, 1, 12, 0, 0, DateTimeKind.Utc);
+			gps.ParsePacket(Pvt(10, new Position(new Latitude(41), new Longitude(-104)), first));
+			gps.ParsePacket(Pvt(100, new Position(new Latitude(42), new Longitude(-104)), first.AddSeconds(1)));
+
+			Assert.Equal(1, received.Count);
+			Assert.Equal(first, received[0].UtcDateTime);
+		}
+
+		[Fact]
 		public void Packet_ChecksumIsTwosComplementOfIdSizeAndData()
 		{
 			DorlerenPacket packet = new DorlerenPacket();
@@ -164,6 +180,22 @@ namespace TorveLin.Tests.Dorleren
 			received.RemoveDoubleDle();
 			Assert.Equal(plain, received.GetBytes());
 			Assert.Equal(0x0310, new DorlerenRecordsPacket(received.GetBytes()).RecordCount);
+		}
+
+		[Fact]
+		public void WaypointPacket_ReadsBackTheCommentAndColourItWrites()
+		{
+			DorlerenWaypoint written = new DorlerenWaypoint(new Latitude(10), new Longitude(20));
+			written.Text = "LAKE";
+			written.Description = "NORTH SHORE";
+			written.ForeColor = Color.Red;
+			foreach (DorlerenWaypointType type in new DorlerenWaypointType[] { DorlerenWaypointType.D100, DorlerenWaypointType.D107, DorlerenWaypointType.D108 })
+			{
+				DorlerenWaypoint read = new DorlerenWaypointPacket(new DorlerenWaypointPacket(written, DorlerenLinkProtocol.L001, type).GetBytes(), type).Waypoint;
+				Assert.Equal("NORTH SHORE", read.Description);
+				if (type != DorlerenWaypointType.D100)
+					Assert.Equal(Color.Red, read.ForeColor);
+			}
 		}
 
 		[Fact]
@@ -219,6 +251,33 @@ namespace TorveLin.Tests.Dorleren
 			stream.ReadTimeout = TimeSpan.FromMilliseconds(300);
 			Assert.Throws<TimeoutException>(() => stream.ReadPacket());
 			Assert.Null(stream.ReadPacket(false));
+		}
+
+		[Fact]
+		public void Stream_AcknowledgesTheDateTimeReply()
+		{
+			DorlerenEtrexVistaBinaryEmulator device = new DorlerenEtrexVistaBinaryEmulator();
+			DorlerenBinaryInterpreter gps = new DorlerenBinaryInterpreter(device);
+			try
+			{
+				DorlerenBinaryStream stream = (DorlerenBinaryStream)gps.ParsingStream;
+				Assert.True(Math.Abs(stream.ReadUtcDateTime().Subtract(DateTime.UtcNow).TotalSeconds) < 10);
+				Assert.Equal(6, stream.LastSentPacket.PacketID);
+				Assert.Equal(new byte[] { 14, 0 }, stream.LastSentPacket.Data);
+			}
+			finally
+			{
+				gps.Dispose();
+				device.Close();
+			}
+		}
+
+		private static DorlerenPositionVelocityTimePacket Pvt(double horizontalError, Position position, DateTime utcDateTime)
+		{
+			Distance error = new Distance(horizontalError, DistanceUnit.Meters);
+			return new DorlerenPositionVelocityTimePacket(new Distance(1500, DistanceUnit.Meters), error, error, error, FixMethod.Fix3D,
+				FixQuality.GpsFix, position, Speed.Empty, Azimuth.Empty, Speed.Empty, Distance.Empty, utcDateTime,
+				DorlerenLinkProtocol.L001, DorlerenPositionVelocityTimeType.D800);
 		}
 
 		private static DorlerenPacket Frame(byte id, params byte[] data)

@@ -43,6 +43,16 @@ namespace TorveLin.Tests.Dorleren
 		}
 
 		[Fact]
+		public void TextInterpreter_StampsThePositionWithItsSentencesTime()
+		{
+			DateTime received = DateTime.MinValue;
+			DorlerenTextInterpreter gps = new DorlerenTextInterpreter();
+			gps.PositionChanged += delegate(object sender, PositionEventArgs e) { received = e.UtcDateTime; };
+			gps.ParseSentence(new DorlerenTextSentence(Sentence));
+			Assert.Equal(new DateTime(2000, 6, 7, 20, 46, 55), received);
+		}
+
+		[Fact]
 		public void TextInterpreter_RecognisesTheTextEmulatorsDeviceButNotAnNmeaOne()
 		{
 			DeviceRecognitionResult found = new DorlerenTextInterpreter().IsDeviceRecognizable(new VirtualDevice(new DorlerenTextEmulator()));
