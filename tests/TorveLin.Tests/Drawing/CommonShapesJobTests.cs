@@ -1,5 +1,6 @@
 using System.Drawing;
 using TorveLin.Drawing.Styles;
+using TorveLin.Geodesy;
 using TorveLin.Projections;
 using TorveLin.Shapes;
 using TorveLin.Shapes.Common;
@@ -40,6 +41,29 @@ namespace TorveLin.Tests.Drawing
 			}
 			// One shield for each name, numbers only.
 			Assert.Equal(new[] { "70", "40" }, road.Shields.ConvertAll(s => s.Text).ToArray());
+		}
+
+		[Fact]
+		public void ARoadLaidOutAgainShowsOnlyTheShieldsOfItsNewText()
+		{
+			Position[] route = new Position[9];
+			for (int i = 0; i < route.Length; i++)
+				route[i] = P(39.2, -104.9 + i * 0.1);
+			Road road = new Road(Projection.Default, route);
+			road.Text = "I-70, US 40";
+			using (Canvas canvas = new Canvas(Projection.Default, new GeographicRectangle(-105, 40, -104, 39), 400, 400))
+			{
+				canvas.Paint(road);
+				road.Text = "I-25";
+				canvas.Paint(road);
+				Assert.Equal(new[] { "25" }, road.Shields.ConvertAll(s => s.Text).ToArray());
+
+				// Without text the shields go, also when the projection changes afterwards.
+				road.Text = " ";
+				canvas.Paint(road);
+				road.Projection = ProjectedCoordinateSystem.FromEPSGNumber(32613).Projection;
+				Assert.Null(road.Shields);
+			}
 		}
 
 		[Fact]

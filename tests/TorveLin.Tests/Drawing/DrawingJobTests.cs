@@ -71,6 +71,22 @@ namespace TorveLin.Tests.Drawing
 		}
 
 		[Fact]
+		public void AnArcFromNinetyToOneHundredEightyDegreesCoversOneQuarterOfItsCircle()
+		{
+			Arc arc = new Arc(new OutlinedStyle(new Pen(Color.Blue, Projection.Default.ToPointF(P(0, 1)).X / 2)), P(0, 0),
+				Distance.FromKilometers(500), new Azimuth(90), new Azimuth(180));
+			using (Canvas canvas = new Canvas(200, 200))
+			{
+				canvas.Paint(arc);
+				int quarters = 0;
+				foreach (Position[] box in new[] { new[] { P(10, -10), P(0, 0) }, new[] { P(10, 0), P(0, 10) }, new[] { P(0, -10), P(-10, 0) }, new[] { P(0, 0), P(-10, 10) } })
+					if (canvas.Count(Color.Blue, box[0], box[1]) > 0)
+						quarters++;
+				Assert.Equal(1, quarters);
+			}
+		}
+
+		[Fact]
 		public void ALayerOfALevelLineIsPaintedAndFindsItAtAPointOnIt()
 		{
 			Line road = new Line(new OutlinedStyle(new Pen(Color.Blue, Projection.Default.ToPointF(P(0, 1)).X / 2)), P(-5, -9), P(-5, -1));
