@@ -151,11 +151,67 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void APlainTiffOpensAsAGeoTiffWithoutKeysFromAFileAndFromAnImage()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				using (Bitmap image = new Bitmap(4, 4))
+				{
+					image.Save(folder.File("plain.tif"), ImageFormat.Tiff);
+				}
+
+				GeoTiff picture = new GeoTiff(folder.File("plain.tif"));
+				Assert.False(picture.IsGeoTiff);
+				Assert.NotNull(picture.Description);
+				using (Image image = Image.FromFile(folder.File("plain.tif")))
+				{
+					Assert.Equal(new Size(4, 4), new GeoTiff(image).Image.Size);
+				}
+			}
+		}
+
+		[Fact]
+		public void ReadsTheKeysAndTiePointsOfABigEndianGeoTiff()
+		{
+			// "MM" header; one directory of width and height 4 (shorts in the entry), pixel scale,
+			// tie point and key directory (geographic model, WGS 84), then their values.
+			MemoryStream tiff = new MemoryStream();
+			BigEndian(tiff, 2, 0x4D4D, 42);
+			BigEndian(tiff, 4, 8);
+			BigEndian(tiff, 2, 5);
+			foreach (long[] entry in new[] { new long[] { 256, 3, 1, 4 << 16 }, new long[] { 257, 3, 1, 4 << 16 },
+				new long[] { 33550, 12, 3, 74 }, new long[] { 33922, 12, 6, 98 }, new long[] { 34735, 3, 12, 146 } })
+			{
+				BigEndian(tiff, 2, entry[0], entry[1]);
+				BigEndian(tiff, 4, entry[2], entry[3]);
+			}
+			BigEndian(tiff, 4, 0);
+			foreach (double value in new double[] { 0.25, 0.25, 0, 0, 0, 0, 10, 50, 0 })
+				BigEndian(tiff, 8, BitConverter.DoubleToInt64Bits(value));
+			BigEndian(tiff, 2, 1, 1, 0, 2, 1024, 0, 1, 2, 2048, 0, 1, 4326);
+			tiff.Position = 0;
+
+			GeoTiffKeySummary summary = GeoTiff.FromStream(tiff);
+
+			Assert.Equal(ModelTypeCode.ModelTypeGeographic, summary.ModelType);
+			Assert.Equal(49, summary.TiePoints[1].Latitude.DecimalDegrees, 6);
+			Assert.Equal(11, summary.TiePoints[1].Longitude.DecimalDegrees, 6);
+		}
+
+		[Fact]
 		public void APictureWithoutExtentCannotBeWrittenAsGeoTiff()
 		{
 			Picture picture = new Picture(new Bitmap(4, 4), new Position(new Latitude(50), new Longitude(10)), new Position(new Latitude(50), new Longitude(10)));
 
 			Assert.Throws<GeoTiffInvalidException>(() => new GeoTiffKeySummary(picture));
+		}
+
+		/// <summary>Writes each value in the given number of bytes, most significant first.</summary>
+		private static void BigEndian(Stream stream, int size, params long[] values)
+		{
+			foreach (long value in values)
+				for (int shift = 8 * (size - 1); shift >= 0; shift -= 8)
+					stream.WriteByte((byte)(value >> shift));
 		}
 
 		/// <summary>Returns the SHORT values of a tag of the first directory of a little-endian TIFF.</summary>

@@ -240,6 +240,20 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void ADbaseFileWhoseHeaderIsRefusedIsClosedAgain()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				byte[] table = TempFolder.Dbase(new[] { "CODE,C,4" }, new[] { "ab" });
+				table[10] = table[11] = 0; // a record length of zero
+				File.WriteAllBytes(folder.File("bad.dbf"), table);
+
+				Assert.Throws<FormatException>(() => new DbaseReader(folder.File("bad.dbf")));
+				File.WriteAllBytes(folder.File("bad.dbf"), new byte[0]);
+			}
+		}
+
+		[Fact]
 		public void AFileThatFailedToOpenIsFinalizedQuietly()
 		{
 			// The runner dies if a finalizer throws, so passing the collection is the check.
