@@ -2908,15 +2908,7 @@ namespace TorveLin.Gps.Dorleren
 						if (packet is DorlerenDateTimePacket)
 						{
 							dateTime = (DorlerenDateTimePacket)packet;
-							DorlerenPacket acknowledgePacket = new DorlerenPacket();
-							acknowledgePacket.AddHeader();
-							acknowledgePacket.AddByte((byte)DorlerenPacketIdentifier.L001_Acknowledgment);
-							acknowledgePacket.AddByte((byte)2);
-							acknowledgePacket.AddByte(packet.PacketID);
-							acknowledgePacket.AddByte((byte)0);
-							acknowledgePacket.AddChecksum();
-							acknowledgePacket.AddFooter();
-							this.WritePacket(acknowledgePacket);
+							this.WritePacket(new DorlerenAcknowledgePacket(packet.PacketID));
 							return dateTime.UtcDateTime;
 						}
 						else if (packet is DorlerenPositionVelocityTimePacket)

@@ -3267,15 +3267,7 @@ namespace TorveLin.Gps.Dorleren
 							DorlerenDateTimePacket dateTimePacket = (DorlerenDateTimePacket)packet;
 
 							// Acknowledge the date-time reply, naming the received packet ID
-							DorlerenPacket acknowledgePacket = new DorlerenPacket();
-							acknowledgePacket.AddHeader();
-							acknowledgePacket.AddByte(0x06);
-							acknowledgePacket.AddByte(0x02);
-							acknowledgePacket.AddByte(packet.PacketID);
-							acknowledgePacket.AddByte(0x00);
-							acknowledgePacket.AddChecksum();
-							acknowledgePacket.AddFooter();
-							WritePacket(acknowledgePacket);
+							WritePacket(new DorlerenAcknowledgePacket(packet.PacketID));
 							
 							return dateTimePacket.UtcDateTime;
 						}

@@ -421,7 +421,7 @@ namespace TorveLin.Shapes {
         /// </summary>
         protected override void Dispose(bool disposing) {
             // dispose of managed resources that the current instance holds on to
-            if (this._scalarContext != null) { try { this._scalarContext.Dispose(); } catch { } finally { this._scalarContext = null; } }
+            this.ResetScalarContext();
             if (this._IsImageOwned && this._Image != null) { try { this._Image.Dispose(); } catch { } finally { this._Image = null; } }
 
             // reset to empty state

@@ -524,18 +524,7 @@ namespace TorveLin.Shapes
             // On both paths the cached context, and the image if it is owned, are released.
             // Exceptions from their Dispose are swallowed and the fields are cleared regardless.
             // The tie points are cleared only on explicit disposal.
-            if (this._scalarContext != null)
-            {
-                try
-                {
-                    this._scalarContext.Dispose();
-                }
-                catch { }
-                finally
-                {
-                    this._scalarContext = null;
-                }
-            }
+            this.ResetScalarContext();
 
             if (this._IsImageOwned)
             {

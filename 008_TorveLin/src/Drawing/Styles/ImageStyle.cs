@@ -280,20 +280,23 @@ namespace TorveLin.Drawing.Styles
         /// <returns>ImageStyle</returns>
         public static ImageStyle FromUri(Uri uri)
         {
-            // Downloads the image through WebRequest and builds an owned bitmap from a copy of the
-            // response stream.
+            // Builds an owned bitmap from a copy of the downloaded response.
+            return new ImageStyle(DownloadCopy(uri));
+        }
+
+        /// <summary>
+        /// Downloads the response for a URI through WebRequest into a memory stream positioned at
+        /// its start, which stays open for the bitmap built from it.
+        /// </summary>
+        internal static MemoryStream DownloadCopy(Uri uri)
+        {
             using (WebResponse response = WebRequest.Create(uri).GetResponse())
             using (Stream responseStream = response.GetResponseStream())
             {
                 MemoryStream buffer = new MemoryStream();
-                byte[] chunk = new byte[4096];
-                int read;
-                while ((read = responseStream.Read(chunk, 0, chunk.Length)) > 0)
-                {
-                    buffer.Write(chunk, 0, read);
-                }
+                responseStream.CopyTo(buffer);
                 buffer.Position = 0;
-                return new ImageStyle(buffer);
+                return buffer;
             }
         }
         #endregion

@@ -52,14 +52,7 @@ namespace TorveLin.Drawing.Styles
 
         public static ScaledImageStyle FromUri(Uri uri)
         {
-            using (WebResponse response = WebRequest.Create(uri).GetResponse())
-            using (Stream responseStream = response.GetResponseStream())
-            {
-                MemoryStream buffer = new MemoryStream();
-                responseStream.CopyTo(buffer);
-                buffer.Position = 0;
-                return new ScaledImageStyle(buffer);
-            }
+            return new ScaledImageStyle(DownloadCopy(uri));
         }
 
         public Size MinimumSize

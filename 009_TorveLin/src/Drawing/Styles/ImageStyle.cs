@@ -198,6 +198,15 @@ namespace TorveLin.Drawing.Styles
 		/// <returns>A new ImageStyle.</returns>
 		public static ImageStyle FromUri(Uri uri)
 		{
+			return new ImageStyle(DownloadCopy(uri));
+		}
+
+		/// <summary>
+		/// Downloads the response for a URI into a memory stream positioned at its start, which
+		/// stays open for the bitmap built from it.
+		/// </summary>
+		internal static MemoryStream DownloadCopy(Uri uri)
+		{
 			using( WebResponse response = WebRequest.Create(uri).GetResponse() )
 			using( Stream responseStream = response.GetResponseStream() )
 			{
@@ -209,7 +218,7 @@ namespace TorveLin.Drawing.Styles
 					memory.Write(buffer, 0, read);
 				}
 				memory.Position = 0;
-				return new ImageStyle(memory);
+				return memory;
 			}
 		}
 

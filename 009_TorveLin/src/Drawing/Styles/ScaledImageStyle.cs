@@ -53,19 +53,7 @@ namespace TorveLin.Drawing.Styles
 
 		public static ScaledImageStyle FromUri(Uri uri)
 		{
-			using( WebResponse response = WebRequest.Create(uri).GetResponse() )
-			using( Stream responseStream = response.GetResponseStream() )
-			{
-				MemoryStream memory = new MemoryStream();
-				byte[] buffer = new byte[4096];
-				int read;
-				while( (read = responseStream.Read(buffer, 0, buffer.Length)) > 0 )
-				{
-					memory.Write(buffer, 0, read);
-				}
-				memory.Position = 0;
-				return new ScaledImageStyle(memory);
-			}
+			return new ScaledImageStyle(DownloadCopy(uri));
 		}
 
 		public Size MinimumSize

@@ -9,7 +9,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 		{
 		}
 
-		private DorlerenAcknowledgePacket(byte packetID)
+		internal DorlerenAcknowledgePacket(byte packetID)
 		{
 			AddHeader();
 			AddByte(6);
