@@ -18,8 +18,11 @@ namespace TorveLin.Shapes.IO {
 		/// <param name="isProjected">True if input coordinates are in Cartesian (Eastings/Northings) space</param>
 		public static void Write(Layer layer, String fileName, ShapefileRecordType recordType, bool isProjected) {
 			EsriShapefileWriter writer = new EsriShapefileWriter(fileName, recordType, (isProjected) ? layer.Projection : null);
-			writer.Write(layer);
-			writer.Close();
+			try {
+				writer.Write(layer);
+			} finally {
+				writer.Close();
+			}
 		}
 
 		public static void Write(Layer layer, Stream stream, ShapefileRecordType recordType, bool isProjected) {
@@ -58,12 +61,18 @@ namespace TorveLin.Shapes.IO {
 				int length = 0;
 				int count = layer.Count;
 				for(int i = 0;i < count;i++) {
-					this.Add(layer[i]);
-					length += this._shapeRecords[i].RecordLength;
+					if(this._recordType == ShapefileRecordType.PointM || this._recordType == ShapefileRecordType.PolyLineM || this._recordType == ShapefileRecordType.PolygonM || this._recordType == ShapefileRecordType.MultiPointM)
+						this.Add(layer[i], new double[0]);
+					else if(this._recordType == ShapefileRecordType.PointZ || this._recordType == ShapefileRecordType.PolyLineZ || this._recordType == ShapefileRecordType.PolygonZ || this._recordType == ShapefileRecordType.MultiPointZ)
+						this.Add(layer[i], new double[0], new double[0]);
+					else
+						this.Add(layer[i]);
 				}
+				foreach(ShapeRecord record in this._shapeRecords)
+					length += record.RecordLength;
 
 				// Get file length in 16-bit words
-				length = (int)(length * 0.5 + 100);
+				length = (int)(length * 0.5 + 50);
 
 				this.AddHeader(length, this.GetBoundingBox(layer), 0d, 0d, 0d, 0d);
 				this.Flush();
@@ -140,27 +149,31 @@ namespace TorveLin.Shapes.IO {
 
 			EsriShape shape = new EsriShape(this._shapeRecords.Count + 1, this._recordType, boundingBox);
 			double x, y;
+			int vertex = 0;
 
 			// Add polygon holes to the list
 			int count = layer.Count;
+			List<GeographicObject> items = new List<GeographicObject>(count);
+			for(int i = 0;i < count;i++)
+				items.Add(layer[i]);
 			for(int i = 0;i < count;i++) {
 				Polygon poly = layer[i] as Polygon;
 				if(poly != null && poly.Holes != null)
 					foreach(Polygon hole in poly.Holes)
-						layer.Add(hole);
+						items.Add(hole);
 			}
 
 			Marker marker;
 			GeographicList list;
 			GeographicObject geo;
-			count = layer.Count;
+			count = items.Count;
 			for(int i = 0;i < count;i++) {
-				geo = layer[i];
+				geo = items[i];
 				if(this.CanAdd(pointType, lineType, polygonType, multiType, geo)) {
 					marker = geo as Marker;
 					list = geo as GeographicList;
 					if(marker != null) {
-						if(((count == 1 && i == count - 1)&& this._recordType == ShapefileRecordType.Point) || (this._recordType == ShapefileRecordType.PointM || this._recordType == ShapefileRecordType.PointZ)) {
+						if(i == count - 1 && (this._recordType == ShapefileRecordType.Point || this._recordType == ShapefileRecordType.PointM || this._recordType == ShapefileRecordType.PointZ)) {
 							return this.GetPoint(marker.Location, (z.Length == 0) ? 0 : z[0], (m.Length == 0) ? 0 : m[0]);
 						} else if(this._recordType == ShapefileRecordType.Point || this._recordType == ShapefileRecordType.PointM || this._recordType == ShapefileRecordType.PointZ) {
 							this._shapeRecords.Add(this.GetPoint(marker.Location, (z.Length == 0) ? 0 : z[0], (m.Length == 0) ? 0 : m[0]));
@@ -173,7 +186,8 @@ namespace TorveLin.Shapes.IO {
 						int itemCount = list.Count;
 						for(int j = 0;j < itemCount;j++) {
 							this.GetXY(list[j], out x, out y);
-							shape.Add(x, y, (z.Length == 0) ? 0 : z[0], (m.Length == 0) ? 0 : m[0]);
+							shape.Add(x, y, (z.Length == 0) ? 0 : z[Math.Min(vertex, z.Length - 1)], (m.Length == 0) ? 0 : m[Math.Min(vertex, m.Length - 1)]);
+							vertex++;
 						}
 					} else
 						throw new ArgumentException(String.Format("Object {0} cannot be written to a file of type {1}", item, this._recordType));
@@ -219,7 +233,7 @@ namespace TorveLin.Shapes.IO {
 
 		private bool CanAdd(ShapefileRecordType pointType, ShapefileRecordType lineType, ShapefileRecordType polygonType, ShapefileRecordType multiType, GeographicObject item) {
 			this.SetRecordType(item);
-			if((this._recordType == pointType && (item is Marker)) ||
+			if(((this._recordType == pointType || this._recordType == multiType) && (item is Marker)) ||
 				((this._recordType == polygonType || this._recordType == multiType) && (item is Polygon)) ||
 				((this._recordType == lineType || this._recordType == multiType) && (item is Line)) ||
 				(this._recordType == ShapefileRecordType.Automatic && (item is GeographicNull)))
