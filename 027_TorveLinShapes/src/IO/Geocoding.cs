@@ -42,7 +42,7 @@ namespace TorveLin.Shapes.IO {
 		}
 
 		public override bool Geocode(StreetAddress address, bool isAddressOverwritten) {
-			string request = "http://local.yahooapis.com/MapsService/V1/geocode?appid=" + _ApplicationID + "&street=" + Uri.EscapeUriString(address.Address) + "&city=" + Uri.EscapeUriString(address.City) + "&state=" + Uri.EscapeUriString(address.State);
+			string request = "http://local.yahooapis.com/MapsService/V1/geocode?appid=" + _ApplicationID + "&street=" + Uri.EscapeDataString(address.Address) + "&city=" + Uri.EscapeDataString(address.City) + "&state=" + Uri.EscapeDataString(address.State);
 
 			XmlReader reader = null;
 			try {
@@ -55,7 +55,8 @@ namespace TorveLin.Shapes.IO {
 
 				Latitude latitude = Latitude.Empty;
 				Longitude longitude = Longitude.Empty;
-				while(reader.Read()) {
+				reader.Read();
+				while(!reader.EOF) {
 					switch(reader.NodeType) {
 						case XmlNodeType.Element:
 							switch(reader.LocalName) {
@@ -89,6 +90,9 @@ namespace TorveLin.Shapes.IO {
 									string tempCountry = reader.ReadElementContentAsString();
 									if(isAddressOverwritten)
 										address.Country = tempCountry;
+									break;
+								default:
+									reader.Read();
 									break;
 							}
 							break;
