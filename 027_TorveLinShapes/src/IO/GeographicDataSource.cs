@@ -28,6 +28,7 @@ namespace TorveLin.Shapes.IO
 		private bool _IsLoading;
 		private Thread _LoadingThread;
 		private bool _LoadCanceled;
+		private readonly ManualResetEvent _LoadCompleted = new ManualResetEvent(true);
 		private ConstructorInfo _MarkerPositionConstructor;
 		private ConstructorInfo _MarkerXmlReaderConstructor;
 		private ConstructorInfo _LineIEnumerableConstructor;
@@ -212,6 +213,7 @@ namespace TorveLin.Shapes.IO
 
 		protected void BeginLoad()
 		{
+			_LoadCompleted.Reset();
 			if (GeographicObject.PerformanceBias == PerformanceBias.Speed)
 			{
 				// use thread pool
@@ -259,15 +261,16 @@ namespace TorveLin.Shapes.IO
 			{
 				return;
 			}
-			catch (Exception)
+			catch (Exception err)
 			{
-				throw;
+				this.OnExceptionOccurred(err);
 			}
 			finally
 			{
 				StreamMonitor.Current.Remove(this._Stream);
 				this.Close();
 				this.ReleaseLoadTypes();
+				_LoadCompleted.Set();
 			}
 		}
 
@@ -347,7 +350,10 @@ namespace TorveLin.Shapes.IO
 					}
 				}
 
-				list.Add(value);
+				lock (list)
+				{
+					list.Add(value);
+				}
 				this.OnItemAdded(value);
 
 				_Stream.Flush();
@@ -358,7 +364,7 @@ namespace TorveLin.Shapes.IO
 		{
 			try
 			{
-				_LoadingThread.Join();
+				_LoadCompleted.WaitOne();
 			}
 			catch { }
 		}
@@ -522,6 +528,10 @@ namespace TorveLin.Shapes.IO
 				if (_LoadingThread != null && !_LoadingThread.Join(10000))
 				{
 					_LoadingThread.Abort();
+				}
+				else if (_LoadingThread == null)
+				{
+					_LoadCompleted.WaitOne(10000);
 				}
 			}
 			catch { }
