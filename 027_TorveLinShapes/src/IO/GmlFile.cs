@@ -94,12 +94,18 @@ namespace TorveLin.Shapes.IO
 
         public static XmlReader CreateXmlReader(String filePath)
         {
-            return CreateXmlReader(new FileStream(filePath, FileMode.Open));
+            return CreateXmlReader(new FileStream(filePath, FileMode.Open), true);
         }
 
         public static XmlReader CreateXmlReader(Stream stream)
         {
+            return CreateXmlReader(stream, false);
+        }
+
+        private static XmlReader CreateXmlReader(Stream stream, bool closeInput)
+        {
             XmlReaderSettings settings = new XmlReaderSettings();
+            settings.CloseInput = closeInput;
             settings.IgnoreComments = true;
             settings.IgnoreWhitespace = true;
             settings.CheckCharacters = false;
@@ -442,7 +448,7 @@ namespace TorveLin.Shapes.IO
                         break;
 
                     case XmlNodeType.EndElement:
-                        if (object.ReferenceEquals(name, ElementMultiPolygon))
+                        if (object.ReferenceEquals(name, ElementMultiPolygon) || object.ReferenceEquals(name, ElementMultiGeometry))
                         {
                             _Reader.Read();
                             if (mp.Count == 1)
