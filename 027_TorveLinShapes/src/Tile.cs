@@ -211,10 +211,10 @@ namespace TorveLin.Shapes
 			lock (this.SyncRoot)
 			{
 				Rectangle pixelImageRect = new Rectangle(this.X * this.Image.Width,
-					this.Y * this.Image.Height, this.Image.Height, this.Image.Width);
+					this.Y * this.Image.Height, this.Image.Width, this.Image.Height);
 								
 				context.Graphics.DrawImage(this.Image, context.ToPixelCF(pixelImageRect), 0, 0,
-					this.Image.Height, this.Image.Width, GraphicsUnit.Pixel,
+					this.Image.Width, this.Image.Height, GraphicsUnit.Pixel,
 					GraphicsContext.TransparentAttribute);
 			}
 		}
