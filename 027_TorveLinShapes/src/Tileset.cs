@@ -123,7 +123,7 @@ namespace TorveLin.Shapes
 
                 transforms[i] = new Matrix();
                 transforms[i].Translate(-projection.MaximumProjectedExtent.Left, -projection.MaximumProjectedExtent.Top, MatrixOrder.Prepend);
-                transforms[i].Scale(scalar, scalar, MatrixOrder.Prepend);
+                transforms[i].Scale(scalar, scalar, MatrixOrder.Append);
             }
 
             return transforms;
@@ -691,8 +691,11 @@ namespace TorveLin.Shapes
                         else if (TileExists(_CurrentZoomLevel, x, y))
                         {
                             tile = new Tile(this.Projection, Tile.LoadingTileImage, _CurrentZoomLevel, x, y);
-                            if (!this._TilesToLoad.Contains(tile))
-                                this._TilesToLoad.Add(tile);
+                            lock (_DefaultTileSyncRoot)
+                            {
+                                if (!this._TilesToLoad.Contains(tile))
+                                    this._TilesToLoad.Add(tile);
+                            }
 
                             // Show a loading image
                             ctx.Graphics.DrawImage(Tile.LoadingTileImage, ctx.ToPixelCF(r), 0, 0, Tile.NoDataTileImage.Height, Tile.NoDataTileImage.Width, GraphicsUnit.Pixel, GraphicsContext.TransparentAttribute);
@@ -703,13 +706,17 @@ namespace TorveLin.Shapes
                             {
                                 // Always mark as an empty tile if the x, y coordinate is outside of the minimum
                                 // zoom level.
-                                _EmptyTiles.Add(s);
+                                lock (_DefaultTileSyncRoot)
+                                    _EmptyTiles.Add(s);
                             }
                             else
                             {
                                 // Check for default tile.
-                                if (!_DefaultTiles.Contains(s))
-                                    _DefaultTiles.Add(s);
+                                lock (_DefaultTileSyncRoot)
+                                {
+                                    if (!_DefaultTiles.Contains(s))
+                                        _DefaultTiles.Add(s);
+                                }
                             }
                         }
                     }
@@ -897,16 +904,28 @@ namespace TorveLin.Shapes
                     {
                         while (_TilesToLoad.Count > 0)
                         {
-                            Tile target = _TilesToLoad[0];
+                            Tile target;
+                            lock (_DefaultTileSyncRoot)
+                                target = _TilesToLoad[0];
                             if (target != null)
                             {
                                 if (GetMemoryTile(target.ZoomLevel, target.X, target.Y) == null)
                                 {
-                                    Tile tile = RetrieveTile(target.ZoomLevel, target.X, target.Y);
-                                    AddMemoryTile(target.ZoomLevel, tile);
+                                    try
+                                    {
+                                        Tile tile = RetrieveTile(target.ZoomLevel, target.X, target.Y);
+                                        AddMemoryTile(target.ZoomLevel, tile);
+                                    }
+                                    catch (IOException)
+                                    {
+                                    }
+                                    catch (ArgumentException)
+                                    {
+                                    }
                                 }
 
-                                _TilesToLoad.RemoveAt(0);
+                                lock (_DefaultTileSyncRoot)
+                                    _TilesToLoad.RemoveAt(0);
                                 target.Dispose();
 
                                 if (PerformanceBias == PerformanceBias.Memory)
@@ -1069,8 +1088,15 @@ namespace TorveLin.Shapes
         private Tile RetrieveTile(int zoomLevel, int x, int y, string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read, 16284);
-            Image image = new Bitmap(fs);
-            fs.Close();
+            Image image;
+            try
+            {
+                image = new Bitmap(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
             Tile tile = new Tile(this.Projection, image, zoomLevel, x, y);
 
