@@ -124,6 +124,9 @@ namespace TorveLin.Shapes
 				if (value < 1 || value > Tileset.DefaultMaximumZoomDepth)
 				{ throw new ArgumentOutOfRangeException("value", "The default zoom depth of a tileset must be between 1 and " + Tileset.DefaultMaximumZoomDepth + "."); }
 
+				if (_ZoomLevelDepth.Equals(value)) { return; }
+
+				_isDirty = true;
 				_ZoomLevelDepth = value;
 			}
 		}
@@ -349,6 +352,7 @@ namespace TorveLin.Shapes
 			// Suppressing finalization first keeps the finalizer from calling Dispose a second
 			// time on the nulled lists.
 			GC.SuppressFinalize(this);
+			if (_DefaultedTiles == null) { return; }
 
 			_DefaultedTiles.Clear();
 			_DefaultedTiles = null;
@@ -480,6 +484,8 @@ namespace TorveLin.Shapes
 			settings.IgnoreProcessingInstructions = true;
 
 			XmlReader reader = XmlReader.Create(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read, 4096), settings);
+			try
+			{
 			reader.Read();
 			while (!reader.EOF)
 			{
@@ -539,7 +545,8 @@ namespace TorveLin.Shapes
 					default: reader.Read(); break;
 				}
 			}
-			reader.Close();
+			}
+			finally { reader.Close(); }
 
 			return results;		
 		}
@@ -567,6 +574,8 @@ namespace TorveLin.Shapes
 			settings.IgnoreProcessingInstructions = true;
 
 			XmlReader reader = XmlReader.Create(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read, 4096), settings);
+			try
+			{
 			reader.Read();
 			while (!reader.EOF)
 			{
@@ -609,7 +618,8 @@ namespace TorveLin.Shapes
 					default: reader.Read(); break;
 				}
 			}
-			reader.Close();
+			}
+			finally { reader.Close(); }
 			result._isOpened = true;
 
 			// The setters marked the instance dirty while loading, so the flag is cleared to
