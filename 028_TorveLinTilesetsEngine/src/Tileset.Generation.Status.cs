@@ -50,7 +50,11 @@ public class TilesetGenerationStatus
 	public TimeSpan
 	GetRevisedRunningTime()
 	{
-		return	new TimeSpan( 0, 0, (int)Math.Floor( (_tileCountTotal) / ((double)GetTilesPerSecond()) ) );
+		double	rate = GetTilesPerSecond();
+		double	seconds = (_tileCountTotal) / rate;
+		if ( !(rate > 0) || double.IsNaN( seconds ) || double.IsInfinity( seconds ) || seconds > int.MaxValue )
+			return	_projectedTime;
+		return	new TimeSpan( 0, 0, (int)Math.Floor( seconds ) );
 	}
 
 	public DateTime
