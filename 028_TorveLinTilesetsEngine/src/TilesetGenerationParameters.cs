@@ -56,7 +56,7 @@ namespace TorveLin.Tilesets.Engine {
             }
             set {
                 if (value > Tileset.DefaultMaximumZoomDepth) {
-                    throw new ArgumentOutOfRangeException(String.Format("The MinimumZoomLevel cannot be greater than {0}", Tileset.DefaultMaximumZoomDepth));
+                    throw new ArgumentOutOfRangeException("value", String.Format("The MinimumZoomLevel cannot be greater than {0}", Tileset.DefaultMaximumZoomDepth));
                 }
                 _MinimumZoomLevel = value;
             }
