@@ -26,8 +26,12 @@ namespace TorveLin.Shapes.IO
 		/// </summary>
 		public static void Write(Layer layer, string fileName, ShapefileRecordType recordType, bool isProjected) {
 			EsriShapefileWriter writer = new EsriShapefileWriter(fileName, recordType, isProjected ? layer.Projection : null);
-			writer.Write(layer);
-			writer.Close();
+			try {
+				writer.Write(layer);
+			}
+			finally {
+				writer.Close();
+			}
 		}
 
 		/// <summary>
@@ -90,7 +94,15 @@ namespace TorveLin.Shapes.IO
 				int length = layer.Count;
 
 				for (int n = 0; n < length; n++) {
-					Add(layer[n]);
+					if (_recordType == ShapefileRecordType.PointM || _recordType == ShapefileRecordType.PolyLineM || _recordType == ShapefileRecordType.PolygonM || _recordType == ShapefileRecordType.MultiPointM) {
+						Add(layer[n], new double[1]);
+					}
+					else if (_recordType == ShapefileRecordType.PointZ || _recordType == ShapefileRecordType.PolyLineZ || _recordType == ShapefileRecordType.PolygonZ || _recordType == ShapefileRecordType.MultiPointZ) {
+						Add(layer[n], new double[1], new double[1]);
+					}
+					else {
+						Add(layer[n]);
+					}
 				}
 				foreach (ShapeRecord record in _shapeRecords) {
 					fileLength += record.RecordLength;
@@ -182,22 +194,24 @@ namespace TorveLin.Shapes.IO
 
 			double x, y;
 			int count = layer.Count;
+			int vertex = 0;
 
-			// add inner rings of polygon to the collection
+			// add inner rings of polygon to a copy of the collection
+			List<GeographicObject> items = new List<GeographicObject>(layer);
 			for (int n = 0; n < count; n++) {
 				Polygon polygon = layer[n] as Polygon;
 				if (polygon != null && polygon.Holes != null) {
 					foreach (Polygon hole in polygon.Holes) {
-						layer.Add(hole);
+						items.Add(hole);
 					}
 				}
 			}
 
-			count = layer.Count;
+			count = items.Count;
 
 			// enumerate the geometric parts
 			for (int n = 0; n < count; n++) {
-				GeographicObject geoItem = layer[n];
+				GeographicObject geoItem = items[n];
 
 				// make sure that they can be added to type
 				if (CanAdd(pointType, lineType, polygonType, multiType, geoItem)) {
@@ -206,10 +220,10 @@ namespace TorveLin.Shapes.IO
 
 					// add to the shape container
 					if (marker != null) {
-						// If the shapefile is a POINT ShapeType, return the layer's last marker
+						// If the shapefile is a POINT, POINTM or POINTZ ShapeType, return the layer's last marker
 						// (the markers before it were added as records of their own)
-						if ( (n == (count - 1) && _recordType == ShapefileRecordType.Point) || 
-							(_recordType == ShapefileRecordType.PointM || _recordType == ShapefileRecordType.PointZ)) {
+						if (n == (count - 1) && (_recordType == ShapefileRecordType.Point ||
+							_recordType == ShapefileRecordType.PointM || _recordType == ShapefileRecordType.PointZ)) {
 							return GetPoint(marker.Location, (z.Length == 0) ? null : (object)z[0],
 											(m.Length == 0) ? null : (object)m[0]);
 						}
@@ -233,7 +247,8 @@ namespace TorveLin.Shapes.IO
 
 						for (int h = 0; h < pointCount; h++) {
 							GetXY(pointList[h], out x, out y);
-							shape.Add(x, y, (z.Length == 0) ? 0 : z[0], (m.Length == 0) ? 0 : m[0]);
+							shape.Add(x, y, (z.Length == 0) ? 0 : z[Math.Min(vertex, z.Length - 1)], (m.Length == 0) ? 0 : m[Math.Min(vertex, m.Length - 1)]);
+							vertex++;
 						}
 					}
 					else {
@@ -297,7 +312,7 @@ namespace TorveLin.Shapes.IO
 
 			SetRecordType(item);
 
-			if (_recordType == pointType && item is Marker) {
+			if ((_recordType == pointType || _recordType == multiType) && item is Marker) {
 				return true;
 			}
 			else if ((_recordType == polygonType || _recordType == multiType) && item is Polygon) {
