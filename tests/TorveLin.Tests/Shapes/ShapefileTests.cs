@@ -145,6 +145,59 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void EveryMarkerIsWrittenToPointMPointZAndMultiPointFiles()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				Layer markers = new Layer();
+				foreach (double x in new double[] { 1, 3, 5 })
+					markers.Add(new Marker(new Position(new Latitude(x + 1), new Longitude(x))));
+				Layer layer = new Layer();
+				layer.Add(markers);
+				foreach (ShapefileRecordType type in new[] { ShapefileRecordType.PointM, ShapefileRecordType.PointZ, ShapefileRecordType.MultiPoint })
+				{
+					WriteShapefile(layer, folder.File(type + ".shp"), type);
+					Assert.Equal((int)type, BitConverter.ToInt32(File.ReadAllBytes(folder.File(type + ".shp")), 108));
+					// A MultiPoint record reads back as one layer of its markers.
+					Assert.Equal(3, Load(folder.File(type + ".shp")).Sum(item => item is Layer ? ((Layer)item).Count : 1));
+				}
+			}
+		}
+
+		[Fact]
+		public void APolygonWithAHoleWrittenTwiceLeavesTheCallersLayerAsItWas()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				Polygon polygon = new Polygon(Ring(Outer));
+				polygon.AddHole(new Polygon(Ring(Hole)));
+				Layer inner = new Layer();
+				inner.Add(polygon);
+				Layer layer = new Layer();
+				layer.Add(inner);
+
+				WriteShapefile(layer, folder.File("out.shp"), ShapefileRecordType.Polygon);
+				WriteShapefile(layer, folder.File("out.shp"), ShapefileRecordType.Polygon);
+
+				Assert.Single(inner);
+				Assert.Single(Assert.IsAssignableFrom<Polygon>(Assert.Single(Load(folder.File("out.shp")))).Holes);
+			}
+		}
+
+		[Fact]
+		public void AWriteThatFailsClosesItsFile()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				Layer layer = new Layer();
+				layer.Add(new Line(Ring(Outer)));
+
+				Assert.Throws<TargetInvocationException>(() => WriteShapefile(layer, folder.File("bad.shp"), ShapefileRecordType.Point));
+				File.WriteAllBytes(folder.File("bad.shp"), new byte[0]);
+			}
+		}
+
+		[Fact]
 		public void ClockwiseRingsStartPolygonsAndCounterClockwiseRingsAreHoles()
 		{
 			using (TempFolder folder = new TempFolder())
