@@ -145,16 +145,16 @@ namespace TorveLin.Shapes.IO {
 			string request;
 			
 			if(_Username == null)   //Anonymous users cannot send the password either, although technically they shouldn't have one.  ;)
-				request = "http://rpc.geocoder.us/service/csv?address=" + Uri.EscapeUriString(address.Address);
+				request = "http://rpc.geocoder.us/service/csv?address=" + Uri.EscapeDataString(address.Address);
 			else
-				request = "http://" + _Username + ":" + _Password + "@geocoder.us/member/service/csv/geocode?address=" + Uri.EscapeUriString(address.Address);
+				request = "http://" + _Username + ":" + _Password + "@geocoder.us/member/service/csv/geocode?address=" + Uri.EscapeDataString(address.Address);
 
 			if(!String.IsNullOrEmpty(address.City))
-					request += "," + Uri.EscapeUriString(address.City);
+					request += "," + Uri.EscapeDataString(address.City);
 			if(!String.IsNullOrEmpty(address.State))
-					request += "," + Uri.EscapeUriString(address.State);
+					request += "," + Uri.EscapeDataString(address.State);
 			if(!String.IsNullOrEmpty(address.Zip))
-					request += "," + Uri.EscapeUriString(address.Zip);
+					request += "," + Uri.EscapeDataString(address.Zip);
 
 			StreamReader stream = null;
 
