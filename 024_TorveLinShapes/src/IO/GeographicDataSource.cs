@@ -103,6 +103,8 @@ namespace TorveLin.Shapes.IO
 
 		private bool _LoadCanceled;
 
+		private readonly ManualResetEvent _LoadCompleted = new ManualResetEvent(true);
+
 		#endregion
 
 		#region Static Events
@@ -468,6 +470,7 @@ namespace TorveLin.Shapes.IO
 		/// </remarks>
 		protected void BeginLoad()
 		{
+			_LoadCompleted.Reset();
 			if (GeographicObject.PerformanceBias == PerformanceBias.Speed)
 			{
 				ThreadPool.QueueUserWorkItem(Load);
@@ -533,6 +536,7 @@ namespace TorveLin.Shapes.IO
 				StreamMonitor.Current.Remove(_Stream);
 				Close();
 				ReleaseLoadTypes();
+				_LoadCompleted.Set();
 			}
 		}
 
@@ -611,7 +615,10 @@ namespace TorveLin.Shapes.IO
                 }
 
                 //Add the new object:
-                innerList.Add(current);
+                lock (innerList)
+                {
+                    innerList.Add(current);
+                }
 
                 OnItemAdded(current);
             }
@@ -621,12 +628,10 @@ namespace TorveLin.Shapes.IO
 		{
 			try
 			{
-				_LoadingThread.Join();
+				_LoadCompleted.WaitOne();
 			}
 			catch
 			{
-				// Thread already stopped due to cancellation or killed
-				// because the GeographicDataSources was disposed of.
 			}
 		}
 
@@ -1000,6 +1005,10 @@ namespace TorveLin.Shapes.IO
 				if (_LoadingThread != null && _LoadingThread.IsAlive && !_LoadingThread.Join(10000))
 				{
 					_LoadingThread.Abort();
+				}
+				else if (_LoadingThread == null)
+				{
+					_LoadCompleted.WaitOne(10000);
 				}
 			}
 			catch
