@@ -189,6 +189,31 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void WaitAndDisposeWaitForALoadOnTheThreadPool()
+		{
+			GeographicObject.PerformanceBias = PerformanceBias.Speed;
+			try
+			{
+				using (TempFolder folder = new TempFolder())
+				{
+					File.WriteAllText(folder.File("p.mif"), MifHeader + string.Concat(Enumerable.Repeat("Pline 500\n" + string.Concat(Enumerable.Repeat("10 50\n", 500)), 200)));
+
+					Assert.Equal(200, Load(new MapInfoFile(folder.File("p.mif"))).Count);
+
+					// Disposed while it loads, it has stopped loading when Dispose returns.
+					MapInfoFile source = new MapInfoFile(folder.File("p.mif"));
+					SpinWait.SpinUntil(() => source.IsLoading, 5000);
+					source.Dispose();
+					Assert.False(source.IsLoading);
+				}
+			}
+			finally
+			{
+				GeographicObject.PerformanceBias = PerformanceBias.Responsiveness;
+			}
+		}
+
+		[Fact]
 		public void ReadsProjectedCoordinatesInTheCoordSysOfTheMif()
 		{
 			using (TempFolder folder = new TempFolder())
