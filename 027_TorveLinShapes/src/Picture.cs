@@ -43,14 +43,18 @@ namespace TorveLin.Shapes
         private Boolean _IsProjectionLocked;
         /// <summary>
         /// Maps this picture's projected extent onto the image's own pixel grid. It is built on the
-        /// first paint where the view lies inside the picture and reused afterwards to find the
-        /// source rectangle.
+        /// first paint where the view lies inside the picture and reused to find the source
+        /// rectangle until the extent, projection or image changes.
         /// </summary>
         private GraphicsContext _scalarContext;
         /// <summary>
         /// Taken from a file name or a FileStream; used by ToString and Name.
         /// </summary>
         private String _FileName;
+        /// <summary>
+        /// Image file stream opened by this class for a world file image; closed on disposal.
+        /// </summary>
+        private Stream _ImageStream;
 
         #region Constructors
 
@@ -414,6 +418,7 @@ namespace TorveLin.Shapes
         /// </returns>
         protected override RectangleF CalculateProjectedExtent()
         {
+            this.ResetScalarContext();
             // Without tie points the extent is an empty rectangle rather than an error.
             if (this._cornerPoints == null || this._cornerPoints.Length == 0)
             {
@@ -521,7 +526,8 @@ namespace TorveLin.Shapes
         /// </param>
         protected override void Dispose(bool disposing)
         {
-            // On both paths the cached context, and the image if it is owned, are released.
+            // On both paths the cached context, the image if it is owned and the image file opened
+            // for a world file image are released.
             // Exceptions from their Dispose are swallowed and the fields are cleared regardless.
             // The tie points are cleared only on explicit disposal.
             this.ResetScalarContext();
@@ -539,6 +545,19 @@ namespace TorveLin.Shapes
                     {
                         this._Image = null;
                     }
+                }
+            }
+
+            if (this._ImageStream != null)
+            {
+                try
+                {
+                    this._ImageStream.Dispose();
+                }
+                catch { }
+                finally
+                {
+                    this._ImageStream = null;
                 }
             }
 
@@ -588,18 +607,22 @@ namespace TorveLin.Shapes
                 throw new FileNotFoundException("The world file for this image could not be found.");
             }
 
-            return OpenWorldFileImage(
-                new FileStream(
+            FileStream imageStream = new FileStream(
                     imageFileName,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                new FileStream(
+                    FileShare.Read);
+            Picture result;
+            using (FileStream worldStream = new FileStream(
                     tabfile,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                projection);
+                    FileShare.Read))
+            {
+                result = OpenWorldFileImage(imageStream, worldStream, projection);
+            }
+            result._ImageStream = imageStream;
+            return result;
         }
 
         public static Picture OpenWorldFileImage(String imageFileName, String worldFileName, Projection projection)
@@ -614,18 +637,22 @@ namespace TorveLin.Shapes
                 throw new FileNotFoundException("The world file for this image could not be found.");
             }
 
-            return OpenWorldFileImage(
-                new FileStream(
+            FileStream imageStream = new FileStream(
                     imageFileName,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                new FileStream(
+                    FileShare.Read);
+            Picture result;
+            using (FileStream worldStream = new FileStream(
                     worldFileName,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                projection);
+                    FileShare.Read))
+            {
+                result = OpenWorldFileImage(imageStream, worldStream, projection);
+            }
+            result._ImageStream = imageStream;
+            return result;
         }
 
         public static Picture OpenWorldFileImage(Stream imageStream, Stream worldStream, Projection projection)
@@ -634,7 +661,9 @@ namespace TorveLin.Shapes
             Image image = new Bitmap(imageStream);
             WorldFile world = new WorldFile(worldStream);
 
-            return OpenWorldFileImage(image, world, projection);
+            Picture result = OpenWorldFileImage(image, world, projection);
+            result._IsImageOwned = true;
+            return result;
         }
 
         /// <summary>
