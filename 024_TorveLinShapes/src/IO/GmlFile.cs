@@ -186,7 +186,7 @@ namespace TorveLin.Shapes.IO
       /// <returns>An XML reader to use when reading the file.</returns>
       public static XmlReader CreateXmlReader(string filePath)
       {
-         return CreateXmlReader(new FileStream(filePath, System.IO.FileMode.Open));
+         return CreateXmlReader(new FileStream(filePath, System.IO.FileMode.Open), true);
       }
 
       /// <summary>
@@ -196,7 +196,13 @@ namespace TorveLin.Shapes.IO
       /// <returns>An XML reader to use when reading the file.</returns>
       public static XmlReader CreateXmlReader(Stream stream)
       {
+         return CreateXmlReader(stream, false);
+      }
+
+      private static XmlReader CreateXmlReader(Stream stream, bool closeInput)
+      {
          XmlReaderSettings settings = new XmlReaderSettings();
+         settings.CloseInput = closeInput;
          settings.IgnoreComments = true;
          settings.IgnoreWhitespace = true;
          settings.CheckCharacters = false;
