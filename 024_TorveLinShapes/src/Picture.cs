@@ -57,6 +57,10 @@ namespace TorveLin.Shapes {
         /// </summary>
         /// <value>Null if the <see cref="Picture"/> was not created from a file.</value>
         private string _FileName;
+        /// <summary>
+        ///     Image file stream opened by this class for a world file image; closed on disposal.
+        /// </summary>
+        private Stream _ImageStream;
         #endregion
         #region Construction
 
@@ -368,6 +372,7 @@ namespace TorveLin.Shapes {
         /// </summary>
         /// <returns>A <see cref="RectangleF"/> representing the spatial extent of the <see cref="GeographicObject"/> based on its <see cref="Position"/>s and the provided <see cref="Projection"/> it is in.</returns>
         protected override RectangleF CalculateProjectedExtent() {
+            this.ResetScalarContext();
             if (this._cornerPoints == null || this._cornerPoints.Length == 0) { return RectangleF.Empty; }
             else { return this.Projection.ToRectangleF(this._cornerPoints); }
         }
@@ -423,6 +428,7 @@ namespace TorveLin.Shapes {
             // dispose of managed resources that the current instance holds on to
             this.ResetScalarContext();
             if (this._IsImageOwned && this._Image != null) { try { this._Image.Dispose(); } catch { } finally { this._Image = null; } }
+            if (this._ImageStream != null) { try { this._ImageStream.Dispose(); } catch { } finally { this._ImageStream = null; } }
 
             // reset to empty state
             if (disposing) { this._cornerPoints = null; }
@@ -467,18 +473,22 @@ namespace TorveLin.Shapes {
                 throw new FileNotFoundException("The world file for this image could not be found.");
             }
 
-            return OpenWorldFileImage(
-                new FileStream(
+            FileStream imageStream = new FileStream(
                     imageFileName,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                new FileStream(
+                    FileShare.Read);
+            Picture result;
+            using (FileStream worldStream = new FileStream(
                     tabfile,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                projection);
+                    FileShare.Read))
+            {
+                result = OpenWorldFileImage(imageStream, worldStream, projection);
+            }
+            result._ImageStream = imageStream;
+            return result;
         }
 
         public static Picture OpenWorldFileImage(String imageFileName, String worldFileName, Projection projection)
@@ -493,18 +503,22 @@ namespace TorveLin.Shapes {
                 throw new FileNotFoundException("The world file for this image could not be found.");
             }
 
-            return OpenWorldFileImage(
-                new FileStream(
+            FileStream imageStream = new FileStream(
                     imageFileName,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                new FileStream(
+                    FileShare.Read);
+            Picture result;
+            using (FileStream worldStream = new FileStream(
                     worldFileName,
                     FileMode.Open,
                     FileAccess.Read,
-                    FileShare.Read),
-                projection);
+                    FileShare.Read))
+            {
+                result = OpenWorldFileImage(imageStream, worldStream, projection);
+            }
+            result._ImageStream = imageStream;
+            return result;
         }
 
         public static Picture OpenWorldFileImage(Stream imageStream, Stream worldStream, Projection projection)
@@ -513,7 +527,9 @@ namespace TorveLin.Shapes {
             Image image = new Bitmap(imageStream);
             WorldFile world = new WorldFile(worldStream);
 
-            return OpenWorldFileImage(image, world, projection);
+            Picture result = OpenWorldFileImage(image, world, projection);
+            result._IsImageOwned = true;
+            return result;
         }
 
         /// <summary>
