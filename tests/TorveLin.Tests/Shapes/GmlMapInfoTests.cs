@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Xml;
 using TorveLin.Drawing.Styles;
 using TorveLin.Shapes;
 using TorveLin.Shapes.IO;
@@ -75,6 +76,31 @@ namespace TorveLin.Tests.Shapes
 				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(source[0]).Text);
 				Assert.Equal(2, Assert.IsType<Layer>(source[1]).Count);
 			}
+		}
+
+		[Fact]
+		public void AGmlFileReadByPathIsClosedWithItsReader()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				new GmlWriter(folder.File("a.gml"), new LabeledMarker(new Position(new Latitude(50), new Longitude(10)))).Save();
+
+				using (XmlReader reader = GmlFile.CreateXmlReader(folder.File("a.gml")))
+				{
+					reader.MoveToContent();
+					Assert.Equal("map", reader.LocalName);
+				}
+				File.WriteAllText(folder.File("a.gml"), "");
+			}
+		}
+
+		[Fact]
+		public void AGmlWriterWhoseFileFailedToOpenIsFinalizedQuietly()
+		{
+			// The runner dies if a finalizer throws, so passing the collection is the check.
+			Assert.Throws<DirectoryNotFoundException>(() => new GmlWriter(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "a.gml")));
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 		}
 
 		[Fact]

@@ -4,14 +4,21 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using TorveLin.Geodesy;
+using TorveLin.Projections;
 using TorveLin.Shapes;
 using TorveLin.Shapes.IO;
+using TorveLin.Tests.Drawing;
 using Xunit;
 
 namespace TorveLin.Tests.Shapes
 {
 	public class PictureGeoTiffTests
 	{
+		private static Position P(double latitude, double longitude)
+		{
+			return new Position(new Latitude(latitude), new Longitude(longitude));
+		}
+
 		private static Picture NewPicture()
 		{
 			return new Picture(new Bitmap(4, 4), new Position(new Latitude(50), new Longitude(10)), new Position(new Latitude(49), new Longitude(11)));
@@ -56,6 +63,55 @@ namespace TorveLin.Tests.Shapes
 				Picture picture = Picture.OpenWorldFileImage(folder.File("city.png"));
 
 				Assert.Equal(10 + 2 * 8.98315284119522E-06, picture.TiePoints[1].Longitude.DecimalDegrees, 9);
+			}
+		}
+
+		[Fact]
+		public void APictureOpenedWithItsWorldFileLetsGoOfBothFilesWhenDisposed()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				using (Bitmap image = new Bitmap(2, 2))
+				{
+					image.Save(folder.File("city.png"), ImageFormat.Png);
+				}
+				File.WriteAllText(folder.File("city.pgw"), "0.5\n0\n0\n-0.5\n10\n50\n");
+
+				Picture.OpenWorldFileImage(folder.File("city.png")).Dispose();
+				File.Move(folder.File("city.pgw"), folder.File("city.wld"));
+				Picture.OpenWorldFileImage(folder.File("city.png"), folder.File("city.wld"), null).Dispose();
+
+				File.WriteAllBytes(folder.File("city.png"), new byte[0]);
+				File.WriteAllBytes(folder.File("city.wld"), new byte[0]);
+			}
+		}
+
+		[Fact]
+		public void APictureMovedByItsTiePointsShowsItsNewPartOfTheView()
+		{
+			// The left half of the image is red and the right half blue.
+			Bitmap image = new Bitmap(20, 20);
+			using (Graphics graphics = Graphics.FromImage(image))
+			{
+				graphics.Clear(Color.Red);
+				graphics.FillRectangle(Brushes.Blue, 10, 0, 10, 20);
+			}
+			Picture picture = new Picture(image, P(10, 0), P(-10, 20));
+			GeographicRectangle view = new GeographicRectangle(2, 5, 8, -5);
+			using (Canvas canvas = new Canvas(Projection.Default, view, 60, 100))
+			{
+				canvas.Paint(picture);
+				Assert.Equal(Color.Red.ToArgb(), canvas.At(P(0, 5)).ToArgb());
+			}
+
+			// Moved 8 degrees west, the view now lies in the blue half.
+			picture.TiePoints[0] = P(10, -8);
+			picture.TiePoints[1] = P(-10, 12);
+			picture.ForceRecalculation();
+			using (Canvas canvas = new Canvas(Projection.Default, view, 60, 100))
+			{
+				canvas.Paint(picture);
+				Assert.Equal(Color.Blue.ToArgb(), canvas.At(P(0, 5)).ToArgb());
 			}
 		}
 
