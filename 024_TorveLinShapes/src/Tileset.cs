@@ -1037,6 +1037,7 @@ namespace TorveLin.Shapes
                         // request for retrieval here will start the
                         // loading thread
                         memoryTile = new Tile(this.Projection, Tile.LoadingTileImage, _CurrentZoomLevel, x, y);
+                        lock (_DefaultTileSyncRoot)
                         if (!_TilesToLoad.Contains(memoryTile))
                         {
                             _TilesToLoad.Add(memoryTile);
@@ -1270,7 +1271,9 @@ namespace TorveLin.Shapes
                     {
                         while (_TilesToLoad.Count > 0)
                         {
-                            Tile loadingTile = _TilesToLoad[0];
+                            Tile loadingTile;
+                            lock (_DefaultTileSyncRoot)
+                                loadingTile = _TilesToLoad[0];
                             if (loadingTile != null)
                             {
                                 if (GetMemoryTile(loadingTile.ZoomLevel, loadingTile.X, loadingTile.Y) == null)
@@ -1280,7 +1283,8 @@ namespace TorveLin.Shapes
                                     if (memoryTile != null)
                                         AddMemoryTile(loadingTile.ZoomLevel, memoryTile);
                                 }
-                                _TilesToLoad.RemoveAt(0);
+                                lock (_DefaultTileSyncRoot)
+                                    _TilesToLoad.RemoveAt(0);
                                 loadingTile.Dispose();
 
                                 if (GeographicObject.PerformanceBias == PerformanceBias.Responsiveness)
