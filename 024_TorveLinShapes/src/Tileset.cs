@@ -1466,9 +1466,9 @@ namespace TorveLin.Shapes
                 // no data to load just yet, data is too old.
                 return null;
             }
-            FileStream imageStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-            Image image = new Bitmap(imageStream).Clone() as Image;
-            imageStream.Close();
+            Image image;
+            using (FileStream imageStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                image = new Bitmap(imageStream).Clone() as Image;
             return new Tile(this.Projection, image, zoomLevel, x, y);
         }
     }
