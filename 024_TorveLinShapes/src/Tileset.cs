@@ -1467,8 +1467,21 @@ namespace TorveLin.Shapes
                 return null;
             }
             Image image;
-            using (FileStream imageStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
-                image = new Bitmap(imageStream).Clone() as Image;
+            try
+            {
+                using (FileStream imageStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    image = new Bitmap(imageStream).Clone() as Image;
+            }
+            catch (IOException)
+            {
+                // the file is gone or locked: no tile
+                return null;
+            }
+            catch (ArgumentException)
+            {
+                // the file is no image: no tile
+                return null;
+            }
             return new Tile(this.Projection, image, zoomLevel, x, y);
         }
     }
