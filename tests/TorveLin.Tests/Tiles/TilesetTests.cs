@@ -127,6 +127,16 @@ namespace TorveLin.Tests.Tiles
 		}
 
 		[Fact]
+		public void AJobAbortedBeforeAnyTileKeepsItsProjectedEndTime()
+		{
+			TilesetGenerator generator = new TilesetGenerator(Parameters());
+			generator.Abort();
+			TilesetGenerationStatus status = Generate(generator, null, new List<string>());
+			Assert.Equal(0, status.CompletedTileCount);
+			Assert.Equal(status.EndTime, status.GetRevisedEndTime());
+		}
+
+		[Fact]
 		public void TheGeneratedFolderOpensAsATilesetThatPaintsTheBox()
 		{
 			Generate(new TilesetGenerator(Parameters()), null, new List<string>());
@@ -174,6 +184,27 @@ namespace TorveLin.Tests.Tiles
 		}
 
 		[Fact]
+		public void TheTilesAreStillLoadedWhenOtherTileFilesAreNoImages()
+		{
+			Generate(new TilesetGenerator(Parameters()), null, new List<string>());
+			using (Tileset tiles = Tileset.Open(_Directory))
+			using (MapHost host = new MapHost())
+			{
+				tiles.HideTileGrid();
+				host.Map.ZoomTo(Covered);
+				// Every written tile of level 2 but the edge tile at 38°N 5°E is spoilt.
+				Point edge = host.Map.PixelAt(P(38, 5));
+				Rectangle kept = tiles.GetTileCoordinates(2, new RectangleF(host.Map.ProjectedAt(edge.X, edge.Y), new SizeF(1e-3f, 1e-3f)));
+				foreach (string file in Directory.GetFiles(_Directory, "2-*-*.png"))
+					if (Path.GetFileName(file) != "2-" + kept.Left + "-" + kept.Top + ".png")
+						File.WriteAllText(file, "no image");
+				// The loading thread passes the tiles it cannot read and draws the edge tile.
+				host.Map.Add(tiles);
+				MapHost.Until(delegate { return host.Map.ToBitmap().GetPixel(edge.X, edge.Y).ToArgb() == Color.Red.ToArgb(); });
+			}
+		}
+
+		[Fact]
 		public void EmptyAndSingleColourTilesAreWrittenWhenTheParametersAskForThem()
 		{
 			TilesetGenerationParameters parameters = Parameters();
@@ -215,6 +246,19 @@ namespace TorveLin.Tests.Tiles
 			File.WriteAllText(Path.Combine(_Directory, "_Tileset Configuration.xml"),
 				"<tileset><coverageExtent>0,0,1,1</coverageExtent><dataExtent>0,0,1,1</dataExtent><zoomLevelMinimum>40</zoomLevelMinimum></tileset>");
 			Assert.Throws<ArgumentOutOfRangeException>(() => Tileset.Open(_Directory));
+		}
+
+		[Fact]
+		public void ARejectedConfigurationCanBeWrittenAgainAndOpened()
+		{
+			Generate(new TilesetGenerator(Parameters()), null, new List<string>());
+			string file = Path.Combine(_Directory, "_Tileset Configuration.xml"), saved = File.ReadAllText(file);
+			File.WriteAllText(file, saved.Replace("<zoomLevelMinimum>1<", "<zoomLevelMinimum>40<"));
+			Assert.Throws<ArgumentOutOfRangeException>(() => Tileset.Open(_Directory));
+			// The rejected file is closed, so it can be set right at once.
+			File.WriteAllText(file, saved);
+			using (Tileset tiles = Tileset.Open(_Directory))
+				Assert.Equal(1, tiles.MinimumZoomLevel);
 		}
 
 		[Fact]
