@@ -607,22 +607,7 @@ namespace TorveLin.Shapes
                 throw new FileNotFoundException("The world file for this image could not be found.");
             }
 
-            FileStream imageStream = new FileStream(
-                    imageFileName,
-                    FileMode.Open,
-                    FileAccess.Read,
-                    FileShare.Read);
-            Picture result;
-            using (FileStream worldStream = new FileStream(
-                    tabfile,
-                    FileMode.Open,
-                    FileAccess.Read,
-                    FileShare.Read))
-            {
-                result = OpenWorldFileImage(imageStream, worldStream, projection);
-            }
-            result._ImageStream = imageStream;
-            return result;
+            return OpenWorldFileImage(imageFileName, tabfile, projection);
         }
 
         public static Picture OpenWorldFileImage(String imageFileName, String worldFileName, Projection projection)
