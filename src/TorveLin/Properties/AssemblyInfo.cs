@@ -4,7 +4,7 @@ using System.Resources;
 using System.Runtime.InteropServices;
 using TorveLin.Licensing;
 
-// The one set of assembly attributes of the library (those of parts 024 and 027 that can stand together).
+// The one set of assembly attributes of the library.
 [assembly: AssemblyTitle("TorveLin.dll")]
 [assembly: AssemblyDescription("A library for geographic mapping.")]
 [assembly: AssemblyCompany("Northwind Cartography")]

@@ -9,7 +9,7 @@ namespace TorveLin.Tests.Gauges
 {
 	/// <summary>
 	/// A gauge showing signal bars side by side. SignalBar's InvokeResize and
-	/// InvokePaint are internal (meant for a signal-bar control, which exists in no part), so they are
+	/// InvokePaint are internal (meant for a signal-bar control, which the library does not have), so they are
 	/// reached by reflection here.
 	/// </summary>
 	internal sealed class SignalBarGauge : Gauge
