@@ -10,7 +10,6 @@
 namespace TorveLin.Projections
 {
     using System;
-    using PI = System.Double;
 
     /// <summary>
     /// The lambert conformal conic projection.
@@ -25,7 +24,7 @@ namespace TorveLin.Projections
         /// the radius formula and also multiplies longitude, c scales that radius, and rho0 is the
         /// radius at the center latitude, which sets where y = 0 falls.
         /// </summary>
-        private PI rho0, n, c;
+        private double rho0, n, c;
 
         /// <summary>
         /// Gets the first standard parallel for this projection
@@ -354,7 +353,7 @@ namespace TorveLin.Projections
             // IsEllipse and Ellipsoid values.
             base.Initialize();
 
-            PI sinphi, cosphi;
+            double sinphi, cosphi;
             Boolean secant;
 
             // compute the center
@@ -397,7 +396,7 @@ namespace TorveLin.Projections
             // tangent n above is kept.
             secant = Math.Abs(phi1 - phi2) >= EPS10;
 
-            PI ml1, m1;
+            double ml1, m1;
             if (IsEllipse)
             {
                 // Ellipsoid branch: ml1 and m1 are the Msmall and Tsmall values at phi1, and both
@@ -459,7 +458,7 @@ namespace TorveLin.Projections
 
             // rho is the radius from the cone apex. It is zero at an allowed pole; otherwise it is
             // c * Tsmall^n on the ellipsoid or c * tan(FORTPI + Phi/2)^(-n) on the sphere.
-            PI rho;
+            double rho;
             // A pole is accepted as the apex only on the side matching the sign of n. For example,
             // with n > 0 a latitude of -90 degrees gives Phi * n < 0 and is rejected.
             if (Math.Abs(Math.Abs(lp.Phi) - HALFPI) < EPS10)
@@ -496,7 +495,7 @@ namespace TorveLin.Projections
             xy.X /= ScaleAtOrigin;
             xy.Y /= ScaleAtOrigin;
 
-            PI rho;
+            double rho;
             // xy.Y is replaced by rho0 - y inside the argument list before Hypotenuse runs. rho is
             // therefore the radius from the apex, and xy.Y keeps that form for the atan2 below.
             if ((rho = ProjectorMath.Hypotenuse(xy.X, xy.Y = rho0 - xy.Y)) != 0.0)

@@ -10,7 +10,6 @@
 namespace TorveLin.Projections
 {
     using System;
-    using PI = System.Double;
 
     /// <summary>
     /// The oblique stereographic alternative projection.
@@ -82,7 +81,7 @@ namespace TorveLin.Projections
         /// its sine and cosine, and R2 is twice the radius GaussInit returns. Both procedures read
         /// all four on every call.
         /// </summary>
-        private PI phic0, /// <summary>Gaussian latitude of the center</summary>
+        private double phic0, /// <summary>Gaussian latitude of the center</summary>
                    cosc0, /// <summary>Cosign central point</summary>
                    sinc0, /// <summary>Sign central point</summary>
                    R2; /// <summary>Radius</summary>
@@ -203,7 +202,7 @@ namespace TorveLin.Projections
             base.Initialize();
 
             // GaussInit fills Rq through ref; zero is only its starting value.
-            PI Rq = 0.0;
+            double Rq = 0.0;
 
             en = ProjectorMath.GaussInit(e, phi0, ref phic0, ref Rq);
             sinc0 = Math.Sin(phic0);
@@ -236,14 +235,14 @@ namespace TorveLin.Projections
             lp = ProjectorMath.Gauss(lp, en);
 
             // ldln is cos(Phi), sinp is sin(Phi) and cosp is cos(Lam).
-            PI ldln = Math.Cos(lp.Phi), 
+            double ldln = Math.Cos(lp.Phi), 
                sinp = Math.Sin(lp.Phi), 
                cosp = Math.Cos(lp.Lam);
 
             // The denominator is 1 plus the cosine of the angle from the center. At the center
             // (Phi = phic0, Lam = 0) it is 1 + sinc0² + cosc0² = 2, so A = k0 * Rq and both X and
             // Y come out 0. At the point opposite the center the denominator reaches 0.
-            PI A = k0 * R2 / (1.0 + sinc0 * sinp + cosc0 * ldln * cosp);
+            double A = k0 * R2 / (1.0 + sinc0 * sinp + cosc0 * ldln * cosp);
             xy.X = A * ldln * Math.Sin(lp.Lam);
             xy.Y = A * (cosc0 * sinp - sinc0 * ldln * cosp);
             
@@ -263,14 +262,14 @@ namespace TorveLin.Projections
             xy.X /= k0;
             xy.Y /= k0;
 
-            PI xp;
+            double xp;
             // xp is the distance from the origin. The origin is handled separately because the
             // latitude formula divides by xp.
             if ((xp = ProjectorMath.Hypotenuse(xy.X, xy.Y)) > 0.0)
             {
                 // c is the angle from the center on the sphere, 2 * atan2(xp, R2). For example, xp
                 // = R2 gives c = 2 * atan(1), a quarter turn.
-                PI c = 2.0 * Math.Atan2(xp, R2),
+                double c = 2.0 * Math.Atan2(xp, R2),
                    sinc = Math.Sin(c),
                    cosc = Math.Cos(c);
 
