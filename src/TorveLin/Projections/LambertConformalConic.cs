@@ -508,10 +508,10 @@ namespace TorveLin.Projections
                     xy.X = -xy.X;
                     xy.Y = -xy.Y;
                 }
-                // Latitude comes from (rho / c)^(1/n) through ProjectorMath.SecondStandardParallel
+                // Latitude comes from (rho / c)^(1/n) through ProjectorMath.InverseTsmall
                 // on the ellipsoid, and from 2 * atan((c / rho)^(1/n)) - HALFPI on the sphere.
                 if (IsEllipse)
-                    lp.Phi = ProjectorMath.SecondStandardParallel(
+                    lp.Phi = ProjectorMath.InverseTsmall(
                         Math.Pow(rho / c, 1.0 / n), Ellipsoid.Eccentricity);
                 else lp.Phi = 2.0 * Math.Atan(Math.Pow(c / rho, 1.0 / n)) - HALFPI;
                 // Dividing by n undoes the longitude scaling applied in ProjectAll.

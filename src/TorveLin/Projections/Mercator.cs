@@ -168,7 +168,7 @@ namespace TorveLin.Projections
 
             xy.X = ScaleAtOrigin * lp.Lam;
             // y = −k ln(Tsmall(φ, sin φ, e)). DeprojectEllipse undoes this by passing exp(−y / k)
-            // to SecondStandardParallel.
+            // to InverseTsmall.
             xy.Y = -ScaleAtOrigin * Math.Log(ProjectorMath.Tsmall(lp.Phi, Math.Sin(lp.Phi), this.Ellipsoid.Eccentricity));
 
             return xy;
@@ -189,7 +189,7 @@ namespace TorveLin.Projections
         {
             PointD lp = PointD.Empty;
 
-            lp.Phi = ProjectorMath.SecondStandardParallel(Math.Exp(-xy.Y / ScaleAtOrigin), this.Ellipsoid.Eccentricity);
+            lp.Phi = ProjectorMath.InverseTsmall(Math.Exp(-xy.Y / ScaleAtOrigin), this.Ellipsoid.Eccentricity);
             // λ = x / k, undoing the forward scaling.
             lp.Lam = xy.X / ScaleAtOrigin;
 

@@ -62,7 +62,7 @@ namespace TorveLin.Projections
 			double q = Math.Exp(-b * v / a), s = (q - 1 / q) / 2, t = (q + 1 / q) / 2, vv = Math.Sin(b * u / a);
 			double uu = (vv * g0c + s * g0s) / t;
 			double tt = Math.Pow(h / Math.Sqrt((1 + uu) / (1 - uu)), 1 / b);
-			return new PointD(-Math.Atan2(s * g0c - vv * g0s, Math.Cos(b * u / a)) / b - lamOffset, ProjectorMath.SecondStandardParallel(tt, e));
+			return new PointD(-Math.Atan2(s * g0c - vv * g0s, Math.Cos(b * u / a)) / b - lamOffset, ProjectorMath.InverseTsmall(tt, e));
 		}
 
 		public override ProjectionSuitability Suitability

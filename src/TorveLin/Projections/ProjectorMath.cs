@@ -50,7 +50,7 @@ namespace TorveLin.Projections
 		}
 
 		/// <summary>The latitude whose <see cref="Tsmall"/> is <paramref name="ts"/> (iterated).</summary>
-		internal static double SecondStandardParallel(double ts, double e)
+		internal static double InverseTsmall(double ts, double e)
 		{
 			double phi = HALFPI - 2 * Math.Atan(ts);
 			for (int i = 0; i < 30; i++) {

@@ -72,7 +72,7 @@ namespace TorveLin.Projections
 		{
 			bool south = Mode == ProjectionAspect.SouthPolar;
 			double rho = ProjectorMath.Hypotenuse(xy.X, xy.Y);
-			double phi = ProjectorMath.SecondStandardParallel(rho / kp, e);
+			double phi = ProjectorMath.InverseTsmall(rho / kp, e);
 			return new PointD(ProjectorMath.SafeAtan2(xy.X, south ? xy.Y : -xy.Y), south ? -phi : phi);
 		}
 
