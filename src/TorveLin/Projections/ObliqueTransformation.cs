@@ -409,21 +409,21 @@ namespace TorveLin.Projections
 
         /// <summary>
         /// Rotates the point into coordinates about the pole (lamp, phip), then projects it with
-        /// the wrapped projection. Here cosphi holds the cosine of longitude, while sinphi and
-        /// cosphi2 hold the sine and cosine of latitude.
+        /// the wrapped projection. Here coslam holds the cosine of longitude, while sinphi and
+        /// cosphi hold the sine and cosine of latitude.
         /// </summary>
         private PointD ProjectOblique(PointD lp)
         {
-            double cosphi = Math.Cos(lp.Lam);
+            double coslam = Math.Cos(lp.Lam);
             double sinphi = Math.Sin(lp.Phi);
-            double cosphi2 = Math.Cos(lp.Phi);
+            double cosphi = Math.Cos(lp.Phi);
 
             // Longitude in the rotated frame plus lamp, normalised by AdjustLongitude before the
             // inner projection sees it.
             lp.Lam = ProjectorMath.AdjustLongitude(
-                ProjectorMath.SafeAtan2(cosphi2 * Math.Sin(lp.Lam), sphip * cosphi2 * cosphi + cphip * sinphi) + this.lamp);
+                ProjectorMath.SafeAtan2(cosphi * Math.Sin(lp.Lam), sphip * cosphi * coslam + cphip * sinphi) + this.lamp);
 
-            lp.Phi = ProjectorMath.SafeAsin(sphip * sinphi - cphip * cosphi2 * cosphi);
+            lp.Phi = ProjectorMath.SafeAsin(sphip * sinphi - cphip * cosphi * coslam);
 
             return this._projection.Project(lp);
         }
@@ -441,15 +441,15 @@ namespace TorveLin.Projections
             {
                 // The lamp shift is done inside the Cos call, so the later Sin(lp.Lam) also sees
                 // the shifted longitude.
-                double cosphi = Math.Cos(lp.Lam -= lamp);
+                double coslam = Math.Cos(lp.Lam -= lamp);
                 double sinphi = Math.Sin(lp.Phi);
-                double cosphi2 = Math.Cos(lp.Phi);
+                double cosphi = Math.Cos(lp.Phi);
 
-                lp.Phi = ProjectorMath.SafeAsin(sphip * sinphi + cphip * cosphi2 * cosphi);
-                // Uses sinphi and cosphi2, which were taken from the latitude before lp.Phi was
+                lp.Phi = ProjectorMath.SafeAsin(sphip * sinphi + cphip * cosphi * coslam);
+                // Uses sinphi and cosphi, which were taken from the latitude before lp.Phi was
                 // overwritten on the step above; swapping these two steps would feed the new
                 // latitude into the longitude.
-                lp.Lam = ProjectorMath.SafeAtan2(cosphi2 * Math.Sin(lp.Lam), sphip * cosphi2 * cosphi - cphip * sinphi);
+                lp.Lam = ProjectorMath.SafeAtan2(cosphi * Math.Sin(lp.Lam), sphip * cosphi * coslam - cphip * sinphi);
             }
 
             return lp;
@@ -458,18 +458,18 @@ namespace TorveLin.Projections
 
         /// <summary>
         /// Same rotation as ProjectOblique with phip = 0 substituted, so sphip drops out and cphip
-        /// is 1. Note that cosphi2 here holds the cosine of longitude.
+        /// is 1. Note that coslam here holds the cosine of longitude.
         /// </summary>
         private PointD ProjectTransverse(PointD lp)
         {
             double cosphi = Math.Cos(lp.Phi);
-            double cosphi2 = Math.Cos(lp.Lam) /*coslam*/;
+            double coslam = Math.Cos(lp.Lam);
 
             lp.Lam =
                 ProjectorMath.AdjustLongitude(
                 ProjectorMath.SafeAtan2(cosphi * Math.Sin(lp.Lam), Math.Sin(lp.Phi)) + lamp);
 
-            lp.Phi = ProjectorMath.SafeAsin(-cosphi * cosphi2);
+            lp.Phi = ProjectorMath.SafeAsin(-cosphi * coslam);
 
             return this._projection.Project(lp);
         }
@@ -484,12 +484,12 @@ namespace TorveLin.Projections
 
             if (!Double.IsNaN(lp.Lam))
             {
-                double cosphi = Math.Cos(lp.Lam -= lamp);
+                double coslam = Math.Cos(lp.Lam -= lamp);
                 double sinphi = Math.Sin(lp.Phi);
-                double cosphi2 = Math.Cos(lp.Phi);
+                double cosphi = Math.Cos(lp.Phi);
 
-                lp.Phi = ProjectorMath.SafeAsin(cosphi2 * cosphi);
-                lp.Lam = ProjectorMath.SafeAtan2(cosphi2 * Math.Sin(lp.Lam), -sinphi);
+                lp.Phi = ProjectorMath.SafeAsin(cosphi * coslam);
+                lp.Lam = ProjectorMath.SafeAtan2(cosphi * Math.Sin(lp.Lam), -sinphi);
             }
 
             return lp;
