@@ -234,17 +234,17 @@ namespace TorveLin.Projections
             // sphere coordinates.
             lp = ProjectorMath.Gauss(lp, en);
 
-            // ldln is cos(Phi), sinp is sin(Phi) and cosp is cos(Lam).
-            double ldln = Math.Cos(lp.Phi), 
+            // cosphi is cos(Phi), sinp is sin(Phi) and coslam is cos(Lam).
+            double cosphi = Math.Cos(lp.Phi), 
                sinp = Math.Sin(lp.Phi), 
-               cosp = Math.Cos(lp.Lam);
+               coslam = Math.Cos(lp.Lam);
 
             // The denominator is 1 plus the cosine of the angle from the center. At the center
             // (Phi = phic0, Lam = 0) it is 1 + sinc0² + cosc0² = 2, so A = k0 * Rq and both X and
             // Y come out 0. At the point opposite the center the denominator reaches 0.
-            double A = k0 * R2 / (1.0 + sinc0 * sinp + cosc0 * ldln * cosp);
-            xy.X = A * ldln * Math.Sin(lp.Lam);
-            xy.Y = A * (cosc0 * sinp - sinc0 * ldln * cosp);
+            double A = k0 * R2 / (1.0 + sinc0 * sinp + cosc0 * cosphi * coslam);
+            xy.X = A * cosphi * Math.Sin(lp.Lam);
+            xy.Y = A * (cosc0 * sinp - sinc0 * cosphi * coslam);
             
             return xy;
         }
