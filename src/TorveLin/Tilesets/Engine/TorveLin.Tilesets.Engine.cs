@@ -381,7 +381,7 @@ namespace TorveLin.Tilesets.Engine
 		}
 
 		private void GenerateZoomLevel(Matrix tileReverseTransform, GeographicObject data, string tilesetDirectory,
-			int zoomLevel, int tileSize, Rectangle tileGridRectangle, IList<string> defalutTileNames, IList<string> defaultedTiles)
+			int zoomLevel, int tileSize, Rectangle tileGridRectangle, IList<string> defaultTileNames, IList<string> defaultedTiles)
 		{
 			// Number of tiles along one side of a section. Sections are square in tiles, except at
 			// the right and bottom edges of the grid.
@@ -416,7 +416,7 @@ namespace TorveLin.Tilesets.Engine
 
 					// get the pre-analyzed tiles in this tile grid extent
 					IList<Tile> tiles = GenerateTileSection(data, tileGridSection, tileReverseTransform, zoomLevel, tileSize,
-						defalutTileNames, defaultedTiles, _blankTileSearch, _monotoneTileSearch);
+						defaultTileNames, defaultedTiles, _blankTileSearch, _monotoneTileSearch);
 
 					// reclaim the temporary images created for the section
 					GC.Collect();
@@ -811,18 +811,18 @@ namespace TorveLin.Tilesets.Engine
 			{
 				// The key is the decimal string of the ARGB integer. It names the default image,
 				// and its position in defaultTileNames identifies that image.
-				string fillColorHex = fillColor.ToString();
-				if (!defaultTileNames.Contains(fillColorHex))
+				string fillColorKey = fillColor.ToString();
+				if (!defaultTileNames.Contains(fillColorKey))
 				{
-					defaultTileNames.Add(fillColorHex);
+					defaultTileNames.Add(fillColorKey);
 					// A default image is written only the first time a colour is seen. The tile
 					// itself serves as the shared image for every later tile of that colour.
-					tileImage.Save(Path.Combine(this._tilesetDirectory, String.Format("_Default{0}.png", fillColorHex)), System.Drawing.Imaging.ImageFormat.Png);
+					tileImage.Save(Path.Combine(this._tilesetDirectory, String.Format("_Default{0}.png", fillColorKey)), System.Drawing.Imaging.ImageFormat.Png);
 				}
-				int defaultColorType = defaultTileNames.IndexOf(fillColorHex);
+				int defaultColorIndex = defaultTileNames.IndexOf(fillColorKey);
 				// Each entry is the tile name and the index of its default colour, separated by a
 				// comma. GenerateZoomLevel derives the monotone count from this list's length.
-				defaultedTiles.Add(String.Format("{0},{1}", Tile.GetTileNameString(zoomLevel, tileX, tileY), defaultColorType));
+				defaultedTiles.Add(String.Format("{0},{1}", Tile.GetTileNameString(zoomLevel, tileX, tileY), defaultColorIndex));
 			}
 			return isMonotoneTile;
 		}
