@@ -118,7 +118,7 @@ namespace TorveLin
 
 		public override String ToString()
 		{
-			return ToString("G", (IFormatProvider)CultureInfo.CurrentCulture);
+			return ToString("G", CultureInfo.CurrentCulture);
 		}
 
 		#endregion
@@ -219,8 +219,8 @@ namespace TorveLin
 			CultureInfo culture = formatProvider as CultureInfo ?? CultureInfo.CurrentCulture;
 			return String.Format(
 				"{0} East" + culture.TextInfo.ListSeparator + " {1} North",
-				this.Easting.ToString(format, (IFormatProvider)formatProvider),
-				this.Northing.ToString(format, (IFormatProvider)formatProvider));
+				this.Easting.ToString(format, formatProvider),
+				this.Northing.ToString(format, formatProvider));
 		}
 
 		#endregion

@@ -44,7 +44,7 @@ public class TilesetGenerationStatus
 	public double
 	GetTilesPerSecond()
 	{
-		return	((double)_tileCountCompleted) / GetRunningTime().TotalSeconds;
+		return	_tileCountCompleted / GetRunningTime().TotalSeconds;
 	}
 
 	public TimeSpan

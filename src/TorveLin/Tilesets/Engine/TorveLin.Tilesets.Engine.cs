@@ -477,7 +477,7 @@ namespace TorveLin.Tilesets.Engine
 
 			// The whole section is painted once into a single image that is tileSize pixels per
 			// grid cell. This avoids painting the data separately for each tile.
-			Rectangle stitchGridExtent = new Rectangle(0, 0, (int)tileGridSection.Width * tileSize, (int)tileGridSection.Height * tileSize);
+			Rectangle stitchGridExtent = new Rectangle(0, 0, tileGridSection.Width * tileSize, tileGridSection.Height * tileSize);
 			GraphicsContext context = new GraphicsContext(data.Projection, GraphicsSettings.HighQuality, tileGridExtent, stitchGridExtent,
 				Color.Transparent, Angle.Empty, default(PaintReason), false);
 			GraphicsContext.InvokePaintStarted(context);
@@ -500,7 +500,7 @@ namespace TorveLin.Tilesets.Engine
 							// Drawing the section image at a negative offset places the tile at
 							// column x, row y into the tile-sized bitmap, and the rest is clipped
 							// away.
-							g.DrawImage(context.ProjectedImage, -x * (Int32)tileSize, -y * (Int32)tileSize);
+							g.DrawImage(context.ProjectedImage, -x * tileSize, -y * tileSize);
 						}
 
 						// monotone images aren't added to the final tileset
