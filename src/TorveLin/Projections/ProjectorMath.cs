@@ -32,8 +32,7 @@ namespace TorveLin.Projections
 		{
 			if (Math.Abs(lam) <= Math.PI + 1e-12)
 				return lam;
-			lam = Math.IEEERemainder(lam, 2 * Math.PI);
-			return lam;
+			return Math.IEEERemainder(lam, 2 * Math.PI);
 		}
 
 		/// <summary>m = cos φ / √(1 − e² sin² φ).</summary>
