@@ -1067,52 +1067,52 @@ namespace TorveLin.Projections {
 		/// </summary>
 		/// <param name="writer">The XmlWriter stream to which the object is serialized. </param>
 		public void WriteXml(XmlWriter writer) {
-			writer.WriteStartElement("torvelin", Xml.ProjectionElement, "http://www.projection-library.example/gml");
-			writer.WriteAttributeString("torvelin", Xml.ProjectionTypeAttribute, "http://www.projection-library.example/gml", GetType().FullName);
+			writer.WriteStartElement(Xml.Prefix, Xml.ProjectionElement, Xml.Namespace);
+			writer.WriteAttributeString(Xml.Prefix, Xml.ProjectionTypeAttribute, Xml.Namespace, GetType().FullName);
 
-			writer.WriteElementString("torvelin", Xml.NameElement, "http://www.projection-library.example/gml", _name);
+			writer.WriteElementString(Xml.Prefix, Xml.NameElement, Xml.Namespace, _name);
 
-			writer.WriteStartElement("torvelin", Xml.TransverseLatitudeElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.TransverseLatitudeElement, Xml.Namespace);
 			_referenceParallel.WriteXml(writer);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.FirstStandardParallelElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.FirstStandardParallelElement, Xml.Namespace);
 			_firstStandardParallel.WriteXml(writer);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.SecondStandardParallelElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.SecondStandardParallelElement, Xml.Namespace);
 			_secondStandardParallel.WriteXml(writer);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.CenterLatitudeElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.CenterLatitudeElement, Xml.Namespace);
 			_centerLatitude.WriteXml(writer);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.CenterLongtudeElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.CenterLongtudeElement, Xml.Namespace);
 			_centerLongitude.WriteXml(writer);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.FalseEastingElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.FalseEastingElement, Xml.Namespace);
 			_falseEasting.WriteXml(writer);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.FalseNorthingElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.FalseNorthingElement, Xml.Namespace);
 			_falseNorthing.WriteXml(writer);
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.ScaleElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.ScaleElement, Xml.Namespace);
 			writer.WriteString(_scale.ToString("G15", CultureInfo.InvariantCulture));
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.AzimuthElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.AzimuthElement, Xml.Namespace);
 			writer.WriteString(_azimuth.ToString("G15", CultureInfo.InvariantCulture));
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.EllipsoidEPSGNumberElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.EllipsoidEPSGNumberElement, Xml.Namespace);
 			writer.WriteString(_ellipsoid.EPSGNumber.ToString());
 			writer.WriteEndElement();
 
-			writer.WriteStartElement("torvelin", Xml.AllowOverangeElement, "http://www.projection-library.example/gml");
+			writer.WriteStartElement(Xml.Prefix, Xml.AllowOverangeElement, Xml.Namespace);
 			writer.WriteString(_allowOverrange.ToString());
 			writer.WriteEndElement();
 
