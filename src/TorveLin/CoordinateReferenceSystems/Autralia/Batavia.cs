@@ -40,7 +40,7 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 					new Longitude(110d),
 					new Distance(3900000d, DistanceUnit.Meters),
 					new Distance(900000d, DistanceUnit.Meters),
-					(double)0.997000,
+					0.997000,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
 				"Batavia / NEIEZ"
@@ -55,7 +55,7 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 					new Longitude(109d),
 					new Distance(500000d, DistanceUnit.Meters),
 					new Distance(10000000d, DistanceUnit.Meters),
-					(double)0.999600,
+					0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
 				"Batavia / TM 109 SE"
@@ -70,7 +70,7 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 					new Longitude(105d),
 					new Distance(500000d, DistanceUnit.Meters),
 					new Distance(10000000d, DistanceUnit.Meters),
-					(double)0.999600,
+					0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
 				"Batavia / UTM zone 48S"
@@ -85,7 +85,7 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 					new Longitude(111d),
 					new Distance(500000d, DistanceUnit.Meters),
 					new Distance(10000000d, DistanceUnit.Meters),
-					(double)0.999600,
+					0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
 				"Batavia / UTM zone 49S"
@@ -100,7 +100,7 @@ namespace TorveLin.CoordinateReferenceSystems.Autralia {
 					new Longitude(117d),
 					new Distance(500000d, DistanceUnit.Meters),
 					new Distance(10000000d, DistanceUnit.Meters),
-					(double)0.999600,
+					0.999600,
 					Ellipsoid.FromEPSGNumber(7004)		
 				),
 				"Batavia / UTM zone 50S"

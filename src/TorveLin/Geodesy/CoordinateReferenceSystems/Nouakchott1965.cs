@@ -9,7 +9,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
     [IsEpsgTypeAttribute(true)]
     public static class Nouakchott1965
     {
-        [EPSGNumberAttribute((Int32)15709)]
+        [EPSGNumberAttribute(15709)]
         public readonly static CoordinateSystemTransformation Variant01 = new CoordinateSystemTransformation(15709, GeographicCoordinateSystem.FromEPSGNumber(4680), "Nouakchott 1965 to WGS 84 (1)", new Double[] {124.5d, -63.5d, -281d, 0d, 0d, 0d, 0d});
     }
     #pragma warning restore 1591
