@@ -420,8 +420,8 @@ namespace TorveLin.Geodesy
 
 			for (int index = 0; index < positions3d.Length; ++index)
 			{
-				positions[index] = new Position(((Position)positions3d[index]).Latitude,
-					((Position)positions3d[index]).Longitude);
+				positions[index] = new Position(positions3d[index].Latitude,
+					positions3d[index].Longitude);
 			}
 
 			return positions;
