@@ -543,7 +543,7 @@ namespace TorveLin.Geodesy
             {
                 case ZoneLetter.C:
                     // In band C only row A gets a cycle added; rows B onward stay in cycle 0.
-                    northingBand = ((int)rl < (int)RowLetter.B) ? 1 : 0;
+                    northingBand = (rl < RowLetter.B) ? 1 : 0;
                     break;
                 case ZoneLetter.D:
                     northingBand = 1;
@@ -553,28 +553,28 @@ namespace TorveLin.Geodesy
                     break;
                 case ZoneLetter.F:
                     // Band F: rows A-G belong to cycle 2, and rows H onward to cycle 1.
-                    northingBand = (((int)rl < (int)RowLetter.H) ? 2 : 1);
+                    northingBand = ((rl < RowLetter.H) ? 2 : 1);
                     break;
                 case ZoneLetter.G:
                     northingBand = 2;
                     break;
                 case ZoneLetter.H:
                     // Band H: rows A-E take cycle 3, and rows F onward cycle 2.
-                    northingBand = (((int)rl < (int)RowLetter.F) ? 3 : 2);
+                    northingBand = ((rl < RowLetter.F) ? 3 : 2);
                     break;
                 case ZoneLetter.J:
                     northingBand = 3;
                     break;
                 case ZoneLetter.K:
                     // Band K: rows A-C take cycle 4, and later rows cycle 3.
-                    northingBand = (((int)rl < (int)RowLetter.D) ? 4 : 3);
+                    northingBand = ((rl < RowLetter.D) ? 4 : 3);
                     break;
                 case ZoneLetter.L:
                     northingBand = (4);
                     break;
                 case ZoneLetter.M:
                     // Band M: only row A takes cycle 5; every other row takes cycle 4.
-                    northingBand = (((int)rl < (int)RowLetter.B) ? 5 : 4);
+                    northingBand = ((rl < RowLetter.B) ? 5 : 4);
                     break;
                 case ZoneLetter.N:
                     // From N onward the cycle count starts again at 0.
@@ -585,14 +585,14 @@ namespace TorveLin.Geodesy
                     break;
                 case ZoneLetter.Q:
                     // Band Q: rows A-G take cycle 1, and rows H onward cycle 0.
-                    northingBand = (((int)rl < (int)RowLetter.H) ? 1 : 0);
+                    northingBand = ((rl < RowLetter.H) ? 1 : 0);
                     break;
                 case ZoneLetter.R:
                     northingBand = (1);
                     break;
                 case ZoneLetter.S:
                     // Band S: rows A-E take cycle 2, and rows F onward cycle 1.
-                    northingBand = (((int)rl < (int)RowLetter.F) ? 2 : 1);
+                    northingBand = ((rl < RowLetter.F) ? 2 : 1);
                     break;
                 case ZoneLetter.T:
                     northingBand = (2);
@@ -600,7 +600,7 @@ namespace TorveLin.Geodesy
                 case ZoneLetter.U:
                     // Band U: rows A-C take cycle 3 and later rows cycle 2; the worked northing
                     // example below uses this case.
-                    northingBand = (((int)rl < (int)RowLetter.D) ? 3 : 2);
+                    northingBand = ((rl < RowLetter.D) ? 3 : 2);
                     break;
                 case ZoneLetter.V:
                     northingBand = 3;
@@ -610,7 +610,7 @@ namespace TorveLin.Geodesy
                     break;
                 case ZoneLetter.X:
                     // Band X: rows below Q take cycle 4, and later rows cycle 3.
-                    northingBand = (((int)rl < (int)RowLetter.Q) ? 4 : 3);
+                    northingBand = ((rl < RowLetter.Q) ? 4 : 3);
                     break;
             }
 
@@ -879,7 +879,7 @@ namespace TorveLin.Geodesy
         {
             // Letters ordered before N are passed as true to Common.UTM, the same flag
             // UniversalTransverseMercatorCoordinate.GetProjection derives from a position.
-            return Common.UTM(((int)_zoneLetter < (int)ZoneLetter.N),
+            return Common.UTM((_zoneLetter < ZoneLetter.N),
                 _zoneNumber, Ellipsoid.Default);
         }
         /// <summary>
@@ -893,7 +893,7 @@ namespace TorveLin.Geodesy
         public TransverseMercator GetProjection(Ellipsoid ellipsoid)
         {
             // Same zone rule as GetProjection() but with the caller's ellipsoid.
-            return Common.UTM(((int)_zoneLetter < (int)ZoneLetter.N),
+            return Common.UTM((_zoneLetter < ZoneLetter.N),
                 _zoneNumber, ellipsoid);
         }
         /// <summary>
