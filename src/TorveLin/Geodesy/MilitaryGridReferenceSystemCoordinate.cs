@@ -720,14 +720,14 @@ namespace TorveLin.Geodesy
         {
             // Goes through the static Parse, so malformed text throws FormatException in the same
             // way; each parsed field is then copied into this instance.
-            var temp = Parse(mgrsRepresenation, resolution, orientation);
-            this._coordinate = temp._coordinate;
-            this._gridColumn = temp._gridColumn;
-            this._gridRow = temp._gridRow;
-            this._resolution = temp._resolution;
-            this._zoneLetter = temp._zoneLetter;
-            this._zoneNumber = temp._zoneNumber;
-            this._orientation = temp._orientation;
+            var parsed = Parse(mgrsRepresenation, resolution, orientation);
+            this._coordinate = parsed._coordinate;
+            this._gridColumn = parsed._gridColumn;
+            this._gridRow = parsed._gridRow;
+            this._resolution = parsed._resolution;
+            this._zoneLetter = parsed._zoneLetter;
+            this._zoneNumber = parsed._zoneNumber;
+            this._orientation = parsed._orientation;
         }
         /// <summary>
         /// Initializes a new instance of the MilitaryGridReferenceSystemCoordinate type.
@@ -801,14 +801,14 @@ namespace TorveLin.Geodesy
             // OneHundredKilometers.
             get
             {
-                double tempVal = Math.Floor(_coordinate.EastingValue);
-                double rise = Math.Floor(tempVal / 1e5) * 1e5;
-                tempVal -= rise;
+                double meters = Math.Floor(_coordinate.EastingValue);
+                double wholeSquares = Math.Floor(meters / 1e5) * 1e5;
+                meters -= wholeSquares;
                 int resolution = (int)_resolution;
                 double resMult = Math.Pow(10, 5 - resolution);
                 // Floor rather than rounding, so the value is truncated toward the square's
                 // south-west corner; 448,259 m at TenMeters gives 4825.9 and then 4825.
-                return (int)Math.Floor(tempVal / resMult);
+                return (int)Math.Floor(meters / resMult);
             }
         }
         /// <summary>
@@ -821,12 +821,12 @@ namespace TorveLin.Geodesy
             // OneMeter.
             get
             {
-                double tempVal = Math.Floor(_coordinate.NorthingValue);
-                double rise = Math.Floor(tempVal / 1e5) * 1e5;
-                tempVal -= rise;
+                double meters = Math.Floor(_coordinate.NorthingValue);
+                double wholeSquares = Math.Floor(meters / 1e5) * 1e5;
+                meters -= wholeSquares;
                 int resolution = (int)_resolution;
                 double resMult = Math.Pow(10, 5 - resolution);
-                return (int)Math.Floor(tempVal / resMult);
+                return (int)Math.Floor(meters / resMult);
             }
         }
         /// <summary>
