@@ -182,7 +182,7 @@ namespace TorveLin.Geodesy {
         /// <summary>
         /// EPSGNumber reports this value for systems built with the public constructor.
         /// </summary>
-        private int _EPSGNumber = 32767;
+        private int _EPSGNumber = Ellipsoid.UserDefinedEPSGNumber;
 
         /// <summary>
         /// ProjectedLinearMeasurementCode reports this value unless the internal constructor sets
