@@ -17,11 +17,11 @@ namespace TorveLin.Geodesy {
         /// <summary>
         /// The Left to Right policy.
         /// </summary>
-        private LeftToRightPointD LTRPointD = null;
+        private LeftToRightProjectedCoordinate LTRProjectedCoordinate = null;
         /// <summary>
         /// The Right to Left policy.
         /// </summary>
-        private RightToLeftPointD RTLPointD = null;
+        private RightToLeftProjectedCoordinate RTLProjectedCoordinate = null;
 
         // Private backing stores.
         private ProjectedCoordinateSystem _leftProjectedSystem = null;
@@ -93,38 +93,38 @@ namespace TorveLin.Geodesy {
 
             if(_leftProjection != null && _rightProjection != null && _leftTransformation != null && _rightTransformation != null) {
                 // X2 = Pr2 * Tr2 * Tr1 * Pr1 * X1
-                LTRPointD = new LeftToRightPointD(this.LeftToRightFull);
-                RTLPointD = new RightToLeftPointD(this.RightToLeftFull);
+                LTRProjectedCoordinate = new LeftToRightProjectedCoordinate(this.LeftToRightFull);
+                RTLProjectedCoordinate = new RightToLeftProjectedCoordinate(this.RightToLeftFull);
                 LTRPosition = new LeftToRightPosition(this.LeftToRightFull);
                 RTLPosition = new RightToLeftPosition(this.RightToLeftFull);
             } else if(_leftProjection == null && _rightProjection == null && _leftTransformation != null && _rightTransformation != null) {
                 // X2 = Tr2 * Tr1 * X1
-                LTRPointD = new LeftToRightPointD(this.LeftToRightNull);
-                RTLPointD = new RightToLeftPointD(this.RightToLeftNull);
+                LTRProjectedCoordinate = new LeftToRightProjectedCoordinate(this.LeftToRightNull);
+                RTLProjectedCoordinate = new RightToLeftProjectedCoordinate(this.RightToLeftNull);
                 LTRPosition = new LeftToRightPosition(this.LeftToRightFull);
                 RTLPosition = new RightToLeftPosition(this.RightToLeftFull);
             } else if(_leftProjection != null && _rightProjection != null && _leftTransformation == null && _rightTransformation == null) {
                 // X2 = Pr2 * Pr1 * X1
-                LTRPointD = new LeftToRightPointD(this.LeftToRightProjected);
-                RTLPointD = new RightToLeftPointD(this.RightToLeftProjected);
+                LTRProjectedCoordinate = new LeftToRightProjectedCoordinate(this.LeftToRightProjected);
+                RTLProjectedCoordinate = new RightToLeftProjectedCoordinate(this.RightToLeftProjected);
                 LTRPosition = new LeftToRightPosition(this.LeftToRightNull);
                 RTLPosition = new RightToLeftPosition(this.RightToLeftNull);
             } else if(_leftProjection != null && _rightProjection != null && _leftTransformation != null && _rightTransformation == null) {
                 // X2 = Pr2 * Tr1 * Pr1 * X1
-                LTRPointD = new LeftToRightPointD(this.LeftToRightProjectedPartialLeft);
-                RTLPointD = new RightToLeftPointD(this.RightToLeftProjectedPartialLeft);
+                LTRProjectedCoordinate = new LeftToRightProjectedCoordinate(this.LeftToRightProjectedPartialLeft);
+                RTLProjectedCoordinate = new RightToLeftProjectedCoordinate(this.RightToLeftProjectedPartialLeft);
                 LTRPosition = new LeftToRightPosition(this.LeftToRightPartialLeft);
                 RTLPosition = new RightToLeftPosition(this.RightToLeftPartialLeft);
             } else if(_leftProjection != null && _rightProjection != null && _leftTransformation == null && _rightTransformation != null) {
                 // X2 = Pr2 * Tr2 * Pr1 * X1
-                LTRPointD = new LeftToRightPointD(this.LeftToRightProjectedPartialRight);
-                RTLPointD = new RightToLeftPointD(this.RightToLeftProjectedPartialRight);
+                LTRProjectedCoordinate = new LeftToRightProjectedCoordinate(this.LeftToRightProjectedPartialRight);
+                RTLProjectedCoordinate = new RightToLeftProjectedCoordinate(this.RightToLeftProjectedPartialRight);
                 LTRPosition = new LeftToRightPosition(this.LeftToRightPartialRight);
                 RTLPosition = new RightToLeftPosition(this.RightToLeftPartialRight);
             } else {
                 // X2 = X1
-                LTRPointD = new LeftToRightPointD(LeftToRightNull);
-                RTLPointD = new RightToLeftPointD(RightToLeftNull);
+                LTRProjectedCoordinate = new LeftToRightProjectedCoordinate(LeftToRightNull);
+                RTLProjectedCoordinate = new RightToLeftProjectedCoordinate(RightToLeftNull);
                 LTRPosition = new LeftToRightPosition(LeftToRightNull);
                 RTLPosition = new RightToLeftPosition(RightToLeftNull);
             }
@@ -341,7 +341,7 @@ namespace TorveLin.Geodesy {
         /// <param name="position">The position.</param>
         /// <returns>The transformed position.</returns>
         public ProjectedCoordinate[] LeftToRight(ProjectedCoordinate[] points) {
-            return LTRPointD(points);
+            return LTRProjectedCoordinate(points);
         }
 
         /// <summary>
@@ -375,12 +375,12 @@ namespace TorveLin.Geodesy {
         /// <param name="positions">The UTM positions.</param>
         /// <returns>The transformed positions.</returns>
         public ProjectedCoordinate[] RightToLeft(ProjectedCoordinate[] points) {
-            return RTLPointD(points);
+            return RTLProjectedCoordinate(points);
         }
 
-        private delegate ProjectedCoordinate[] LeftToRightPointD(ProjectedCoordinate[] points);
+        private delegate ProjectedCoordinate[] LeftToRightProjectedCoordinate(ProjectedCoordinate[] points);
         private delegate Position[] LeftToRightPosition(Position[] positions);
-        private delegate ProjectedCoordinate[] RightToLeftPointD(ProjectedCoordinate[] points);
+        private delegate ProjectedCoordinate[] RightToLeftProjectedCoordinate(ProjectedCoordinate[] points);
         private delegate Position[] RightToLeftPosition(Position[] positions);
 
         /// <summary>
