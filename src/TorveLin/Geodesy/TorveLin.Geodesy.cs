@@ -315,8 +315,7 @@ namespace TorveLin.Geodesy {
         /// <param name="position">The position.</param>
         /// <returns>The transformed position.</returns>
         public Position LeftToRight(Position position) {
-            Position[] array = new Position[] { position };
-            return LeftToRight(array)[0];
+            return LeftToRight(new Position[] { position })[0];
         }
         /// <summary>
         /// Transforms the specified position from left to right.
@@ -332,8 +331,7 @@ namespace TorveLin.Geodesy {
         /// <param name="position">The position.</param>
         /// <returns>The transformed position.</returns>
         public ProjectedCoordinate LeftToRight(ProjectedCoordinate position) {
-            ProjectedCoordinate[] array = new ProjectedCoordinate[] { position };
-            return LeftToRight(array)[0];
+            return LeftToRight(new ProjectedCoordinate[] { position })[0];
         }
         /// <summary>
         /// Transforms the specified position from left to right.
@@ -366,8 +364,7 @@ namespace TorveLin.Geodesy {
         /// <param name="position">The UTM position.</param>
         /// <returns>The transformed position.</returns>
         public ProjectedCoordinate RightToLeft(ProjectedCoordinate position) {
-            ProjectedCoordinate[] array = new ProjectedCoordinate[] { position };
-            return RightToLeft(array)[0];
+            return RightToLeft(new ProjectedCoordinate[] { position })[0];
         }
         /// <summary>
         /// Transforms the specified position from right to left.
