@@ -47,7 +47,7 @@ namespace TorveLin.Drawing
             float tempDeltaY = 0.0f;
 
             //Convert Distance margin to a float kilometers variable for use in Projections extensions
-            float marginMM = (float)margin.ToKilometers().Value;
+            float marginKilometers = (float)margin.ToKilometers().Value;
 
             //Calculate the full projected area of the region within layer with and without the margin
             var projectedMapLayerFullExtent = layer.Projection.ProjectedArea(layer.ProjectedExtent, screenSize);
@@ -119,10 +119,10 @@ namespace TorveLin.Drawing
             }
 
             // Apply the margin (note inflate is prefered over add rectangle since it implicity limits to the current extents instead of side by side resulting in an empty row and column)
-            if (marginMM > 0)
+            if (marginKilometers > 0)
             {
                 //Inflate the map layer full extent to include the margin at the very edges
-                projectedMapLayerFullExtentWithMargin.Inflate(marginMM, marginMM);
+                projectedMapLayerFullExtentWithMargin.Inflate(marginKilometers, marginKilometers);
 
                 // Correct the top left point from which we've `inflated` 
                 projectedMapLayerFullExtentWithMargin = layer.Projection.ProjectedArea(projectedMapLayerFullExtentWithMargin, screenSize);
