@@ -584,15 +584,15 @@ namespace TorveLin.Shapes
                 if ( this._IsProjectedExtentNeeded )
                 {
                     // calculate the new value
-                    RectangleF _old = this.CalculateProjectedExtent();
+                    RectangleF _calculated = this.CalculateProjectedExtent();
 
                     // determine if we need to do anything in response to a change
-                    if ( !_old.Equals( _ProjectedExtent ) )
+                    if ( !_calculated.Equals( _ProjectedExtent ) )
                     {
                         // OnProjectedExtentChanged fires only when the new rectangle differs from
                         // the cached one, so a recalculation yielding the same bounds raises
                         // nothing.
-                        _ProjectedExtent = _old;
+                        _ProjectedExtent = _calculated;
                         OnProjectedExtentChanged();
                     }
 
@@ -603,12 +603,12 @@ namespace TorveLin.Shapes
                     // The variable ends up false only for a GeographicPath whose Style is an
                     // IScaledStyle; every other object, including anything that is not a path,
                     // keeps true.
-                    Boolean _HasScaledStyle = true;
+                    Boolean _HasUnscaledStyle = true;
                     GeographicPath _This = this as GeographicPath;
 
                     if ( _This != null )
                     {
-                        _HasScaledStyle = !( _This.Style is IScaledStyle );
+                        _HasUnscaledStyle = !( _This.Style is IScaledStyle );
                     }
 
                     // update the paint method pointer to faster paint routines
@@ -618,7 +618,7 @@ namespace TorveLin.Shapes
                         // scaled-style case, selects the test that checks only overlap, so small
                         // scaled paths still paint. A hidden object keeps the test it already had,
                         // and an empty rectangle keeps whatever the flag property just chose.
-                        if ( _HasScaledStyle )
+                        if ( _HasUnscaledStyle )
                         {
                             this.CanPaintMethod = new CanPaintDelegate( CanPaintHaveExtentVisible );
                         }
@@ -699,12 +699,12 @@ namespace TorveLin.Shapes
                 _Visible = value;
                 // Same style test as in the ProjectedExtent getter: false only for a
                 // GeographicPath whose Style is an IScaledStyle.
-                Boolean _HasScaledStyle = true;
+                Boolean _HasUnscaledStyle = true;
                 GeographicPath _This = this as GeographicPath;
 
                 if ( _This != null )
                 {
-                    _HasScaledStyle = !( _This.Style is IScaledStyle );
+                    _HasUnscaledStyle = !( _This.Style is IScaledStyle );
                 }
 
                 // Four cases when becoming visible: stale extent with ordinary style gives
@@ -717,7 +717,7 @@ namespace TorveLin.Shapes
                     // paths (only) should always be visible
                     if ( this.IsProjectedExtentNeeded )
                     {
-                        if ( _HasScaledStyle )
+                        if ( _HasUnscaledStyle )
                         {
                             this.CanPaintMethod = new CanPaintDelegate( this.CanPaintVisible );
                         }
@@ -726,7 +726,7 @@ namespace TorveLin.Shapes
                             this.CanPaintMethod = new CanPaintDelegate( this.CanPaintAlwaysVisible );
                         }
                     }
-                    else if ( _HasScaledStyle )
+                    else if ( _HasUnscaledStyle )
                     {
                         this.CanPaintMethod = new CanPaintDelegate( this.CanPaintHaveExtentVisible );
                     }
