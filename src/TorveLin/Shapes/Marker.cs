@@ -382,9 +382,9 @@ namespace TorveLin.Shapes
 			{
 				return RectangleF.Empty;
 			}
-			float rad = (float) (_Radius.ToKilometers().Value*2.0);
+			float diameter = (float) (_Radius.ToKilometers().Value*2.0);
 			//Otherwise, make sure to center the point on the giving bounds
-			return RectangleFHelper.CenterOn(new RectangleF(0,0,rad,rad),
+			return RectangleFHelper.CenterOn(new RectangleF(0,0,diameter,diameter),
 				Projection.ToPointF(_Location));
 		}
 
