@@ -682,9 +682,9 @@ namespace TorveLin.Shapes
 			double accumulative = 0;
 
 			double s = 0;
-			double triangleArea = 0;
-			double sightSegmentHalfLength = 0;
-			double sightSegment = 0;
+			double thirdSide = 0;
+			double secondSide = 0;
+			double firstSide = 0;
 
 			if (this.Count < 3) { return Area.Empty; }
 
@@ -695,12 +695,12 @@ namespace TorveLin.Shapes
 
 			PointD pp0, pp1, pp2;
 
-			int idTest = Count - 1;
+			int lastIndex = Count - 1;
 
 			// Take into account that if the polygon contains a closing segment in-line with
 			// the rest of its point, calculation is altered slightly
 			int index = 1;
-			if (Start.Equals(End)) { idTest--; }
+			if (Start.Equals(End)) { lastIndex--; }
 
 			p0 = Start;
 
@@ -709,7 +709,7 @@ namespace TorveLin.Shapes
 			
 				pp0 = Projection.ToProjectedCoordinate(p0).CoordinateValue;
 
-				for (int i = index; i < idTest; i++) {
+				for (int i = index; i < lastIndex; i++) {
 					
 					p1 = this[i];
 					p2 = this[i + 1];
@@ -725,7 +725,7 @@ namespace TorveLin.Shapes
 				area = new Area(Math.Abs(accumulative * 0.5), AreaUnit.SquareMeter).ToLocalUnitType();
 			
 			} else {
-				for (int i = index; i < idTest; i++) {
+				for (int i = index; i < lastIndex; i++) {
 
 					p1 = this[i];
 					p2 = this[i + 1];
@@ -733,25 +733,25 @@ namespace TorveLin.Shapes
 					// Gets the distance of a line to each point of the triangle
 					Distance temp = p0.DistanceTo(p1, Projection.Ellipsoid, true);
 					Distance temp2 = temp.ToMeters();
-					sightSegment = temp2.Value;
+					firstSide = temp2.Value;
 
 					Distance temp3 = p1.DistanceTo(p2, Projection.Ellipsoid, true);
 					Distance temp4 = temp3.ToMeters();
-					sightSegmentHalfLength = temp4.Value;
+					secondSide = temp4.Value;
 
 					Distance temp5 = p2.DistanceTo(p0, Projection.Ellipsoid, true);
-					triangleArea = temp5.ToMeters().Value;
+					thirdSide = temp5.ToMeters().Value;
 
 					// Determine the orientation of the triangle
 					Longitude temp6 = p1.Longitude;
 					s = (temp6.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-p2.Latitude.DecimalDegrees - -p0.Latitude.DecimalDegrees) - (p2.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-((Position)p1).Latitude.DecimalDegrees - -((Position)p0).Latitude.DecimalDegrees);
 
-					double halfArea = (sightSegment + sightSegmentHalfLength + triangleArea) * 0.5;
+					double semiperimeter = (firstSide + secondSide + thirdSide) * 0.5;
 
 					if (s < 0) {
-						accumulative -= Math.Sqrt((halfArea) * (halfArea - sightSegment) * (halfArea - sightSegmentHalfLength) * (halfArea - triangleArea));
+						accumulative -= Math.Sqrt((semiperimeter) * (semiperimeter - firstSide) * (semiperimeter - secondSide) * (semiperimeter - thirdSide));
 					} else if (s > 0) {
-						accumulative += Math.Sqrt((halfArea) * (halfArea - sightSegment) * (halfArea - sightSegmentHalfLength) * (halfArea - triangleArea));
+						accumulative += Math.Sqrt((semiperimeter) * (semiperimeter - firstSide) * (semiperimeter - secondSide) * (semiperimeter - thirdSide));
 					}
 				}
 
@@ -922,17 +922,17 @@ namespace TorveLin.Shapes
             b = polygon[index];
             c = polygon[next];
 
-            double triangleLength = (b.Longitude.DecimalDegrees - a.Longitude.DecimalDegrees)
+            double crossProduct = (b.Longitude.DecimalDegrees - a.Longitude.DecimalDegrees)
                 * (-c.Latitude.DecimalDegrees - -a.Latitude.DecimalDegrees)
                 - (c.Longitude.DecimalDegrees - a.Longitude.DecimalDegrees)
                 * (-b.Latitude.DecimalDegrees - -a.Latitude.DecimalDegrees);
 
             // If the triangle is clockwise, the verdict is in
-            if (triangleLength < 0)
+            if (crossProduct < 0)
             {
                 return false;
             }
-            else if (triangleLength > 0)
+            else if (crossProduct > 0)
             {
                 return true;
             }
