@@ -845,8 +845,7 @@ namespace TorveLin.Shapes
 				double total = 0d;
 				for (int index = 1; index < count; index++) 
 				{ 
-					ProjectedCoordinate coord = Projection.ToProjectedCoordinate(this[index -1]);
-					PointD begin = coord.CoordinateValue;
+					PointD begin = Projection.ToProjectedCoordinate(this[index -1]).CoordinateValue;
 					PointD end = Projection.ToProjectedCoordinate(this[index]).CoordinateValue;
 					total += TorveLin.Projections.ProjectorMath.Hypotenuse(begin.X - end.X, begin.Y - end.Y);
 				}

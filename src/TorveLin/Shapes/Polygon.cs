@@ -89,8 +89,7 @@ namespace TorveLin.Shapes
 
 				// Now we add the closing segment, from the end of the polygon back to its start
 				PointD p0, p1;
-				ProjectedCoordinate coord = Projection.ToProjectedCoordinate(End);
-				p0 = coord.CoordinateValue;
+				p0 = Projection.ToProjectedCoordinate(End).CoordinateValue;
 				p1 = Projection.ToProjectedCoordinate(Start).CoordinateValue;
 
 				return segmentLength.Add(Distance.FromMeters(ProjectorMath.Hypotenuse(p0.X - p1.X, p0.Y - p1.Y))).ToLocalUnitType();
@@ -731,20 +730,14 @@ namespace TorveLin.Shapes
 					p2 = this[i + 1];
 
 					// Gets the distance of a line to each point of the triangle
-					Distance temp = p0.DistanceTo(p1, Projection.Ellipsoid, true);
-					Distance temp2 = temp.ToMeters();
-					firstSide = temp2.Value;
+					firstSide = p0.DistanceTo(p1, Projection.Ellipsoid, true).ToMeters().Value;
 
-					Distance temp3 = p1.DistanceTo(p2, Projection.Ellipsoid, true);
-					Distance temp4 = temp3.ToMeters();
-					secondSide = temp4.Value;
+					secondSide = p1.DistanceTo(p2, Projection.Ellipsoid, true).ToMeters().Value;
 
-					Distance temp5 = p2.DistanceTo(p0, Projection.Ellipsoid, true);
-					thirdSide = temp5.ToMeters().Value;
+					thirdSide = p2.DistanceTo(p0, Projection.Ellipsoid, true).ToMeters().Value;
 
 					// Determine the orientation of the triangle
-					Longitude temp6 = p1.Longitude;
-					s = (temp6.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-p2.Latitude.DecimalDegrees - -p0.Latitude.DecimalDegrees) - (p2.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-((Position)p1).Latitude.DecimalDegrees - -((Position)p0).Latitude.DecimalDegrees);
+					s = (p1.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-p2.Latitude.DecimalDegrees - -p0.Latitude.DecimalDegrees) - (p2.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-((Position)p1).Latitude.DecimalDegrees - -((Position)p0).Latitude.DecimalDegrees);
 
 					double semiperimeter = (firstSide + secondSide + thirdSide) * 0.5;
 
