@@ -283,9 +283,7 @@ namespace TorveLin.Controls
         protected void RotateTo(double value)
         {
             // rotate the series and calculate the resulting angle
-            double angle = (value - _zeroValue) * _valueScale;
-            // set the angle
-            _angle = angle;
+            _angle = (value - _zeroValue) * _valueScale;
             // The angle is (value − zero) × scale; with 0 to 100, zero 50 and scale 2.4, value 100
             // gives 120 degrees and value 0 gives −120. Resetting first keeps rotations from
             // accumulating, and the turn is made about _origin.

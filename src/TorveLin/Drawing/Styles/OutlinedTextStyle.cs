@@ -43,14 +43,10 @@ namespace TorveLin.Drawing.Styles
         {
             get
             {
-                System.Drawing.Color color;
-
                 lock (this.SyncRoot)
                 {
-                    color = _OutlineBrush.Color;
+                    return _OutlineBrush.Color;
                 }
-
-                return color;
             }
             set
             {

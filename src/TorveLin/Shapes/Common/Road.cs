@@ -221,10 +221,9 @@ namespace TorveLin.Shapes.Common
                 return;
             }
 
-            string text = _Text;
             // Each comma-separated part is classified on its own; parts keep their surrounding
             // spaces, which the space-prefixed keywords rely on.
-            string[] names = text.Split(',');
+            string[] names = _Text.Split(',');
 
             RoadType rt = RoadType.Unknown;
 
@@ -751,8 +750,7 @@ namespace TorveLin.Shapes.Common
         protected virtual void OnRoadTypeChanged()
         {
             // Unknown and business-loop types have no case, so the current style is left in place.
-            RoadType roadType = _RoadType;
-            switch (roadType)
+            switch (_RoadType)
             {
                 case RoadType.Interstate:
                     Style = Styles.Interstate;
