@@ -461,7 +461,7 @@ namespace TorveLin.Shapes
 			{
 				RectangleF rc = ProjectedExtent;
 				rc.Inflate(tolerance, tolerance);
-				if (rc.Contains(projectedPoint) && PolyMath.EdgeContains(GraphicsPath.PathPoints, projectedPoint, IsClosed, tolerance)) { results.Add((GeographicObject)this); }
+				if (rc.Contains(projectedPoint) && PolyMath.EdgeContains(GraphicsPath.PathPoints, projectedPoint, IsClosed, tolerance)) { results.Add(this); }
 			}
 		}
 		/// <summary>
@@ -474,7 +474,7 @@ namespace TorveLin.Shapes
 		{
 			if (IsSearchable && (results.Count < MaximumSearchResults) && Visible)
 			{
-				if (ProjectedExtent.Contains(projectedPoint) && PolyMath.IsEnclosing(GraphicsPath.PathPoints, IsClosed, projectedPoint)) { results.Add((GeographicObject)this); }
+				if (ProjectedExtent.Contains(projectedPoint) && PolyMath.IsEnclosing(GraphicsPath.PathPoints, IsClosed, projectedPoint)) { results.Add(this); }
 			}
 		}
 		/// <summary>
@@ -490,9 +490,9 @@ namespace TorveLin.Shapes
 			{
 				switch (mode)
 				{
-					case SearchMode.IsCompletelyContained: if (IsEnclosedBy(polygon)) { results.Add((GeographicObject)this); } break;
-					case SearchMode.IsOverlapping: if (OverlapsWith(polygon)) { results.Add((GeographicObject)this); } break;
-					case SearchMode.IsIntersecting: if (IntersectsWith(polygon)) { results.Add((GeographicObject)this); } break;
+					case SearchMode.IsCompletelyContained: if (IsEnclosedBy(polygon)) { results.Add(this); } break;
+					case SearchMode.IsOverlapping: if (OverlapsWith(polygon)) { results.Add(this); } break;
+					case SearchMode.IsIntersecting: if (IntersectsWith(polygon)) { results.Add(this); } break;
 				}
 			}
 		}
@@ -676,7 +676,7 @@ namespace TorveLin.Shapes
 			{
 				if (_Items.Count == 0) { return Position.Invalid; }
 				else if (_Items.Count == 1) { return _Items[0]; }
-				else { return _Items[Convert.ToInt32(((double)_Items.Count - 1) * 0.5)]; }
+				else { return _Items[Convert.ToInt32((_Items.Count - 1) * 0.5)]; }
 			}
 		}
 		/// <summary>

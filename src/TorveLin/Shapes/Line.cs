@@ -16,7 +16,7 @@ namespace TorveLin.Shapes
         #region Constructors
 
         public Line()
-            : this( Projection.Default as Projection, _DefaultStyle, new Position[] { } )
+            : this( Projection.Default, _DefaultStyle, new Position[] { } )
         {
         }
 
@@ -172,7 +172,7 @@ namespace TorveLin.Shapes
         }
         public new OutlinedStyle Style
         {
-            get { return (OutlinedStyle)(Style)base.Style; }
+            get { return (OutlinedStyle)base.Style; }
             set
             {
                 if( value == null )

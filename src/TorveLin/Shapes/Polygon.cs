@@ -737,7 +737,7 @@ namespace TorveLin.Shapes
 					thirdSide = p2.DistanceTo(p0, Projection.Ellipsoid, true).ToMeters().Value;
 
 					// Determine the orientation of the triangle
-					s = (p1.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-p2.Latitude.DecimalDegrees - -p0.Latitude.DecimalDegrees) - (p2.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-((Position)p1).Latitude.DecimalDegrees - -((Position)p0).Latitude.DecimalDegrees);
+					s = (p1.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-p2.Latitude.DecimalDegrees - -p0.Latitude.DecimalDegrees) - (p2.Longitude.DecimalDegrees - p0.Longitude.DecimalDegrees) * (-p1.Latitude.DecimalDegrees - -p0.Latitude.DecimalDegrees);
 
 					double semiperimeter = (firstSide + secondSide + thirdSide) * 0.5;
 

@@ -296,7 +296,7 @@ namespace TorveLin.Drawing.Styles
             if (!_BackColor.IsEmpty)
             {
                 _Brush.Color = _BackColor;
-                context.Graphics.FillRectangle((System.Drawing.Brush)_Brush, path.GetBounds());
+                context.Graphics.FillRectangle(_Brush, path.GetBounds());
                 _Brush.Color = _TextColor;
             }
 
