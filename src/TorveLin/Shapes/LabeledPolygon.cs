@@ -1083,21 +1083,21 @@ namespace TorveLin.Shapes
 					// Colour.Empty remains when Style is none of the three fill types. If more
 					// than one cast succeeds, the later check wins, and the alpha is forced to
 					// 255.
-					Color tempColor = Color.Empty;
-					FilledStyle tempStyle = Style as FilledStyle;
-					if (tempStyle != null)
-						tempColor = Color.FromArgb( 255, tempStyle.FillColor );
+					Color fillColor = Color.Empty;
+					FilledStyle filledStyle = Style as FilledStyle;
+					if (filledStyle != null)
+						fillColor = Color.FromArgb( 255, filledStyle.FillColor );
 
-					OutlinedFilledStyle temp2Style = Style as OutlinedFilledStyle;
-					if (temp2Style != null)
-						tempColor = Color.FromArgb( 255, temp2Style.FillColor );
+					OutlinedFilledStyle outlinedFilledStyle = Style as OutlinedFilledStyle;
+					if (outlinedFilledStyle != null)
+						fillColor = Color.FromArgb( 255, outlinedFilledStyle.FillColor );
 
-					UnscaledOutlinedFilledStyle temp3Style = Style as UnscaledOutlinedFilledStyle;
-					if (temp3Style != null)
-						tempColor = Color.FromArgb( 255, temp3Style.FillColor );
+					UnscaledOutlinedFilledStyle unscaledOutlinedFilledStyle = Style as UnscaledOutlinedFilledStyle;
+					if (unscaledOutlinedFilledStyle != null)
+						fillColor = Color.FromArgb( 255, unscaledOutlinedFilledStyle.FillColor );
 
 					// The solid color of the text matches the color of the polygon.
-					_TextStyle.BackColor = tempColor;
+					_TextStyle.BackColor = fillColor;
 
 					// The polygon is painted first, then the label on top of it.
 					Style.InvokePaint( context, GraphicsPath );
@@ -1128,21 +1128,21 @@ namespace TorveLin.Shapes
 					// Alpha compositing done with the BackColor property.
 					GraphicsPath outerPath = GraphicsPath;
 
-					Color tempColor = Color.Empty;
-					FilledStyle tempStyle = Style as FilledStyle;
-					if (tempStyle != null)
-						tempColor = Color.FromArgb( 255, tempStyle.FillColor );
+					Color fillColor = Color.Empty;
+					FilledStyle filledStyle = Style as FilledStyle;
+					if (filledStyle != null)
+						fillColor = Color.FromArgb( 255, filledStyle.FillColor );
 
-					OutlinedFilledStyle temp2Style = Style as OutlinedFilledStyle;
-					if (temp2Style != null)
-						tempColor = Color.FromArgb( 255, temp2Style.FillColor );
+					OutlinedFilledStyle outlinedFilledStyle = Style as OutlinedFilledStyle;
+					if (outlinedFilledStyle != null)
+						fillColor = Color.FromArgb( 255, outlinedFilledStyle.FillColor );
 
-					UnscaledOutlinedFilledStyle temp3Style = Style as UnscaledOutlinedFilledStyle;
-					if (temp3Style != null)
-						tempColor = Color.FromArgb( 255, temp3Style.FillColor );
+					UnscaledOutlinedFilledStyle unscaledOutlinedFilledStyle = Style as UnscaledOutlinedFilledStyle;
+					if (unscaledOutlinedFilledStyle != null)
+						fillColor = Color.FromArgb( 255, unscaledOutlinedFilledStyle.FillColor );
 
 					// The solid color of the text matches the color of the polygon.
-					_TextStyle.BackColor = tempColor;
+					_TextStyle.BackColor = fillColor;
 
 					// Invoking the outer disk paint routine.
 					Style.InvokePaint( context, GraphicsPath );
