@@ -500,7 +500,7 @@ namespace TorveLin.Controls
 			_isTimerStarted = false;
 		}
 
-		private void IntervalTimerTick(object fail)
+		private void IntervalTimerTick(object state)
 		{
 			try
 			{
