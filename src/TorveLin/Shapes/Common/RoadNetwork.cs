@@ -57,18 +57,18 @@ namespace TorveLin.Shapes.Common
             // covered by any road line in the network.
             base.OnPaint ( context );
 
-            for ( int index = Count, index2 = 0; index2 < index; index2++ )
+            for ( int count = Count, index = 0; index < count; index++ )
             {
                 // Members that are not roads, and roads whose Shields is still null, are skipped.
-                Road road = this[ index2 ] as Road;
+                Road road = this[ index ] as Road;
 
                 if ( road != null )
                 {
                     if ( road.Shields != null )
                     {
-                        for ( int index3 = road.Shields.Count, index4 = 0; index4 < index3; index4++ )
+                        for ( int shieldCount = road.Shields.Count, shieldIndex = 0; shieldIndex < shieldCount; shieldIndex++ )
                         {
-                            road.Shields[ index4 ].InvokePaint ( context );
+                            road.Shields[ shieldIndex ].InvokePaint ( context );
                         }
                     }
                 }
@@ -91,9 +91,9 @@ namespace TorveLin.Shapes.Common
             // change the membership partway through a write.
             lock( InnerList )
             {
-                for ( Int32 index = InnerList.Count, index2 = 0; index2 < index; index2++ )
+                for ( Int32 count = InnerList.Count, index = 0; index < count; index++ )
                 {
-                    InnerList[ index2 ].WriteXml ( writer );
+                    InnerList[ index ].WriteXml ( writer );
                 }
             }
 
