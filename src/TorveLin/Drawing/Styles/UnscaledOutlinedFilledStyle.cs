@@ -88,14 +88,14 @@ namespace TorveLin.Drawing.Styles
 
             // Stroke
 
-            int l = Pen.Color.ToArgb();
+            int strokeArgb = Pen.Color.ToArgb();
 
             writer.WriteString("stroke:#");
-            writer.WriteString((l & 0x00FFFFFF).ToString("X6"));
+            writer.WriteString((strokeArgb & 0x00FFFFFF).ToString("X6"));
             writer.WriteString(";");
 
             writer.WriteString("stroke-opacity:#");
-            writer.WriteString(((l & 0xFF000000) >> 24).ToString("X2"));
+            writer.WriteString(((strokeArgb & 0xFF000000) >> 24).ToString("X2"));
             writer.WriteString(";");
 
             writer.WriteString("stroke-width:#");
@@ -104,14 +104,14 @@ namespace TorveLin.Drawing.Styles
 
             // Fill
 
-            int i = Brush.Color.ToArgb();
+            int fillArgb = Brush.Color.ToArgb();
 
             writer.WriteString("fill:#");
-            writer.WriteString((i & 0x00FFFFFF).ToString("X6"));
+            writer.WriteString((fillArgb & 0x00FFFFFF).ToString("X6"));
             writer.WriteString(";");
 
             writer.WriteString("fill-opacity:#");
-            writer.WriteString(((i & 0xFF000000) >> 24).ToString("X2"));
+            writer.WriteString(((fillArgb & 0xFF000000) >> 24).ToString("X2"));
             writer.WriteString(";");
 
             writer.WriteEndElement();
