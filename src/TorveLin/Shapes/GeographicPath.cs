@@ -901,12 +901,12 @@ namespace TorveLin.Shapes
 			}
 			else if (reader.LocalName.Equals(IO.GmlFileConstants.ElementCoordinates, StringComparison.Ordinal))
 			{
-				string[] content1 = reader.ReadElementContentAsString().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);	// GML uses white space delimiters between coordinate pairs
-				count = content1.Length;
+				string[] coordinatePairs = reader.ReadElementContentAsString().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);	// GML uses white space delimiters between coordinate pairs
+				count = coordinatePairs.Length;
 				returnValue = new System.Collections.Generic.List<Position>(count);
 				for (int index = 0; index < count; index++)
 				{
-					string[] coordPair = content1[index].Split(',');						// GML uses comma delimiters
+					string[] coordPair = coordinatePairs[index].Split(',');						// GML uses comma delimiters
 					returnValue.Add(new Position(new Longitude(double.Parse(coordPair[0], System.Globalization.CultureInfo.InvariantCulture)), new Latitude(double.Parse(coordPair[1], System.Globalization.CultureInfo.InvariantCulture))));
 				}
 				return returnValue;
