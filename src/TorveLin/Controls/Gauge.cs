@@ -72,7 +72,7 @@ namespace TorveLin.Controls
 				if(!_framerate.Equals(value))
 				{
 					_framerate = value;
-					_currentInterval = new TimeSpan((long)((1.0d / (int)_framerate) * 10000000));
+					_currentInterval = new TimeSpan((long)((1.0d / (int)_framerate) * TimeSpan.TicksPerSecond));
 				}
 			}
 		}
@@ -528,7 +528,7 @@ namespace TorveLin.Controls
 			}
 
 			_isTimerStarted = true;
-			_currentInterval = new TimeSpan((long)(interval * 10000d));
+			_currentInterval = new TimeSpan(interval * TimeSpan.TicksPerMillisecond);
 		}
 
 		protected void Stop()
