@@ -179,7 +179,7 @@ namespace TorveLin.Shapes
         public static bool Coincident(PointF left, PointF right, PointF point)
         {
             float val = Orientation(left, right, point);
-            return (val > -1e-45f && val < float.Epsilon);
+            return (val > -float.Epsilon && val < float.Epsilon);
         }
 
         public static bool IsEnclosing(PointF left, PointF right, PointF point)
@@ -192,13 +192,13 @@ namespace TorveLin.Shapes
         public static bool Perpendicular(PointF u, PointF v)
         {
             float dot = Math.Abs(Dot(u, v));
-            return dot > -1e-45f && dot < float.Epsilon;
+            return dot > -float.Epsilon && dot < float.Epsilon;
         }
 
         public static bool Parallel(PointF u, PointF v)
         {
             float det = Math.Abs(Determinant(u, v));
-            return det > -1e-45f && det < float.Epsilon;
+            return det > -float.Epsilon && det < float.Epsilon;
         }
 
         public static float Dot(PointF u, PointF v)
