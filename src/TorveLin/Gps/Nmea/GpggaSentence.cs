@@ -98,13 +98,13 @@ namespace TorveLin.Gps.Nmea
       // as '2'.
       s.Append(HorizontalDilutionOfPrecision.Value.ToString("#.#",NmeaCultureInfo));
       s.Append(",");
-      s.Append(((Distance)Altitude).ToMeters().ToString("v.v", NmeaSentence.NmeaCultureInfo));
+      s.Append(Altitude.ToMeters().ToString("v.v", NmeaSentence.NmeaCultureInfo));
       s.Append(",M,");
-      s.Append(((Distance)GeoidalSeparation).ToMeters().ToString("v.v", NmeaSentence.NmeaCultureInfo));
+      s.Append(GeoidalSeparation.ToMeters().ToString("v.v", NmeaSentence.NmeaCultureInfo));
       s.Append(",M,");
       // Takes the whole age in seconds, rounded to one decimal: 0.5 formats as '.5'
       // and pads to '0.5', while zero formats as empty and pads to '000'.
-      var fAge = (double)Math.Round(DifferentialGps.Age.TotalSeconds, 1);
+      var fAge = Math.Round(DifferentialGps.Age.TotalSeconds, 1);
       s.Append(fAge.ToString("#.#", NmeaCultureInfo).PadLeft(3, '0'));
       s.Append(",");
       // Zero-padded to four digits, e.g. station 23 becomes '0023'.

@@ -86,7 +86,7 @@ namespace TorveLin.Gps.Nmea
       // The metres value follows 'EHT' directly in the same field, and the unit field M comes
       // next.
       s.Append("EHT");
-      s.Append(((Distance)AltitudeAboveEllipsoid).ToMeters().ToString("v.v", NmeaCultureInfo));
+      s.Append(AltitudeAboveEllipsoid.ToMeters().ToString("v.v", NmeaCultureInfo));
       s.Append(",M");
 
       // SetSentence must come before SetChecksum, which needs the stored text and the empty

@@ -84,7 +84,7 @@ namespace TorveLin.Gps.Nmea
       s.Append(",");
       // Altitude in metres, formatted with the fixed culture, then the unit field M that ends the
       // field list.
-      s.Append(((Distance)Altitude).ToMeters().ToString("v.v", NmeaSentence.NmeaCultureInfo));
+      s.Append(Altitude.ToMeters().ToString("v.v", NmeaSentence.NmeaCultureInfo));
       s.Append(",M");
 
       // SetChecksum depends on the text and empty checksum stored by SetSentence, so this order
