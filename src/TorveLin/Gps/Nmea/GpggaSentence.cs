@@ -104,8 +104,7 @@ namespace TorveLin.Gps.Nmea
       s.Append(",M,");
       // Takes the whole age in seconds, rounded to one decimal: 0.5 formats as '.5'
       // and pads to '0.5', while zero formats as empty and pads to '000'.
-      var fAge = Math.Round(DifferentialGps.Age.TotalSeconds, 1);
-      s.Append(fAge.ToString("#.#", NmeaCultureInfo).PadLeft(3, '0'));
+      s.Append(Math.Round(DifferentialGps.Age.TotalSeconds, 1).ToString("#.#", NmeaCultureInfo).PadLeft(3, '0'));
       s.Append(",");
       // Zero-padded to four digits, e.g. station 23 becomes '0023'.
       s.Append(DifferentialGps.StationId.ToString(NmeaSentence.NmeaCultureInfo).PadLeft(4, '0'));

@@ -102,11 +102,9 @@ namespace TorveLin.Gps.Nmea
             sentenceBuilder.Append(UtcDateTime.Day.ToString(NmeaCultureInfo).PadLeft(2, '0'));
             sentenceBuilder.Append(UtcDateTime.Year.ToString(NmeaCultureInfo).Substring(2, 2).PadLeft(2, '0'));
             sentenceBuilder.Append(",");
-            String eastingString = Position.ToString("eeeeee.eee");
-            sentenceBuilder.Append(eastingString);
+            sentenceBuilder.Append(Position.ToString("eeeeee.eee"));
             sentenceBuilder.Append(",M,");
-            String northingString = Position.ToString("nnnnnn.nnn");
-            sentenceBuilder.Append(northingString);
+            sentenceBuilder.Append(Position.ToString("nnnnnn.nnn"));
             sentenceBuilder.Append(",M,");
             switch (FixQuality)
             {

@@ -278,7 +278,6 @@ namespace TorveLin.Gps.Nmea
       }
 
       byte firstByte;
-      byte result;
 
       // the bytes of the sentence
       byte[] bytes = System.Text.Encoding.ASCII.GetBytes(pValue);
@@ -315,8 +314,7 @@ namespace TorveLin.Gps.Nmea
 	  for (Int32 i = fStart; i < fEnd; i++)
       {
         // xor every character until the checksum
-        result = bytes[i];
-        firstByte = (byte)(firstByte ^ result);
+        firstByte = (byte)(firstByte ^ bytes[i]);
       }
 
       //  cast the checksum as a hex string
@@ -325,8 +323,7 @@ namespace TorveLin.Gps.Nmea
 
     public static string CalculateChecksum(string sentence)
     {
-      NmeaSentence p = new NmeaSentence(sentence);
-      return p.CalculateChecksum();
+      return new NmeaSentence(sentence).CalculateChecksum();
     }
     #endregion
 

@@ -445,8 +445,7 @@ namespace TorveLin.Gps.Nmea
                 {
                   int start = data.IndexOf("$");
                   int end = data.IndexOf("*", start) + 3;
-                  string trimmed = data.Substring(start, end - start);
-                  return trimmed;
+                  return data.Substring(start, end - start);
                 }
                 catch
                 {
@@ -694,38 +693,31 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.Position;
+          return ((GpggaSentence)sentence).Position;
         }
         else if (sentence is GpggkSentence)
         {
-          GpggkSentence temp = (GpggkSentence)sentence;
-          return temp.Position;
+          return ((GpggkSentence)sentence).Position;
         }
         else if (sentence is GpggqSentence)
         {
-          GpggqSentence temp = (GpggqSentence)sentence;
-          return temp.Position;
+          return ((GpggqSentence)sentence).Position;
         }
         else if (sentence is GpgllSentence)
         {
-          GpgllSentence temp = (GpgllSentence)sentence;
-          return temp.Position;
+          return ((GpgllSentence)sentence).Position;
         }
         else if (sentence is GpllkSentence)
         {
-          GpllkSentence temp = (GpllkSentence)sentence;
-          return temp.Position;
+          return ((GpllkSentence)sentence).Position;
         }
         else if (sentence is GpllqSentence)
         {
-          GpllqSentence temp = (GpllqSentence)sentence;
-          return temp.Position;
+          return ((GpllqSentence)sentence).Position;
         }
         else if (sentence is GprmcSentence)
         {
-          GprmcSentence temp = (GprmcSentence)sentence;
-          return temp.Position;
+          return ((GprmcSentence)sentence).Position;
         }
       }
       return TorveLin.Position.Empty;
@@ -743,13 +735,11 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GprmcSentence)
         {
-          GprmcSentence temp = (GprmcSentence)sentence;
-          return temp.Bearing;
+          return ((GprmcSentence)sentence).Bearing;
         }
         else if (sentence is GpvtgSentence)
         {
-          GpvtgSentence temp = (GpvtgSentence)sentence;
-          return temp.TrueBearing;
+          return ((GpvtgSentence)sentence).TrueBearing;
         }
       }
       return Azimuth.Empty;
@@ -767,8 +757,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is HchdgSentence)
         {
-          HchdgSentence temp = (HchdgSentence)sentence;
-          return temp.MagneticBearing;
+          return ((HchdgSentence)sentence).MagneticBearing;
         }
       }
       return Azimuth.Empty;
@@ -786,8 +775,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GprmcSentence)
         {
-          GprmcSentence temp = (GprmcSentence)sentence;
-          return temp.MagneticVariation;
+          return ((GprmcSentence)sentence).MagneticVariation;
         }
       }
       return TorveLin.Longitude.Empty;
@@ -803,13 +791,11 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpgllSentence)
         {
-          GpgllSentence temp = (GpgllSentence)sentence;
-          return temp.IsFixObtained;
+          return ((GpgllSentence)sentence).IsFixObtained;
         }
         else if (sentence is GprmcSentence)
         {
-          GprmcSentence temp = (GprmcSentence)sentence;
-          return temp.IsFixObtained;
+          return ((GprmcSentence)sentence).IsFixObtained;
         }
       }
       return false;
@@ -825,8 +811,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpgsvSentence)
         {
-          GpgsvSentence temp = (GpgsvSentence)sentence;
-          return temp.Satellites;
+          return ((GpgsvSentence)sentence).Satellites;
         }
       }
       return new SatelliteCollection(0);
@@ -843,13 +828,11 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GprmcSentence)
         {
-          GprmcSentence temp = (GprmcSentence)sentence;
-          return temp.Speed;
+          return ((GprmcSentence)sentence).Speed;
         }
         else if (sentence is GpvtgSentence)
         {
-          GpvtgSentence temp = (GpvtgSentence)sentence;
-          return temp.Speed;
+          return ((GpvtgSentence)sentence).Speed;
         }
       }
       return Speed.Empty;
@@ -866,38 +849,31 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.UtcDateTime;
+          return ((GpggaSentence)sentence).UtcDateTime;
         }
         else if (sentence is GpggkSentence)
         {
-          GpggkSentence temp = (GpggkSentence)sentence;
-          return temp.UtcDateTime;
+          return ((GpggkSentence)sentence).UtcDateTime;
         }
         else if (sentence is GpggqSentence)
         {
-          GpggqSentence temp = (GpggqSentence)sentence;
-          return temp.UtcDateTime;
+          return ((GpggqSentence)sentence).UtcDateTime;
         }
         else if (sentence is GpgllSentence)
         {
-          GpgllSentence temp = (GpgllSentence)sentence;
-          return temp.UtcDateTime;
+          return ((GpgllSentence)sentence).UtcDateTime;
         }
         else if (sentence is GpllkSentence)
         {
-          GpllkSentence temp = (GpllkSentence)sentence;
-          return temp.UtcDateTime;
+          return ((GpllkSentence)sentence).UtcDateTime;
         }
         else if (sentence is GpllqSentence)
         {
-          GpllqSentence temp = (GpllqSentence)sentence;
-          return temp.UtcDateTime;
+          return ((GpllqSentence)sentence).UtcDateTime;
         }
         else if (sentence is GprmcSentence)
         {
-          GprmcSentence temp = (GprmcSentence)sentence;
-          return temp.UtcDateTime;
+          return ((GprmcSentence)sentence).UtcDateTime;
         }
       }
       return System.DateTime.UtcNow;
@@ -916,28 +892,23 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.Altitude;
+          return ((GpggaSentence)sentence).Altitude;
         }
         else if (sentence is GpggqSentence)
         {
-          GpggqSentence temp = (GpggqSentence)sentence;
-          return temp.Altitude;
+          return ((GpggqSentence)sentence).Altitude;
         }
         else if (sentence is GpllkSentence)
         {
-          GpllkSentence temp = (GpllkSentence)sentence;
-          return temp.Altitude;
+          return ((GpllkSentence)sentence).Altitude;
         }
         else if (sentence is GpllqSentence)
         {
-          GpllqSentence temp = (GpllqSentence)sentence;
-          return temp.Altitude;
+          return ((GpllqSentence)sentence).Altitude;
         }
         else if (sentence is PgrmzSentence)
         {
-          PgrmzSentence temp = (PgrmzSentence)sentence;
-          return temp.Altitude;
+          return ((PgrmzSentence)sentence).Altitude;
         }
       }
       return Distance.Empty;
@@ -955,13 +926,11 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.AltitudeAboveEllipsoid;
+          return ((GpggaSentence)sentence).AltitudeAboveEllipsoid;
         }
         else if (sentence is GpggkSentence)
         {
-          GpggkSentence temp = (GpggkSentence)sentence;
-          return temp.AltitudeAboveEllipsoid;
+          return ((GpggkSentence)sentence).AltitudeAboveEllipsoid;
         }
       }
       return Distance.Empty;
@@ -979,8 +948,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is PgrmeSentence)
         {
-          PgrmeSentence temp = (PgrmeSentence)sentence;
-          return temp.HorizontalPositionError;
+          return ((PgrmeSentence)sentence).HorizontalPositionError;
         }
       }
       return Distance.Empty;
@@ -998,8 +966,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is PgrmeSentence)
         {
-          PgrmeSentence temp = (PgrmeSentence)sentence;
-          return temp.VerticalPositionError;
+          return ((PgrmeSentence)sentence).VerticalPositionError;
         }
       }
       return Distance.Empty;
@@ -1017,8 +984,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is PgrmeSentence)
         {
-          PgrmeSentence temp = (PgrmeSentence)sentence;
-          return temp.MeanPositionError;
+          return ((PgrmeSentence)sentence).MeanPositionError;
         }
       }
       return Distance.Empty;
@@ -1036,13 +1002,11 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.HorizontalDilutionOfPrecision;
+          return ((GpggaSentence)sentence).HorizontalDilutionOfPrecision;
         }
         else if (sentence is GpgsaSentence)
         {
-          GpgsaSentence temp = (GpgsaSentence)sentence;
-          return temp.HorizontalDilutionOfPrecision;
+          return ((GpgsaSentence)sentence).HorizontalDilutionOfPrecision;
         }
       }
       return DilutionOfPrecision.Maximum;
@@ -1060,8 +1024,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
-          GpgsaSentence temp = (GpgsaSentence)sentence;
-          return temp.VerticalDilutionOfPrecision;
+          return ((GpgsaSentence)sentence).VerticalDilutionOfPrecision;
         }
       }
       return DilutionOfPrecision.Maximum;
@@ -1079,28 +1042,23 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
-          GpgsaSentence temp = (GpgsaSentence)sentence;
-          return temp.MeanDilutionOfPrecision;
+          return ((GpgsaSentence)sentence).MeanDilutionOfPrecision;
         }
         else if (sentence is GpggkSentence)
         {
-          GpggkSentence temp = (GpggkSentence)sentence;
-          return temp.MeanDilutionOfPrecision;
+          return ((GpggkSentence)sentence).MeanDilutionOfPrecision;
         }
         else if (sentence is GpggqSentence)
         {
-          GpggqSentence temp = (GpggqSentence)sentence;
-          return temp.MeanDilutionOfPrecision;
+          return ((GpggqSentence)sentence).MeanDilutionOfPrecision;
         }
         else if (sentence is GpllkSentence)
         {
-          GpllkSentence temp = (GpllkSentence)sentence;
-          return temp.MeanDilutionOfPrecision;
+          return ((GpllkSentence)sentence).MeanDilutionOfPrecision;
         }
         else if (sentence is GpllqSentence)
         {
-          GpllqSentence temp = (GpllqSentence)sentence;
-          return temp.MeanDilutionOfPrecision;
+          return ((GpllqSentence)sentence).MeanDilutionOfPrecision;
         }
       }
       return DilutionOfPrecision.Maximum;
@@ -1119,8 +1077,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.DifferentialGps;
+          return ((GpggaSentence)sentence).DifferentialGps;
         }
       }
       return null;
@@ -1140,8 +1097,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
-          GpgsaSentence temp = (GpgsaSentence)sentence;
-          return temp.FixedSatellites;
+          return ((GpgsaSentence)sentence).FixedSatellites;
         }
       }
       return null;
@@ -1159,8 +1115,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.GeoidalSeparation;
+          return ((GpggaSentence)sentence).GeoidalSeparation;
         }
       }
       return Distance.Empty;
@@ -1178,8 +1133,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
-          GpgsaSentence temp = (GpgsaSentence)sentence;
-          return temp.FixMethod;
+          return ((GpgsaSentence)sentence).FixMethod;
         }
       }
       return FixMethod.NoFix;
@@ -1197,8 +1151,7 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpgsaSentence)
         {
-          GpgsaSentence temp = (GpgsaSentence)sentence;
-          return temp.FixMode;
+          return ((GpgsaSentence)sentence).FixMode;
         }
       }
       return FixMode.Manual;
@@ -1216,28 +1169,23 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.FixQuality;
+          return ((GpggaSentence)sentence).FixQuality;
         }
         else if (sentence is GpggkSentence)
         {
-          GpggkSentence temp = (GpggkSentence)sentence;
-          return temp.FixQuality;
+          return ((GpggkSentence)sentence).FixQuality;
         }
         else if (sentence is GpggqSentence)
         {
-          GpggqSentence temp = (GpggqSentence)sentence;
-          return temp.FixQuality;
+          return ((GpggqSentence)sentence).FixQuality;
         }
         else if (sentence is GpllkSentence)
         {
-          GpllkSentence temp = (GpllkSentence)sentence;
-          return temp.FixQuality;
+          return ((GpllkSentence)sentence).FixQuality;
         }
         else if (sentence is GpllqSentence)
         {
-          GpllqSentence temp = (GpllqSentence)sentence;
-          return temp.FixQuality;
+          return ((GpllqSentence)sentence).FixQuality;
         }
       }
       return FixQuality.NoFix;
@@ -1255,28 +1203,23 @@ namespace TorveLin.Gps.Nmea
         if (sentence == null) break;
         if (sentence is GpggaSentence)
         {
-          GpggaSentence temp = (GpggaSentence)sentence;
-          return temp.FixedSatelliteCount;
+          return ((GpggaSentence)sentence).FixedSatelliteCount;
         }
         else if (sentence is GpggkSentence)
         {
-          GpggkSentence temp = (GpggkSentence)sentence;
-          return temp.FixedSatelliteCount;
+          return ((GpggkSentence)sentence).FixedSatelliteCount;
         }
         else if (sentence is GpggqSentence)
         {
-          GpggqSentence temp = (GpggqSentence)sentence;
-          return temp.FixedSatelliteCount;
+          return ((GpggqSentence)sentence).FixedSatelliteCount;
         }
         else if (sentence is GpllkSentence)
         {
-          GpllkSentence temp = (GpllkSentence)sentence;
-          return temp.FixedSatelliteCount;
+          return ((GpllkSentence)sentence).FixedSatelliteCount;
         }
         else if (sentence is GpllqSentence)
         {
-          GpllqSentence temp = (GpllqSentence)sentence;
-          return temp.FixedSatelliteCount;
+          return ((GpllqSentence)sentence).FixedSatelliteCount;
         }
       }
       return 0;
