@@ -277,7 +277,7 @@ namespace TorveLin.Gps.Nmea
         return "00";
       }
 
-      byte firstByte;
+      byte checksum;
 
       // the bytes of the sentence
       byte[] bytes = System.Text.Encoding.ASCII.GetBytes(pValue);
@@ -306,7 +306,7 @@ namespace TorveLin.Gps.Nmea
       }
 
       // start with the first character
-      firstByte = bytes[fStart];
+      checksum = bytes[fStart];
 
       // set the starting position to the next byte
       fStart = fStart + 1;
@@ -314,11 +314,11 @@ namespace TorveLin.Gps.Nmea
 	  for (Int32 i = fStart; i < fEnd; i++)
       {
         // xor every character until the checksum
-        firstByte = (byte)(firstByte ^ bytes[i]);
+        checksum = (byte)(checksum ^ bytes[i]);
       }
 
       //  cast the checksum as a hex string
-      return firstByte.ToString("X",CultureInfo.InvariantCulture).PadLeft(2,'0');     
+      return checksum.ToString("X",CultureInfo.InvariantCulture).PadLeft(2,'0');     
     }
 
     public static string CalculateChecksum(string sentence)

@@ -64,7 +64,7 @@ namespace TorveLin.Gps.Nmea
     private static TimeSpan _DefaultReadTimeout = TimeSpan.FromSeconds(4);
     private static TimeSpan _DefaultWriteTimeout = TimeSpan.FromSeconds(4);
     private static int pMaximumAllowedSentenceLength = 128;
-    private static Hashtable sInterpreters;
+    private static Hashtable sCommandIndices;
     public static TimeSpan DefaultReadTimeout
     {
       get { return _DefaultReadTimeout; }
@@ -626,25 +626,25 @@ namespace TorveLin.Gps.Nmea
     /// </summary>
     public NmeaSentence ReadSentence(bool allowExceptions)
     {
-      if (sInterpreters == null)
+      if (sCommandIndices == null)
       {
-        Hashtable interpreters = new Hashtable(32, 0.5F);
-        interpreters.Add("$GPGGA", 0);
-        interpreters.Add("$GPGGK", 1);
-        interpreters.Add("$GPGGQ", 2);
-        interpreters.Add("$GPGLL", 3);
-        interpreters.Add("$GPGSA", 4);
-        interpreters.Add("$GPGSV", 5);
-        interpreters.Add("$GPLLK", 6);
-        interpreters.Add("$GPLLQ", 7);
-        interpreters.Add("$GPRMC", 8);
-        interpreters.Add("$GPVTG", 9);
-        interpreters.Add("$HCHDG", 10);
-        interpreters.Add("$PGRME", 11);
-        interpreters.Add("$PGRMZ", 12);
-        interpreters.Add("$PMGNST", 13);
-        interpreters.Add("$PGLOR", 14);
-        sInterpreters = interpreters;
+        Hashtable commandIndices = new Hashtable(32, 0.5F);
+        commandIndices.Add("$GPGGA", 0);
+        commandIndices.Add("$GPGGK", 1);
+        commandIndices.Add("$GPGGQ", 2);
+        commandIndices.Add("$GPGLL", 3);
+        commandIndices.Add("$GPGSA", 4);
+        commandIndices.Add("$GPGSV", 5);
+        commandIndices.Add("$GPLLK", 6);
+        commandIndices.Add("$GPLLQ", 7);
+        commandIndices.Add("$GPRMC", 8);
+        commandIndices.Add("$GPVTG", 9);
+        commandIndices.Add("$HCHDG", 10);
+        commandIndices.Add("$PGRME", 11);
+        commandIndices.Add("$PGRMZ", 12);
+        commandIndices.Add("$PMGNST", 13);
+        commandIndices.Add("$PGLOR", 14);
+        sCommandIndices = commandIndices;
       }
       string data = null;
       try
@@ -653,7 +653,7 @@ namespace TorveLin.Gps.Nmea
         if (data == null) return null;
         if (data.IndexOf("$") > 0) data = data.Substring(data.IndexOf("$"));
         string command = NmeaSentence.GetCommand(data);
-        switch (command == null ? -1 : (int)(sInterpreters[command] ?? -1))
+        switch (command == null ? -1 : (int)(sCommandIndices[command] ?? -1))
         {
           case 0: return new GpggaSentence(data);
           case 1: return new GpggkSentence(data);
