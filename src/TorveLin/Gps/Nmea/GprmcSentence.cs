@@ -10,7 +10,7 @@ namespace TorveLin.Gps.Nmea
   public sealed class GprmcSentence : NmeaSentence
   {
     /// <summary>Kilometres per hour in one knot.</summary>
-    private const double KilometersPerHourPerKnot = 1.852;
+    internal const double KilometersPerHourPerKnot = 1.852;
 
     private DateTime pUtcDateTime;
     private bool pIsFixObtained;

@@ -29,7 +29,7 @@ namespace TorveLin.Gps.Nmea
         if (WordCount > 7 && Words[7].Length != 0)
           pSpeed = new Speed(NmeaFields.ParseDouble(Words[7]), SpeedUnit.KilometersPerHour);
         else if (WordCount > 5 && Words[5].Length != 0)
-          pSpeed = new Speed(NmeaFields.ParseDouble(Words[5]) * 1.852, SpeedUnit.KilometersPerHour);
+          pSpeed = new Speed(NmeaFields.ParseDouble(Words[5]) * GprmcSentence.KilometersPerHourPerKnot, SpeedUnit.KilometersPerHour);
       }
       catch (Exception exception)
       {
