@@ -55,7 +55,7 @@ namespace TorveLin.Gps
 		private ManualResetEvent ShutdownCompleteWaitHandle = new ManualResetEvent(true);
 		private bool pIsParsingThreadAlive = false;
 		private ThreadPriority pThreadPriority;
-		private static IntPtr EmptyIntPtr = ((IntPtr)(-1));
+		private static IntPtr InvalidHandle = ((IntPtr)(-1));
 		private PowerEvent PowerMonitor;
 
 		// Protected delegate methods
@@ -338,22 +338,22 @@ namespace TorveLin.Gps
 				try { this.StopRecording (); } catch {}
 
 				// Dispose of our wait handles
-				if (this.PausingWaitHandle.Handle != EmptyIntPtr)
+				if (this.PausingWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.PausingWaitHandle.Close (); } catch {}
 				} // !null
 
-				if (this.ParsingWaitHandle.Handle != EmptyIntPtr)
+				if (this.ParsingWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ParsingWaitHandle.Close (); } catch {}
 				} // !null
 
-				if (this.ShutdownCompleteWaitHandle.Handle != EmptyIntPtr)
+				if (this.ShutdownCompleteWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ShutdownCompleteWaitHandle.Close (); } catch {}
 				} // !null
 
-				if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+				if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ParsingIterationCompleteWaitHandle.Close (); } catch {}
 				} // !null
@@ -415,22 +415,22 @@ namespace TorveLin.Gps
 				try { this.StopRecording (); } catch {}
 
 				// Dispose of our wait handles
-				if (this.PausingWaitHandle.Handle != EmptyIntPtr)
+				if (this.PausingWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.PausingWaitHandle.Close (); } catch {}
 				} // !null
 
-				if (this.ParsingWaitHandle.Handle != EmptyIntPtr)
+				if (this.ParsingWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ParsingWaitHandle.Close (); } catch {}
 				} // !null
 
-				if (this.ShutdownCompleteWaitHandle.Handle != EmptyIntPtr)
+				if (this.ShutdownCompleteWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ShutdownCompleteWaitHandle.Close (); } catch {}
 				} // !null
 
-				if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+				if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ParsingIterationCompleteWaitHandle.Close (); } catch {}
 				} // !null
@@ -934,7 +934,7 @@ namespace TorveLin.Gps
 						}
 
 						// Reset wait handles
-						if (this.PausingWaitHandle.Handle != EmptyIntPtr)
+						if (this.PausingWaitHandle.Handle != InvalidHandle)
 							this.PausingWaitHandle.Set ();
 
 						// Reset the parsing-thread wait handle
@@ -1067,7 +1067,7 @@ namespace TorveLin.Gps
 							this.ParsingThread.Priority = this.pThreadPriority;
 
 						// Reset status variables
-						if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+						if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 						{
 							try { this.ParsingIterationCompleteWaitHandle.Reset (); } catch {}
 						}
@@ -1077,7 +1077,7 @@ namespace TorveLin.Gps
 							OnParseIncomingData ();
 
 						// Set status variables
-						if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+						if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 						{
 							try { this.ParsingIterationCompleteWaitHandle.Set (); } catch {}
 						}
@@ -1085,7 +1085,7 @@ namespace TorveLin.Gps
 					catch (ObjectDisposedException)
 					{
 						// Set status variables
-						if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+						if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 						{
 							try { this.ParsingIterationCompleteWaitHandle.Set (); } catch {}
 						}
@@ -1101,7 +1101,7 @@ namespace TorveLin.Gps
 					catch (TimeoutException ex)
 					{
 						// Set status variables
-						if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+						if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 						{
 							try { this.ParsingIterationCompleteWaitHandle.Set (); } catch {}
 						}
@@ -1222,7 +1222,7 @@ namespace TorveLin.Gps
 					catch (PacketException ex)
 					{
 						// Set status variables
-						if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+						if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 						{
 							try { this.ParsingIterationCompleteWaitHandle.Set (); } catch {}
 						}
@@ -1234,7 +1234,7 @@ namespace TorveLin.Gps
 					catch (IOException ex)
 					{
 						// Set status variables
-						if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+						if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 						{
 							try { this.ParsingIterationCompleteWaitHandle.Set (); } catch {}
 						}
@@ -1246,7 +1246,7 @@ namespace TorveLin.Gps
 					catch (Exception ex)
 					{
 						// Set status variables
-						if (this.ParsingIterationCompleteWaitHandle.Handle != EmptyIntPtr)
+						if (this.ParsingIterationCompleteWaitHandle.Handle != InvalidHandle)
 						{
 							try { this.ParsingIterationCompleteWaitHandle.Set (); } catch {}
 						}
@@ -1261,7 +1261,7 @@ namespace TorveLin.Gps
 						Thread.Sleep (0);
 
 						// See if we should pause
-						if (this.PausingWaitHandle.Handle != EmptyIntPtr &&
+						if (this.PausingWaitHandle.Handle != InvalidHandle &&
 							this.pState != ExecutionState.Disposed && this.pState != ExecutionState.Disposing)
 						{
 							try
@@ -1283,13 +1283,13 @@ namespace TorveLin.Gps
 			{
 				// Signal that we're done
 				this.pIsParsingThreadAlive = false;
-				if (this.ParsingWaitHandle.Handle != EmptyIntPtr)
+				if (this.ParsingWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ParsingWaitHandle.Set (); } catch {}
 				}
 
 				// Update state
-				if (this.ShutdownCompleteWaitHandle.Handle != EmptyIntPtr && this.pState != ExecutionState.Disposed)
+				if (this.ShutdownCompleteWaitHandle.Handle != InvalidHandle && this.pState != ExecutionState.Disposed)
 				{
 					try { this.ShutdownCompleteWaitHandle.Set (); } catch {}
 				}
@@ -1437,7 +1437,7 @@ namespace TorveLin.Gps
 				{
 					// Signal the end of disposal
 					this.pState = ExecutionState.Stopped;
-					if (this.ShutdownCompleteWaitHandle.Handle != EmptyIntPtr)
+					if (this.ShutdownCompleteWaitHandle.Handle != InvalidHandle)
 					{
 						try { this.ShutdownCompleteWaitHandle.Set (); } catch {}
 					}
@@ -1473,7 +1473,7 @@ namespace TorveLin.Gps
 			// Don't continue if the thread is already shutting down.
 			if (this.pState == ExecutionState.Stopping)
 			{
-				if (this.ShutdownCompleteWaitHandle.Handle != EmptyIntPtr)
+				if (this.ShutdownCompleteWaitHandle.Handle != InvalidHandle)
 				{
 					// Wait for the shutdown to complete.
 					try { this.ShutdownCompleteWaitHandle.WaitOne (); } catch {}
@@ -1564,7 +1564,7 @@ namespace TorveLin.Gps
 				}
 
 				// Mark the wait handle as complete
-				if (this.ShutdownCompleteWaitHandle.Handle != EmptyIntPtr)
+				if (this.ShutdownCompleteWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ShutdownCompleteWaitHandle.Set (); } catch {}
 				}
@@ -1752,7 +1752,7 @@ namespace TorveLin.Gps
 			{
 				this.OnDisconnected ();
 				this.pState = ExecutionState.Stopped;
-				if (this.ShutdownCompleteWaitHandle.Handle != EmptyIntPtr)
+				if (this.ShutdownCompleteWaitHandle.Handle != InvalidHandle)
 				{
 					try { this.ShutdownCompleteWaitHandle.Set (); } catch {}
 				}

@@ -560,27 +560,27 @@ namespace TorveLin.Gps
             // positions and new ones go at the end.
             foreach (Satellite value in values)
             {
-                Satellite temp = null;
+                Satellite stored = null;
                 foreach (Satellite item in this.pItems)
                     if (item.PseudorandomNumber == value.PseudorandomNumber)
                     {
-                        temp = item;
+                        stored = item;
                         break;
                     }
 
                 // No stored match: append the incoming satellite, so merging identifier 30 into a
                 // list holding 1 and 14 gives 1, 14, 30.
-                if (temp == null)
+                if (stored == null)
                 {
                     result = true;
                     this.pItems.Add(value);
                 }
-                else if (!temp.Equals(value))
+                else if (!stored.Equals(value))
                 {
                     // A stored match that differs by Satellite.Equals is replaced at the same
                     // index, keeping its position.
                     result = true;
-                    int index = this.pItems.IndexOf(temp);
+                    int index = this.pItems.IndexOf(stored);
                     this.pItems[index] = value;
                 }
                 else if (!value.SignalToNoiseRatio.IsEmpty)
@@ -589,7 +589,7 @@ namespace TorveLin.Gps
                     // whenever its ratio is not empty; only equal readings with an empty ratio
                     // leave the list and the result untouched.
                     result = true;
-                    int index = this.pItems.IndexOf(temp);
+                    int index = this.pItems.IndexOf(stored);
                     this.pItems[index] = value;
                 }
             }
