@@ -43,7 +43,7 @@ namespace TorveLin.Gps.Controls {
 
             _blipPath = new GraphicsPath();
 
-            float dimension = (float) size.Value;
+            float dimension = size.Value;
             float offset = -dimension * 0.5F;
 
             RectangleF bounds = new RectangleF(offset, offset, dimension, dimension);
@@ -64,7 +64,7 @@ namespace TorveLin.Gps.Controls {
             _outlinePen.Width = penWidth;
             
             // Set the outline
-            PointF offsetPoint = new PointF(0.0F, (float) -radius.Value);
+            PointF offsetPoint = new PointF(0.0F, -radius.Value);
 
             // Create a matrix to translate the outline path into position
             Matrix offsetTransform = new Matrix();

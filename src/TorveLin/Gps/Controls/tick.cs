@@ -45,7 +45,7 @@ namespace TorveLin.Gps.Controls
 			_pen = new Pen(color);
 			// The integer width is stored as a float and is later drawn through the
 			// reverseTransform set in OnResize.
-			_pen.Width = (float)penWidth;
+			_pen.Width = penWidth;
 		}
 		#endregion
 
