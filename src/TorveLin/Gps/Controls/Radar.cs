@@ -252,8 +252,7 @@ namespace TorveLin.Gps.Controls
 
 			for (int i = 0; i < cardinals.Length; i++)
 			{
-				RadialText label = new RadialText(cardinals.Length, labelRadius, MajorFontColor, MajorFont, i, cardinals[i], true);
-				Labels.Add(label);
+				Labels.Add(new RadialText(cardinals.Length, labelRadius, MajorFontColor, MajorFont, i, cardinals[i], true));
 			}
 		}
 		

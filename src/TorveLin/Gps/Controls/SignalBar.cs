@@ -437,9 +437,7 @@ namespace TorveLin.Gps.Controls
 			// which avoids a division by zero and a flat scale matrix.
 			ridgeHeight = 0.0001f >= ridgeHeight ? 0.0001f : ridgeHeight;
 
-			RectangleF idRect = new RectangleF(0.2f, 1 - armSizes[1].Y, 0.6f, armSizes[1].Y);
-
-			_idRect = idRect;
+			_idRect = new RectangleF(0.2f, 1 - armSizes[1].Y, 0.6f, armSizes[1].Y);
 
 			_heightTransform.Reset();
 			// The translate followed by the appended scale maps y to y*ridgeHeight + 1 -
