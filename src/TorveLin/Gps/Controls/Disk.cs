@@ -59,15 +59,15 @@ namespace TorveLin.Gps.Controls {
             RectangleF outerCircleTemplate = new RectangleF(-outerRadius.Value, -outerRadius.Value, outerRadius.Value * 2.0F, outerRadius.Value * 2.0F);
 
             if(outerCutRadius.Value > 0) {
-                RectangleF innerCutCircleTemplate = new RectangleF(-outerCutRadius.Value, -outerCutRadius.Value, outerCutRadius.Value * 2.0F, outerCutRadius.Value * 2.0F);
+                RectangleF outerCutCircleTemplate = new RectangleF(-outerCutRadius.Value, -outerCutRadius.Value, outerCutRadius.Value * 2.0F, outerCutRadius.Value * 2.0F);
 
                 _diskPath.AddLine(new PointF(0.0F, -innerCutRadius.Value), new PointF(0.0F, -outerCutRadius.Value));
-                _diskPath.AddArc(innerCutCircleTemplate, -90.0F, (float)sweepAngle.DecimalDegrees);
+                _diskPath.AddArc(outerCutCircleTemplate, -90.0F, (float)sweepAngle.DecimalDegrees);
                 _diskPath.Reverse();
 
                 if(innerCutRadius.Value > 0) {
-                    RectangleF outerCutCircleTemplate = new RectangleF(-innerCutRadius.Value, -innerCutRadius.Value, innerCutRadius.Value * 2.0F, innerCutRadius.Value * 2.0F);
-                    _diskPath.AddArc(outerCutCircleTemplate, -90.0F, (float)sweepAngle.DecimalDegrees); 
+                    RectangleF innerCutCircleTemplate = new RectangleF(-innerCutRadius.Value, -innerCutRadius.Value, innerCutRadius.Value * 2.0F, innerCutRadius.Value * 2.0F);
+                    _diskPath.AddArc(innerCutCircleTemplate, -90.0F, (float)sweepAngle.DecimalDegrees); 
                 }
 
                 _diskPath.CloseFigure();

@@ -108,7 +108,7 @@ namespace TorveLin.Gps.Controls
 				if (!value.Equals(_blipColor))
 				{
 					_blipColor = value;
-					bool paintingSuspended = !IsPaintingSuspended;
+					bool wasPaintingActive = !IsPaintingSuspended;
 
 					SuspendPaint();
 
@@ -117,7 +117,7 @@ namespace TorveLin.Gps.Controls
 						_blips[k].FillColor = _blipColor;
 					}
 
-					if (paintingSuspended)
+					if (wasPaintingActive)
 						ResumePaint();
 				}
 			}

@@ -406,38 +406,38 @@ namespace TorveLin.Gps.Controls
 		private void OnResize(Matrix reverseTransform, Matrix worldTransform)
 		{
 			//prepping primitives for transform like stroke widths and line spacing.
-			PointF[] armSizes = new PointF[]
+			PointF[] labelSizes = new PointF[]
 				{
 					new PointF(_dbSize.Width, _dbSize.Height),
 					new PointF(_idSize.Width, _idSize.Height)
 				};
 
 			//calculating the transform for design points
-			reverseTransform.TransformVectors(armSizes);
+			reverseTransform.TransformVectors(labelSizes);
 
 			// bottom takes the smaller of 1 - barHeight and 1 - (both label heights). The decibel
 			// label sits at the bar's top unless the bar is shorter than the two labels stacked,
 			// in which case it rests just above the number label.
-			float bottom = (1 - _barHeight > 1 - (armSizes[1].Y + armSizes[0].Y)) ?
-				1 - (armSizes[1].Y + armSizes[0].Y) : 1 - _barHeight;
+			float bottom = (1 - _barHeight > 1 - (labelSizes[1].Y + labelSizes[0].Y)) ?
+				1 - (labelSizes[1].Y + labelSizes[0].Y) : 1 - _barHeight;
 
 			//positioning text
-			_textLocs[0] = new PointF(((1.0f / 2.0f) - (armSizes[0].X / 2.0f)), bottom);
-			_textLocs[1] = new PointF(0.5f - (armSizes[1].X / 2.0f), 1 - armSizes[1].Y);
+			_textLocs[0] = new PointF(((1.0f / 2.0f) - (labelSizes[0].X / 2.0f)), bottom);
+			_textLocs[1] = new PointF(0.5f - (labelSizes[1].X / 2.0f), 1 - labelSizes[1].Y);
 
 			//resizing bar
-			float outerHeight = _barHeight - armSizes[0].Y;		//default outer height
+			float outerHeight = _barHeight - labelSizes[0].Y;		//default outer height
 			// outerHeight is the bar minus the decibel label, and ridgeHeight is the bar minus
 			// both labels. ridgeHeight is the scale of the drawn bar and also a divisor below.
-			float ridgeHeight = _barHeight - (armSizes[1].Y + armSizes[0].Y);//new Height
+			float ridgeHeight = _barHeight - (labelSizes[1].Y + labelSizes[0].Y);//new Height
 
 			//clamping areas of overlap
-			outerHeight = outerHeight <= armSizes[0].Y ? armSizes[0].Y : outerHeight;
+			outerHeight = outerHeight <= labelSizes[0].Y ? labelSizes[0].Y : outerHeight;
 			// The floors keep the bar at least one label high and keep ridgeHeight above zero,
 			// which avoids a division by zero and a flat scale matrix.
 			ridgeHeight = 0.0001f >= ridgeHeight ? 0.0001f : ridgeHeight;
 
-			_idRect = new RectangleF(0.2f, 1 - armSizes[1].Y, 0.6f, armSizes[1].Y);
+			_idRect = new RectangleF(0.2f, 1 - labelSizes[1].Y, 0.6f, labelSizes[1].Y);
 
 			_heightTransform.Reset();
 			// The translate followed by the appended scale maps y to y*ridgeHeight + 1 -
