@@ -27,9 +27,9 @@ namespace TorveLin.Gps.Emulators
     {
         #region Private Fields
         /// <summary>
-        /// Defines the maximum interpolation iteration count allowed when performing the SNR interpolation routines.
+        /// The largest signal-to-noise ratio an emulated satellite reaches.
         /// </summary>
-        private const int MaximumInterpolationIterations = 50;
+        private const int MaximumSignalToNoiseRatio = 50;
 
         /// <summary>
         /// Holds the value of the IsFixed property.
@@ -119,12 +119,12 @@ namespace TorveLin.Gps.Emulators
         {
             // Changed copies are collected here rather than written into the collection being
             // enumerated, and are merged in only after the loop ends.
-            SatelliteCollection FixableSatellites = new SatelliteCollection();
+            SatelliteCollection changedSatellites = new SatelliteCollection();
             // Counts satellites whose IsFixed is true, read from the satellites as they stood
             // before this pass's merge.
-            int trackedSatellites = 0;
-            int x;
-            int y;
+            int fixedSatelliteCount = 0;
+            int raisedValue;
+            int loweredValue;
 
             // Go through each satellite and determine its SNR.
             lock (pSatellites.SyncRoot)
@@ -144,52 +144,52 @@ namespace TorveLin.Gps.Emulators
                         {
                             newSnr = satellite.SignalToNoiseRatio;
                             newSnr = newSnr.Increment();
-                            x = newSnr.Value;
-                            // The raised value is capped at MaximumInterpolationIterations, so if
+                            raisedValue = newSnr.Value;
+                            // The raised value is capped at MaximumSignalToNoiseRatio, so if
                             // Increment yields 51 the copy is stored with 50.
-                            if (x > MaximumInterpolationIterations) x = MaximumInterpolationIterations;
+                            if (raisedValue > MaximumSignalToNoiseRatio) raisedValue = MaximumSignalToNoiseRatio;
 
                             // The copy keeps the PseudorandomNumber, azimuth, elevation and fixed
                             // state, so after MergeWith only the SNR differs.
-                            FixableSatellites.Add(
+                            changedSatellites.Add(
                                 new Satellite(
                                 satellite.PseudorandomNumber,
                                 satellite.Azimuth,
                                 satellite.Elevation,
-                                new SignalToNoiseRatio(x),
+                                new SignalToNoiseRatio(raisedValue),
                                 satellite.IsFixed));
                         }
                         else
                         {
                             newSnr = satellite.SignalToNoiseRatio;
                             newSnr = newSnr.Decrement();
-                            y = newSnr.Value;
+                            loweredValue = newSnr.Value;
                             // Floors the lowered value at zero, so a decrement never stores a
                             // negative SNR.
-                            if (y < 0) y = 0;
+                            if (loweredValue < 0) loweredValue = 0;
 
-                            FixableSatellites.Add(
+                            changedSatellites.Add(
                                 new Satellite(
                                 satellite.PseudorandomNumber,
                                 satellite.Azimuth,
                                 satellite.Elevation,
-                                new SignalToNoiseRatio(y),
+                                new SignalToNoiseRatio(loweredValue),
                                 satellite.IsFixed));
                         }
                     }
 
-                    if (satellite.IsFixed) trackedSatellites++;
+                    if (satellite.IsFixed) fixedSatelliteCount++;
                 }
 
                 // Now merge the two together.
-                pSatellites.MergeWith(FixableSatellites);
+                pSatellites.MergeWith(changedSatellites);
             }
 
             // Be nice and let it run through properly every so often.
             Thread.Sleep(0);
 
             // Determine the HDOP, VDOP, and TDOP.
-            switch (trackedSatellites)
+            switch (fixedSatelliteCount)
             {
                 // Zero, one or two fixed satellites all give Maximum, three give Fair, four Good,
                 // five Excellent and six or more Ideal. Horizontal, vertical and mean DOP always
