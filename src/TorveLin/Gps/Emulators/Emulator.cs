@@ -505,7 +505,7 @@ namespace TorveLin.Gps.Emulators
 			// buffer and write them to the buffer specified by the buffer argument,
 			// beginning at the offset specified.  If no bytes are available, -1 is
 			// returned.
-			int Value1 = 0;
+			int BytesRead = 0;
 			// WriteToClient takes the same SyncRoot lock, so bytes are never dequeued while the
 			// emulation thread is enqueueing a message.
 			lock(this.pOutgoingStream.SyncRoot)
@@ -514,12 +514,12 @@ namespace TorveLin.Gps.Emulators
 				for(int Index = 0; Index < count && this.pOutgoingStream.Count > 0; Index ++)
 				{
 					buffer[Index + offset] = (byte)this.pOutgoingStream.Dequeue();
-					Value1 ++;
+					BytesRead ++;
 				}
 			}
 
 			Thread.Sleep(0);
-			return Value1;
+			return BytesRead;
 		}
 
 		/// <summary>
@@ -662,8 +662,8 @@ namespace TorveLin.Gps.Emulators
 			// for count bytes minus 100 ms. At a value of 4800, 600 bytes per second gives about
 			// 1.67 ms per byte. So 80 bytes wait 33 ms, 200 bytes get 233 ms capped to 50, and
 			// writes of 60 bytes or fewer do not pause.
-			int Value1 = (int)(1000.0D / ((int)pBaudRate / 8.0D) * count) - 100;
-			if(Value1 > 0) Thread.Sleep(Math.Min(Value1, 50));
+			int PauseMilliseconds = (int)(1000.0D / ((int)pBaudRate / 8.0D) * count) - 100;
+			if(PauseMilliseconds > 0) Thread.Sleep(Math.Min(PauseMilliseconds, 50));
 		}
 
 		/// <summary>Writes a string of text to the emulator's <see cref="OutgoingStream"/>.</summary>
@@ -704,8 +704,8 @@ namespace TorveLin.Gps.Emulators
 					buffer[Index + offset] = (byte)this.pIncomingStream.Dequeue();
 
 			Thread.Sleep(0);
-			int Value1 = (int)(1000.0D / ((int)pBaudRate / 8.0D) * count);
-			if(Value1 > 0) Thread.Sleep(Value1);
+			int PauseMilliseconds = (int)(1000.0D / ((int)pBaudRate / 8.0D) * count);
+			if(PauseMilliseconds > 0) Thread.Sleep(PauseMilliseconds);
 
 			return count; 
 		}
