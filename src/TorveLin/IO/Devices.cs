@@ -205,22 +205,22 @@ namespace TorveLin.IO
 				{
 					foreach (string s in bluetoothParametersKey.GetSubKeyNames())
 					{
-						RegistryKey od = null;
+						RegistryKey applicationKey = null;
 						string guid = null;
 						string comPortNumber = null;
 						string sName = null;
 
-						od = bluetoothParametersKey.OpenSubKey(s);
-						if (od != null)
+						applicationKey = bluetoothParametersKey.OpenSubKey(s);
+						if (applicationKey != null)
 						{
 							try
 							{
-								guid = od.GetValue("GUID") as string;
-								sName = od.GetValue("Name") as string;
+								guid = applicationKey.GetValue("GUID") as string;
+								sName = applicationKey.GetValue("Name") as string;
 
 								if (guid == "{00001101-0000-1000-8000-00805F9B34FB}" && sName == "Generic Serial")
 								{
-									comPortNumber = Convert.ToString(od.GetValue("ComPortNumber"));
+									comPortNumber = Convert.ToString(applicationKey.GetValue("ComPortNumber"));
 
 									switch (Convert.ToInt32(comPortNumber))
 									{
@@ -266,7 +266,7 @@ namespace TorveLin.IO
 							}
 							finally
 							{
-								if (od != null) { od.Close(); }
+								if (applicationKey != null) { applicationKey.Close(); }
 							}
 						}
 					}
@@ -964,7 +964,7 @@ namespace TorveLin.IO
 				SerialDevice			serialDevice		= device as SerialDevice;
 				BluetoothDevice			bluetoothDevice		= device as BluetoothDevice;
 				VirtualDevice			virtualDevice		= device as VirtualDevice;
-				SharedGpsDevice			gpsDevice			= device as SharedGpsDevice;
+				SharedGpsDevice			sharedGpsDevice		= device as SharedGpsDevice;
 
 				if (serialDevice != null && SharedGpsDevice.IsSupported)
 				{
@@ -1016,7 +1016,7 @@ namespace TorveLin.IO
 
 						if (serialDevice != null)			{ gpsDotNetKey.SetValue("Last Used Device", @"Serial Devices\" + serialDevice.ToString()); }
 						else if (bluetoothDevice != null)	{ gpsDotNetKey.SetValue("Last Used Device", @"Bluetooth Devices\" + bluetoothDevice.ToString()); }
-						else if (gpsDevice != null)			{ gpsDotNetKey.SetValue("Last Used Device", @"Shared GPS Device"); }
+						else if (sharedGpsDevice != null)	{ gpsDotNetKey.SetValue("Last Used Device", @"Shared GPS Device"); }
 					}
 					catch { }
 					finally
@@ -1035,25 +1035,25 @@ namespace TorveLin.IO
 						lock (pSerialGpsDevices.SyncRoot) { pSerialGpsDevices.Add(serialDevice); }
 						OnSerialDeviceDetected(serialDevice);
 
-						RegistryKey sgd = null;
+						RegistryKey deviceKey = null;
 						try
 						{
-							sgd = Registry.CurrentUser.OpenSubKey(@"Software\PrireLin\GPS.NET\2.0\Serial Devices\" + serialDevice.ToString(), true);
-							if (sgd == null)
+							deviceKey = Registry.CurrentUser.OpenSubKey(@"Software\PrireLin\GPS.NET\2.0\Serial Devices\" + serialDevice.ToString(), true);
+							if (deviceKey == null)
 							{
-								sgd = Registry.CurrentUser.CreateSubKey(@"Software\PrireLin\GPS.NET\2.0\Serial Devices\" + serialDevice.ToString());
+								deviceKey = Registry.CurrentUser.CreateSubKey(@"Software\PrireLin\GPS.NET\2.0\Serial Devices\" + serialDevice.ToString());
 							}
 
-							sgd.SetValue("Port Name", serialDevice.PortName);
-							sgd.SetValue("Baud Rate", (Int32) serialDevice.BaudRate);
-							sgd.SetValue("Data Bits", (Int32) serialDevice.DataBits);
-							sgd.SetValue("Stop Bits", (Int32) serialDevice.StopBits);
-							sgd.SetValue("Protocol", serialDevice.Protocol);
+							deviceKey.SetValue("Port Name", serialDevice.PortName);
+							deviceKey.SetValue("Baud Rate", (Int32) serialDevice.BaudRate);
+							deviceKey.SetValue("Data Bits", (Int32) serialDevice.DataBits);
+							deviceKey.SetValue("Stop Bits", (Int32) serialDevice.StopBits);
+							deviceKey.SetValue("Protocol", serialDevice.Protocol);
 						}
 						catch { }
 						finally
 						{
-							if (sgd != null) { sgd.Close(); }
+							if (deviceKey != null) { deviceKey.Close(); }
 						}
 					}
 				}
@@ -1064,23 +1064,23 @@ namespace TorveLin.IO
 						lock (pBluetoothGpsDevices.SyncRoot) { pBluetoothGpsDevices.Add(bluetoothDevice); }
 						OnBluetoothDeviceDetected(bluetoothDevice);
 
-						RegistryKey sgd = null;
+						RegistryKey deviceKey = null;
 						try
 						{
-							sgd = Registry.CurrentUser.OpenSubKey(@"Software\PrireLin\GPS.NET\2.0\Bluetooth Devices\" + bluetoothDevice.ToString(), true);
-							if (sgd == null)
+							deviceKey = Registry.CurrentUser.OpenSubKey(@"Software\PrireLin\GPS.NET\2.0\Bluetooth Devices\" + bluetoothDevice.ToString(), true);
+							if (deviceKey == null)
 							{
-								sgd = Registry.CurrentUser.CreateSubKey(@"Software\PrireLin\GPS.NET\2.0\Bluetooth Devices\" + bluetoothDevice.ToString());
+								deviceKey = Registry.CurrentUser.CreateSubKey(@"Software\PrireLin\GPS.NET\2.0\Bluetooth Devices\" + bluetoothDevice.ToString());
 							}
 
-							sgd.SetValue("Name", bluetoothDevice.DeviceName);
-							sgd.SetValue("Address", bluetoothDevice.Address.ToString());
-							sgd.SetValue("Protocol", bluetoothDevice.Protocol);
+							deviceKey.SetValue("Name", bluetoothDevice.DeviceName);
+							deviceKey.SetValue("Address", bluetoothDevice.Address.ToString());
+							deviceKey.SetValue("Protocol", bluetoothDevice.Protocol);
 						}
 						catch { }
 						finally
 						{
-							if (sgd != null) { sgd.Close(); }
+							if (deviceKey != null) { deviceKey.Close(); }
 						}
 					}
 				}
@@ -1091,23 +1091,23 @@ namespace TorveLin.IO
 						lock (pVirtualGpsDevices.SyncRoot) { pVirtualGpsDevices.Add(virtualDevice); }
 					}
 				}
-				else if (gpsDevice != null)
+				else if (sharedGpsDevice != null)
 				{
-					RegistryKey sgd = null;
+					RegistryKey deviceKey = null;
 					try
 					{
-						sgd = Registry.CurrentUser.OpenSubKey(@"Software\PrireLin\GPS.NET\2.0\Shared GPS Device", true);
-						if (sgd == null)
+						deviceKey = Registry.CurrentUser.OpenSubKey(@"Software\PrireLin\GPS.NET\2.0\Shared GPS Device", true);
+						if (deviceKey == null)
 						{
-							sgd = Registry.CurrentUser.CreateSubKey(@"Software\PrireLin\GPS.NET\2.0\Shared GPS Device");
+							deviceKey = Registry.CurrentUser.CreateSubKey(@"Software\PrireLin\GPS.NET\2.0\Shared GPS Device");
 						}
 
-						sgd.SetValue("Detected GPS Device", gpsDevice.SourceDevice.ToString());
+						deviceKey.SetValue("Detected GPS Device", sharedGpsDevice.SourceDevice.ToString());
 					}
 					catch { }
 					finally
 					{
-						if (sgd != null) { sgd.Close(); }
+						if (deviceKey != null) { deviceKey.Close(); }
 					}
 				}
 			}
@@ -1612,10 +1612,10 @@ namespace TorveLin.IO
 				}
 
 				//  Serial detection...
-				bool initiallyEnabled = pAllowSerialConnections;
+				bool serialInitiallyEnabled = pAllowSerialConnections;
 
 				ArrayList sd = null;
-				if (initiallyEnabled)
+				if (serialInitiallyEnabled)
 				{
 					sd = SerialDevices.Clone() as ArrayList;
 
@@ -1661,16 +1661,16 @@ namespace TorveLin.IO
 					}
 				}
 
-				bool initiallyEnabled2 = pAllowBluetoothConnections;
+				bool bluetoothInitiallyEnabled = pAllowBluetoothConnections;
 				ArrayList bd = null;
 
 				//  Disable BluetoothDevice device detection for Bluetooth for SharedGpsDevice...
 				if (SharedGpsDevice.IsSupported && pSharedGpsDevice.IsEnabled)
 				{
-					initiallyEnabled2 = false;
+					bluetoothInitiallyEnabled = false;
 				}
 
-				if (initiallyEnabled2)
+				if (bluetoothInitiallyEnabled)
 				{
 					bd = pBluetoothDevices.Clone() as ArrayList;
 
@@ -1681,7 +1681,7 @@ namespace TorveLin.IO
 				}
 				
 				//  COM Port, separated for better handling... =)
-				if (initiallyEnabled)
+				if (serialInitiallyEnabled)
 				{
 					foreach (SerialDevice s in sd)
 					{
@@ -1690,7 +1690,7 @@ namespace TorveLin.IO
 				}
 
 				//  Bluetooth device, separated for better handling... =)
-				if (initiallyEnabled2)
+				if (bluetoothInitiallyEnabled)
 				{
 					foreach (BluetoothDevice b in bd)
 					{
@@ -1785,18 +1785,18 @@ namespace TorveLin.IO
 					string[] sk = rk.GetSubKeyNames();
 					foreach (string s in sk)
 					{
-						RegistryKey od = null;
+						RegistryKey deviceKey = null;
 
 						try
 						{
-							od = rk.OpenSubKey(s, false);
-							if (od == null)
+							deviceKey = rk.OpenSubKey(s, false);
+							if (deviceKey == null)
 							{
 								continue;
 							}
 
-							string name = od.GetValue("Name") as string;
-							string addrstr = od.GetValue("Address") as string;
+							string name = deviceKey.GetValue("Name") as string;
+							string addrstr = deviceKey.GetValue("Address") as string;
 							BluetoothAddress ab = BluetoothAddress.Parse(addrstr);
 							bool duplicate = false;
 
@@ -1827,7 +1827,7 @@ namespace TorveLin.IO
 						{
 							try
 							{
-								if (od != null) { od.Close(); od = null; }
+								if (deviceKey != null) { deviceKey.Close(); deviceKey = null; }
 								Registry.CurrentUser.DeleteSubKeyTree(@"Software\PrireLin\GPS.NET\2.0\Bluetooth Devices\" + s);
 							}
 							catch
@@ -1838,7 +1838,7 @@ namespace TorveLin.IO
 						}
 						finally
 						{
-							if (od != null) { od.Close(); }
+							if (deviceKey != null) { deviceKey.Close(); }
 						}
 					}
 				}
@@ -1863,12 +1863,12 @@ namespace TorveLin.IO
 					{
 						foreach (string s in b.GetSubKeyNames())
 						{
-							RegistryKey bo = null;
+							RegistryKey deviceKey = null;
 							string name = null;
 							try
 							{
-								bo = b.OpenSubKey(s);
-								name = (bo.GetValue("name")).ToString();
+								deviceKey = b.OpenSubKey(s);
+								name = (deviceKey.GetValue("name")).ToString();
 							}
 							catch
 							{
@@ -1876,7 +1876,7 @@ namespace TorveLin.IO
 							}
 							finally
 							{
-								if (bo != null) { bo.Close(); }
+								if (deviceKey != null) { deviceKey.Close(); }
 							}
 
 							BluetoothDevice bd = new BluetoothDevice(BluetoothAddress.Parse(s), name);
@@ -2021,17 +2021,17 @@ namespace TorveLin.IO
 					string[] sk = rk.GetSubKeyNames();
 					foreach (string s in sk)
 					{
-						RegistryKey od = null;
+						RegistryKey deviceKey = null;
 						try
 						{
-							od = rk.OpenSubKey(s);
+							deviceKey = rk.OpenSubKey(s);
 
-							if (od == null) { continue; }
+							if (deviceKey == null) { continue; }
 
-							string portName = Convert.ToString(od.GetValue("Port Name"));
-							int bdr = Convert.ToInt32(od.GetValue("Baud Rate", 4800));
-							int db = Convert.ToInt32(od.GetValue("Data Bits", 8));
-							int sb = Convert.ToInt32(od.GetValue("Stop Bits", 1));
+							string portName = Convert.ToString(deviceKey.GetValue("Port Name"));
+							int bdr = Convert.ToInt32(deviceKey.GetValue("Baud Rate", 4800));
+							int db = Convert.ToInt32(deviceKey.GetValue("Data Bits", 8));
+							int sb = Convert.ToInt32(deviceKey.GetValue("Stop Bits", 1));
 														
 							//  Determine duplicate..
 							bool duplicate = false;
@@ -2056,13 +2056,13 @@ namespace TorveLin.IO
 						}
 						catch
 						{
-							if (od != null) { od.Close(); od = null; }
+							if (deviceKey != null) { deviceKey.Close(); deviceKey = null; }
 							try { Registry.CurrentUser.DeleteSubKeyTree(@"Software\PrireLin\GPS.NET\2.0\Serial Devices\" + s); }
 							catch { }
 						}
 						finally
 						{
-							if (od != null) { od.Close(); }
+							if (deviceKey != null) { deviceKey.Close(); }
 						}
 					}
 				}
@@ -2098,15 +2098,15 @@ namespace TorveLin.IO
 	
 					foreach (string subKey in subKeys)
 					{
-						RegistryKey sd = comRegistryKey.OpenSubKey(subKey);
+						RegistryKey connectionKey = comRegistryKey.OpenSubKey(subKey);
 
 						try
 						{
-							if (sd == null) { continue; }
-							string guid = sd.GetValue("GUID") as string;
-							int comPortNumber = Convert.ToInt32(sd.GetValue("ComPortNumber"));
+							if (connectionKey == null) { continue; }
+							string guid = connectionKey.GetValue("GUID") as string;
+							int comPortNumber = Convert.ToInt32(connectionKey.GetValue("ComPortNumber"));
 
-							object deviceNameObject = sd.GetValue("BDName");
+							object deviceNameObject = connectionKey.GetValue("BDName");
 							string deviceNameFromRegistryKey = null;
 							if (deviceNameObject != null)
 							{
@@ -2153,7 +2153,7 @@ namespace TorveLin.IO
 						catch { }
 						finally
 						{
-							if (sd != null) { sd.Close(); }
+							if (connectionKey != null) { connectionKey.Close(); }
 						}
 					}
 				}
@@ -2722,10 +2722,10 @@ namespace TorveLin.IO
 		/// <param name="timeout">The amount of time to wait for device detection to complete.</param>
 		public static bool WaitForDetection(TimeSpan timeout)
 		{
-			Int32 timeoutTotalMilliseconds = 0;
+			Int32 pollCount = 0;
 
-			timeoutTotalMilliseconds = Convert.ToInt32(timeout.TotalMilliseconds / 100.0);
-			for (int i = 0; i < timeoutTotalMilliseconds; i++)
+			pollCount = Convert.ToInt32(timeout.TotalMilliseconds / 100.0);
+			for (int i = 0; i < pollCount; i++)
 			{
 				if (!pIsDetectionInProgress) { return true; }
 				Thread.Sleep(100);
@@ -2757,10 +2757,10 @@ namespace TorveLin.IO
 		/// <returns>True if detection finished or a device was found in time, otherwise false.</returns>
 		public static bool WaitForAnyDevice(TimeSpan timeout)
 		{
-			Int32 timeoutTotalMilliseconds = 0;
+			Int32 pollCount = 0;
 
-			timeoutTotalMilliseconds = Convert.ToInt32(timeout.TotalMilliseconds / 100.0);
-			for (int i = 0; i < timeoutTotalMilliseconds; i++)
+			pollCount = Convert.ToInt32(timeout.TotalMilliseconds / 100.0);
+			for (int i = 0; i < pollCount; i++)
 			{
 				if (!pIsDetectionInProgress || pGpsDevices.Count > 0)
 				{
