@@ -281,7 +281,7 @@ namespace TorveLin.IO
         /// <param name="value">The value to store.</param>
         public void AddInt32 (int value)
         {
-            AddBytes (BitConverter.GetBytes(Convert.ToInt32(value)));
+            AddBytes (BitConverter.GetBytes(value));
         }
 
 

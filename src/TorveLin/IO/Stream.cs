@@ -405,7 +405,7 @@ namespace TorveLin.IO
             // as closed no matter what.
             try
             {
-                if ((object)pBaseStream != null)
+                if (pBaseStream != null)
                     pBaseStream.Close();
             }
             catch

@@ -100,7 +100,7 @@ namespace TorveLin.IO.Bluetooth
         public bool Equals(BluetoothAddress obj)
         {
             // Compares the cached text, which matches exactly when all six bytes match.
-            return (object)obj != null && this.ToString() == obj.ToString();
+            return obj != null && this.ToString() == obj.ToString();
         }
 
         /// <summary>Overrides the base Equals function to compare with another object, returning a Boolean indicating equality.</summary>
