@@ -370,8 +370,7 @@ namespace TorveLin.IO
                 if (count == 0)
                     return "";
 
-                byte[] packet   = GetBytes();
-                return Encoding.ASCII.GetString(packet, index, count)
+                return Encoding.ASCII.GetString(GetBytes(), index, count)
                                      .Trim()
                                      .Replace("\0",  "");
             }

@@ -1020,8 +1020,7 @@ namespace TorveLin.IO.Serial
 
 		public SerialStream Clone()
 		{
-			SerialStream serial = new SerialStream(Port, BaudRate, DataBits, Parity, StopBits, FlowControl);
-			return serial;
+			return new SerialStream(Port, BaudRate, DataBits, Parity, StopBits, FlowControl);
 		}
 		#endregion //Stream Properties and Methods
 
