@@ -329,8 +329,8 @@ namespace TorveLin.IO
                         pSourceDevice = new SerialDevice(CommunicationPort.Com4, BaudRate.Baud4800);
                         pSourceDevice.SetProtocol(Gps.Nmea.NmeaInterpreter.ProtocolName);
 
-                        string freindly_name = qualcomm.GetValue("FriendlyName") as string;
-                        if (freindly_name != null) pSourceDevice.SetDeviceName(freindly_name);
+                        string friendly_name = qualcomm.GetValue("FriendlyName") as string;
+                        if (friendly_name != null) pSourceDevice.SetDeviceName(friendly_name);
 
                         // DefaultReadTimeout is set through the type, so the 15-second value is
                         // shared state and not a property of this device.

@@ -836,10 +836,10 @@ namespace TorveLin.IO
                     // For a NetworkStream, Length is only 1 or 0 depending on DataAvailable, so
                     // callers can test for data but not measure it. Any other stream reports its
                     // real Length.
-                    NetworkStream retreiver = _ReadStream as NetworkStream;
-                    if (retreiver != null)
+                    NetworkStream networkStream = _ReadStream as NetworkStream;
+                    if (networkStream != null)
                     {
-                        if (retreiver.DataAvailable)
+                        if (networkStream.DataAvailable)
                             the_value = 1;
                         else
                             the_value = 0;

@@ -129,10 +129,10 @@ namespace TorveLin.IO.Serial
 			int comIndex = pPortName.IndexOf("COM");
 			if (comIndex != -1)
 			{
-				int spaceIndex = pPortName.IndexOf(":", comIndex);
-				if (spaceIndex != -1)
+				int colonIndex = pPortName.IndexOf(":", comIndex);
+				if (colonIndex != -1)
 				{
-					pPortName = pPortName.Substring(comIndex, spaceIndex - comIndex).Trim();
+					pPortName = pPortName.Substring(comIndex, colonIndex - comIndex).Trim();
 					string portNumber = pPortName.Replace("COM", "").Replace(":", "");
 					try
 					{

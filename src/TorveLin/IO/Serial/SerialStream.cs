@@ -59,7 +59,7 @@ namespace TorveLin.IO.Serial
 		private TimeSpan pReadTimeout = DefaultReadTimeout;
 		private TimeSpan pWriteTimeout = DefaultWriteTimeout;
 		private TimeSpan pCommandTimeout = DefaultCommandTimeout; 
-		private SerialTimeouts ctm = new SerialTimeouts();
+		private SerialTimeouts pTimeouts = new SerialTimeouts();
 		private bool pCanRead = false;
 		private bool pCanWrite = false;
 		private bool pIsStreamClosed = false;
@@ -86,18 +86,18 @@ namespace TorveLin.IO.Serial
 			LicenseRoot.Activate();
 
 			//Find out if this OS supports IAP connections.
-			RegistryKey buttonKey = null;
+			RegistryKey widcommKey = null;
 			try
 			{
-				buttonKey = Registry.LocalMachine.OpenSubKey(@"Software\Widcomm");
-				pIsWidcommBluetoothSupported = (buttonKey != null);
+				widcommKey = Registry.LocalMachine.OpenSubKey(@"Software\Widcomm");
+				pIsWidcommBluetoothSupported = (widcommKey != null);
 			}
 			catch
 			{
 			}
 			finally
 			{
-				if(buttonKey != null) { buttonKey.Close(); }
+				if(widcommKey != null) { widcommKey.Close(); }
 			}
 		}
 
@@ -208,23 +208,23 @@ namespace TorveLin.IO.Serial
 			//Look through the Widcomm connections for a serial port profile bound to this port.
 			if(pDeviceName == null)
 			{
-				RegistryKey ka = null;
+				RegistryKey connectionsKey = null;
 				try
 				{
 					if(Environment.OSVersion.Platform == PlatformID.WinCE)
 					{
-						ka = Registry.LocalMachine.OpenSubKey(@"Software\Widcomm\Connections");
+						connectionsKey = Registry.LocalMachine.OpenSubKey(@"Software\Widcomm\Connections");
 					}
 					else
 					{
-						ka = Registry.CurrentUser.OpenSubKey(@"Software\Widcomm\Connections");
+						connectionsKey = Registry.CurrentUser.OpenSubKey(@"Software\Widcomm\Connections");
 					}
-					if(ka != null)
+					if(connectionsKey != null)
 					{
-						string[] aka = ka.GetSubKeyNames();
-						foreach(string strConnection in aka)
+						string[] connectionNames = connectionsKey.GetSubKeyNames();
+						foreach(string strConnection in connectionNames)
 						{
-							RegistryKey connection = ka.OpenSubKey(strConnection);
+							RegistryKey connection = connectionsKey.OpenSubKey(strConnection);
 							try
 							{
 								if(connection == null) { continue; }
@@ -260,7 +260,7 @@ namespace TorveLin.IO.Serial
 					}
 				}
 				catch {}
-				finally { if(ka != null) { ka.Close(); } }
+				finally { if(connectionsKey != null) { connectionsKey.Close(); } }
 			}
 
 			//Look through the Microsoft Bluetooth stack's serial ports.
@@ -368,11 +368,11 @@ namespace TorveLin.IO.Serial
 
 			//Specify some options for the communications port.
 			//This behavior mimicks the .NET 2.0 System.IO.SerialPort class.
-			ctm.ReadIntervalTimeout = 0xffff;
-			ctm.ReadTotalTimeoutMultiplier = 50;
-			ctm.ReadTotalTimeoutConstant = (int)pReadTimeout.TotalMilliseconds;
-			ctm.WriteTotalTimeoutMultiplier = 50;
-			ctm.WriteTotalTimeoutConstant = (int)pWriteTimeout.TotalMilliseconds;
+			pTimeouts.ReadIntervalTimeout = 0xffff;
+			pTimeouts.ReadTotalTimeoutMultiplier = 50;
+			pTimeouts.ReadTotalTimeoutConstant = (int)pReadTimeout.TotalMilliseconds;
+			pTimeouts.WriteTotalTimeoutMultiplier = 50;
+			pTimeouts.WriteTotalTimeoutConstant = (int)pWriteTimeout.TotalMilliseconds;
 
 			//Get the device name if it exists.
 			SetDeviceName();
@@ -661,10 +661,10 @@ namespace TorveLin.IO.Serial
 		[System.Security.SuppressUnmanagedCodeSecurity]
 		private void SetTimeout()
 		{
-			ctm.ReadTotalTimeoutConstant = (int)pReadTimeout.TotalMilliseconds;
-			ctm.WriteTotalTimeoutConstant = (int)pWriteTimeout.TotalMilliseconds;
+			pTimeouts.ReadTotalTimeoutConstant = (int)pReadTimeout.TotalMilliseconds;
+			pTimeouts.WriteTotalTimeoutConstant = (int)pWriteTimeout.TotalMilliseconds;
 			if(!IsOpen) { return; }
-			NativeMethods.SetCommTimeouts(pFileHandle, ref ctm);
+			NativeMethods.SetCommTimeouts(pFileHandle, ref pTimeouts);
 		}
 
 		public bool IsOpen { get { return (pFileHandle != null && !pFileHandle.IsInvalid && !pFileHandle.IsClosed); } }
@@ -943,7 +943,7 @@ namespace TorveLin.IO.Serial
 					//Set the configuration blocks for the device
 					NativeMethods.SetCommState(pFileHandle, ref pDCB);
 					NativeMethods.SetupComm(pFileHandle, pLength, pLength);
-					NativeMethods.SetCommTimeouts(pFileHandle, ref ctm);
+					NativeMethods.SetCommTimeouts(pFileHandle, ref pTimeouts);
 					NativeMethods.ClearCommError(pFileHandle, out ErrorCode, out pCommunicationStatus);
 
 					pCanRead = true;
