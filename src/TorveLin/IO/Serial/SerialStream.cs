@@ -778,7 +778,7 @@ namespace TorveLin.IO.Serial
 		{
 			if(!IsOpen) { return false; }
 			//Clear the input buffer.
-			return NativeMethods.PurgeComm(pFileHandle, 0x0008);
+			return NativeMethods.PurgeComm(pFileHandle, (uint)PurgeFlags.PurgeReceiving);
 		}
 
 		[System.Security.SuppressUnmanagedCodeSecurity]
@@ -786,7 +786,7 @@ namespace TorveLin.IO.Serial
 		{
 			if(!IsOpen) { return false; }
 			//Clear the output buffer.
-			return NativeMethods.PurgeComm(pFileHandle, 0x0004);
+			return NativeMethods.PurgeComm(pFileHandle, (uint)PurgeFlags.PurgeSending);
 		}
 
 		[System.Security.SuppressUnmanagedCodeSecurity]
@@ -794,7 +794,7 @@ namespace TorveLin.IO.Serial
 		{
 			if(!IsOpen) { return false; }
 			//Clear both the input and output buffers.
-			return NativeMethods.PurgeComm(pFileHandle, 0x0008 | 0x0004);
+			return NativeMethods.PurgeComm(pFileHandle, (uint)(PurgeFlags.PurgeReceiving | PurgeFlags.PurgeSending));
 		}
 
 		[System.Security.SuppressUnmanagedCodeSecurity]
@@ -802,7 +802,7 @@ namespace TorveLin.IO.Serial
 		{
 			if(!IsOpen) { return false; }
 			//Abort pending reads.
-			return NativeMethods.PurgeComm(pFileHandle, 0x0002);
+			return NativeMethods.PurgeComm(pFileHandle, (uint)PurgeFlags.CancelReceiving);
 		}
 
 		[System.Security.SuppressUnmanagedCodeSecurity]
@@ -810,7 +810,7 @@ namespace TorveLin.IO.Serial
 		{
 			if(!IsOpen) { return false; }
 			//Abort pending writes.
-			return NativeMethods.PurgeComm(pFileHandle, 0x0001);
+			return NativeMethods.PurgeComm(pFileHandle, (uint)PurgeFlags.CancelSending);
 		}
 
 		[System.Security.SuppressUnmanagedCodeSecurity]
@@ -818,7 +818,7 @@ namespace TorveLin.IO.Serial
 		{
 			if(!IsOpen) { return false; }
 			//Abort pending reads and writes.
-			return NativeMethods.PurgeComm(pFileHandle, 0x0002 | 0x0001);
+			return NativeMethods.PurgeComm(pFileHandle, (uint)(PurgeFlags.CancelReceiving | PurgeFlags.CancelSending));
 		}
 
 		public bool IsBluetoothBrowserEnabled
