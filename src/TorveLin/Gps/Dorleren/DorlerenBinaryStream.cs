@@ -2931,7 +2931,7 @@ namespace TorveLin.Gps.Dorleren
 						foreach (DorlerenRoutePoint data in route)
 						{
 							// Route point
-							DorlerenWaypointPacket routePointPacket = new DorlerenWaypointPacket((DorlerenWaypoint)data, LinkProtocol, RoutePointType);
+							DorlerenWaypointPacket routePointPacket = new DorlerenWaypointPacket(data, LinkProtocol, RoutePointType);
 							// Each route point is cast to DorlerenWaypoint and encoded with
 							// RoutePointType before being recorded and sent.
 							transmittedPackets.Add(routePointPacket);

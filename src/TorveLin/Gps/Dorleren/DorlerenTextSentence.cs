@@ -202,7 +202,7 @@ namespace TorveLin.Gps.Dorleren {
 
 					//now convert the X/Y into a polar coordinate
 					PolarCoordinate polar = new TorveLin.PointD(speedX, -speedY).ToPolarCoordinate();
-					pSpeed = new Speed((double)polar.R, SpeedUnit.MetersPerSecond);
+					pSpeed = new Speed(polar.R, SpeedUnit.MetersPerSecond);
 					pBearing = new Azimuth(polar.Theta.DecimalDegrees);
 				}
 

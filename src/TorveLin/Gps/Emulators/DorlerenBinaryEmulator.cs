@@ -728,7 +728,7 @@ namespace TorveLin.Gps.Emulators
           //Write each route point
           foreach (DorlerenRoutePoint rp in route)
           {
-            base.WriteToClient(new DorlerenWaypointPacket((DorlerenWaypoint)rp, this.LinkProtocol, this.WaypointType));
+            base.WriteToClient(new DorlerenWaypointPacket(rp, this.LinkProtocol, this.WaypointType));
             sp = (DorlerenPacket)ReadPacketFromClient();
 
             if ( (route.IndexOf(rp) < (route.Count - 1)) && (this.RouteProtocol == DorlerenRouteProtocol.A201) )

@@ -38,11 +38,11 @@ namespace TorveLin.Gps.Dorleren.Packets
 					pAlmanac.RightAscension = BitConverter.ToSingle(bytes, 33);
 					pAlmanac.RateOfRightAscension = BitConverter.ToSingle(bytes, 37);
 					pAlmanac.InclinationAngle = BitConverter.ToSingle(bytes, 41);
-					pAlmanac.AlmanacHealth = (Int32)bytes[45];
+					pAlmanac.AlmanacHealth = bytes[45];
 					break;
 				case DorlerenAlmanacType.D550:
 					this.pAlmanac = new DorlerenAlmanac();
-					pAlmanac.SatellitePseudoRandomNumber = (Int32)bytes[3];
+					pAlmanac.SatellitePseudoRandomNumber = bytes[3];
 					pAlmanac.WeekNumber = BitConverter.ToInt16(bytes, 4);
 					pAlmanac.DataReferenceTimeSeconds = BitConverter.ToSingle(bytes, 6);
 					pAlmanac.ClockCorrectionCoefficientSeconds = BitConverter.ToSingle(bytes, 10);
@@ -57,7 +57,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 					break;
 				case DorlerenAlmanacType.D551:
 					this.pAlmanac = new DorlerenAlmanac();
-					pAlmanac.SatellitePseudoRandomNumber = (Int32)bytes[3];
+					pAlmanac.SatellitePseudoRandomNumber = bytes[3];
 					pAlmanac.WeekNumber = BitConverter.ToInt16(bytes, 4);
 					pAlmanac.DataReferenceTimeSeconds = BitConverter.ToSingle(bytes, 6);
 					pAlmanac.ClockCorrectionCoefficientSeconds = BitConverter.ToSingle(bytes, 10);
@@ -69,7 +69,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 					pAlmanac.RightAscension = BitConverter.ToSingle(bytes, 34);
 					pAlmanac.RateOfRightAscension = BitConverter.ToSingle(bytes, 38);
 					pAlmanac.InclinationAngle = BitConverter.ToSingle(bytes, 42);
-					pAlmanac.AlmanacHealth = (Int32)bytes[46];
+					pAlmanac.AlmanacHealth = bytes[46];
 					break;
 			}
 		}

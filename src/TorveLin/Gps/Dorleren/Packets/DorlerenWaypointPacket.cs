@@ -183,7 +183,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                     pWaypoint.Facility = base.GetString(66, 30);
                     pWaypoint.City = base.GetString(97, 24);
                     pWaypoint.State = base.GetString(122, 2);
-                    pWaypoint.Altitude = (new Distance((double)BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
+                    pWaypoint.Altitude = (new Distance(BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
                     pWaypoint.CountryCode = base.GetString(126, 2);
                     pWaypoint.Class = DorlerenBinaryConverter.ToWaypointClass(bytes[129], DorlerenWaypointType.D151);
                     break;
@@ -195,7 +195,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                     pWaypoint.Facility = base.GetString(66, 30);
                     pWaypoint.City = base.GetString(97, 24);
                     pWaypoint.State = base.GetString(122, 2);
-                    pWaypoint.Altitude = (new Distance((double)BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
+                    pWaypoint.Altitude = (new Distance(BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
                     pWaypoint.CountryCode = base.GetString(126, 2);
                     pWaypoint.Class = DorlerenBinaryConverter.ToWaypointClass(bytes[129], DorlerenWaypointType.D152);
                     break;
@@ -207,7 +207,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                     pWaypoint.Facility = base.GetString(66, 30);
                     pWaypoint.City = base.GetString(97, 24);
                     pWaypoint.State = base.GetString(122, 2);
-                    pWaypoint.Altitude = (new Distance((double)BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
+                    pWaypoint.Altitude = (new Distance(BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
                     pWaypoint.CountryCode = base.GetString(126, 2);
                     pWaypoint.Class = DorlerenBinaryConverter.ToWaypointClass(bytes[129], DorlerenWaypointType.D152);
                     pWaypoint.Symbol = DorlerenBinaryConverter.ToWaypointSymbol(BitConverter.ToInt16(bytes, 130), DorlerenWaypointType.D154);
@@ -220,7 +220,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                     pWaypoint.Facility = base.GetString(66, 30);
                     pWaypoint.City = base.GetString(97, 24);
                     pWaypoint.State = base.GetString(122, 2);
-                    pWaypoint.Altitude = (new Distance((double)BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
+                    pWaypoint.Altitude = (new Distance(BitConverter.ToInt16(bytes, 124), DistanceUnit.Meters).ToLocalUnitType());
                     pWaypoint.CountryCode = base.GetString(126, 2);
                     pWaypoint.Class = DorlerenBinaryConverter.ToWaypointClass(bytes[129], DorlerenWaypointType.D152);
                     pWaypoint.Symbol = DorlerenBinaryConverter.ToWaypointSymbol(BitConverter.ToInt16(bytes, 130), DorlerenWaypointType.D154);
@@ -425,7 +425,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                     AddPaddedString(waypoint.Facility, 30);
                     AddPaddedString(waypoint.City, 24);
                     AddPaddedString(waypoint.State, 2);
-                    base.AddInt16((int)(short)waypoint.Altitude.ToMeters().Value);
+                    base.AddInt16((short)waypoint.Altitude.ToMeters().Value);
                     AddPaddedString(waypoint.Country, 2);
                     base.AddByte(0x00);
                     base.AddByte(DorlerenBinaryConverter.ToByte(waypoint.Class, DorlerenWaypointType.D151));
