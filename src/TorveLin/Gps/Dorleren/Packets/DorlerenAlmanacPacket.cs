@@ -81,15 +81,15 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch (linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					AddByte((Byte)31);
+					AddByte(31);
 					break;
 				case DorlerenLinkProtocol.L002:
-					AddByte((Byte)4);
+					AddByte(4);
 					break;
 				default:
 					throw new InvalidOperationException("The specified link protocol for this waypoint is not supported.  Try using L001 or L002 link protocols.");
 			}
-			AddByte((Byte)0);
+			AddByte(0);
 			switch(almanacType)
 			{
 				case DorlerenAlmanacType.D500:

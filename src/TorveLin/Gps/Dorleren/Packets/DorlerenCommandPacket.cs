@@ -20,23 +20,23 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)0);
+					packet.AddByte(0);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)0);
+					packet.AddByte(0);
 					break;
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -49,25 +49,25 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)49);
+					packet.AddByte(49);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)49);
+					packet.AddByte(49);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "This device does not support the ability to read PVT data.  Try reading the position directly or switch the device to the NMEA-0183 protocol.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -80,25 +80,25 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)50);
+					packet.AddByte(50);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)50);
+					packet.AddByte(50);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "This device does not support the ability to read PVT data.  Try reading the position directly or switch the device to the NMEA-0183 protocol.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -111,25 +111,25 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)110);
+					packet.AddByte(110);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)110);
+					packet.AddByte(110);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "This device does not support the ability to read PVT data.  Try reading the position directly or switch the device to the NMEA-0183 protocol.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -142,25 +142,25 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)111);
+					packet.AddByte(111);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)111);
+					packet.AddByte(111);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "This device does not support the ability to read PVT data.  Try reading the position directly or switch the device to the NMEA-0183 protocol.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -173,23 +173,23 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)8);
+					packet.AddByte(8);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)26);
+					packet.AddByte(26);
 					break;
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -202,23 +202,23 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)1);
+					packet.AddByte(1);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)4);
+					packet.AddByte(4);
 					break;
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -231,23 +231,23 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)5);
+					packet.AddByte(5);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)20);
+					packet.AddByte(20);
 					break;
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -260,26 +260,26 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)92);
+					packet.AddByte(92);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)92);
-					packet.AddByte((Byte)0);
+					packet.AddByte(92);
+					packet.AddByte(0);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "Flight books are not supported by this device.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -292,26 +292,26 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)117);
+					packet.AddByte(117);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)117);
-					packet.AddByte((Byte)0);
+					packet.AddByte(117);
+					packet.AddByte(0);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "Lap transfer is not supported by this device.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -324,26 +324,26 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)2);
+					packet.AddByte(2);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)0);
-					packet.AddByte((Byte)0);
+					packet.AddByte(0);
+					packet.AddByte(0);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "This device does not support the ability to read the current position.  Try reading PVT data or switch the device to the NMEA-0183 protocol.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -356,23 +356,23 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)3);
+					packet.AddByte(3);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)17);
+					packet.AddByte(17);
 					break;
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -385,23 +385,23 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)4);
+					packet.AddByte(4);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)8);
+					packet.AddByte(8);
 					break;
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -411,8 +411,8 @@ namespace TorveLin.Gps.Dorleren.Packets
 		{
 			DorlerenCommandPacket packet = new DorlerenCommandPacket();
 			packet.AddHeader();
-			packet.AddByte((Byte)254);
-			packet.AddByte((Byte)0);
+			packet.AddByte(254);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -425,26 +425,26 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)6);
+					packet.AddByte(6);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)6);
-					packet.AddByte((Byte)0);
+					packet.AddByte(6);
+					packet.AddByte(0);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "This device does not support the ability to read track logs.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -457,23 +457,23 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)7);
+					packet.AddByte(7);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)21);
+					packet.AddByte(21);
 					break;
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -486,26 +486,26 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch(linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					packet.AddByte((Byte)10);
+					packet.AddByte(10);
 					break;
 				case DorlerenLinkProtocol.L002:
-					packet.AddByte((Byte)11);
+					packet.AddByte(11);
 					break;
 			}
-			packet.AddByte((Byte)2);
+			packet.AddByte(2);
 			switch(commandProtocol)
 			{
 				case DorlerenCommandProtocol.A010:
-					packet.AddByte((Byte)121);
+					packet.AddByte(121);
 					break;
 				case DorlerenCommandProtocol.A011:
-					packet.AddByte((Byte)121);
-					packet.AddByte((Byte)0);
+					packet.AddByte(121);
+					packet.AddByte(0);
 					packet.AddChecksum();
 					packet.AddFooter();
 					throw new PacketException(packet, "Waypoint categories are not supported by this device.");
 			}
-			packet.AddByte((Byte)0);
+			packet.AddByte(0);
 			packet.AddChecksum();
 			packet.AddFooter();
 			return packet;
@@ -514,14 +514,14 @@ namespace TorveLin.Gps.Dorleren.Packets
 		public static DorlerenCommandPacket SwitchToNmea()
 		{
 			DorlerenCommandPacket packet = new DorlerenCommandPacket();
-			packet.AddByte((Byte)16);
-			packet.AddByte((Byte)10);
-			packet.AddByte((Byte)2);
-			packet.AddByte((Byte)38);
-			packet.AddByte((Byte)0);
-			packet.AddByte((Byte)206);
-			packet.AddByte((Byte)16);
-			packet.AddByte((Byte)3);
+			packet.AddByte(16);
+			packet.AddByte(10);
+			packet.AddByte(2);
+			packet.AddByte(38);
+			packet.AddByte(0);
+			packet.AddByte(206);
+			packet.AddByte(16);
+			packet.AddByte(3);
 			packet.AddString("$PGRMC1,,1,,,,,2,,,,,*79");
 			return packet;
 		}

@@ -27,13 +27,13 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch (linkProtocol)
 			{
 				case DorlerenLinkProtocol.L001:
-					AddByte((Byte)14);
+					AddByte(14);
 					break;
 				case DorlerenLinkProtocol.L002:
-					AddByte((Byte)20);
+					AddByte(20);
 					break;
 			}
-			AddByte((Byte)0);
+			AddByte(0);
 			AddByte((Byte)this.UtcDateTime.Month);
 			AddByte((Byte)this.UtcDateTime.Day);
 			AddInt16(this.UtcDateTime.Year);

@@ -38,8 +38,8 @@ namespace TorveLin.Gps.Dorleren.Packets
 			this.pDeviceName = deviceName;
 			this.pExtendedDeviceInformation = extendedDeviceInformation;
 			AddHeader();
-			AddByte((Byte)255);
-			AddByte((Byte)0);
+			AddByte(255);
+			AddByte(0);
 			AddInt16(DorlerenBinaryConverter.ToInt16(this.DeviceType));
 			AddInt16((Int16)(this.SoftwareVersion * 100));
 			AddString(this.DeviceName);

@@ -41,7 +41,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch( linkProtocol )
 			{
 				case DorlerenLinkProtocol.L001:
-					AddByte( ( byte )99 );
+					AddByte( 99 );
 					break;
 
 				case DorlerenLinkProtocol.L002:
@@ -51,7 +51,7 @@ namespace TorveLin.Gps.Dorleren.Packets
 					throw new System.InvalidOperationException( "The specified link protocol for this waypoint is not supported.  Try using L001 or L002 link protocols." );
 			}
 
-			AddByte( ( byte )0 );
+			AddByte( 0 );
 
 			switch( trackLogHeaderType )
 			{
@@ -127,8 +127,8 @@ namespace TorveLin.Gps.Dorleren.Packets
 			if( linkProtocol != DorlerenLinkProtocol.L001 )
 				throw new PacketException( this, "Track logs are supported by the L001 link protocol only." );
 
-			AddByte( ( byte )34 );
-			AddByte( ( byte )0 );
+			AddByte( 34 );
+			AddByte( 0 );
 			AddSemicircle( trackLogPoint );
 			AddTime32( trackLogPoint.DateTime );
 

@@ -26,18 +26,18 @@ namespace TorveLin.Gps.Dorleren.Packets
 			switch( linkProtocol )
 			{
 				case DorlerenLinkProtocol.L001:
-					AddByte( ( byte )152 );
+					AddByte( 152 );
 					break;
 
 				case DorlerenLinkProtocol.L002:
-					AddByte( ( byte )152 );
+					AddByte( 152 );
 					throw new PacketException( this, "Waypoint categories are not supported by the older L002 link protocol." );
 
 				default:
 					throw new System.InvalidOperationException( "The specified link protocol for this waypoint is not supported.  Try using L001 or L002 link protocols." );
 			}
 
-			AddByte( ( byte )0 );
+			AddByte( 0 );
 		}
 
 		public DorlerenWaypointCategory WaypointCategory { get { return pCategory; } }

@@ -241,16 +241,16 @@ namespace TorveLin.Gps.Dorleren.Packets
             switch (linkProtocol)
             {
                 case DorlerenLinkProtocol.L001:
-                    base.AddByte((byte)0x23);
+                    base.AddByte(0x23);
                     break;
                 case DorlerenLinkProtocol.L002:
-                    base.AddByte((byte)0x2b);
+                    base.AddByte(0x2b);
                     break;
                 default:
                     throw new InvalidOperationException("The specified link protocol for this waypoint is not supported.  "
                         + "Try using L001 or L002 link protocols.");
             }
-            base.AddByte((byte)0x00);
+            base.AddByte(0x00);
 
             switch (waypointType)
             {
@@ -349,7 +349,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                     base.AddString(waypoint.IntersectingRoad);
                     break;
                 case DorlerenWaypointType.D109:
-                    base.AddByte((byte)0x01);
+                    base.AddByte(0x01);
                     base.AddByte(DorlerenBinaryConverter.ToByte(waypoint.Class, DorlerenWaypointType.D109));
                     base.AddByte(Convert.ToByte(((DorlerenBinaryConverter.ToByte(waypoint.DisplayMode, DorlerenWaypointType.D109) << 5)
                         | (DorlerenBinaryConverter.ToByte(waypoint.ForeColor, DorlerenWaypointType.D109)) & 0x1f)));
@@ -376,7 +376,7 @@ namespace TorveLin.Gps.Dorleren.Packets
                     base.AddString(waypoint.IntersectingRoad);
                     break;
                 case DorlerenWaypointType.D110:
-                    base.AddByte((byte)0x01);
+                    base.AddByte(0x01);
                     base.AddByte(DorlerenBinaryConverter.ToByte(waypoint.Class, DorlerenWaypointType.D110));
                     base.AddByte(Convert.ToByte(((DorlerenBinaryConverter.ToByte(waypoint.DisplayMode, DorlerenWaypointType.D110) * Math.Pow(2.0, 5.0))
                         + (DorlerenBinaryConverter.ToByte(waypoint.ForeColor, DorlerenWaypointType.D110)))));
