@@ -494,12 +494,12 @@ namespace TorveLin.Gps.Dorleren
 			try
 			{
 				// Check for a starting sequence (used as a footer in Dorleren protocols)
-				byte dleByte = 0x10;
+				byte dleByte = DorlerenPacket.Dle;
 				// Looks for a DLE, then a second DLE after it, then an ETX after that. For bytes
 				// 10 33 02 10 03 the first DLE is at 0, the next at 3 and the ETX at 4, so the
 				// result is true. The three bytes need not be adjacent, so this is a cheap
 				// pre-check rather than a frame validation.
-				byte etxByte = 0x03;
+				byte etxByte = DorlerenPacket.Etx;
 				int start_dle = packet.IndexOf(dleByte);
 				if (start_dle == -1)
 					return false;

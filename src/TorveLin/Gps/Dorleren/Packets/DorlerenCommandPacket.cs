@@ -514,14 +514,14 @@ namespace TorveLin.Gps.Dorleren.Packets
 		public static DorlerenCommandPacket SwitchToNmea()
 		{
 			DorlerenCommandPacket packet = new DorlerenCommandPacket();
-			packet.AddByte(16);
+			packet.AddByte(Dle);
 			packet.AddByte(10);
 			packet.AddByte(2);
 			packet.AddByte(38);
 			packet.AddByte(0);
 			packet.AddByte(206);
-			packet.AddByte(16);
-			packet.AddByte(3);
+			packet.AddByte(Dle);
+			packet.AddByte(Etx);
 			packet.AddString("$PGRMC1,,1,,,,,2,,,,,*79");
 			return packet;
 		}
