@@ -2302,10 +2302,10 @@ namespace TorveLin.Gps.Dorleren
 				OnAlmanacUploadStarted();
 
 				// Build the packet structure
-				int currentWaypoint = 0;
+				int currentRecord = 0;
 				// Taken before the lock, so the count sent is the list size at that moment, and
 				// the foreach below casts every element to DorlerenAlmanac.
-				int numberOfWaypoints = almanac.Count;
+				int numberOfRecords = almanac.Count;
 
 				// Transfer the almanac
 				lock (CommandSyncRoot)
@@ -2314,7 +2314,7 @@ namespace TorveLin.Gps.Dorleren
 
 					// An empty list still sends a records packet with count 0, followed directly
 					// by the transfer-complete packet.
-					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfWaypoints));
+					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfRecords));
 					ReadNonPositionVelocityTimePacket();
 					// RecordUploadStarted fires only after the device has answered the records
 					// packet; WriteWaypoints raises it before taking the lock.
@@ -2327,10 +2327,10 @@ namespace TorveLin.Gps.Dorleren
 						packet = new DorlerenAlmanacPacket(data, LinkProtocol, AlmanacType);
 						WritePacket(packet);
 						ReadNonPositionVelocityTimePacket();
-						currentWaypoint++;
+						currentRecord++;
 						// Progress is 1-based: three almanac records produce the calls (1, 3), (2,
 						// 3) and (3, 3), each after that record's reply has been read.
-						OnRecordUploaded(currentWaypoint, numberOfWaypoints, packet);
+						OnRecordUploaded(currentRecord, numberOfRecords, packet);
 
 						// Handle the event
 						OnAlmanacUploaded(packet);
@@ -2478,8 +2478,8 @@ namespace TorveLin.Gps.Dorleren
 				OnLapUploadStarted();
 
 				// Build the packet structure
-				int currentWaypoint = 0;
-				int numberOfWaypoints = laps.Count;
+				int currentRecord = 0;
+				int numberOfLaps = laps.Count;
 
 				// Transfer the laps
 				lock (CommandSyncRoot)
@@ -2487,7 +2487,7 @@ namespace TorveLin.Gps.Dorleren
 					DorlerenLapPacket packet;
 					// The records packet carries laps.Count; an empty list sends count 0 and then
 					// the lap transfer-complete packet.
-					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfWaypoints));
+					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfLaps));
 					ReadNonPositionVelocityTimePacket();
         
 					foreach (DorlerenLap data in laps)
@@ -2497,8 +2497,8 @@ namespace TorveLin.Gps.Dorleren
 						packet = new DorlerenLapPacket(data, LinkProtocol, LapType);
 						WritePacket(packet);
 						ReadNonPositionVelocityTimePacket();
-						currentWaypoint++;
-						OnRecordUploaded(currentWaypoint, numberOfWaypoints, packet);
+						currentRecord++;
+						OnRecordUploaded(currentRecord, numberOfLaps, packet);
 
 						// Handle the event
 						OnLapUploaded(packet);
@@ -2802,13 +2802,13 @@ namespace TorveLin.Gps.Dorleren
 				// Build the packet structure
 				DorlerenPacketCollection transmittedPackets;
 				int currentTrackLogPoint = 0;
-				int numberOfTrackLogPoints = trackLogs.Count;
+				int numberOfTrackLogs = trackLogs.Count;
 
 				// Transfer the track logs
 				lock (CommandSyncRoot)
 				{
 					// The records packet is sent and answered once, before the first log's header.
-					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfTrackLogPoints));
+					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfTrackLogs));
 					ReadNonPositionVelocityTimePacket();
 
 					foreach (DorlerenTrackLog trackLog in trackLogs)
@@ -2838,7 +2838,7 @@ namespace TorveLin.Gps.Dorleren
 							// The point counter runs across all logs rather than per log, so two
 							// logs of four points report indexes 1 to 8.
 							currentTrackLogPoint++;
-							OnRecordUploaded(currentTrackLogPoint, numberOfTrackLogPoints, trackLogPointPacket);
+							OnRecordUploaded(currentTrackLogPoint, numberOfTrackLogs, trackLogPointPacket);
 
 							// Handle the event
 							OnTrackLogPointUploaded(trackLogPointPacket);
@@ -2904,14 +2904,14 @@ namespace TorveLin.Gps.Dorleren
 				// Build the packet structure
 				DorlerenPacketCollection transmittedPackets;
 				int currentRoutePoint = 0;
-				int numberOfRoutePoints = routes.Count;
+				int numberOfRoutes = routes.Count;
 
 				// Transfer the routes
 				lock (CommandSyncRoot)
 				{
 					// The records packet is sent and answered once, before the first route's
 					// header.
-					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfRoutePoints));
+					WritePacket(new DorlerenRecordsPacket(LinkProtocol, numberOfRoutes));
 					ReadNonPositionVelocityTimePacket();
 
 					foreach (DorlerenRoute route in routes)
@@ -2940,7 +2940,7 @@ namespace TorveLin.Gps.Dorleren
 
 							// The point counter runs across all routes, not per route.
 							currentRoutePoint++;
-							OnRecordUploaded(currentRoutePoint, numberOfRoutePoints, routePointPacket);
+							OnRecordUploaded(currentRoutePoint, numberOfRoutes, routePointPacket);
 
 							// Handle the event
 							OnRoutePointUploaded(routePointPacket);
