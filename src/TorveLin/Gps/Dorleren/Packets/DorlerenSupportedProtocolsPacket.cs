@@ -54,17 +54,17 @@ namespace TorveLin.Gps.Dorleren.Packets
 			pSupportedProtocols = new ArrayList(20);
 			#region Parsing
 
-			int subtract = 0;
+			int offset = 0;
 			int index;
 			int max = DataSize/3;
 			for (index = 0; index < max; index++) {
-				char protocolByte = Convert.ToChar(Data[(index*3) + subtract]);
+				char protocolByte = Convert.ToChar(Data[(index*3) + offset]);
 				if (protocolByte == 'X') {
-					subtract = 2;
-					protocolByte = Convert.ToChar(Data[(index*3) + subtract]);
+					offset = 2;
+					protocolByte = Convert.ToChar(Data[(index*3) + offset]);
 				}
 
-				int protocolID = BitConverter.ToInt16(Data, (index*3) + 1 + subtract);
+				int protocolID = BitConverter.ToInt16(Data, (index*3) + 1 + offset);
 				string currentProtocol = protocolByte + protocolID.ToString().PadLeft(3, '0');
 
 				switch (currentProtocol) {
