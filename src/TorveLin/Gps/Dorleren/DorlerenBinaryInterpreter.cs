@@ -1209,19 +1209,19 @@ namespace TorveLin.Gps.Dorleren
 
                 bool isSerial = device is Serial.SerialDevice;
 
-                Serial.SerialStream ss = null;
+                Serial.SerialStream serialStream = null;
 
                 if (isSerial)
                 {
-                    ss = (Serial.SerialStream)stream;
+                    serialStream = (Serial.SerialStream)stream;
 
-                    if (!ss.TryOpen(false))
+                    if (!serialStream.TryOpen(false))
                         return DeviceRecognitionResult.NotRecognized;
 
-                    ss.BaudRate = Serial.BaudRate.Baud115200;
-                    ss.Purge();
+                    serialStream.BaudRate = Serial.BaudRate.Baud115200;
+                    serialStream.Purge();
 
-                    pDorlerenBinaryStream = new DorlerenBinaryStream(ss);
+                    pDorlerenBinaryStream = new DorlerenBinaryStream(serialStream);
                 }
                 else
                     pDorlerenBinaryStream = new DorlerenBinaryStream(stream);
@@ -1235,16 +1235,16 @@ namespace TorveLin.Gps.Dorleren
                         if (pDorlerenBinaryStream.IsInitialized)
                         {
                             if (isSerial)
-                                ((Serial.SerialDevice) device).BaudRate = ss.BaudRate;
+                                ((Serial.SerialDevice) device).BaudRate = serialStream.BaudRate;
 
                             return new DeviceRecognitionResult(true, stream);
                         }
-                        if (isSerial && ss.BaudRate == Serial.BaudRate.Baud115200)
+                        if (isSerial && serialStream.BaudRate == Serial.BaudRate.Baud115200)
                         {
-                            ss.BaudRate = Serial.BaudRate.Baud9600;
-                            ss.Purge();
+                            serialStream.BaudRate = Serial.BaudRate.Baud9600;
+                            serialStream.Purge();
 
-                            pDorlerenBinaryStream = new DorlerenBinaryStream(ss);
+                            pDorlerenBinaryStream = new DorlerenBinaryStream(serialStream);
                         }
                         else
                         {
