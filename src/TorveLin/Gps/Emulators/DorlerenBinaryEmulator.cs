@@ -262,7 +262,7 @@ namespace TorveLin.Gps.Emulators
             {
               case 0xFE: //Packet: Device Information Request
                 base.WriteToClient(new DorlerenDeviceInformationPacket(this.DeviceType, this.SoftwareVersion, this.DeviceName, this.ExtendedDeviceInformation));
-                DorlerenAcknowledgePacket acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+                DorlerenAcknowledgePacket ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
                 base.WriteToClient(new DorlerenSupportedProtocolsPacket
                 (
                   this.LinkProtocol, 
@@ -290,7 +290,7 @@ namespace TorveLin.Gps.Emulators
                   this.LapProtocol,
                   this.LapType
                 ));
-                acc = (DorlerenAcknowledgePacket)this.ReadPacketFromClient();
+                ack = (DorlerenAcknowledgePacket)this.ReadPacketFromClient();
                 break;
 
               case 0xFD: //Packet: Dorleren Protocol List Request Packet
@@ -322,7 +322,7 @@ namespace TorveLin.Gps.Emulators
                   this.LapType
                 ));
 
-                acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+                ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
                 break;    
  
                default:
@@ -354,7 +354,7 @@ namespace TorveLin.Gps.Emulators
 
                                 case 0x02:  //Command: Transfer Position
                                   this.WriteToClient(new DorlerenPositionPacket(this.CurrentPosition, this.LinkProtocol));
-                                  DorlerenAcknowledgePacket acc2 = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+                                  DorlerenAcknowledgePacket positionAck = (DorlerenAcknowledgePacket)ReadPacketFromClient();
                                   break;
 
                                 case 0x03:  //Command: Transfer Proximity Waypoints
@@ -371,7 +371,7 @@ namespace TorveLin.Gps.Emulators
 
                                 case 0x05:  //Command: Transfer Date/Time
                                   this.WriteToClient(new DorlerenDateTimePacket(DateTime.UtcNow, this.LinkProtocol));
-                                  DorlerenAcknowledgePacket acc3 = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+                                  DorlerenAcknowledgePacket dateTimeAck = (DorlerenAcknowledgePacket)ReadPacketFromClient();
                                   break;
 
                                 case 0x07:  //Command: Transfer Waypoints
@@ -443,7 +443,7 @@ namespace TorveLin.Gps.Emulators
 
                                 case 0x14:  //Command: Transfer Date/Time
                                   this.WriteToClient(new DorlerenDateTimePacket(DateTime.UtcNow, this.LinkProtocol));
-                                  DorlerenAcknowledgePacket acc3 = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+                                  DorlerenAcknowledgePacket dateTimeAck = (DorlerenAcknowledgePacket)ReadPacketFromClient();
                                   break;
 
                                 case 0x15:  //Command: Transfer Waypoints
@@ -601,7 +601,7 @@ namespace TorveLin.Gps.Emulators
       try
       {
         base.WriteToClient(new DorlerenRecordsPacket(this.LinkProtocol, this.Almanac.Count));
-        DorlerenAcknowledgePacket acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+        DorlerenAcknowledgePacket ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
 
         this.pIsTransferInProgress = true;
 
@@ -613,7 +613,7 @@ namespace TorveLin.Gps.Emulators
           }
 
           this.WriteToClient(new DorlerenAlmanacPacket(alm,  this.LinkProtocol, this.AlmanacType));
-          acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+          ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
         }
 
         if (this.pIsTransferAborting)
@@ -622,7 +622,7 @@ namespace TorveLin.Gps.Emulators
         }
 
         this.WriteToClient(DorlerenTransferCompletePacket.AlmanacTransferComplete(this.LinkProtocol));
-        DorlerenTransferCompletePacket tcp = (DorlerenTransferCompletePacket)ReadPacketFromClient();
+        DorlerenTransferCompletePacket transferComplete = (DorlerenTransferCompletePacket)ReadPacketFromClient();
       }
       catch (System.Exception ex)
       {
@@ -639,7 +639,7 @@ namespace TorveLin.Gps.Emulators
       try
       {
         base.WriteToClient(new DorlerenRecordsPacket(this.LinkProtocol, this.Waypoints.Count));
-        DorlerenAcknowledgePacket acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+        DorlerenAcknowledgePacket ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
 
         this.pIsTransferInProgress = true;
 
@@ -651,7 +651,7 @@ namespace TorveLin.Gps.Emulators
           }
 
           this.WriteToClient(new DorlerenWaypointPacket(waypoint, this.LinkProtocol, this.WaypointType));
-          acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+          ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
         }
 
         if (this.pIsTransferAborting)
@@ -660,7 +660,7 @@ namespace TorveLin.Gps.Emulators
         }
 
         this.WriteToClient(DorlerenTransferCompletePacket.WaypointTransferComplete(this.LinkProtocol));
-        DorlerenTransferCompletePacket tcp = (DorlerenTransferCompletePacket)ReadPacketFromClient();
+        DorlerenTransferCompletePacket transferComplete = (DorlerenTransferCompletePacket)ReadPacketFromClient();
       }
       catch (System.Exception ex)
       {
@@ -677,7 +677,7 @@ namespace TorveLin.Gps.Emulators
       try
       {
         base.WriteToClient(new DorlerenRecordsPacket(this.LinkProtocol, this.ProximityWaypoints.Count));
-        DorlerenAcknowledgePacket acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+        DorlerenAcknowledgePacket ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
 
         this.pIsTransferInProgress = true;
 
@@ -689,7 +689,7 @@ namespace TorveLin.Gps.Emulators
           }
 
           this.WriteToClient(new DorlerenProximityWaypointPacket(waypoint, this.LinkProtocol, this.ProximityWaypointType));
-          acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+          ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
         }
 
         if (this.pIsTransferAborting)
@@ -698,7 +698,7 @@ namespace TorveLin.Gps.Emulators
         }
 
         this.WriteToClient(DorlerenTransferCompletePacket.ProximityWaypointTransferComplete(this.LinkProtocol));
-        DorlerenTransferCompletePacket tcp = (DorlerenTransferCompletePacket)ReadPacketFromClient();
+        DorlerenTransferCompletePacket transferComplete = (DorlerenTransferCompletePacket)ReadPacketFromClient();
       }
       catch (System.Exception ex)
       {
@@ -715,7 +715,7 @@ namespace TorveLin.Gps.Emulators
       try
       {
         base.WriteToClient(new DorlerenRecordsPacket(this.LinkProtocol, this.Waypoints.Count));
-        DorlerenAcknowledgePacket acc = (DorlerenAcknowledgePacket)ReadPacketFromClient();
+        DorlerenAcknowledgePacket ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
 
         this.pIsTransferInProgress = true;
 
@@ -745,7 +745,7 @@ namespace TorveLin.Gps.Emulators
         }
 
         this.WriteToClient(DorlerenTransferCompletePacket.WaypointTransferComplete(this.LinkProtocol));
-        DorlerenTransferCompletePacket tcp = (DorlerenTransferCompletePacket)ReadPacketFromClient();
+        DorlerenTransferCompletePacket transferComplete = (DorlerenTransferCompletePacket)ReadPacketFromClient();
       }
       catch (System.Exception ex)
       {
