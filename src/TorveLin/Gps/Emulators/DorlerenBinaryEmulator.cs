@@ -723,18 +723,18 @@ namespace TorveLin.Gps.Emulators
         {
           //Write header
           base.WriteToClient(new DorlerenRouteHeaderPacket(route.Header, this.LinkProtocol, this.RouteHeaderType));
-          DorlerenPacket sp = (DorlerenPacket)ReadPacketFromClient();
+          ReadPacketFromClient();
  
           //Write each route point
           foreach (DorlerenRoutePoint rp in route)
           {
             base.WriteToClient(new DorlerenWaypointPacket(rp, this.LinkProtocol, this.WaypointType));
-            sp = (DorlerenPacket)ReadPacketFromClient();
+            ReadPacketFromClient();
 
             if ( (route.IndexOf(rp) < (route.Count - 1)) && (this.RouteProtocol == DorlerenRouteProtocol.A201) )
             {
               base.WriteToClient(new DorlerenRouteLinkPacket(rp.RouteLink, this.LinkProtocol, this.RouteLinkType));
-              sp = (DorlerenPacket)ReadPacketFromClient();
+              ReadPacketFromClient();
             }
           }
         }
