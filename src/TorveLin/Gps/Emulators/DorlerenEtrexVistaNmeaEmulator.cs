@@ -1,7 +1,7 @@
 /*
  * An NMEA-0183 emulator that, after the base pass, writes RMC, RMB, GGA, GSA, GSV and GLL
  * sentences plus a fixed block of extra literal lines, each group on its own timer, then sleeps
- * 250 ms per pass. Unlike the other emulator, timing uses DateTime.Now and each last-sent time is
+ * 250 ms per pass. Unlike DeLormeEarthmateUsbEmulator, timing uses DateTime.Now and each last-sent time is
  * stamped after writing, while the sentence contents still carry UtcDateTime. Generated sentences
  * go out as lines of their ToString text, and the RMB line and the extra block are literal strings
  * (the $PGRMZ line carries the altitude), all written with WriteLineToClient. Clone copies the
@@ -196,7 +196,7 @@ namespace TorveLin.Gps.Emulators
         /// <returns>A new Emulator that has the same settings as the current object.</returns>
         public override Emulator Clone()
         {
-            // As in the other emulator, the new instance's random satellites are replaced by a
+            // As in DeLormeEarthmateUsbEmulator, the new instance's random satellites are replaced by a
             // shared reference to this one's collection, and DifferentialGps is shared too.
             DorlerenEtrexVistaNmeaEmulator newEmulator = new DorlerenEtrexVistaNmeaEmulator();
             newEmulator.AllowRandomRoutes = this.AllowRandomRoutes;
