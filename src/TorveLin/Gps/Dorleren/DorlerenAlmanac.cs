@@ -112,7 +112,7 @@ namespace TorveLin.Gps.Dorleren
     }
     #endregion
 
-    #region DorlerenAlmanacEvenArgs
+    #region DorlerenAlmanacEventArgs
     public sealed class DorlerenAlmanacEventArgs : EventArgs
     {
 	#region Public Data Members
