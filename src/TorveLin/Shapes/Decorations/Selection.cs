@@ -128,7 +128,7 @@ namespace TorveLin.Shapes.Decorations
 		}
 		#endregion
 		#region Private Methods
-		private void CycleColor(Object chezburger)
+		private void CycleColor(Object state)
 		{
 			try
 			{

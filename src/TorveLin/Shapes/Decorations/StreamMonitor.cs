@@ -23,7 +23,7 @@ namespace TorveLin.Shapes.Decorations
 
 		#region Methods
 
-		private void UpdateProgressBars(object chezburger)
+		private void UpdateProgressBars(object state)
 		{
 			this.Refresh();
 		}

@@ -79,7 +79,7 @@ namespace TorveLin.Shapes.Decorations {
         ///     Updates the value of the <see cref="StreamProgressBar"/> depending on the state of the inner <see cref="Stream"/>.
         /// </summary>
         /// <remarks>This method is called automatically by the <see cref="Timer"/>.</remarks>
-        private void UpdateStream(object chezburger) {
+        private void UpdateStream(object state) {
             try {
                 Stream stream = _Stream;
                 if (stream == null || !stream.CanRead || stream.Position >= this.Maximum)

@@ -487,7 +487,7 @@ namespace TorveLin.Shapes.IO
 			}
 		}
 
-		private void Load(object chezburger)
+		private void Load(object state)
 		{
 			Load();
 		}

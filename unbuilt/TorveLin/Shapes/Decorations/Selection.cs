@@ -983,7 +983,7 @@ namespace TorveLin.Shapes.Decorations
 		}
 
 
-		private void CycleColor(object chezburger)
+		private void CycleColor(object state)
 		{
 			try
 			{

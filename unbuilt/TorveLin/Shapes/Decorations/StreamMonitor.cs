@@ -176,7 +176,7 @@ namespace TorveLin.Shapes.Decorations
 		#endregion
 
 		#region Statics
-		private void UpdateProgressBars(Object chezburger)
+		private void UpdateProgressBars(Object state)
 		{
 			this.Refresh();
 		}

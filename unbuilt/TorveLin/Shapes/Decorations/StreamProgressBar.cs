@@ -48,7 +48,7 @@ namespace TorveLin.Shapes.Decorations
 			
 		}
 
-		private void UpdateStream(object chezburger)
+		private void UpdateStream(object state)
 		{
 			try
 			{

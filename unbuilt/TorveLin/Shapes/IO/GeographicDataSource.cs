@@ -230,7 +230,7 @@ namespace TorveLin.Shapes.IO
 			}
 		}
 
-		void Load(object chezburger)
+		void Load(object state)
 		{
 			Load();
 		}
