@@ -27,7 +27,7 @@ namespace TorveLin.Shapes.Decorations
         }
         
         /// <summary>
-        /// Leaves _IsImagePwned false, so the passed image is never disposed here and remains the
+        /// Leaves _IsImageOwned false, so the passed image is never disposed here and remains the
         /// caller's to dispose.
         /// </summary>
         public Logo(Image image, ContentAlignment alignment)
@@ -52,9 +52,9 @@ namespace TorveLin.Shapes.Decorations
                 throw new ArgumentNullException("stream", 
                     "The Stream parameter cannot be null when creating a new Logo object.");
 
-            // The Logo created this bitmap, so setting _IsImagePwned makes Dispose release it.
+            // The Logo created this bitmap, so setting _IsImageOwned makes Dispose release it.
             _Image = new Bitmap(stream);
-			_IsImagePwned = true;
+			_IsImageOwned = true;
 			_Alignment = alignment;
         }
         
@@ -76,7 +76,7 @@ namespace TorveLin.Shapes.Decorations
                     "The FileName parameter cannot be null when creating a new Logo object.");
             
             _Image = new Bitmap(fileName);
-            _IsImagePwned = true;
+            _IsImageOwned = true;
             _Alignment = alignment;
         }
 
@@ -199,12 +199,12 @@ namespace TorveLin.Shapes.Decorations
         }
         
         /// <summary>
-        /// The image is disposed only when _IsImagePwned is set. The matrix is set to null after
+        /// The image is disposed only when _IsImageOwned is set. The matrix is set to null after
         /// disposal, so a repeated Dispose skips it.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if ((this._Image != null) && this._IsImagePwned)
+            if ((this._Image != null) && this._IsImageOwned)
                 this._Image.Dispose();
             
             if (this._Adjustment != null)
@@ -227,7 +227,7 @@ namespace TorveLin.Shapes.Decorations
         /// <summary>
         /// True only when the image was created here from a stream or a file name.
         /// </summary>
-        private bool _IsImagePwned;
+        private bool _IsImageOwned;
         private Matrix _Adjustment = new Matrix();
     }
 }

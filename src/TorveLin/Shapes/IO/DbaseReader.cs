@@ -32,7 +32,7 @@ namespace TorveLin.Shapes.IO
 		/// Set only by the path constructors, which create the FileStream; Close closes the stream
 		/// only then.
 		/// </summary>
-		private bool _IsStreamPwned = false;
+		private bool _IsStreamOwned = false;
 
 		public DbaseReader(string path) : this(path, System.Text.Encoding.Default, null) {}
 		public DbaseReader(Stream stream) : this(stream, System.Text.Encoding.Default, null) {}
@@ -43,7 +43,7 @@ namespace TorveLin.Shapes.IO
 
 		public DbaseReader(Stream stream, Encoding encoding, string textColumnName) : this(stream, encoding, textColumnName, false) {}
 
-		private DbaseReader(Stream stream, Encoding encoding, string textColumnName, bool isStreamPwned)
+		private DbaseReader(Stream stream, Encoding encoding, string textColumnName, bool isStreamOwned)
 		{
 			if (stream == null)
 				throw new ArgumentNullException("stream", "The underlying stream of a dBASE III stream cannot be null.");
@@ -53,7 +53,7 @@ namespace TorveLin.Shapes.IO
 			_TitleColumnName = textColumnName;
 			// Recorded before the header is parsed, so a stream opened from a path is closed when
 			// parsing fails.
-			_IsStreamPwned = isStreamPwned;
+			_IsStreamOwned = isStreamOwned;
 			try
 			{
 				this.Initialize();
@@ -191,7 +191,7 @@ namespace TorveLin.Shapes.IO
 			if (_IsClosed)
 				return;
 			_IsClosed = true;
-			if (_IsStreamPwned)
+			if (_IsStreamOwned)
 				_Stream.Close();
 		}
 

@@ -61,7 +61,7 @@ namespace TorveLin.Shapes.Decorations
 					"The Stream parameter cannot be null when creating a new Logo object.");
 
 			_Image = new Bitmap(stream);
-			_IsImagePwned = true;
+			_IsImageOwned = true;
 			_Alignment = alignment;
 		}
 
@@ -89,7 +89,7 @@ namespace TorveLin.Shapes.Decorations
 					"The FileName parameter cannot be null when creating a new Logo object.");
 
 			_Image = new Bitmap(fileName);
-			_IsImagePwned = true;
+			_IsImageOwned = true;
 			_Alignment = alignment;
 		}
 
@@ -97,7 +97,7 @@ namespace TorveLin.Shapes.Decorations
 
 		private Image _Image;
 
-		private Boolean _IsImagePwned;
+		private Boolean _IsImageOwned;
 
 		private Matrix _Adjustment = new Matrix();
 
@@ -210,7 +210,7 @@ namespace TorveLin.Shapes.Decorations
 		protected override void Dispose(bool disposing)
 		{
 			// dispose the current bitmap object.
-			if(_Image != null && _IsImagePwned)
+			if(_Image != null && _IsImageOwned)
 				_Image.Dispose();
 
 			// release the adjustment matrix.

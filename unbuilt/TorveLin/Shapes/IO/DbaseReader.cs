@@ -44,7 +44,7 @@ namespace TorveLin.Shapes.IO
 		/// True only when this reader opened the stream itself from a path, so Close closes the
 		/// stream only in that case and leaves caller-supplied streams open.
 		/// </summary>
-		bool _IsStreamPwned;
+		bool _IsStreamOwned;
 		/// <summary>
 		/// Holds the raw bytes of the current record. Initialize replaces it with an array one byte
 		/// longer than the record length, and GetValue decodes from it by column offset.
@@ -99,7 +99,7 @@ namespace TorveLin.Shapes.IO
 		/// <param name="textColumnName">Name of the title column.</param>
 		public DbaseReader(Stream stream, Encoding encoding, string textColumnName) : this(stream, encoding, textColumnName, false) { }
 
-		DbaseReader(Stream stream, Encoding encoding, string textColumnName, bool isStreamPwned)
+		DbaseReader(Stream stream, Encoding encoding, string textColumnName, bool isStreamOwned)
 		{
 			if (stream == null)
 				throw new ArgumentNullException("stream", "The underlying stream of a dBASE III stream cannot be null.");
@@ -107,14 +107,14 @@ namespace TorveLin.Shapes.IO
 			_Stream = stream;
 			_Encoding = encoding;
 			_TitleColumnName = textColumnName;
-			_IsStreamPwned = isStreamPwned;
+			_IsStreamOwned = isStreamOwned;
 			try
 			{
 				this.Initialize();
 			}
 			catch
 			{
-				if (isStreamPwned)
+				if (isStreamOwned)
 					stream.Close();
 				throw;
 			}
@@ -280,7 +280,7 @@ namespace TorveLin.Shapes.IO
 				return;
 
 			_IsClosed = true;
-			if (_IsStreamPwned)
+			if (_IsStreamOwned)
 				_Stream.Close();
         }
 
