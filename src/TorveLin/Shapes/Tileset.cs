@@ -81,7 +81,7 @@ namespace TorveLin.Shapes
         private List<string> _DefaultTiles = new List<string>(32);
         private int _CurrentZoomLevel = -1;
         private Rectangle _CurrentTileBox = Rectangle.Empty;
-        private object _DefaultTileSyncRoot = new object();
+        private object _TileListsSyncRoot = new object();
         private bool _ShowingMissingTiles = true;
         private bool _ShowingTileGrid = true;
 
@@ -1001,7 +1001,7 @@ namespace TorveLin.Shapes
                 _CurrentTileBox);
 
             // draw all the tiles inside the bounds
-            GraphicsSettings tempSettings = context.Settings;
+            GraphicsSettings previousSettings = context.Settings;
             GraphicsSettings.HighPerformance.Apply(context.Graphics);
             for (int x = _CurrentTileBox.Left; x < _CurrentTileBox.Right; x++)
             {
@@ -1037,7 +1037,7 @@ namespace TorveLin.Shapes
                         // request for retrieval here will start the
                         // loading thread
                         memoryTile = new Tile(this.Projection, Tile.LoadingTileImage, _CurrentZoomLevel, x, y);
-                        lock (_DefaultTileSyncRoot)
+                        lock (_TileListsSyncRoot)
                         if (!_TilesToLoad.Contains(memoryTile))
                         {
                             _TilesToLoad.Add(memoryTile);
@@ -1050,13 +1050,13 @@ namespace TorveLin.Shapes
                     }
                     else if (x < 0 || y < 0)
                     {
-                        lock (_DefaultTileSyncRoot)
+                        lock (_TileListsSyncRoot)
                             _EmptyTiles.Add(fileName);
                     }
                     else
                     {
                         // the loading thread moves these lists' entries under the same lock
-                        lock (_DefaultTileSyncRoot)
+                        lock (_TileListsSyncRoot)
                         if (!_DefaultTiles.Contains(fileName))
                         {
                             _DefaultTiles.Add(fileName);
@@ -1083,7 +1083,7 @@ namespace TorveLin.Shapes
                 _LoadingWaitHandle.Set();
             }
 
-            tempSettings.Apply(context.Graphics);
+            previousSettings.Apply(context.Graphics);
         }
 
         #region IDisposable Members
@@ -1238,7 +1238,7 @@ namespace TorveLin.Shapes
                     {
                         // load the default tiles that are missing from the bounds
                         IDictionary<string, int> defaultTiles;
-                        lock (_DefaultTileSyncRoot)
+                        lock (_TileListsSyncRoot)
                         {
                             defaultTiles = TilesetConfiguration.GetDefaultedTileSection(_Path, _DefaultTiles);
                             if (defaultTiles.Count > 0)
@@ -1272,7 +1272,7 @@ namespace TorveLin.Shapes
                         while (_TilesToLoad.Count > 0)
                         {
                             Tile loadingTile;
-                            lock (_DefaultTileSyncRoot)
+                            lock (_TileListsSyncRoot)
                                 loadingTile = _TilesToLoad[0];
                             if (loadingTile != null)
                             {
@@ -1283,7 +1283,7 @@ namespace TorveLin.Shapes
                                     if (memoryTile != null)
                                         AddMemoryTile(loadingTile.ZoomLevel, memoryTile);
                                 }
-                                lock (_DefaultTileSyncRoot)
+                                lock (_TileListsSyncRoot)
                                     _TilesToLoad.RemoveAt(0);
                                 loadingTile.Dispose();
 
@@ -1308,18 +1308,18 @@ namespace TorveLin.Shapes
                         // test if too many tiles are in memory
                         int maximumInMemory = Tileset.MaximumTilesInMemory;
                         int index = _Tiles.Count - 1;
-                        int index2 = -1;
+                        int trimmedZoomLevel = -1;
                         int counter = 0;
                         while (_TotalTilesInMemory > maximumInMemory)
                         {
                             if (index - primaryZoom > primaryZoom)
                             {
-                                index2 = index;
+                                trimmedZoomLevel = index;
                                 index--;
                             }
                             else
                             {
-                                index2 = counter;
+                                trimmedZoomLevel = counter;
                                 counter++;
                             }
 
@@ -1330,12 +1330,12 @@ namespace TorveLin.Shapes
                             // ahead of the first zoom level.
 
                             // return the list of all tiles at the far end.  find the final location
-                            List<Tile> list = _Tiles[index2];
+                            List<Tile> list = _Tiles[trimmedZoomLevel];
                             if (list.Count > 0)
                             {
                                 int tileIndex;
                                 int tileCount = list.Count;
-                                if (index2 == primaryZoom && bounds.Width * bounds.Height < maximumInMemory)
+                                if (trimmedZoomLevel == primaryZoom && bounds.Width * bounds.Height < maximumInMemory)
                                 {
                                     for (tileIndex = 0; tileIndex < tileCount; tileIndex++)
                                     {
