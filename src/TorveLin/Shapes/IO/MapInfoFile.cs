@@ -377,11 +377,11 @@ namespace TorveLin.Shapes.IO
 					}
 				case "LINE":
 					{
-						Position[] tmp = new Position[2];
-						tmp[0] = ReadCoordinate(tokens[1], tokens[2]);
-						tmp[1] = ReadCoordinate(tokens[3], tokens[4]);
+						Position[] positions = new Position[2];
+						positions[0] = ReadCoordinate(tokens[1], tokens[2]);
+						positions[1] = ReadCoordinate(tokens[3], tokens[4]);
 
-						GeographicPath result3 = this.CreateLine(tmp);
+						GeographicPath line = this.CreateLine(positions);
 
 						while (!_Reader.EndOfStream)
 						{
@@ -414,19 +414,19 @@ namespace TorveLin.Shapes.IO
 						{
 							if (brush != null && pen != null)
 							{
-								result3.Style = new OutlinedFilledStyle(pen, brush);
+								line.Style = new OutlinedFilledStyle(pen, brush);
 							}
 							else if (brush != null && pen == null)
 							{
-								result3.Style = new FilledStyle(brush);
+								line.Style = new FilledStyle(brush);
 							}
 							else if (brush == null && pen != null)
 							{
-								result3.Style = new OutlinedStyle(pen);
+								line.Style = new OutlinedStyle(pen);
 							}
 						}
 
-						return result3;
+						return line;
 					}
 				case "PLINE":
 					{
@@ -454,9 +454,9 @@ namespace TorveLin.Shapes.IO
 								layerCount = 1;
 								pointCount = System.Convert.ToInt32(v[1]);
 
-								List<Position> tmp = new List<Position>();
+								List<Position> positions = new List<Position>();
 
-								tmp.Add(ReadCoordinate(mc[0], mc[1]));
+								positions.Add(ReadCoordinate(mc[0], mc[1]));
 
 								for (int i = 1; i < pointCount; i++)
 								{
@@ -465,10 +465,10 @@ namespace TorveLin.Shapes.IO
 									string ln = _CurrentLine;
 									string[] toks = ln.Split(new char[] { ' ' });
 
-									tmp.Add(ReadCoordinate(toks[0], toks[1]));
+									positions.Add(ReadCoordinate(toks[0], toks[1]));
 								}
 
-								path = CreateLine(tmp);
+								path = CreateLine(positions);
 
 								while (!_Reader.EndOfStream)
 								{
@@ -554,8 +554,8 @@ namespace TorveLin.Shapes.IO
 								break;
 							}
 
-							string dt = _CurrentLine;
-							tokens = dt.Trim().Split(new char[] { ' ' });
+							string styleLine = _CurrentLine;
+							tokens = styleLine.Trim().Split(new char[] { ' ' });
 
 							switch (tokens[0].ToUpper(System.Globalization.CultureInfo.InvariantCulture))
 							{
@@ -622,7 +622,7 @@ namespace TorveLin.Shapes.IO
 					{
 
 						int nRegionCount = System.Convert.ToInt32(tokens[1]);
-						Polygon polyhole = null;
+						Polygon outer = null;
 						Polygon poly = null;
 
 						if (nRegionCount > 1)
@@ -637,7 +637,7 @@ namespace TorveLin.Shapes.IO
 
 							int pointCount = System.Convert.ToInt32(_CurrentLine);
 
-							List<Position> tmp = new List<Position>();
+							List<Position> positions = new List<Position>();
 
 							for (int j = 0; j < pointCount; j++)
 							{
@@ -645,21 +645,21 @@ namespace TorveLin.Shapes.IO
 
 								tokens = _CurrentLine.Split(new char[] { ' ' });
 
-								tmp.Add(ReadCoordinate(tokens[0], tokens[1]));
+								positions.Add(ReadCoordinate(tokens[0], tokens[1]));
 							}
 
-							poly = CreatePolygon(tmp);
+							poly = CreatePolygon(positions);
 
 							if (nRegionCount > 1)
 							{
-								if (polyhole == null || Polygon.IsClockwise(poly))
+								if (outer == null || Polygon.IsClockwise(poly))
 								{
-									polyhole = poly;
+									outer = poly;
 									layer.Add(poly);
 								}
 								else
 								{
-									polyhole.AddHole(poly);
+									outer.AddHole(poly);
 								}
 							}
 
