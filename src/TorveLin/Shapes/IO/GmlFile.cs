@@ -471,7 +471,7 @@ namespace TorveLin.Shapes.IO
                   layer.Projection = Projection;
 
                   // Store a copy of the layer name.
-                  string test = _NameTable.Add(_Reader.Name);
+                  string layerElementName = _NameTable.Add(_Reader.Name);
 
                   // this would put us on the next element after the layer.
                   // it is important to do this before the while loop so the 
@@ -492,11 +492,11 @@ namespace TorveLin.Shapes.IO
                            {
                               if (_CurrentObjectTitle != null)
                               {
-                                 ILabeledGeographicObject cgo = _CurrentObject as ILabeledGeographicObject;
+                                 ILabeledGeographicObject labeledObject = _CurrentObject as ILabeledGeographicObject;
 
-                                 if (cgo != null)
+                                 if (labeledObject != null)
                                  {
-                                    cgo.Text = _CurrentObjectTitle;
+                                    labeledObject.Text = _CurrentObjectTitle;
                                  }
 
                                  _CurrentObjectTitle = null;
@@ -525,7 +525,7 @@ namespace TorveLin.Shapes.IO
                            // If so, finish the layer here instead of continuing
                            // to read past it.
 
-                           if (object.ReferenceEquals(_Reader.Name, test))
+                           if (object.ReferenceEquals(_Reader.Name, layerElementName))
                            {
                               _CurrentObject = layer;
                               reader.Read();
