@@ -415,7 +415,7 @@ namespace TorveLin.Shapes.IO
 			{
 				if (IsValidityEnforced)
 				{
-					string divider = "{0}{1}{2}";
+					string messageFormat = "{0}{1}{2}";
 					string tag = string.Empty;
 					string geo = string.Empty;
 					string model = string.Empty;
@@ -433,7 +433,7 @@ namespace TorveLin.Shapes.IO
 		                model = "Missing Coordinate System or ambigous/invalid transform";
 		            }
 		            		
-	                throw new GeoTiffInvalidException(string.Format(divider, tag, geo, model));
+	                throw new GeoTiffInvalidException(string.Format(messageFormat, tag, geo, model));
 	            }
 			}
 			// load the data shortcuts 
@@ -470,8 +470,8 @@ namespace TorveLin.Shapes.IO
 				// NOTE: It's possible for a big-endian-written TIFF to have a double 
 				// that's correct, so we can't just reverse everything.
 				// Basically the magnitude of the number should be the indicator.
-				double test = Math.Abs(array[i]);
-				if (test < float.Epsilon || test > float.MaxValue)
+				double magnitude = Math.Abs(array[i]);
+				if (magnitude < float.Epsilon || magnitude > float.MaxValue)
 				{
 					byte[] ieee754 = BitConverter.GetBytes(array[i]);
 					Array.Reverse(ieee754);
