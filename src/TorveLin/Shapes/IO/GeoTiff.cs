@@ -227,8 +227,7 @@ namespace TorveLin.Shapes.IO
 					FIBITMAP bitmap = FreeImage.LoadFromStream(stream, ref _imageFormat);
 					try
 					{
-						Image image = FreeImage.GetBitmap(bitmap, true);
-						return image;
+						return FreeImage.GetBitmap(bitmap, true);
 					}
 					finally
 					{

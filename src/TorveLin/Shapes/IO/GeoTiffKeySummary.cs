@@ -766,8 +766,7 @@ namespace TorveLin.Shapes.IO {
 			int byteIndex = 0;
 			foreach (double value in values) 
 			{
-				double temp = (double)value;
-				Array.Copy(BitConverter.GetBytes(temp), 0, bytes, byteIndex, 8);
+				Array.Copy(BitConverter.GetBytes(value), 0, bytes, byteIndex, 8);
 				byteIndex = byteIndex + 8;
 			}
 			return bytes;

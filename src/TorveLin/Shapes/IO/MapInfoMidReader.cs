@@ -464,9 +464,7 @@ namespace TorveLin.Shapes.IO
             // These typed getters unbox the stored value, so they succeed only when Read already
             // produced exactly that type. With the default String columns they throw
             // InvalidCastException.
-            object value = this.GetValue(i);
-
-            return (Boolean)value;
+            return (Boolean)this.GetValue(i);
         }
 
         /// <summary>
@@ -475,9 +473,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public Byte GetByte(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Byte)value;
+            return (Byte)this.GetValue(i);
         }
 
         /// <summary>
@@ -497,9 +493,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public char GetChar(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Char)value;
+            return (Char)this.GetValue(i);
         }
 
         /// <summary>
@@ -539,9 +533,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public DateTime GetDateTime(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (DateTime)value;
+            return (DateTime)this.GetValue(i);
         }
 
         /// <summary>
@@ -550,9 +542,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public Decimal GetDecimal(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Decimal)value;
+            return (Decimal)this.GetValue(i);
         }
 
         /// <summary>
@@ -561,9 +551,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public Double GetDouble(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Double)value;
+            return (Double)this.GetValue(i);
         }
 
         /// <summary>
@@ -591,9 +579,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public Guid GetGuid(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Guid)value;
+            return (Guid)this.GetValue(i);
         }
 
         /// <summary>
@@ -602,9 +588,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public Int16 GetInt16(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Int16)value;
+            return (Int16)this.GetValue(i);
         }
 
         /// <summary>
@@ -613,9 +597,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public Int32 GetInt32(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Int32)value;
+            return (Int32)this.GetValue(i);
         }
 
         /// <summary>
@@ -624,9 +606,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public Int64 GetInt64(Int32 i)
         {
-            object value = this.GetValue(i);
-
-            return (Int64)value;
+            return (Int64)this.GetValue(i);
         }
 
         /// <summary>
@@ -669,9 +649,7 @@ namespace TorveLin.Shapes.IO
         /// <param name="i">The zero-based column ordinal.</param>
         public String GetString(Int32 i)
         {
-            Object value = GetValue(i);
-
-            return (String)value;
+            return (String)GetValue(i);
         }
 
         /// <summary>
