@@ -121,7 +121,7 @@ namespace TorveLin.Shapes.IO
 
         public GeoTiffKeyEntry GetKeyEntry(GeoTiffKeyType keyID)
         {
-            return _GKD[(int)(ushort)keyID];
+            return _GKD[(int)keyID];
         }
     
         #endregion

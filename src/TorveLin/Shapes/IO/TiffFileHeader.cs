@@ -56,13 +56,13 @@ namespace TorveLin.Shapes.IO {
         }
 
         public Boolean IsBigEndian {
-            get { return (this._formatCode == (UInt16) TiffFileHeader.BigEndian);  }
+            get { return (this._formatCode == TiffFileHeader.BigEndian);  }
         }
 
         public Boolean IsTiff {
             get { return ((((this._formatCode == TiffFileHeader.BigEndian) 
 				 || (this._formatCode == TiffFileHeader.LittleEndian)) 
-				 && (this._tiffConstant == (UInt16) TiffFileHeader.TiffConstant)));  }
+				 && (this._tiffConstant == TiffFileHeader.TiffConstant)));  }
         }
 
     } // struct: TiffFileHeader
