@@ -293,17 +293,17 @@ namespace TorveLin.Shapes.IO
                 {
 					tags.Add(Image.PropertyItems[i]);
 					
-					if (propertyIds[i] == 34735)
+					if (propertyIds[i] == TiffTag.GeoKeyDirectory)
 						directoryItem = Image.PropertyItems[i];
-					else if (propertyIds[i] == 34737)
+					else if (propertyIds[i] == TiffTag.GeoASCIIParams)
 						asciiItem = Image.PropertyItems[i];
-					else if (propertyIds[i] == 34736)
+					else if (propertyIds[i] == TiffTag.GeoDoubleParams)
 						doubleItem = Image.PropertyItems[i];
-					else if (propertyIds[i] == 33922)
+					else if (propertyIds[i] == TiffTag.GeoTiePoints)
 						_modelPixelTiePoint = ReadDoubleArray(Image.PropertyItems[i]);
-					else if (propertyIds[i] == 33550)
+					else if (propertyIds[i] == TiffTag.GeoPixelScale)
 						_modelPixelScale = ReadDoubleArray(Image.PropertyItems[i]);
-					else if (propertyIds[i] == 34264)
+					else if (propertyIds[i] == TiffTag.ModelTransformationTag)
 						_modelPixelTransform = ReadDoubleArray(Image.PropertyItems[i]);
 						
 				}

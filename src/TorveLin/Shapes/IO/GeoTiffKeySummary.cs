@@ -1840,13 +1840,13 @@ namespace TorveLin.Shapes.IO {
 			FreeImage.DeleteTag(tag);
 		}
 		private enum FreeImageGeoTiffTag : int {
-			GeoPixelScale = 33550,
-			ModelTransformationTag = 34264,
-			GeoTiePoints = 33922,
+			GeoPixelScale = TiffTag.GeoPixelScale,
+			ModelTransformationTag = TiffTag.ModelTransformationTag,
+			GeoTiePoints = TiffTag.GeoTiePoints,
 	
-			GeoKeyDirectory = 34735,
-			GeoDoubleParams = 34736,
-			GeoASCIIParams = 34737
+			GeoKeyDirectory = TiffTag.GeoKeyDirectory,
+			GeoDoubleParams = TiffTag.GeoDoubleParams,
+			GeoASCIIParams = TiffTag.GeoASCIIParams
 		};
 	}
 }

@@ -74,7 +74,7 @@ namespace TorveLin.Shapes.IO
             _IFD = this.ReadImageFileDirectory(_fileHeader.DirectoryOffset);
             // An empty entry for tag 34735 means the file is treated as plain TIFF, and _GKD then
             // stays null.
-            ImageFileDirectoryEntry entry = _IFD[34735];
+            ImageFileDirectoryEntry entry = _IFD[TiffTag.GeoKeyDirectory];
             _isGeoTiff = !entry.IsEmpty;
 
             if (_isGeoTiff)
