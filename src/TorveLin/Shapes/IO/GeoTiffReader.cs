@@ -66,7 +66,7 @@ namespace TorveLin.Shapes.IO
         /// </summary>
         private void ReadKeys()
         {
-            _fileHeader = new TiffFileHeader(ReadBytes(8));
+            _fileHeader = new TiffFileHeader(ReadBytes(TiffFileHeader.Length));
 
             if (!_fileHeader.IsTiff)
                 throw new IOException("File is not TIF (Tagged Image File) Format");
@@ -153,7 +153,7 @@ namespace TorveLin.Shapes.IO
         private ImageFileDirectory ReadImageFileDirectory(uint offset)
         {
             Seek(offset);
-            byte[] buffer = ReadBytes(2);
+            byte[] buffer = ReadBytes(ImageFileDirectory.Length);
 
             if (_fileHeader.IsBigEndian)
                 Array.Reverse(buffer);
@@ -170,7 +170,7 @@ namespace TorveLin.Shapes.IO
         }
         private ImageFileDirectoryEntry ReadImageFileDirectoryEntry()
         {
-            byte[] buffer = ReadBytes(12);
+            byte[] buffer = ReadBytes(ImageFileDirectoryEntry.Length);
 
             if (_fileHeader.IsBigEndian)
             {
@@ -201,7 +201,7 @@ namespace TorveLin.Shapes.IO
         private GeoKeyDirectory ReadGeoKeyDirectory(uint offset)
         {
             Seek(offset);
-            byte[] buffer = ReadBytes(8);
+            byte[] buffer = ReadBytes(GeoKeyDirectory.Length);
 
             if (_fileHeader.IsBigEndian)
                 for (int i = 0; i < buffer.Length; i += 2)
@@ -219,7 +219,7 @@ namespace TorveLin.Shapes.IO
         }
         private GeoTiffKeyEntry ReadGeoKeyDirectoryEntry()
         {
-            byte[] buffer = ReadBytes(8);
+            byte[] buffer = ReadBytes(GeoTiffKeyEntry.Length);
 
             if (_fileHeader.IsBigEndian)
                 for (int i = 0; i < buffer.Length; i += 2)
