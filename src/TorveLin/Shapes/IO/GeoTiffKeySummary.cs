@@ -105,17 +105,17 @@ namespace TorveLin.Shapes.IO {
 			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GTModelTypeGeoKey, TiffTagLocation.Local, 1, (ushort)ModelTypeCode.ModelTypeProjected));
 			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GTRasterTypeGeoKey, TiffTagLocation.Local, 1, (ushort)RasterTypeCode.RasterPixelIsArea));
 			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GTCitationGeoKey, TiffTagLocation.GeoAsciiParmsTag, 0, 0, CITATION));
-			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeographicTypeGeoKey, TiffTagLocation.Local, 1, 32767));
+			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeographicTypeGeoKey, TiffTagLocation.Local, 1, (ushort)GeographicCoordinateSystemTypeCode.UserDefined));
 			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogCitationGeoKey, TiffTagLocation.Local, 0, 0, new TorveLin.Geodesy.GeographicCoordinateSystem(UDNAME, new Datum(UDNAME, image.Projection.Ellipsoid)).ToString()));
 			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogEllipsoidGeoKey, TiffTagLocation.Local, 1, (ushort)image.Projection.Ellipsoid.EPSGNumber));
-			if (image.Projection.Ellipsoid.EPSGNumber == 32767) 
+			if (image.Projection.Ellipsoid.EPSGNumber == TorveLin.Ellipsoid.UserDefinedEPSGNumber) 
 			{
 				values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogSemiMajorAxisGeoKey, TiffTagLocation.GeoDoubleParmsTag, 0, 0, image.Projection.Ellipsoid.SemiMajorAxis.Value));
 				values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogSemiMinorAxisGeoKey, TiffTagLocation.GeoDoubleParmsTag, 0, 0, image.Projection.Ellipsoid.SemiMinorAxis.Value));
 			}
-			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.ProjectedCSTypeGeoKey, TiffTagLocation.Local, 1, 32767));
+			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.ProjectedCSTypeGeoKey, TiffTagLocation.Local, 1, (ushort)ProjectedCoordinateSystemTypeCode.UserDefined));
 			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.PCSCitationGeoKey, TiffTagLocation.Local, 0, 0, new TorveLin.Geodesy.ProjectedCoordinateSystem(UDNAME, image.Projection).ToString()));
-			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.ProjectionGeoKey, TiffTagLocation.Local, 1, 32767));
+			values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.ProjectionGeoKey, TiffTagLocation.Local, 1, (ushort)ProjectionTypeCode.UserDefined));
 			TagProjection(image.Projection, values);
 			_imageSize = image.Image.Size;
 			Populate(modelPixelTiePoint.ToArray(), modelPixelScale, null, "GeoTiff Version 1, Rev 1.0", values);
@@ -147,13 +147,13 @@ namespace TorveLin.Shapes.IO {
             {
                 values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeographicTypeGeoKey, TiffTagLocation.Local, 1, (ushort)geographicCoordinateSystem.EPSGNumber));
                 values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogCitationGeoKey, TiffTagLocation.Local, 0, 0, geographicCoordinateSystem.Name));
-                if (geographicCoordinateSystem.EPSGNumber == 32767)
+                if (geographicCoordinateSystem.EPSGNumber == (int)GeographicCoordinateSystemTypeCode.UserDefined)
                 {
                     values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogGeodeticDatumGeoKey, TiffTagLocation.Local, 1, (ushort)geographicCoordinateSystem.Datum.EPSGNumber));
-                    if (geographicCoordinateSystem.Datum.EPSGNumber == 32767)
+                    if (geographicCoordinateSystem.Datum.EPSGNumber == (int)DatumCode.UserDefined)
                     {
                         values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogEllipsoidGeoKey, TiffTagLocation.Local, 1, (ushort)geographicCoordinateSystem.Datum.Ellipsoid.EPSGNumber));
-                        if (geographicCoordinateSystem.Datum.Ellipsoid.EPSGNumber == 32767)
+                        if (geographicCoordinateSystem.Datum.Ellipsoid.EPSGNumber == TorveLin.Ellipsoid.UserDefinedEPSGNumber)
                         {
                             values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogSemiMajorAxisGeoKey, TiffTagLocation.GeoDoubleParmsTag, 0, 0, geographicCoordinateSystem.Datum.Ellipsoid.SemiMajorAxis.Value));
                             values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.GeogSemiMinorAxisGeoKey, TiffTagLocation.GeoDoubleParmsTag, 0, 0, geographicCoordinateSystem.Datum.Ellipsoid.SemiMinorAxis.Value));
@@ -163,7 +163,7 @@ namespace TorveLin.Shapes.IO {
             }
             if (projectedCoordinateSystem != null)
             {
-                if (projectedCoordinateSystem.EPSGNumber != 32767)
+                if (projectedCoordinateSystem.EPSGNumber != (int)ProjectedCoordinateSystemTypeCode.UserDefined)
                 {
                     if (projectedCoordinateSystem.EPSGNumber >= 20000)
                     {
@@ -175,9 +175,9 @@ namespace TorveLin.Shapes.IO {
                     }
                 }
                 values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.PCSCitationGeoKey, TiffTagLocation.Local, 0, 0, projectedCoordinateSystem.Name));
-                if (projectedCoordinateSystem.EPSGNumber == 32767)
+                if (projectedCoordinateSystem.EPSGNumber == (int)ProjectedCoordinateSystemTypeCode.UserDefined)
                 {
-                    values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.ProjectionGeoKey, TiffTagLocation.Local, 1, 32767));
+                    values.Add(new GeoTiffKeyEntry(GeoTiffKeyType.ProjectionGeoKey, TiffTagLocation.Local, 1, (ushort)ProjectionTypeCode.UserDefined));
                     TagProjection(projectedCoordinateSystem.Projection, values);
                 }
             }
@@ -627,7 +627,7 @@ namespace TorveLin.Shapes.IO {
 		private static void TagProjection(TorveLin.Projections.Projection projection, List<GeoTiffKeyEntry> values) 
 		{
 			//type of projection
-			ushort projectionType = 32767;
+			ushort projectionType = (ushort)CoordinateTransformationCode.UserDefined;
 			if (projection.GetType().Equals(typeof(TorveLin.Projections.TransverseMercator))) 
 			{
 				projectionType = (ushort)CoordinateTransformationCode.CT_TransverseMercator;
