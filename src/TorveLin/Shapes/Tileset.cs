@@ -351,7 +351,7 @@ namespace TorveLin.Shapes
                 }
 
                 // remove default tiles
-                string[] files = Directory.GetFiles(tilesetDirectory, string.Format("_Default{0}.png", "*"));
+                string[] files = Directory.GetFiles(tilesetDirectory, string.Format(TilesetConfiguration.DefaultTilePattern, "*"));
                 int length = files.Length;
                 for (int index = 0; index < length; index++)
                 {
@@ -1438,7 +1438,7 @@ namespace TorveLin.Shapes
         private Tile AddDefaultTile(int index, string tileName)
         {
             string fileName = Path.Combine(_Path,
-                string.Format("_Default{0}.png",
+                string.Format(TilesetConfiguration.DefaultTilePattern,
                 _Configuration.DefaultTileNames[index]));
 
             int x = 0;
