@@ -346,10 +346,10 @@ namespace TorveLin.Shapes
 		/// <returns>A StreetAddress object with the position/location of the specified address.</returns>
 		public static StreetAddress FromString(string address)
 		{
-			StreetAddress tempStreeAddress = new StreetAddress();
-			tempStreeAddress.Address = address;
-			GeocodingProvider.Default.Geocode(tempStreeAddress);
-			return tempStreeAddress;
+			StreetAddress streetAddress = new StreetAddress();
+			streetAddress.Address = address;
+			GeocodingProvider.Default.Geocode(streetAddress);
+			return streetAddress;
 		} 
 		#endregion
 		#endregion

@@ -598,16 +598,16 @@ namespace TorveLin.Shapes
             string shortFileName = System.IO.Path.GetFileNameWithoutExtension(imageFileName);
             string extension = System.IO.Path.GetExtension(imageFileName);
             string worldExtension = WorldFile.GetWorldFileExtension(extension);
-            string tabfile = System.IO.Path.Combine(
+            string worldFileName = System.IO.Path.Combine(
                     System.IO.Path.GetDirectoryName(imageFileName),
                     shortFileName + "." + worldExtension);
 
-            if (!File.Exists(tabfile))
+            if (!File.Exists(worldFileName))
             {
                 throw new FileNotFoundException("The world file for this image could not be found.");
             }
 
-            return OpenWorldFileImage(imageFileName, tabfile, projection);
+            return OpenWorldFileImage(imageFileName, worldFileName, projection);
         }
 
         public static Picture OpenWorldFileImage(String imageFileName, String worldFileName, Projection projection)
