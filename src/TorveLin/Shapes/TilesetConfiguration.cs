@@ -598,14 +598,14 @@ namespace TorveLin.Shapes
 								// Expects four invariant-culture numbers in left, top, right,
 								// bottom order, such as "-180,90,180,-90". Fewer than four parts
 								// throws IndexOutOfRangeException.
-								String values1 = reader.ReadElementContentAsString() ?? String.Empty;
-								String[] parts1 = values1.Split(',');
-								result.CoverageExtent = RectangleFHelper.FromLTRB(Single.Parse(parts1[0], CultureInfo.InvariantCulture), Single.Parse(parts1[1], CultureInfo.InvariantCulture), Single.Parse(parts1[2], CultureInfo.InvariantCulture), Single.Parse(parts1[3], CultureInfo.InvariantCulture));
+								String coverageText = reader.ReadElementContentAsString() ?? String.Empty;
+								String[] coverageParts = coverageText.Split(',');
+								result.CoverageExtent = RectangleFHelper.FromLTRB(Single.Parse(coverageParts[0], CultureInfo.InvariantCulture), Single.Parse(coverageParts[1], CultureInfo.InvariantCulture), Single.Parse(coverageParts[2], CultureInfo.InvariantCulture), Single.Parse(coverageParts[3], CultureInfo.InvariantCulture));
 								break;
 							case Xml.DataExtentElement:
-								String values2 = reader.ReadElementContentAsString() ?? String.Empty;
-								String[] parts2 = values2.Split(',');
-								result.DataExtent = RectangleFHelper.FromLTRB(Single.Parse(parts2[0], CultureInfo.InvariantCulture), Single.Parse(parts2[1], CultureInfo.InvariantCulture), Single.Parse(parts2[2], CultureInfo.InvariantCulture), Single.Parse(parts2[3], CultureInfo.InvariantCulture));
+								String dataExtentText = reader.ReadElementContentAsString() ?? String.Empty;
+								String[] dataExtentParts = dataExtentText.Split(',');
+								result.DataExtent = RectangleFHelper.FromLTRB(Single.Parse(dataExtentParts[0], CultureInfo.InvariantCulture), Single.Parse(dataExtentParts[1], CultureInfo.InvariantCulture), Single.Parse(dataExtentParts[2], CultureInfo.InvariantCulture), Single.Parse(dataExtentParts[3], CultureInfo.InvariantCulture));
 								break;
 							case Xml.RootElement: reader.Read(); break;
 							case Xml.TimestampElement: result.EarliestTile = reader.ReadElementContentAsDateTime(); break;

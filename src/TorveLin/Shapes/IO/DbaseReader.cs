@@ -440,10 +440,10 @@ namespace TorveLin.Shapes.IO
 					// Float and Number fields are text: NULs are dropped, then the text is trimmed and
 					// parsed with the invariant culture, so '  12.50' gives 12.5 and an all-blank
 					// field gives 0.
-					string temp = _Encoding.GetString(_Buffer, byteOffset, column.ByteLength).Replace("\0", "").Trim();
-					if (temp.Length == 0)
+					string text = _Encoding.GetString(_Buffer, byteOffset, column.ByteLength).Replace("\0", "").Trim();
+					if (text.Length == 0)
 						return 0f;
-					return float.Parse(temp, System.Globalization.CultureInfo.InvariantCulture);
+					return float.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
 				}
 
 				// Unlisted type codes give null, although IsDBNull always reports false.
