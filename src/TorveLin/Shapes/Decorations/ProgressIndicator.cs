@@ -253,23 +253,23 @@ namespace TorveLin.Shapes.Decorations
 			{
 				double percentage = Convert.ToDouble(_Value - _Minimum) / Convert.ToDouble(_Maximum - _Minimum);
 
-				string string2Write;
+				string caption;
 				if (_IsPercentageDisplayed)
 				{
-					int i = Convert.ToInt32(percentage * 100.0);
+					int percent = Convert.ToInt32(percentage * 100.0);
 
 					if (_Text == null)
 					{
-						string2Write = i.ToString();
+						caption = percent.ToString();
 					}
 					else
 					{
-						string2Write = _Text + " (" + i.ToString() + "%)";
+						caption = _Text + " (" + percent.ToString() + "%)";
 					}
 				}
 				else
 				{
-					string2Write = _Text;
+					caption = _Text;
 				}						
 
 				Matrix transform = new Matrix();
@@ -310,12 +310,12 @@ namespace TorveLin.Shapes.Decorations
 				context.Graphics.FillRectangle(_Background, new RectangleF(PointF.Empty, _Size));
 				context.Graphics.FillRectangle(_FillBrush, new RectangleF(0.0f, 0.0f, Convert.ToSingle(_Size.Width * percentage), _Size.Height));
 				
-				if (string2Write != null)
+				if (caption != null)
 				{
-					SizeF textSize = GraphicsContext.DesktopGraphics.MeasureString(string2Write, _TextFont);
+					SizeF textSize = GraphicsContext.DesktopGraphics.MeasureString(caption, _TextFont);
 
 					GraphicsPath path = new GraphicsPath();
-					path.AddString(string2Write, _TextFont.FontFamily, (int)_TextFont.Style, _TextFont.Size,
+					path.AddString(caption, _TextFont.FontFamily, (int)_TextFont.Style, _TextFont.Size,
 								   new PointF(4.0f,
 											  _Size.Height * 0.5f - textSize.Height * 0.4f
 											  ),

@@ -933,11 +933,11 @@ namespace TorveLin.Shapes.Decorations
 								_RulerTextVerticalEndPoint = new PointF((bottomRight.X + topLeft.X) * 0.5f, bottomRight.Y);
 								break;
 							case SelectionOrigin.Center:
-								Func<Single, Single, Single> hypotenuse0 =
+								Func<Single, Single, Single> hypotenuse =
 									(X, Y) => (Single)Math.Sqrt(Math.Pow(Convert.ToDouble(X), 2) + Math.Pow(Convert.ToDouble(Y), 2));
 
 								// Calculate the radius which is the net distance between x and y coordinates.
-								Single radius = hypotenuse0((projectedCoordinate.X - _CurrentSelectionStartPoint.X),
+								Single radius = hypotenuse((projectedCoordinate.X - _CurrentSelectionStartPoint.X),
 									(projectedCoordinate.Y - _CurrentSelectionStartPoint.Y));
 
 								// Calculate the left and right bounds.

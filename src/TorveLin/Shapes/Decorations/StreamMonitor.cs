@@ -33,9 +33,9 @@ namespace TorveLin.Shapes.Decorations
 			lock(SyncRoot)
 			{
 				int i = 0;
-				for(int n2 = 0; n2 < _Items.Count; n2++)
+				for(int index = 0; index < _Items.Count; index++)
 				{
-					StreamProgressBar item = _Items[n2];
+					StreamProgressBar item = _Items[index];
 					if(item.Visible)
 					{
 						i++;
