@@ -2033,9 +2033,9 @@ namespace TorveLin.Gis
             }
         }
 
-        void OnMouseClickSearch(object chezburger)
+        void OnMouseClickSearch(object state)
         {
-            MouseEventArgs e = (MouseEventArgs)chezburger;
+            MouseEventArgs e = (MouseEventArgs)state;
             PointF projected = MouseProjectedAt(new Point(e.X, e.Y));
 
             switch (e.Button)
@@ -2365,7 +2365,7 @@ namespace TorveLin.Gis
             }
         }
 
-        void MouseHoverTimer_Tick(object chezburger)
+        void MouseHoverTimer_Tick(object state)
         {
             if (MouseHover != null)
             {
@@ -2385,9 +2385,9 @@ namespace TorveLin.Gis
             MouseHover(this, new MouseEventArgs(MouseButtons.None, 0, MousePosition.X, MousePosition.Y, 0));
         }
 
-        void OnMouseMoveNone(object chezburger)
+        void OnMouseMoveNone(object state)
         {
-            MouseEventArgs e = (MouseEventArgs) chezburger;
+            MouseEventArgs e = (MouseEventArgs) state;
             PointF projected = ProjectedAt(e.X, e.Y);
             
             if(_Selection.AllowZoom)
@@ -2529,7 +2529,7 @@ namespace TorveLin.Gis
             }
         }
         
-        private void BusySignalTimer_Tick(object chezburger)
+        private void BusySignalTimer_Tick(object state)
         {
             _IsBusy = true;
             _Selection.Visible = false;

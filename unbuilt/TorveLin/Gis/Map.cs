@@ -1462,11 +1462,11 @@ namespace TorveLin.Gis {
         /// <summary>
         /// Searches for items and calls the item's Clicked event.
         /// </summary>
-        /// <param name="chezburger"></param>
-        private void OnMouseClickSearch(object chezburger) {
+        /// <param name="state"></param>
+        private void OnMouseClickSearch(object state) {
             try {
                 MouseEventArgs e;
-                e = (MouseEventArgs)chezburger;
+                e = (MouseEventArgs)state;
 
                 PointF projectedPoint =
                     MouseProjectedAt(new Point(e.X, e.Y));
@@ -1711,7 +1711,7 @@ namespace TorveLin.Gis {
             // Do nothing...
         }
 
-        private void BusySignalTimer_Tick(object chezburger) {
+        private void BusySignalTimer_Tick(object state) {
             _IsBusy = true;
             _Selection.Visible = false;
             if (!_PixelExtent.IsEmpty) {
