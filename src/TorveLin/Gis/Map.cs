@@ -1276,7 +1276,7 @@ namespace TorveLin.Gis
         {
             if(_IsDesignMode) return;
 
-            bool threadHasStopped = false;
+            bool isPaintUnderway = false;
 
             while(!IsDisposed)
             {
@@ -1290,9 +1290,9 @@ namespace TorveLin.Gis
                         continue;
                     }
 
-                    if(threadHasStopped == false)
+                    if(isPaintUnderway == false)
                     {
-                        threadHasStopped = true;
+                        isPaintUnderway = true;
                         OnPaintStarted();
                     }
 
@@ -1319,7 +1319,7 @@ namespace TorveLin.Gis
                         }
                     }
 
-                    threadHasStopped = false;
+                    isPaintUnderway = false;
                     Invoke(_CombineBitmapsMethod);
                     OnPaintCompleted();
                    
