@@ -1441,7 +1441,7 @@ namespace TorveLin.Gis
 
                     if((bool)Invoke(new FocusedDelegate(delegate { return Focused; })))
                     {
-                        Invoke((MethodInvoker) delegate { SetWaitCursor(_CurrentCursor); });
+                        Invoke((MethodInvoker) delegate { SetCursorOrWaitCursor(_CurrentCursor); });
                     }
                     
                     if(_IsBusy)
@@ -2225,10 +2225,10 @@ namespace TorveLin.Gis
         {
             _MovableItems.Visible = true;
 
-            SetWaitCursor(Cursors.Cross);
+            SetCursorOrWaitCursor(Cursors.Cross);
         }
 
-        void SetWaitCursor(Cursor intendedCursor)
+        void SetCursorOrWaitCursor(Cursor intendedCursor)
         {
             if (_IsDisposed) { return; }
             try
@@ -2394,12 +2394,12 @@ namespace TorveLin.Gis
             {
                 if(_Selection.IsVisible(projected))
                 {
-                    SetWaitCursor(_ZoomCursor);
+                    SetCursorOrWaitCursor(_ZoomCursor);
                     return;
                 }
                 else if(Cursor.Equals(_ZoomCursor))
                 {
-                    SetWaitCursor(Cursors.Cross);
+                    SetCursorOrWaitCursor(Cursors.Cross);
                 }
             }
             
@@ -3402,8 +3402,8 @@ namespace TorveLin.Gis
         void OnMouseDownPan(MouseEventArgs e)
         {
             _MouseDownProjected = MouseProjectedAt(new Point(e.X, e.Y));
-            if(_FocusedItem != null) {SetWaitCursor(Cursors.No);}
-            else { SetWaitCursor(Cursors.NoMove2D);}
+            if(_FocusedItem != null) {SetCursorOrWaitCursor(Cursors.No);}
+            else { SetCursorOrWaitCursor(Cursors.NoMove2D);}
         }
 
         PointF MouseProjectedAt(Point location)

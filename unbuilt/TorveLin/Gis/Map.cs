@@ -1590,10 +1590,10 @@ namespace TorveLin.Gis {
 
         private void OnMouseUpPan(MouseEventArgs e) {
             _MovableItems.Visible = true;
-            SetWaitCursor(Cursors.Default);
+            SetCursorOrWaitCursor(Cursors.Default);
         }
 
-        private void SetWaitCursor(Cursor intendedCursor) {
+        private void SetCursorOrWaitCursor(Cursor intendedCursor) {
             if (!_IsDisposed) {
                 try {
                     if (_IsBusy) {
@@ -1896,7 +1896,7 @@ namespace TorveLin.Gis {
 
                     if ((bool) Invoke(fd)) {
                         MethodInvoker mi = delegate() {
-                            SetWaitCursor(_CurrentCursor);
+                            SetCursorOrWaitCursor(_CurrentCursor);
                         };
                         Invoke(mi);
                     }
