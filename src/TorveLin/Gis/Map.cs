@@ -2155,10 +2155,8 @@ namespace TorveLin.Gis
             base.OnMouseDoubleClick(e);
         }
 
-        void OnMouseDownSelect(object mouseEventArgs)
+        void OnMouseDownSelect(MouseEventArgs e)
         {
-            MouseEventArgs e = (MouseEventArgs)mouseEventArgs;
-
             if(_Selection.AllowZoom)
             {
                 if(_Selection.IsVisible(ProjectedAt(e.X, e.Y)))
@@ -2199,10 +2197,8 @@ namespace TorveLin.Gis
             _Selection.ContinueSelection(ProjectedAt(e.X, e.Y));
         }
 
-        void OnMouseUpSelect(object mouseEventArgs)
+        void OnMouseUpSelect(MouseEventArgs e)
         {   
-            MouseEventArgs e = (MouseEventArgs) mouseEventArgs;
-            
             _Selection.CommitSelection();
 
             if (_Selection.IsEmpty)
