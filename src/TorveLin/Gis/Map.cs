@@ -2071,9 +2071,9 @@ namespace TorveLin.Gis
         {
             if (SelectComplete != null)
             {
-                SelectionEventArgs settings = new SelectionEventArgs(selectedShape);
-                SelectComplete(this, settings);
-                return settings.IsHandled;
+                SelectionEventArgs args = new SelectionEventArgs(selectedShape);
+                SelectComplete(this, args);
+                return args.IsHandled;
             }
 
             return false;
