@@ -1,6 +1,6 @@
 namespace TorveLin.Gps.Dorleren
 {
-	// The rest of the alphabetical list of protocol and type enums begun in internals.cs. Protocol
+	// The rest of the alphabetical list of protocol and type enums begun in DorlerenEnumsAndDelegates.cs. Protocol
 	// and type members keep the device-interface names (A100, D108, L001 ...): the supported-
 	// protocols packet writes and reads them by name. Unknown (0) means "not supported".
 
