@@ -817,7 +817,7 @@ namespace TorveLin.Tilesets.Engine
 					defaultTileNames.Add(fillColorKey);
 					// A default image is written only the first time a colour is seen. The tile
 					// itself serves as the shared image for every later tile of that colour.
-					tileImage.Save(Path.Combine(this._tilesetDirectory, String.Format("_Default{0}.png", fillColorKey)), System.Drawing.Imaging.ImageFormat.Png);
+					tileImage.Save(Path.Combine(this._tilesetDirectory, String.Format(TilesetConfiguration.DefaultTilePattern, fillColorKey)), System.Drawing.Imaging.ImageFormat.Png);
 				}
 				int defaultColorIndex = defaultTileNames.IndexOf(fillColorKey);
 				// Each entry is the tile name and the index of its default colour, separated by a
