@@ -21,7 +21,7 @@ namespace TorveLin.Drawing.Styles
         /// True only when this style created the brush; Dispose uses it to decide whether to
         /// release the brush.
         /// </summary>
-        private bool _IsBrushPwned;
+        private bool _IsBrushOwned;
         #endregion
 
         #region Constructors / Destructors
@@ -40,7 +40,7 @@ namespace TorveLin.Drawing.Styles
         public FilledStyle(Color fillColor)
         {
             _Brush = new SolidBrush(fillColor);
-            _IsBrushPwned = true;
+            _IsBrushOwned = true;
         }
         #endregion
 
@@ -101,7 +101,7 @@ namespace TorveLin.Drawing.Styles
             base.Dispose (disposing);
 
             // Only an owned brush is disposed and cleared. A caller-supplied brush stays alive.
-            if (_IsBrushPwned && _Brush != null)
+            if (_IsBrushOwned && _Brush != null)
             {
                 _Brush.Dispose();
                 _Brush = null;

@@ -27,7 +27,7 @@ namespace TorveLin.Drawing.Styles
         /// True when the style loaded the image itself; Dispose uses it to decide whether to
         /// release the image. A subclass clone sets it for the copy it builds.
         /// </summary>
-        internal bool _IsImagePwned;
+        internal bool _IsImageOwned;
 
         /// <summary>
         /// A collection of <see cref="Image">images</see> that have already been resized 
@@ -66,7 +66,7 @@ namespace TorveLin.Drawing.Styles
             // The bitmap is built from the stream's contents, and the style owns the resulting
             // image.
             _Image = new Bitmap(stream);
-            _IsImagePwned = true;
+            _IsImageOwned = true;
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace TorveLin.Drawing.Styles
         {
             // Loads the bitmap from the file path; the style owns it.
             _Image = new Bitmap(fileName);
-            _IsImagePwned = true;
+            _IsImageOwned = true;
         }
         #endregion
 
@@ -217,7 +217,7 @@ namespace TorveLin.Drawing.Styles
         {
             // An owned image is released even on the finalizer path. A caller's image is left
             // alone.
-            if (_IsImagePwned && _Image != null)
+            if (_IsImageOwned && _Image != null)
             {
                 try
                 {
@@ -308,7 +308,7 @@ namespace TorveLin.Drawing.Styles
             // The copy of the image goes through the Image constructor, and the clone is then
             // marked as its owner.
             ImageStyle clone = new ImageStyle((_Image.Clone()) as Image);
-            clone._IsImagePwned = true;
+            clone._IsImageOwned = true;
             return clone;
         }
 

@@ -23,7 +23,7 @@ namespace TorveLin.Drawing.Styles
         /// <summary>
         /// True only when the style created the brush, so only that brush is disposed.
         /// </summary>
-        private bool _IsBrushPwned;
+        private bool _IsBrushOwned;
         #endregion
 
         #region Constructors / Destructors
@@ -44,7 +44,7 @@ namespace TorveLin.Drawing.Styles
             : base(outlineColor, outlineWidth)
         {
             _Brush = new SolidBrush(fillColor);
-            _IsBrushPwned = true;
+            _IsBrushOwned = true;
         }
         #endregion
 
@@ -100,7 +100,7 @@ namespace TorveLin.Drawing.Styles
             base.Dispose(disposing);
 
             // Only a brush this style created is disposed.
-            if (_IsBrushPwned)
+            if (_IsBrushOwned)
             {
                 _Brush.Dispose();
             }

@@ -30,7 +30,7 @@ namespace TorveLin.Drawing.Styles
         /// <summary>
         /// True only when the style created the outer pen, so only that pen is disposed.
         /// </summary>
-        private bool _IsOutlinePenPwned;
+        private bool _IsOutlinePenOwned;
         #endregion
 
         #region Constructors / Destructors
@@ -49,7 +49,7 @@ namespace TorveLin.Drawing.Styles
         {
             _OutlinePen = new Pen(outlineColor, (float)outlineWidth.ToKilometers().Value);
             OutlinePenWidth = _OutlinePen.Width;
-            _IsOutlinePenPwned = true;
+            _IsOutlinePenOwned = true;
         }
         #endregion
 
@@ -138,7 +138,7 @@ namespace TorveLin.Drawing.Styles
         {
             base.Dispose(disposing);
 
-            if (_IsOutlinePenPwned)
+            if (_IsOutlinePenOwned)
             {
                 // Only an outer pen this style created is disposed.
                 _OutlinePen.Dispose();

@@ -30,7 +30,7 @@ namespace TorveLin.Drawing.Styles
         /// True only when the style built the pen; Dispose uses it to decide whether to release the
         /// pen.
         /// </summary>
-        private bool _IsPenPwned;
+        private bool _IsPenOwned;
         #endregion
 
         #region Constructors / Destructors
@@ -57,7 +57,7 @@ namespace TorveLin.Drawing.Styles
             // coordinates.
             PenWidth = (float)width.ToKilometers().Value;
             _Pen = new Pen(outlineColor, PenWidth);
-            _IsPenPwned = true;
+            _IsPenOwned = true;
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace TorveLin.Drawing.Styles
         {
             PenWidth = widthInKilometers;
             _Pen = new Pen(outlineColor, PenWidth);
-            _IsPenPwned = true;
+            _IsPenOwned = true;
         }
         #endregion
 
@@ -149,7 +149,7 @@ namespace TorveLin.Drawing.Styles
         {
             base.Dispose(disposing);
 
-            if (_IsPenPwned)
+            if (_IsPenOwned)
             {
                 _Pen.Dispose();
             }

@@ -135,7 +135,7 @@ namespace TorveLin.Drawing.Styles
         public ScaledImageStyle Clone()
         {
             ScaledImageStyle clone = new ScaledImageStyle(Image.Clone() as Image, _MinimumSize, _MaximumSize);
-            clone._IsImagePwned = true;
+            clone._IsImageOwned = true;
             return clone;
         }
     }

@@ -9,7 +9,7 @@ namespace TorveLin.Drawing.Styles
 	public class FilledStyle : Style, ICloneable<FilledStyle>
 	{
 		private SolidBrush _Brush;
-		private bool _IsBrushPwned;
+		private bool _IsBrushOwned;
 
 		/// <summary>
 		/// Constructor.
@@ -34,7 +34,7 @@ namespace TorveLin.Drawing.Styles
 		public FilledStyle(Color fillColor)
 		{
 			_Brush = new SolidBrush(fillColor);
-			_IsBrushPwned = true;
+			_IsBrushOwned = true;
 		}
 
 		/// <summary>
@@ -120,7 +120,7 @@ namespace TorveLin.Drawing.Styles
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose (disposing);
-			if( _IsBrushPwned && _Brush != null )
+			if( _IsBrushOwned && _Brush != null )
 			{
 				_Brush.Dispose();
 				_Brush = null;

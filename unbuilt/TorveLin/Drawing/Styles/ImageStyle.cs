@@ -12,7 +12,7 @@ namespace TorveLin.Drawing.Styles
 	public class ImageStyle : Style, ICloneable<ImageStyle>
 	{
 		private Image _Image;
-		internal bool _IsImagePwned;
+		internal bool _IsImageOwned;
 		private Dictionary<Size, Image> _ScaledImages = new Dictionary<Size, Image>(16);
 
 		/// <summary>
@@ -41,7 +41,7 @@ namespace TorveLin.Drawing.Styles
 				throw new ArgumentNullException("image", "The image of an ImageStyle cannot be null.");
 			}
 			_Image = new Bitmap(stream);
-			_IsImagePwned = true;
+			_IsImageOwned = true;
 		}
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace TorveLin.Drawing.Styles
 		public ImageStyle(string fileName)
 		{
 			_Image = new Bitmap(fileName);
-			_IsImagePwned = true;
+			_IsImageOwned = true;
 		}
 
 		/// <summary>
@@ -140,7 +140,7 @@ namespace TorveLin.Drawing.Styles
 		/// <param name="disposing">True if disposing unmanaged resources.</param>
 		protected override void Dispose(bool disposing)
 		{
-			if( _IsImagePwned && _Image != null )
+			if( _IsImageOwned && _Image != null )
 			{
 				try
 				{
@@ -231,7 +231,7 @@ namespace TorveLin.Drawing.Styles
 		public ImageStyle Clone()
 		{
 			ImageStyle clone = new ImageStyle(_Image.Clone() as Image);
-			clone._IsImagePwned = true;
+			clone._IsImageOwned = true;
 			return clone;
 		}
 

@@ -11,7 +11,7 @@ namespace TorveLin.Drawing.Styles
 	public class OutlinedFilledStyle : OutlinedStyle, ICloneable<OutlinedFilledStyle>
 	{
 		private SolidBrush _Brush;
-		private bool _IsBrushPwned;
+		private bool _IsBrushOwned;
 
 		/// <summary>
 		/// Constructor.
@@ -40,7 +40,7 @@ namespace TorveLin.Drawing.Styles
 			: base(outlineColor, outlineWidth)
 		{
 			_Brush = new SolidBrush(fillColor);
-			_IsBrushPwned = true;
+			_IsBrushOwned = true;
 		}
 
 		/// <summary>
@@ -135,7 +135,7 @@ namespace TorveLin.Drawing.Styles
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose (disposing);
-			if( _IsBrushPwned )
+			if( _IsBrushOwned )
 			{
 				_Brush.Dispose();
 			}

@@ -9,7 +9,7 @@ namespace TorveLin.Drawing.Styles
 	public class OutlinedLineStyle : OutlinedStyle, ICloneable<OutlinedLineStyle>
 	{
 		private Pen _OutlinePen;
-		private bool _IsOutlinePenPwned;
+		private bool _IsOutlinePenOwned;
 		protected float OutlinePenWidth;
 
 		#region Constructors
@@ -35,7 +35,7 @@ namespace TorveLin.Drawing.Styles
 		{
 			_OutlinePen = new Pen(outlineColor, (float)outlineWidth.ToKilometers().Value);
 			OutlinePenWidth = _OutlinePen.Width;
-			_IsOutlinePenPwned = true;
+			_IsOutlinePenOwned = true;
 		}
 
 		#endregion
@@ -158,7 +158,7 @@ namespace TorveLin.Drawing.Styles
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose (disposing);
-			if( _IsOutlinePenPwned )
+			if( _IsOutlinePenOwned )
 			{
 				_OutlinePen.Dispose();
 			}

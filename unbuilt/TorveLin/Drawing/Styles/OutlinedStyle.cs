@@ -15,7 +15,7 @@ namespace TorveLin.Drawing.Styles
 		#region Private fields
 
 		private Pen _Pen;
-		private bool _IsPenPwned;
+		private bool _IsPenOwned;
 
 		#endregion
 
@@ -57,7 +57,7 @@ namespace TorveLin.Drawing.Styles
 		{
 			PenWidth = (float)width.ToKilometers().Value;
 			_Pen = new Pen(outlineColor, PenWidth);
-			_IsPenPwned = true;
+			_IsPenOwned = true;
 		}
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace TorveLin.Drawing.Styles
 		{
 			PenWidth = widthInKilometers;
 			_Pen = new Pen(outlineColor, PenWidth);
-			_IsPenPwned = true;
+			_IsPenOwned = true;
 		}
 
 		#endregion
@@ -174,7 +174,7 @@ namespace TorveLin.Drawing.Styles
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose (disposing);
-			if( _IsPenPwned )
+			if( _IsPenOwned )
 			{
 				_Pen.Dispose();
 			}
