@@ -1062,7 +1062,7 @@ namespace TorveLin.Shapes
 			name = name.Substring(name.LastIndexOf(".")+1);
 			
 			//Write the top level element that describes what this element is meant as
-			if(!name.Equals("LabeledLine"))
+			if(!name.Equals("labeledline"))
 			{
 				writer.WriteStartElement(TorveLinXmlPrefix, name, TorveLinXmlNamespace);
 			}
@@ -1086,7 +1086,7 @@ namespace TorveLin.Shapes
 			WriteXmlPositionList(writer);
 			writer.WriteEndElement();
 			writer.WriteEndElement();
-			if(!name.Equals("LabeledLine"))
+			if(!name.Equals("labeledline"))
 			{
 				writer.WriteEndElement();
 			}

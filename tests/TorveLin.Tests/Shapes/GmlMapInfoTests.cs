@@ -45,6 +45,17 @@ namespace TorveLin.Tests.Shapes
 			}
 		}
 
+		[Theory]
+		[InlineData(typeof(LabeledLine))]
+		public void APlainShapeIsWrittenWithoutAWrapperElement(Type type)
+		{
+			// Only subclasses are wrapped in an element named after their type.
+			MemoryStream stream = new MemoryStream();
+			new GmlWriter(stream, (GeographicObject)Activator.CreateInstance(type)).Save();
+
+			Assert.DoesNotContain("torvelin:" + type.Name.ToLowerInvariant(), Encoding.UTF8.GetString(stream.ToArray()));
+		}
+
 		[Fact]
 		public void ReadsAPosListSpreadOverLines()
 		{
