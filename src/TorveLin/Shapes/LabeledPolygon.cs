@@ -936,7 +936,7 @@ namespace TorveLin.Shapes
 						System.Globalization.CultureInfo.InvariantCulture );
 			typeName = typeName.Substring( typeName.LastIndexOf( "." ) + 1 );
 
-			if (!typeName.Equals( "LabeledPolygon" )) {
+			if (!typeName.Equals( "labeledpolygon" )) {
 				writer.WriteStartElement( TorveLinXmlPrefix, typeName, TorveLinXmlNamespace );
 			}
 
@@ -980,7 +980,7 @@ namespace TorveLin.Shapes
 			writer.WriteEndElement();
 
 
-			if (!typeName.Equals( "LabeledPolygon" )) {
+			if (!typeName.Equals( "labeledpolygon" )) {
 				writer.WriteEndElement();
 			}
 		}

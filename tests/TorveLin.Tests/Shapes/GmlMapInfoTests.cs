@@ -47,6 +47,7 @@ namespace TorveLin.Tests.Shapes
 
 		[Theory]
 		[InlineData(typeof(LabeledLine))]
+		[InlineData(typeof(LabeledPolygon))]
 		public void APlainShapeIsWrittenWithoutAWrapperElement(Type type)
 		{
 			// Only subclasses are wrapped in an element named after their type.
