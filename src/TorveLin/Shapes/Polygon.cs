@@ -466,7 +466,7 @@ namespace TorveLin.Shapes
 			string type = this.GetType().ToString().ToLower(CultureInfo.InvariantCulture);
 			type = type.Substring(type.LastIndexOf(".") + 1);
 
-			if (!type.Equals("Polygon")) {
+			if (!type.Equals("polygon")) {
 				writer.WriteStartElement(TorveLinXmlPrefix, type, TorveLinXmlNamespace);
 			}
 
@@ -501,7 +501,7 @@ namespace TorveLin.Shapes
 
 			writer.WriteEndElement();
 
-			if (!type.Equals("Polygon")) {
+			if (!type.Equals("polygon")) {
 				writer.WriteEndElement();
 			}
 		}

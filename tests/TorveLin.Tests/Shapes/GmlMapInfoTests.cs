@@ -48,6 +48,7 @@ namespace TorveLin.Tests.Shapes
 		[Theory]
 		[InlineData(typeof(LabeledLine))]
 		[InlineData(typeof(LabeledPolygon))]
+		[InlineData(typeof(Polygon))]
 		public void APlainShapeIsWrittenWithoutAWrapperElement(Type type)
 		{
 			// Only subclasses are wrapped in an element named after their type.
