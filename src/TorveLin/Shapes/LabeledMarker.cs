@@ -388,7 +388,7 @@ namespace TorveLin.Shapes {
     public override void WriteXml(XmlWriter writer) {
       string name = GetType().ToString().ToLower(System.Globalization.CultureInfo.InvariantCulture);
       name = name.Substring(name.LastIndexOf(".") + 1);
-      if (!name.Equals("LabeledMarker")) {
+      if (!name.Equals("labeledmarker")) {
         writer.WriteStartElement(TorveLinXmlPrefix, name, TorveLinXmlNamespace);
       }
       writer.WriteStartElement(GmlXmlPrefix, "featureMember", GmlXmlNamespace);
@@ -401,7 +401,7 @@ namespace TorveLin.Shapes {
       Location.WriteXml(writer);
       writer.WriteEndElement();
       writer.WriteEndElement();
-      if (!name.Equals("LabeledMarker")) {
+      if (!name.Equals("labeledmarker")) {
         writer.WriteEndElement();
       }
     }

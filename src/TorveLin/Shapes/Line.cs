@@ -210,7 +210,7 @@ namespace TorveLin.Shapes
             name = name.Substring( name.LastIndexOf( "." ) + 1 );
 
             // if this object is not a Line, wrap it in an element named after its type
-            if( !name.Equals( "Line" ) )
+            if( !name.Equals( "line" ) )
                 writer.WriteStartElement( TorveLinXmlPrefix, name, TorveLinXmlNamespace );
 
             writer.WriteStartElement( GmlXmlPrefix, GmlFileConstants.ElementFeatureMember, GmlXmlNamespace );
@@ -229,7 +229,7 @@ namespace TorveLin.Shapes
             writer.WriteEndElement();
             writer.WriteEndElement();
 
-            if( !name.Equals( "Line" ) )
+            if( !name.Equals( "line" ) )
                 writer.WriteEndElement();
         }
 

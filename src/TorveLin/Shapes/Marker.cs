@@ -433,7 +433,7 @@ namespace TorveLin.Shapes
 			name = name.Substring(name.LastIndexOf(".")+1);
 			
 			//Write the top level element that describes what this element is meant as
-			if(!name.Equals("Marker"))
+			if(!name.Equals("marker"))
 			{
 				writer.WriteStartElement(TorveLinXmlPrefix, name, TorveLinXmlNamespace);
 			}
@@ -449,7 +449,7 @@ namespace TorveLin.Shapes
 			writer.WriteEndElement();
 
 			// end the sometype
-			if(!name.Equals("Marker"))
+			if(!name.Equals("marker"))
 			{
 				writer.WriteEndElement();
 			}

@@ -49,11 +49,15 @@ namespace TorveLin.Tests.Shapes
 		[InlineData(typeof(LabeledLine))]
 		[InlineData(typeof(LabeledPolygon))]
 		[InlineData(typeof(Polygon))]
+		[InlineData(typeof(Line))]
+		[InlineData(typeof(Marker))]
+		[InlineData(typeof(LabeledMarker))]
 		public void APlainShapeIsWrittenWithoutAWrapperElement(Type type)
 		{
 			// Only subclasses are wrapped in an element named after their type.
 			MemoryStream stream = new MemoryStream();
-			new GmlWriter(stream, (GeographicObject)Activator.CreateInstance(type)).Save();
+			object[] location = typeof(Marker).IsAssignableFrom(type) ? new object[] { Position.Empty } : new object[0];
+			new GmlWriter(stream, (GeographicObject)Activator.CreateInstance(type, location)).Save();
 
 			Assert.DoesNotContain("torvelin:" + type.Name.ToLowerInvariant(), Encoding.UTF8.GetString(stream.ToArray()));
 		}
