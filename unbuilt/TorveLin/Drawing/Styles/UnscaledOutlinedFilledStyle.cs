@@ -35,9 +35,9 @@ namespace TorveLin.Drawing.Styles
 		/// </summary>
 		protected override void OnPaint(GraphicsContext context, RectangleF rectangle)
 		{
-			context.Graphics.FillRectangle(Brush, context.ToPixelCF(rectangle));
 			lock (SyncRoot)
 			{
+				context.Graphics.FillRectangle(Brush, context.ToPixelCF(rectangle));
 				context.Graphics.DrawRectangle(Pen, context.ToPixelCF(rectangle));
 			}
 		}
