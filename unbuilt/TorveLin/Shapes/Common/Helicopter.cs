@@ -13,7 +13,7 @@ namespace TorveLin.Shapes.Common
         public Helicopter(Position location)
             : base(null,
                    Style.DefaultText,
-                   Styles.Styles.Taxi,
+                   Styles.Styles.Helicopter,
                    location,
                    Distance.FromMeters(5))
         {
@@ -23,7 +23,7 @@ namespace TorveLin.Shapes.Common
         public Helicopter(string name, Position location)
             : base(name,
                    Style.DefaultText,
-                   Styles.Styles.Taxi,
+                   Styles.Styles.Helicopter,
                    location,
                    Distance.FromMeters(5))
         {
