@@ -537,6 +537,7 @@ namespace TorveLin.Shapes
 				matrix.RotateAt((float)context.Rotation.DecimalDegrees,
 					new PointF(_CacheGraphicsContext.PixelExtent.Width * 0.5f,
 					_CacheGraphicsContext.PixelExtent.Height * 0.5f), MatrixOrder.Prepend);
+				graphics.Transform = matrix;
 				graphics.DrawImage(_CacheGraphicsContext.ProjectedImage, 0, 0);
 				graphics.Dispose();
 				matrix.Dispose();
