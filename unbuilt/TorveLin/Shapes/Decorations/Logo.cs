@@ -180,7 +180,8 @@ namespace TorveLin.Shapes.Decorations
 
 				_Adjustment.Translate(
 					10.0F,
-					10.0F);
+					10.0F,
+					MatrixOrder.Append);
 
 				break;
 
@@ -188,7 +189,8 @@ namespace TorveLin.Shapes.Decorations
 
 				_Adjustment.Translate(
 					(context.PixelExtent.Width * 0.5F) - (_Image.Width * 0.5F),
-					10.0F);
+					10.0F,
+					MatrixOrder.Append);
 
 				break;
 
@@ -196,7 +198,8 @@ namespace TorveLin.Shapes.Decorations
 
 				_Adjustment.Translate(
 					context.PixelExtent.Width - _Image.Width - 10.0F,
-					10.0F);
+					10.0F,
+					MatrixOrder.Append);
 
 				break;
 			}
