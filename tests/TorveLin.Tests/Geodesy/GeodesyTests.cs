@@ -35,6 +35,7 @@ namespace TorveLin.Tests.Geodesy
 		[InlineData(27492, 39.6666666666667, -8.13190611111111, 180.598, -86.99)]
 		[InlineData(21292, 13.1763888888889, -59.5597222222222, 30000.0, 75000.0)]
 		[InlineData(30200, 10.4416666666667, -61.3333333333333, 86501.464, 65379.013)]
+		[InlineData(19982, -21.1166666666667, 55.5333333333333, 160000.0, 50000.0)]
 		public void ProjectedSystemsFoundByEpsgNumberGiveThePublishedGridValues(int epsg, double latitude, double longitude, double easting, double northing)
 		{
 			ProjectedCoordinateSystem system = ProjectedCoordinateSystem.FromEPSGNumber(epsg);

@@ -14,7 +14,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
 
         [EPSGNumber(19982)]
-        public static readonly ProjectedCoordinateSystem TMReunion = new ProjectedCoordinateSystem(19982, 9001, new TransverseMercator(new Latitude(-21.1166666666667), new Longitude(55.5333333333333), new Distance(50000, DistanceUnit.Meters), new Distance(160000, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7022)), "Reunion 1947 / TM Reunion");
+        public static readonly ProjectedCoordinateSystem TMReunion = new ProjectedCoordinateSystem(19982, 9001, new TransverseMercator(new Latitude(-21.1166666666667), new Longitude(55.5333333333333), new Distance(160000, DistanceUnit.Meters), new Distance(50000, DistanceUnit.Meters), 1, Ellipsoid.FromEPSGNumber(7022)), "Reunion 1947 / TM Reunion");
 
         /// <summary>
         /// Reunion 1947 to WGS 84 (2)
