@@ -36,6 +36,8 @@ namespace TorveLin.Tests.Geodesy
 		[InlineData(21292, 13.1763888888889, -59.5597222222222, 30000.0, 75000.0)]
 		[InlineData(30200, 10.4416666666667, -61.3333333333333, 86501.464, 65379.013)]
 		[InlineData(19982, -21.1166666666667, 55.5333333333333, 160000.0, 50000.0)]
+		// Lambert New Caledonia, standard parallels 20°40'S and 22°20'S.
+		[InlineData(19981, -20.0, 164.0, 190662.398, 464733.016)]
 		public void ProjectedSystemsFoundByEpsgNumberGiveThePublishedGridValues(int epsg, double latitude, double longitude, double easting, double northing)
 		{
 			ProjectedCoordinateSystem system = ProjectedCoordinateSystem.FromEPSGNumber(epsg);

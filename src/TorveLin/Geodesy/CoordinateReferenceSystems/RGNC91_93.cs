@@ -13,7 +13,7 @@ namespace TorveLin.Geodesy.CoordinateReferenceSystems
         /// </summary>
 
         [EPSGNumber(19981)]
-        public static readonly ProjectedCoordinateSystem LambertNewCaledonia = new ProjectedCoordinateSystem(19981, 9001, new LambertConformalConic(new Latitude(-21.5), new Longitude(166), new Latitude(-20.6388888888889), new Latitude(-22.3333333333333), new Distance(400000, DistanceUnit.Meters), new Distance(300000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7019)), "RGNC91-93 / Lambert New Caledonia");
+        public static readonly ProjectedCoordinateSystem LambertNewCaledonia = new ProjectedCoordinateSystem(19981, 9001, new LambertConformalConic(new Latitude(-21.5), new Longitude(166), new Latitude(-20.6666666666667), new Latitude(-22.3333333333333), new Distance(400000, DistanceUnit.Meters), new Distance(300000, DistanceUnit.Meters), Ellipsoid.FromEPSGNumber(7019)), "RGNC91-93 / Lambert New Caledonia");
 
         /// <summary>
         /// RGNC91-93 / UTM zone 57S
