@@ -232,6 +232,20 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void ReadsTheMidInTheEncodingGiven()
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("a.mif"), MifHeader + "Point 10 50\n");
+				File.WriteAllBytes(folder.File("a.mid"), GeographicDataSource.IsoLatin1.GetBytes("\"\u00d8deg\u00e5rd\"\n"));
+
+				GeographicDataSource source = Load(new MapInfoFile(folder.File("a.mif"), null, null, null, GeographicDataSource.IsoLatin1, "Name"));
+
+				Assert.Equal("\u00d8deg\u00e5rd", Assert.IsType<LabeledMarker>(Assert.Single(source)).Text);
+			}
+		}
+
+		[Fact]
 		public void WaitAndDisposeWaitForALoadOnTheThreadPool()
 		{
 			GeographicObject.PerformanceBias = PerformanceBias.Speed;

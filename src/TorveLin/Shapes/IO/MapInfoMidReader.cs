@@ -132,7 +132,7 @@ namespace TorveLin.Shapes.IO
             // reader and seeks back to the start, so the record reader begins at the first line.
             this.Initialize();
             
-            this._Reader = new StreamReader(this._Stream);
+            this._Reader = new StreamReader(this._Stream, encoding);
         }
 
         /// <summary>
