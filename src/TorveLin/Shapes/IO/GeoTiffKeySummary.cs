@@ -308,8 +308,8 @@ namespace TorveLin.Shapes.IO {
 				else if (ModelType == ModelTypeCode.ModelTypeProjected) 
 				{
 					elements[0] = (float)(LinearProjectedValue(_modelPixelTransform[0]) * 0.001);
-					elements[1] = (float)(LinearProjectedValue(_modelPixelTransform[1]) * 0.001);
-					elements[2] = (float)(LinearProjectedValue(_modelPixelTransform[4]) * 0.001);
+					elements[1] = (float)(LinearProjectedValue(_modelPixelTransform[4]) * 0.001);
+					elements[2] = (float)(LinearProjectedValue(_modelPixelTransform[1]) * 0.001);
 					elements[3] = (float)(LinearProjectedValue(_modelPixelTransform[5]) * 0.001);
 					elements[4] = (float)(LinearProjectedValue(_modelPixelTransform[3]) * 0.001);
 					elements[5] = (float)(LinearProjectedValue(_modelPixelTransform[7]) * 0.001);
