@@ -147,7 +147,7 @@ namespace TorveLin.Shapes.IO {
 			if(_Username == null)   //Anonymous users cannot send the password either, although technically they shouldn't have one.  ;)
 				request = "http://rpc.geocoder.us/service/csv?address=" + Uri.EscapeDataString(address.Address);
 			else
-				request = "http://" + _Username + ":" + _Password + "@geocoder.us/member/service/csv/geocode?address=" + Uri.EscapeDataString(address.Address);
+				request = "https://geocoder.us/member/service/csv/geocode?address=" + Uri.EscapeDataString(address.Address);
 
 			if(!String.IsNullOrEmpty(address.City))
 					request += "," + Uri.EscapeDataString(address.City);
@@ -159,7 +159,10 @@ namespace TorveLin.Shapes.IO {
 			StreamReader stream = null;
 
 			try {
-				stream = new StreamReader(WebRequest.Create(request).GetResponse().GetResponseStream());
+				WebRequest webRequest = WebRequest.Create(request);
+				if(_Username != null)
+					webRequest.Credentials = new NetworkCredential(_Username, _Password);
+				stream = new StreamReader(webRequest.GetResponse().GetResponseStream());
 				string result = stream.ReadToEnd();
 				// Parse according to CSV specifications
 				// Latitude, Longitude, Address, City, State, Zip
