@@ -199,6 +199,16 @@ namespace TorveLin.Tests.Dorleren
 		}
 
 		[Fact]
+		public void WaypointCategoryPacket_IsAWholeFrameThatReadsBackItsText()
+		{
+			DorlerenWaypointCategory written = new DorlerenWaypointCategory();
+			written.Text = "LAKES";
+			DorlerenWaypointCategoryPacket packet = new DorlerenWaypointCategoryPacket(written, DorlerenLinkProtocol.L001, DorlerenWaypointCategoryType.D120);
+			Assert.True(packet.IsValid);
+			Assert.Equal("LAKES", new DorlerenWaypointCategoryPacket(packet.GetBytes(), DorlerenWaypointCategoryType.D120).WaypointCategory.Text);
+		}
+
+		[Fact]
 		public void Stream_ResendsOnceWhenTheDeviceRejectsAPacket()
 		{
 			DorlerenPacket nak = Frame(21, 10, 0);

@@ -38,6 +38,10 @@ namespace TorveLin.Gps.Dorleren.Packets
 			}
 
 			AddByte( 0 );
+			AddString( pCategory.Text );
+			SetDataLength();
+			AddChecksum();
+			AddFooter();
 		}
 
 		public DorlerenWaypointCategory WaypointCategory { get { return pCategory; } }
