@@ -119,6 +119,36 @@ namespace TorveLin.Tests.Dorleren
 		}
 
 		[Fact]
+		public void Emulator_AnnouncesEachRoutePacketOfARouteTransfer()
+		{
+			DorlerenEtrexVistaBinaryEmulator device = new DorlerenEtrexVistaBinaryEmulator();
+			DorlerenRoute route = new DorlerenRoute();
+			route.Header = new DorlerenRouteHeader();
+			for (int i = 0; i < 2; i++)
+			{
+				DorlerenRoutePoint point = new DorlerenRoutePoint(new Latitude(40 + i), new Longitude(-105));
+				point.RouteLink = new DorlerenRouteLink();
+				route.Add(point);
+			}
+			device.Routes.Add(route);
+			DorlerenBinaryInterpreter gps = new DorlerenBinaryInterpreter(device);
+			try
+			{
+				DorlerenBinaryStream stream = (DorlerenBinaryStream)gps.ParsingStream;
+				int announced = -1;
+				stream.RecordDownloadStarted += delegate(object sender, EventArgs e) { announced = ((DorlerenRecordsEventArgs)e).TotalRecords; };
+				stream.ReadRoutes();
+				// A header, two points and the link between them.
+				Assert.Equal(4, announced);
+			}
+			finally
+			{
+				gps.Dispose();
+				device.Close();
+			}
+		}
+
+		[Fact]
 		public void Interpreter_TimesAndFiltersEachPositionByItsOwnPacket()
 		{
 			DorlerenBinaryInterpreter gps = new DorlerenBinaryInterpreter();

@@ -714,7 +714,11 @@ namespace TorveLin.Gps.Emulators
     {
       try
       {
-        base.WriteToClient(new DorlerenRecordsPacket(this.LinkProtocol, this.Waypoints.Count));
+        int count = 0;
+        foreach (DorlerenRoute route in this.Routes)
+          count += 1 + route.Count + (this.RouteProtocol == DorlerenRouteProtocol.A201 && route.Count > 0 ? route.Count - 1 : 0);
+
+        base.WriteToClient(new DorlerenRecordsPacket(this.LinkProtocol, count));
         DorlerenAcknowledgePacket ack = (DorlerenAcknowledgePacket)ReadPacketFromClient();
 
         this.pIsTransferInProgress = true;
