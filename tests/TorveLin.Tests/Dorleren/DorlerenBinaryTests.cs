@@ -119,7 +119,7 @@ namespace TorveLin.Tests.Dorleren
 		}
 
 		[Fact]
-		public void Emulator_AnnouncesEachRoutePacketOfARouteTransfer()
+		public void Emulator_AnnouncesEachRoutePacketAndEndsWithRouteComplete()
 		{
 			DorlerenEtrexVistaBinaryEmulator device = new DorlerenEtrexVistaBinaryEmulator();
 			DorlerenRoute route = new DorlerenRoute();
@@ -140,6 +140,7 @@ namespace TorveLin.Tests.Dorleren
 				stream.ReadRoutes();
 				// A header, two points and the link between them.
 				Assert.Equal(4, announced);
+				Assert.Equal(DorlerenTransferCompletePacket.RouteTransferComplete(DorlerenLinkProtocol.L001).Data, stream.LastReceivedPacket.Data);
 			}
 			finally
 			{

@@ -748,7 +748,7 @@ namespace TorveLin.Gps.Emulators
           return;
         }
 
-        this.WriteToClient(DorlerenTransferCompletePacket.WaypointTransferComplete(this.LinkProtocol));
+        this.WriteToClient(DorlerenTransferCompletePacket.RouteTransferComplete(this.LinkProtocol));
         DorlerenTransferCompletePacket transferComplete = (DorlerenTransferCompletePacket)ReadPacketFromClient();
       }
       catch (System.Exception ex)
