@@ -31,6 +31,21 @@ namespace TorveLin.Tests.Gps
 				Assert.Contains(command, commands);
 		}
 
+		[Fact]
+		public void ReadFromAnEmptyQueueReturnsZeroBytes()
+		{
+			// The binary emulator sends nothing until it is asked.
+			DorlerenEtrexVistaBinaryEmulator emulator = new DorlerenEtrexVistaBinaryEmulator();
+			try
+			{
+				Assert.Equal(0, emulator.Read(new byte[8], 0, 8));
+			}
+			finally
+			{
+				emulator.Close();
+			}
+		}
+
 		/// <summary>A program's own NMEA emulator whose passes are run on demand rather than by its thread.</summary>
 		private sealed class SteppedEmulator : NmeaEmulator
 		{

@@ -503,14 +503,14 @@ namespace TorveLin.Gps.Emulators
 
 			// Read up to the number of bytes indicated by the count argument from the
 			// buffer and write them to the buffer specified by the buffer argument,
-			// beginning at the offset specified.  If no bytes are available, -1 is
+			// beginning at the offset specified.  If no bytes are available, 0 is
 			// returned.
 			int BytesRead = 0;
 			// WriteToClient takes the same SyncRoot lock, so bytes are never dequeued while the
 			// emulation thread is enqueueing a message.
 			lock(this.pOutgoingStream.SyncRoot)
 			{
-				if(this.pOutgoingStream.Count == 0) return -1;
+				if(this.pOutgoingStream.Count == 0) return 0;
 				for(int Index = 0; Index < count && this.pOutgoingStream.Count > 0; Index ++)
 				{
 					buffer[Index + offset] = (byte)this.pOutgoingStream.Dequeue();
