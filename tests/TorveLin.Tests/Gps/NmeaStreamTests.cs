@@ -190,5 +190,15 @@ namespace TorveLin.Tests.Gps
 				Thread.CurrentThread.CurrentCulture = culture;
 			}
 		}
+
+		[Fact]
+		public void GgaWritesTheRealTimeKinematicQualitiesItReads()
+		{
+			foreach (FixQuality quality in new[] { FixQuality.RealTimePositionAmbiguitiesFixed, FixQuality.RealTimePositionAmbiguitiesNotFixed })
+			{
+				GpggaSentence gga = new GpggaSentence(DateTime.UtcNow, new Position(new Latitude(48.1), new Longitude(11.5)), quality, 7, new DilutionOfPrecision(1.2), Distance.Empty, Distance.Empty, TimeSpan.Zero, 0);
+				Assert.Equal(quality, new GpggaSentence(gga.Value).FixQuality);
+			}
+		}
 	}
 }

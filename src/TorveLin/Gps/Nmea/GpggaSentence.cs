@@ -70,8 +70,8 @@ namespace TorveLin.Gps.Nmea
       s.Append(",");
       s.Append(this.Position.Longitude.ToString("i"));
       s.Append(",");
-      // Maps the fix quality to codes 0 to 3; any other value, including both
-      // RealTimePositionAmbiguities states, is written as 0.
+      // Maps the fix quality to codes 0 to 5, the two RealTimePositionAmbiguities states to 4
+      // (fixed) and 5 (not fixed); any other value is written as 0.
       switch (pFixQuality)
       {
         case FixQuality.NoFix:
@@ -85,6 +85,12 @@ namespace TorveLin.Gps.Nmea
           break;
         case FixQuality.Estimated:
           s.Append("3");
+          break;
+        case FixQuality.RealTimePositionAmbiguitiesFixed:
+          s.Append("4");
+          break;
+        case FixQuality.RealTimePositionAmbiguitiesNotFixed:
+          s.Append("5");
           break;
           default:
           s.Append("0");
