@@ -624,7 +624,7 @@ namespace TorveLin.Gps
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
             set
             {
-                this.pItems[index] = value;
+                this[index] = (Satellite)value;
             }
         }
         /// <summary>

@@ -63,5 +63,17 @@ namespace TorveLin.Tests.Gps
 			Assert.Equal(31, satellites[0].SignalToNoiseRatio.Value);
 			Assert.False(satellites.MergeWith(new SatelliteCollection()));
 		}
+
+		[Fact]
+		public void TheObjectIndexerRefusesAReadOnlyCopyAndValuesThatAreNotSatellites()
+		{
+			SatelliteCollection satellites = SatelliteCollection.Random(7);
+			System.Collections.IList readOnly = SatelliteCollection.ReadOnly(satellites);
+			Assert.Throws<InvalidOperationException>(() => readOnly[0] = new Satellite(2, new Azimuth(70), new Elevation(80), new SignalToNoiseRatio(20)));
+			Assert.Equal(25, ((Satellite)readOnly[0]).PseudorandomNumber);
+
+			Assert.Throws<InvalidCastException>(() => ((System.Collections.IList)satellites)[0] = "satellite");
+			Assert.Equal(25, satellites[0].PseudorandomNumber);
+		}
 	}
 }
