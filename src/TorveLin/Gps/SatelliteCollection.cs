@@ -84,8 +84,8 @@ namespace TorveLin.Gps
         public static readonly PrireLinLicense License = LicenseRoot.License;
 
         /// <summary>
-        /// Shared zero-capacity read-only instance, on which Add, Insert, Remove, Clear and the
-        /// typed indexer setter all throw InvalidOperationException.
+        /// Shared zero-capacity read-only instance, on which Add, Insert, Remove, Clear, MergeWith
+        /// and the typed indexer setter all throw InvalidOperationException.
         /// </summary>
         public static readonly SatelliteCollection Empty = new SatelliteCollection(0, true);
 
@@ -554,6 +554,9 @@ namespace TorveLin.Gps
         /// </returns>
         public bool MergeWith(SatelliteCollection values)
         {
+            if (this.pIsReadOnly)
+                throw new InvalidOperationException("The collection is read-only and cannot be modified.");
+
             bool result = false;
             // For each incoming satellite, finds the stored one with the same pseudorandom number,
             // then appends, replaces in place or leaves it, so existing entries keep their

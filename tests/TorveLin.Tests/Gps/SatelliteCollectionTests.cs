@@ -65,6 +65,17 @@ namespace TorveLin.Tests.Gps
 		}
 
 		[Fact]
+		public void MergingIntoAReadOnlyCopyThrowsAndLeavesItUnchanged()
+		{
+			SatelliteCollection satellites = SatelliteCollection.ReadOnly(SatelliteCollection.Random(7));
+			SatelliteCollection update = new SatelliteCollection();
+			update.Add(new Satellite(2, new Azimuth(70), new Elevation(80), new SignalToNoiseRatio(20)));
+
+			Assert.Throws<InvalidOperationException>(() => satellites.MergeWith(update));
+			Assert.Equal(8, satellites.Count);
+		}
+
+		[Fact]
 		public void TheObjectIndexerRefusesAReadOnlyCopyAndValuesThatAreNotSatellites()
 		{
 			SatelliteCollection satellites = SatelliteCollection.Random(7);
