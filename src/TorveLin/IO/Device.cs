@@ -435,10 +435,6 @@ namespace TorveLin.IO
                                         break;
                                 }
 
-                                // Set before OnProtocolDetected and registration, so IsGpsDevice
-                                // already reads true and WaitForProtocolDetection stops polling
-                                // while registration is still under way.
-                                this.pIsGpsDevice = true;
                                 this.pProtocol = newInterpreter.Protocol;
 
                                 // Check if the immediate need flag is set
@@ -467,6 +463,11 @@ namespace TorveLin.IO
 
                                 // Call the device's proprietary initialization.
                                 OnProtocolDetected(newInterpreter);
+
+                                // Set only after OnProtocolDetected has recorded the types, so
+                                // WaitForProtocolDetection, which stops polling here, returns when
+                                // GetInterpreter can use them; registration may still be under way.
+                                this.pIsGpsDevice = true;
 
                                 // Register the current device as the new GPS device.
                                 Devices.RegisterGpsDevice(this);
@@ -626,11 +627,11 @@ namespace TorveLin.IO
         {
             // An override must call this base method, because GetInterpreter and GetParsingStream
             // depend on the two types recorded here.
-            pIsGpsDevice = true;
             // Only the types are kept, not the instance: DetectThreadProc has already disposed
             // this interpreter before calling here.
             pInterpreterType = interpreter.GetType();
             pParsingStreamType = interpreter.ParsingType;
+            pIsGpsDevice = true;
         }
 
         /// <summary>

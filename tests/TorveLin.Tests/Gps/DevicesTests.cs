@@ -33,6 +33,30 @@ namespace TorveLin.Tests.Gps
 		}
 
 		[Fact]
+		public void AfterWaitingForProtocolDetectionTheDeviceGivesAnInterpreterOfTheDetectedType()
+		{
+			Devices.RegisterInterpreter(typeof(NmeaInterpreter));
+			VirtualDevice device = new VirtualDevice(new DeLormeEarthmateUsbEmulator());
+			try
+			{
+				device.DetectProtocol();
+				device.WaitForProtocolDetection();
+				Assert.True(device.IsGpsDevice);
+				using (Interpreter interpreter = device.GetInterpreter())
+					Assert.IsType<NmeaInterpreter>(interpreter);
+			}
+			finally
+			{
+				// Lets the detection thread finish registering the device, then takes it out of
+				// the shared lists again.
+				while (device.IsDetectionInProgress)
+					Thread.Sleep(10);
+				Devices.GpsDevices.Remove(device);
+				Devices.VirtualGpsDevices.Remove(device);
+			}
+		}
+
+		[Fact]
 		public void OffWindowsASerialPortIsReadAsAFileAndMissingPortsOrBluetoothAreNotDevices()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "torvelin-port-" + Guid.NewGuid().ToString("N"));
