@@ -454,6 +454,7 @@ namespace TorveLin.IO
         /// <summary>Overridable method to handle OnProtocolDetected events.  Called by base class once auto-negotiation is complete.</summary>
         protected override void OnProtocolDetected(Gps.Interpreter interpreter)
         {
+            base.OnProtocolDetected(interpreter);
             // Storing the detected name switches DeviceName to its longer form that includes this
             // name.
             pDeviceName = interpreter.DeviceName;

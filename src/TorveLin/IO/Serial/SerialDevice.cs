@@ -508,6 +508,7 @@ namespace TorveLin.IO.Serial
 
 		protected override void OnProtocolDetected(Interpreter interpreter)
 		{
+			base.OnProtocolDetected(interpreter);
 			if (pDeviceName == null)
 			{
 				pDeviceName = interpreter.DeviceName;

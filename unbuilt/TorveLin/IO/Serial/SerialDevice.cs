@@ -336,6 +336,7 @@ namespace TorveLin.IO.Serial
 
 		protected override void OnProtocolDetected(TorveLin.Gps.Interpreter interpreter) 
 		{
+			base.OnProtocolDetected(interpreter);
 			if (pDeviceName == null)
 			{
 				pDeviceName = interpreter.DeviceName;
