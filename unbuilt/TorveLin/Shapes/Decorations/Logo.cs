@@ -205,24 +205,58 @@ namespace TorveLin.Shapes.Decorations
 
 				// Middle:
 			case ContentAlignment.MiddleLeft:
-				_Adjustment.Translate(10.0F, (context.PixelExtent.Height * 0.5F) - (_Image.Height * 0.5F), MatrixOrder.Append);
+
+				_Adjustment.Translate(
+					10.0F,
+					(context.PixelExtent.Height * 0.5F) - (_Image.Height * 0.5F),
+					MatrixOrder.Append);
+
 				break;
+
 			case ContentAlignment.MiddleCenter:
-				_Adjustment.Translate((context.PixelExtent.Width * 0.5F) - (_Image.Width * 0.5F), (context.PixelExtent.Height * 0.5F) - (_Image.Height * 0.5F), MatrixOrder.Append);
+
+				_Adjustment.Translate(
+					(context.PixelExtent.Width * 0.5F) - (_Image.Width * 0.5F),
+					(context.PixelExtent.Height * 0.5F) - (_Image.Height * 0.5F),
+					MatrixOrder.Append);
+
 				break;
+
 			case ContentAlignment.MiddleRight:
-				_Adjustment.Translate(context.PixelExtent.Width - _Image.Width - 10.0F, (context.PixelExtent.Height * 0.5F) - (_Image.Height * 0.5F), MatrixOrder.Append);
+
+				_Adjustment.Translate(
+					context.PixelExtent.Width - _Image.Width - 10.0F,
+					(context.PixelExtent.Height * 0.5F) - (_Image.Height * 0.5F),
+					MatrixOrder.Append);
+
 				break;
 
 				// Bottom:
 			case ContentAlignment.BottomLeft:
-				_Adjustment.Translate(10.0F, context.PixelExtent.Height - _Image.Height - 10.0F, MatrixOrder.Append);
+
+				_Adjustment.Translate(
+					10.0F,
+					context.PixelExtent.Height - _Image.Height - 10.0F,
+					MatrixOrder.Append);
+
 				break;
+
 			case ContentAlignment.BottomCenter:
-				_Adjustment.Translate((context.PixelExtent.Width * 0.5F) - (_Image.Width * 0.5F), context.PixelExtent.Height - _Image.Height - 10.0F, MatrixOrder.Append);
+
+				_Adjustment.Translate(
+					(context.PixelExtent.Width * 0.5F) - (_Image.Width * 0.5F),
+					context.PixelExtent.Height - _Image.Height - 10.0F,
+					MatrixOrder.Append);
+
 				break;
+
 			case ContentAlignment.BottomRight:
-				_Adjustment.Translate(context.PixelExtent.Width - _Image.Width - 10.0F, context.PixelExtent.Height - _Image.Height - 10.0F, MatrixOrder.Append);
+
+				_Adjustment.Translate(
+					context.PixelExtent.Width - _Image.Width - 10.0F,
+					context.PixelExtent.Height - _Image.Height - 10.0F,
+					MatrixOrder.Append);
+
 				break;
 			}
 
