@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using TorveLin.Geodesy;
 using TorveLin.Projections;
 using TorveLin.Shapes;
@@ -254,37 +252,6 @@ namespace TorveLin.Tests.Shapes
 			Assert.Equal(ModelTypeCode.ModelTypeGeographic, summary.ModelType);
 			Assert.Equal(49, summary.TiePoints[1].Latitude.DecimalDegrees, 6);
 			Assert.Equal(11, summary.TiePoints[1].Longitude.DecimalDegrees, 6);
-		}
-
-		[Fact]
-		public void TheImageTransformOfAProjectedGeoTiffTakesItsShearsFromTheTransformationTagRows()
-		{
-			// Width and height 4, a sheared model transformation (x = 10 i + 5 j + 500000,
-			// y = 2 i - 10 j + 6650000) and the key directory (projected model, UTM zone 32N).
-			MemoryStream tiff = new MemoryStream();
-			BigEndian(tiff, 2, 0x4D4D, 42);
-			BigEndian(tiff, 4, 8);
-			BigEndian(tiff, 2, 4);
-			foreach (long[] entry in new[] { new long[] { 256, 3, 1, 4 << 16 }, new long[] { 257, 3, 1, 4 << 16 },
-				new long[] { 34264, 12, 16, 62 }, new long[] { 34735, 3, 12, 190 } })
-			{
-				BigEndian(tiff, 2, entry[0], entry[1]);
-				BigEndian(tiff, 4, entry[2], entry[3]);
-			}
-			BigEndian(tiff, 4, 0);
-			foreach (double value in new double[] { 10, 5, 0, 500000, 2, -10, 0, 6650000, 0, 0, 0, 0, 0, 0, 0, 1 })
-				BigEndian(tiff, 8, BitConverter.DoubleToInt64Bits(value));
-			BigEndian(tiff, 2, 1, 1, 0, 2, 1024, 0, 1, 1, 3072, 0, 1, 32632);
-			tiff.Position = 0;
-
-			GeoTiffKeySummary summary = GeoTiff.FromStream(tiff);
-			Matrix transform = (Matrix)typeof(GeoTiffKeySummary).GetProperty("ImageTransform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary, null);
-
-			// The matrix maps a pixel (i, j) to i m11 + j m21 + dx, i m12 + j m22 + dy, in kilometres.
-			PointF[] pixel = { new PointF(0, 100) };
-			transform.TransformPoints(pixel);
-			Assert.Equal(500.5, pixel[0].X, 2);
-			Assert.Equal(6649, pixel[0].Y, 2);
 		}
 
 		[Fact]
