@@ -114,7 +114,7 @@ namespace TorveLin.Drawing
 					}
 					else
 					{
-						panZoomEvent = isZoomEvent ? (PaintReason.Refresh) : (PaintReason.None);
+						panZoomEvent = isZoomEvent ? (PaintReason.Mouse) : (PaintReason.None);
 						if( isPan )
 						{
 							panZoomEvent = previousRectangle.Left > projectedArea.Left ? PaintReason.PanLeft : panZoomEvent;

@@ -19,8 +19,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
 			new TransverseMercator(
                 latitude: Latitude.Empty, 
                 longitude: new Longitude(11.5), 
-                falseEasting: new Distance(500000, DistanceUnit.meter), 
-                falseNorthing: new Distance(10000000, DistanceUnit.meter), 
+                falseEasting: new Distance(500000, DistanceUnit.Meters), 
+                falseNorthing: new Distance(10000000, DistanceUnit.Meters), 
                 scale: 0.9996, 
                 spheroid: Ellipsoid.FromEPSGNumber(7012)),
 			"Camacupa / TM 11.30 SE");
@@ -35,8 +35,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
 			new TransverseMercator(
                 latitude: Latitude.Empty, 
                 longitude: new Longitude(12), 
-                falseEasting: new Distance(500000, DistanceUnit.meter), 
-                falseNorthing: new Distance(10000000, DistanceUnit.meter), 
+                falseEasting: new Distance(500000, DistanceUnit.Meters), 
+                falseNorthing: new Distance(10000000, DistanceUnit.Meters), 
                 scale: 0.9996, 
                 spheroid: Ellipsoid.FromEPSGNumber(7012)),
 			"Camacupa / TM 12 SE");
@@ -51,8 +51,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
 			new TransverseMercator(
                 latitude: Latitude.Empty, 
                 longitude: new Longitude(9), 
-                falseEasting: new Distance(500000, DistanceUnit.meter), 
-                falseNorthing: new Distance(10000000, DistanceUnit.meter), 
+                falseEasting: new Distance(500000, DistanceUnit.Meters), 
+                falseNorthing: new Distance(10000000, DistanceUnit.Meters), 
                 scale: 0.9996, 
                 spheroid: Ellipsoid.FromEPSGNumber(7012)),
 			"Camacupa / UTM zone 32S");
@@ -67,8 +67,8 @@ namespace TorveLin.CoordinateReferenceSystems.Africa
 			new TransverseMercator(
                 latitude: Latitude.Empty, 
                 longitude: new Longitude(15), 
-                falseEasting: new Distance(500000, DistanceUnit.meter), 
-                falseNorthing: new Distance(10000000, DistanceUnit.meter), 
+                falseEasting: new Distance(500000, DistanceUnit.Meters), 
+                falseNorthing: new Distance(10000000, DistanceUnit.Meters), 
                 scale: 0.9996, 
                 spheroid: Ellipsoid.FromEPSGNumber(7012)),
 			"Camacupa / UTM zone 33S");
