@@ -74,8 +74,8 @@ namespace TorveLin.IO
         /// </summary>
         int pBufferSize = 45; // optimally 1024; however, apps mileage may vary.
         /// <summary>
-        /// Once a subscriber buffer holds more than this many bytes and has been fully read, it is
-        /// reset instead of appended to.
+        /// Once a subscriber buffer holds more than this many bytes and has been fully read, or holds
+        /// more than this many unread bytes, it is reset instead of appended to.
         /// </summary>
         int pMaximumCapacity = 8192; // maximum capacity of any stream the reader writing may write to
         ThreadPriority pThreadPriority = ThreadPriority.AboveNormal;
@@ -624,7 +624,7 @@ namespace TorveLin.IO
                                     lock (reading_stream.ReadingSyncRoot)
                                     {
                                         // SAFETY and CPU USAGE:  If the stream grows too large, just delete it.
-                                        if (reading_stream.ReadingStream.Length > pMaximumCapacity && reading_stream.ReadingStream.Position == reading_stream.ReadingStream.Length)
+                                        if (reading_stream.ReadingStream.Length > pMaximumCapacity && (reading_stream.ReadingStream.Position == reading_stream.ReadingStream.Length || reading_stream.ReadingStream.Length - reading_stream.ReadingStream.Position > pMaximumCapacity))
                                         {
                                             // Dump the Memory stream because the feed is running faster than the consumer
                                             reading_stream.ReadingStream.SetLength(0);
@@ -632,7 +632,9 @@ namespace TorveLin.IO
                                             // the new chunk becomes the whole buffer, read from 0,
                                             // so a consumer that had read everything loses
                                             // nothing. A buffer over the limit that still has
-                                            // unread bytes keeps growing through the else branch.
+                                            // unread bytes keeps growing through the else branch
+                                            // until more than the limit is unread, as with a
+                                            // subscriber never read; those bytes are dropped.
                                             reading_stream.ReadingStream.Write(buffer, 0, bytes_read);
                                             reading_stream.ReadingStream.Seek(0, SeekOrigin.Begin);
                                         }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.IO.Pipes;
+using System.Text;
 using System.Threading;
 using TorveLin.Gps;
 using TorveLin.Gps.Emulators;
@@ -29,6 +31,32 @@ namespace TorveLin.Tests.Gps
 				NmeaSentence sentence = NmeaStreamTests.Bounded(() => stream.ReadSentence());
 				Assert.True(sentence.IsValid);
 				Assert.Same(device, ((GpsStream)stream.BaseStream).CurrentDevice);
+			}
+		}
+
+		[Fact]
+		public void ASharedReadStreamGivesEveryByteToAReaderAndKeepsItsUnreadDefaultBufferWithinItsCapacity()
+		{
+			byte[] line = Encoding.ASCII.GetBytes(NmeaStreamTests.Gga + "\r\n");
+			using (AnonymousPipeServerStream pipe = new AnonymousPipeServerStream(PipeDirection.Out))
+			using (SharedReadStream shared = new SharedReadStream(new AnonymousPipeClientStream(PipeDirection.In, pipe.ClientSafePipeHandle)))
+			{
+				DualChannelStream reader = shared.GetStream();
+				byte[] read = new byte[line.Length];
+				// The reader takes each sentence as it arrives; the default subscriber is never read.
+				NmeaStreamTests.Bounded(() =>
+				{
+					for (int i = 0; i < 400; i++)
+					{
+						pipe.Write(line, 0, line.Length);
+						for (int total = 0; total < line.Length; )
+							total += reader.Read(read, total, line.Length - total);
+						Assert.Equal(line, read);
+					}
+					return 0;
+				});
+				// It holds at most the stated 8192 bytes and one chunk.
+				Assert.InRange(shared.Length, 1, 8192 + shared.BufferSize);
 			}
 		}
 
