@@ -255,11 +255,49 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void AProjectedGeoTiffWithAGeographicSystemButNoOriginLatitudeOrLongitudeOpens()
+		{
+			// Projected model, WGS 84, transverse Mercator without any origin or centre parameter.
+			GeoTiffKeySummary summary = GeoTiff.FromStream(BigEndianGeoTiff(new double[0],
+				1024, 0, 1, 1, 2048, 0, 1, 4326, 3075, 0, 1, 1));
+
+			Assert.Equal(0, summary.TiePoints[0].Latitude.DecimalDegrees, 9);
+			Assert.Equal(0, summary.TiePoints[0].Longitude.DecimalDegrees, 9);
+		}
+
+		[Fact]
 		public void APictureWithoutExtentCannotBeWrittenAsGeoTiff()
 		{
 			Picture picture = new Picture(new Bitmap(4, 4), new Position(new Latitude(50), new Longitude(10)), new Position(new Latitude(50), new Longitude(10)));
 
 			Assert.Throws<GeoTiffInvalidException>(() => new GeoTiffKeySummary(picture));
+		}
+
+		/// <summary>Returns a big-endian GeoTIFF of 4 by 4 pixels of scale 1 whose first pixel lies at the model origin,
+		/// with the given double parameters and keys (four shorts each: id, location, count, value or index).</summary>
+		private static MemoryStream BigEndianGeoTiff(double[] doubles, params long[] keys)
+		{
+			MemoryStream tiff = new MemoryStream();
+			long values = 8 + 2 + 6 * 12 + 4;
+			BigEndian(tiff, 2, 0x4D4D, 42);
+			BigEndian(tiff, 4, 8);
+			BigEndian(tiff, 2, 6);
+			foreach (long[] entry in new[] { new long[] { 256, 3, 1, 4 << 16 }, new long[] { 257, 3, 1, 4 << 16 },
+				new long[] { 33550, 12, 3, values }, new long[] { 33922, 12, 6, values + 24 },
+				new long[] { 34735, 3, keys.Length + 4, values + 72 + 8 * doubles.Length }, new long[] { 34736, 12, doubles.Length, values + 72 } })
+			{
+				BigEndian(tiff, 2, entry[0], entry[1]);
+				BigEndian(tiff, 4, entry[2], entry[3]);
+			}
+			BigEndian(tiff, 4, 0);
+			foreach (double value in new double[] { 1, 1, 0, 0, 0, 0, 0, 0, 0 })
+				BigEndian(tiff, 8, BitConverter.DoubleToInt64Bits(value));
+			foreach (double value in doubles)
+				BigEndian(tiff, 8, BitConverter.DoubleToInt64Bits(value));
+			BigEndian(tiff, 2, 1, 1, 0, keys.Length / 4);
+			BigEndian(tiff, 2, keys);
+			tiff.Position = 0;
+			return tiff;
 		}
 
 		/// <summary>Writes each value in the given number of bytes, most significant first.</summary>

@@ -1131,7 +1131,7 @@ namespace TorveLin.Shapes.IO {
 				{
 					return new Latitude(AngularUnitToAngle(this._geographicAngularUnits, _projectedNatOriginLat, _geographicAngularUnitSize).DecimalDegrees);
 				}
-				if ((_imageTiePoints.Count > 0) && (_geographicCSTypeCode != 0)) 
+				if ((_imageTiePoints.Count > 0) && (_geographicCSTypeCode != 0) && (_modelType == ModelTypeCode.ModelTypeGeographic)) 
 				{
 					GeoTiffGeographicTiePoint tiePoint = _imageTiePoints[0] as GeoTiffGeographicTiePoint;
 					return tiePoint.GeographicCoordinate.Latitude;
@@ -1161,7 +1161,7 @@ namespace TorveLin.Shapes.IO {
 				{
 					return new Longitude(AngularUnitToAngle(this._geographicAngularUnits, _projectedStraightVertPoleLong, _geographicAngularUnitSize).DecimalDegrees);
 				}
-				if ((_imageTiePoints.Count > 0) && (_geographicCSTypeCode != 0)) 
+				if ((_imageTiePoints.Count > 0) && (_geographicCSTypeCode != 0) && (_modelType == ModelTypeCode.ModelTypeGeographic)) 
 				{
 					GeoTiffGeographicTiePoint tiePoint = _imageTiePoints[0] as GeoTiffGeographicTiePoint;
 					return tiePoint.GeographicCoordinate.Longitude;
