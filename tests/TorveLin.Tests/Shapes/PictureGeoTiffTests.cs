@@ -255,6 +255,19 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void AUserDefinedEllipsoidInFeetKeepsItsInverseFlattening()
+		{
+			// Geographic model; user-defined system, datum and ellipsoid; linear units of feet;
+			// semi-major axis and inverse flattening in the double parameters.
+			GeoTiffKeySummary summary = GeoTiff.FromStream(BigEndianGeoTiff(new[] { 6378137 / 0.3048, 298.257223563 },
+				1024, 0, 1, 2, 2048, 0, 1, 32767, 2050, 0, 1, 32767, 2052, 0, 1, 9002, 2056, 0, 1, 32767,
+				2057, 34736, 1, 0, 2059, 34736, 1, 1));
+
+			Assert.Equal(6378137, summary.Ellipsoid.SemiMajorAxis.ToMeters().Value, 3);
+			Assert.Equal(298.257223563, summary.Ellipsoid.InverseFlattening, 9);
+		}
+
+		[Fact]
 		public void AProjectedGeoTiffWithAGeographicSystemButNoOriginLatitudeOrLongitudeOpens()
 		{
 			// Projected model, WGS 84, transverse Mercator without any origin or centre parameter.

@@ -1440,7 +1440,7 @@ namespace TorveLin.Shapes.IO {
 				{
 					double semiMajorAxis = LinearUnitToMeters(_geographicLinearUnits, _geographicSemiMajorAxis, _geographicLinearUnitSize);
 					double semiMinorAxis = LinearUnitToMeters(_geographicLinearUnits, _geographicSemiMinorAxis, _geographicLinearUnitSize);
-					double invFlattening = LinearUnitToMeters(_geographicLinearUnits, _geographicInvFlattening, _geographicLinearUnitSize);					
+					double invFlattening = _geographicInvFlattening;					
 					if (semiMajorAxis == 0) 
 					{
 						_isMissing = true;
