@@ -107,9 +107,9 @@ namespace TorveLin.Shapes.IO {
 			byte[] mArrayBytes = new byte[0];
 
 			BitConverter.GetBytes(this._boundingBox.Left).CopyTo(bound, 0);
-			BitConverter.GetBytes(this._boundingBox.Top).CopyTo(bound, 8);
+			BitConverter.GetBytes(this._boundingBox.Bottom).CopyTo(bound, 8);
 			BitConverter.GetBytes(this._boundingBox.Right).CopyTo(bound, 16);
-			BitConverter.GetBytes(this._boundingBox.Bottom).CopyTo(bound, 24);
+			BitConverter.GetBytes(this._boundingBox.Top).CopyTo(bound, 24);
 
 			for(int i = 0;i < numPoints;i++)
 				Array.Copy(this._points[i].GetBytes(), 12, pts, i * 16, 16);
