@@ -259,7 +259,7 @@ namespace TorveLin.Tests.Shapes
 		{
 			// Geographic model; user-defined system, datum and ellipsoid; linear units of feet;
 			// semi-major axis and inverse flattening in the double parameters.
-			GeoTiffKeySummary summary = GeoTiff.FromStream(BigEndianGeoTiff(new[] { 6378137 / 0.3048, 298.257223563 },
+			GeoTiffKeySummary summary = GeoTiff.FromStream(BigEndianGeoTiff(0, 0, new[] { 6378137 / 0.3048, 298.257223563 },
 				1024, 0, 1, 2, 2048, 0, 1, 32767, 2050, 0, 1, 32767, 2052, 0, 1, 9002, 2056, 0, 1, 32767,
 				2057, 34736, 1, 0, 2059, 34736, 1, 1));
 
@@ -268,10 +268,22 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void AGeographicGeoTiffWithLinearUnitsOfFeetKeepsItsTiePointsAndScaleInDegrees()
+		{
+			GeoTiffKeySummary summary = GeoTiff.FromStream(BigEndianGeoTiff(10, 50, new double[0],
+				1024, 0, 1, 2, 2048, 0, 1, 4326, 2052, 0, 1, 9002));
+
+			Assert.Equal(50, summary.TiePoints[0].Latitude.DecimalDegrees, 9);
+			Assert.Equal(10, summary.TiePoints[0].Longitude.DecimalDegrees, 9);
+			Assert.Equal(46, summary.TiePoints[1].Latitude.DecimalDegrees, 9);
+			Assert.Equal(14, summary.TiePoints[1].Longitude.DecimalDegrees, 9);
+		}
+
+		[Fact]
 		public void AProjectedGeoTiffWithAGeographicSystemButNoOriginLatitudeOrLongitudeOpens()
 		{
 			// Projected model, WGS 84, transverse Mercator without any origin or centre parameter.
-			GeoTiffKeySummary summary = GeoTiff.FromStream(BigEndianGeoTiff(new double[0],
+			GeoTiffKeySummary summary = GeoTiff.FromStream(BigEndianGeoTiff(0, 0, new double[0],
 				1024, 0, 1, 1, 2048, 0, 1, 4326, 3075, 0, 1, 1));
 
 			Assert.Equal(0, summary.TiePoints[0].Latitude.DecimalDegrees, 9);
@@ -286,9 +298,9 @@ namespace TorveLin.Tests.Shapes
 			Assert.Throws<GeoTiffInvalidException>(() => new GeoTiffKeySummary(picture));
 		}
 
-		/// <summary>Returns a big-endian GeoTIFF of 4 by 4 pixels of scale 1 whose first pixel lies at the model origin,
+		/// <summary>Returns a big-endian GeoTIFF of 4 by 4 pixels of scale 1 whose first pixel lies at the given model point,
 		/// with the given double parameters and keys (four shorts each: id, location, count, value or index).</summary>
-		private static MemoryStream BigEndianGeoTiff(double[] doubles, params long[] keys)
+		private static MemoryStream BigEndianGeoTiff(double x, double y, double[] doubles, params long[] keys)
 		{
 			MemoryStream tiff = new MemoryStream();
 			long values = 8 + 2 + 6 * 12 + 4;
@@ -303,7 +315,7 @@ namespace TorveLin.Tests.Shapes
 				BigEndian(tiff, 4, entry[2], entry[3]);
 			}
 			BigEndian(tiff, 4, 0);
-			foreach (double value in new double[] { 1, 1, 0, 0, 0, 0, 0, 0, 0 })
+			foreach (double value in new double[] { 1, 1, 0, 0, 0, 0, x, y, 0 })
 				BigEndian(tiff, 8, BitConverter.DoubleToInt64Bits(value));
 			foreach (double value in doubles)
 				BigEndian(tiff, 8, BitConverter.DoubleToInt64Bits(value));

@@ -328,7 +328,7 @@ namespace TorveLin.Shapes.IO {
 			{
 				if (_modelPixelScale != null) 
 				{
-					scale = new PointD(LinearValue(_modelPixelScale[0]), LinearValue(_modelPixelScale[1]));
+					scale = new PointD(AngularValue(_modelPixelScale[0]), AngularValue(_modelPixelScale[1]));
 				}
 				if (scale.IsEmpty) 
 				{
@@ -610,7 +610,7 @@ namespace TorveLin.Shapes.IO {
 					i = _modelPixelTiePoint.Length / 6;
 					for (int idx = 0; idx < i; idx++) 
 					{
-						_imageTiePoints.Add(new GeoTiffGeographicTiePoint(_modelPixelTiePoint[idx * 6], _modelPixelTiePoint[idx * 6 + 1], _modelPixelTiePoint[idx * 6 + 2], LinearValue(_modelPixelTiePoint[idx * 6 + 3]), LinearValue(_modelPixelTiePoint[idx * 6 + 4]), LinearValue(_modelPixelTiePoint[idx * 6 + 5])));
+						_imageTiePoints.Add(new GeoTiffGeographicTiePoint(_modelPixelTiePoint[idx * 6], _modelPixelTiePoint[idx * 6 + 1], _modelPixelTiePoint[idx * 6 + 2], AngularValue(_modelPixelTiePoint[idx * 6 + 3]), AngularValue(_modelPixelTiePoint[idx * 6 + 4]), LinearValue(_modelPixelTiePoint[idx * 6 + 5])));
 					}
 				} 
 				else if (ModelType == ModelTypeCode.ModelTypeProjected) 
