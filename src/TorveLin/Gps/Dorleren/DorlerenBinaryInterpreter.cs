@@ -1956,8 +1956,9 @@ namespace TorveLin.Gps.Dorleren
 
         	foreach(DorlerenPacket packet in e.DorlerenPacketCollection)
         	{
-				var trackLogPointPacket = (DorlerenTrackLogPointPacket) packet;
-				trackLog.Add(trackLogPointPacket.TrackLogPoint);
+				var trackLogPointPacket = packet as DorlerenTrackLogPointPacket;
+				if (trackLogPointPacket != null)
+					trackLog.Add(trackLogPointPacket.TrackLogPoint);
 			}
 
 			DynamicEvent.Invoke(TrackLogUploaded, this, new DorlerenTrackLogEventArgs(trackLog));
@@ -1987,8 +1988,9 @@ namespace TorveLin.Gps.Dorleren
 
         	foreach(DorlerenPacket packet in e.DorlerenPacketCollection)
         	{
-				var waypointPacket = (DorlerenWaypointPacket) packet;
-				route.Add(waypointPacket.Waypoint);
+				var waypointPacket = packet as DorlerenWaypointPacket;
+				if (waypointPacket != null)
+					route.Add(waypointPacket.Waypoint);
 			}
 
 			DynamicEvent.Invoke(RouteUploaded, this, new DorlerenRouteEventArgs(route));
