@@ -150,6 +150,37 @@ namespace TorveLin.Tests.Dorleren
 		}
 
 		[Fact]
+		public void Stream_EndsTrackLogAndRouteUploadsWithTheirTransferComplete()
+		{
+			DorlerenEtrexVistaBinaryEmulator device = new DorlerenEtrexVistaBinaryEmulator();
+			DorlerenBinaryInterpreter gps = new DorlerenBinaryInterpreter(device);
+			try
+			{
+				DorlerenBinaryStream stream = (DorlerenBinaryStream)gps.ParsingStream;
+				stream.Initialize();
+				// The emulator answers no uploaded track or route packet, so each of those reads times out.
+				stream.ReadTimeout = TimeSpan.FromMilliseconds(300);
+				DorlerenTrackLog track = new DorlerenTrackLog();
+				track.Add(new DorlerenTrackLogPoint(new Latitude(41), new Longitude(-104)));
+				gps.UploadTrackLogs(track);
+				Assert.Equal(DorlerenTransferCompletePacket.TrackLogTransferComplete(DorlerenLinkProtocol.L001).Data, stream.LastSentPacket.Data);
+
+				DorlerenRoute route = new DorlerenRoute();
+				route.Header = new DorlerenRouteHeader();
+				DorlerenRoutePoint point = new DorlerenRoutePoint(new Latitude(40), new Longitude(-105));
+				point.RouteLink = new DorlerenRouteLink();
+				route.Add(point);
+				gps.UploadRoutes(route);
+				Assert.Equal(DorlerenTransferCompletePacket.RouteTransferComplete(DorlerenLinkProtocol.L001).Data, stream.LastSentPacket.Data);
+			}
+			finally
+			{
+				gps.Dispose();
+				device.Close();
+			}
+		}
+
+		[Fact]
 		public void Interpreter_TimesAndFiltersEachPositionByItsOwnPacket()
 		{
 			DorlerenBinaryInterpreter gps = new DorlerenBinaryInterpreter();

@@ -2848,6 +2848,9 @@ namespace TorveLin.Gps.Dorleren
 						// packets collected for it.
 						OnTrackLogUploaded(transmittedPackets);
 					}
+
+					WritePacket(DorlerenTransferCompletePacket.TrackLogTransferComplete(LinkProtocol));
+					ReadNonPositionVelocityTimePacket();
 				}
 			}
 			catch (TimeoutException ex)
@@ -2962,6 +2965,9 @@ namespace TorveLin.Gps.Dorleren
 						// answered.
 						OnRouteUploaded(transmittedPackets);
 					}
+
+					WritePacket(DorlerenTransferCompletePacket.RouteTransferComplete(LinkProtocol));
+					ReadNonPositionVelocityTimePacket();
 				}
 			}
 			catch (TimeoutException ex)

@@ -2578,6 +2578,9 @@ namespace TorveLin.Gps.Dorleren
 
 						OnTrackLogUploaded(track);
 					}
+
+					WritePacket(DorlerenTransferCompletePacket.TrackLogTransferComplete(LinkProtocol));
+					ReadNonPositionVelocityTimePacket();
 				}
 			}
 			catch (TimeoutException te)
@@ -2671,6 +2674,9 @@ namespace TorveLin.Gps.Dorleren
 
 						OnRouteUploaded(route);
 					}
+
+					WritePacket(DorlerenTransferCompletePacket.RouteTransferComplete(LinkProtocol));
+					ReadNonPositionVelocityTimePacket();
 				}
 			}
 			catch (TimeoutException te)
