@@ -33,6 +33,7 @@ namespace TorveLin.Gps.Dorleren
     public DorlerenTrackLogPoint(String value, string altitude)
       : base(value)
     {
+      pAltitude = Distance.Parse(altitude, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     [CLSCompliant(false)]
