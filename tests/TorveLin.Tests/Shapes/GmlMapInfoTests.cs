@@ -121,6 +121,14 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Fact]
+		public void AMidReaderWhoseFileFailedToOpenIsFinalizedQuietly()
+		{
+			Assert.Throws<FileNotFoundException>(() => new MapInfoMidReader(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mid")));
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+		}
+
+		[Fact]
 		public void ReadsAKmlPlacemark()
 		{
 			using (TempFolder folder = new TempFolder())

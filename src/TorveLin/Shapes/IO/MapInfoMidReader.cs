@@ -263,7 +263,11 @@ namespace TorveLin.Shapes.IO
             }
 
             this._IsClosed = true;
-            this._Reader.Close();
+            // Null when the constructor threw before creating it; the finalizer still calls Close.
+            if (this._Reader != null)
+            {
+                this._Reader.Close();
+            }
         }
 
         /// <summary>
