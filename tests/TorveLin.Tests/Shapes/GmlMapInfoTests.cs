@@ -293,6 +293,23 @@ namespace TorveLin.Tests.Shapes
 			}
 		}
 
+		[Theory]
+		[InlineData("Name Char(20)\nIndex Integer\n")]
+		[InlineData("  Name Char(20)\n  Version Integer\n")]
+		public void ReadsColumnsUnindentedOrNamedAfterAHeaderKeyword(string columns)
+		{
+			using (TempFolder folder = new TempFolder())
+			{
+				File.WriteAllText(folder.File("a.mif"), "Version 300\nDelimiter \",\"\nColumns 2\n" + columns + "Data\n\nPoint 10 50\n");
+				File.WriteAllText(folder.File("a.mid"), "\"Alpha\",7\n");
+
+				MapInfoFile source = new MapInfoFile(folder.File("a.mif"));
+
+				Assert.Equal("Alpha", Assert.IsType<LabeledMarker>(Assert.Single(Load(source))).Text);
+				Assert.Equal(2, source.SummaryData.ColumnCount);
+			}
+		}
+
 		[Fact]
 		public void ARegionWithACounterClockwiseHoleIsOnePolygon()
 		{

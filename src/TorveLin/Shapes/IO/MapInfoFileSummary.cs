@@ -198,6 +198,8 @@ namespace TorveLin.Shapes.IO
 				//                     "COLUMNS",   7
 				//                        "DATA"    8
 				Boolean HeaderStarted = false, HeaderEnded = false;
+				// the column definitions still to come after a COLUMNS line; their names may begin with a header keyword
+				Int32 ColumnLines = 0;
 							
 				// the first header keyword is located by reading lines from the 
 				// file until the client's expected line is encountered. once 
@@ -206,7 +208,7 @@ namespace TorveLin.Shapes.IO
 				{
 					foreach (String keyword in MapInfoFileSummary.KeyWordsHeader)
 					{
-						if (this._CurrentLine.Trim().ToUpper(CultureInfo.InvariantCulture).StartsWith(keyword))
+						if (ColumnLines == 0 && this._CurrentLine.Trim().ToUpper(CultureInfo.InvariantCulture).StartsWith(keyword))
 						{
 							if (!HeaderStarted)
 							{
@@ -365,7 +367,12 @@ namespace TorveLin.Shapes.IO
 					}
 					else
 					{
-						buffer.Append(this._CurrentLine);
+						if (ColumnLines > 0)
+							ColumnLines--;
+						else if (this._CurrentLine.Trim().ToUpper(CultureInfo.InvariantCulture).StartsWith(KeyWordsHeaderColumns))
+							ColumnLines = int.Parse(this._CurrentLine.Trim().Substring(KeyWordsHeaderColumns.Length), CultureInfo.InvariantCulture);
+						// one space between lines, so that a line without indentation stays apart from the one before
+						buffer.Append(this._CurrentLine.Trim()).Append(' ');
 					}
 
 				}// end of while statement
