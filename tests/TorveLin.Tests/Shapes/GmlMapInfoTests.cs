@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -290,6 +291,30 @@ namespace TorveLin.Tests.Shapes
 				Position location = Assert.IsAssignableFrom<Marker>(Assert.Single(source)).Location;
 				Assert.Equal(9, location.Longitude.DecimalDegrees, 6);
 				Assert.Equal(59.987, location.Latitude.DecimalDegrees, 3);
+			}
+		}
+
+		[Theory]
+		[InlineData("8, 104, \"m\", 9, 0, 0.9996, 500000, 0", 600000, 6650000, 10.791635284, 59.975171886, "de-DE")]
+		public void ReadsEachProjectionParameterOfTheCoordSysFromItsPlace(string projection, double x, double y, double longitude, double latitude, string culture)
+		{
+			CultureInfo current = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo(culture);
+			try
+			{
+				using (TempFolder folder = new TempFolder())
+				{
+					File.WriteAllText(folder.File("p.mif"), "Version 300\nCoordSys Earth Projection " + projection + "\nColumns 1\n  Name Char(20)\nData\n\nPoint "
+						+ x.ToString("R", CultureInfo.InvariantCulture) + " " + y.ToString("R", CultureInfo.InvariantCulture) + "\n");
+
+					Position location = Assert.IsAssignableFrom<Marker>(Assert.Single(Load(new MapInfoFile(folder.File("p.mif"))))).Location;
+					Assert.Equal(longitude, location.Longitude.DecimalDegrees, 6);
+					Assert.Equal(latitude, location.Latitude.DecimalDegrees, 6);
+				}
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = current;
 			}
 		}
 

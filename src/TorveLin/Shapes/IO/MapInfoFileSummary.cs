@@ -327,12 +327,12 @@ namespace TorveLin.Shapes.IO
 									case MapInfoFileSummary.KeyWordsHeaderTransform:
 										String[] coefficients = block[1].Split(',');
 										
-										_Transform = new Matrix(Convert.ToSingle(coefficients[0]),
+										_Transform = new Matrix(Convert.ToSingle(coefficients[0], CultureInfo.InvariantCulture),
 											0F,
 											0F,
-											Convert.ToSingle(coefficients[1]),
-											Convert.ToSingle(coefficients[2]),
-											Convert.ToSingle(coefficients[3]));
+											Convert.ToSingle(coefficients[1], CultureInfo.InvariantCulture),
+											Convert.ToSingle(coefficients[2], CultureInfo.InvariantCulture),
+											Convert.ToSingle(coefficients[3], CultureInfo.InvariantCulture));
 										break;
 
 									#endregion
@@ -590,22 +590,22 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.AlbersEqualAreaConic: // 9, // Minimum Set        
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							_Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							_Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the First Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the Second Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6]);
+							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 8) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8], CultureInfo.InvariantCulture) * this._ToMeters;
 
 							        
 						// create the projection instance object
@@ -624,16 +624,16 @@ namespace TorveLin.Shapes.IO
 
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new AzimuthalEquidistant(
@@ -645,16 +645,16 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.CassiniSoldner: // 30, // Minimum Set
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new Cassini(
@@ -666,16 +666,16 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.CylindricalEqualArea:
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new CylindricalEqualArea(
@@ -688,13 +688,13 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.EckertIV:
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new EckertIV(
@@ -705,13 +705,13 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.EckertVI:
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new EckertVI(
@@ -722,22 +722,22 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.EquidistantConic: // 6 // Minimum Set        
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the First Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the Second Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6]);
+							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 8) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8], CultureInfo.InvariantCulture) * this._ToMeters;
 							                
 						// create the projection instance object
 						projection = new EquidistantConic(
@@ -753,13 +753,13 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.Gall:
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new Gall(
@@ -772,22 +772,22 @@ namespace TorveLin.Shapes.IO
 
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the First Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the Second Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6]);
+							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
 						// determine the Azimuth assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexAzimuth] = Double.Parse(parameters[7]);
+							this._Parameters[ParameterIndexAzimuth] = Double.Parse(parameters[7], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value
 						if (parameters.Length > 8) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[8]);
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[8], CultureInfo.InvariantCulture);
 
 						// create the projection instance object
 						return new ObliqueMercator(
@@ -804,16 +804,16 @@ namespace TorveLin.Shapes.IO
 
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new LambertAzimuthalEqualArea(
@@ -828,22 +828,22 @@ namespace TorveLin.Shapes.IO
 
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the First Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the Second Standard Parallel assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6]);
+							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 8) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8], CultureInfo.InvariantCulture) * this._ToMeters;
 							                
 						// create the projection instance object
 						projection = new LambertConformalConic(
@@ -867,19 +867,19 @@ namespace TorveLin.Shapes.IO
 			
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the True Scale assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value        
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 									    
 						// create the projection instance object
 						projection = new Mercator(
@@ -894,16 +894,16 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.MillerCylindrical: // 11 // Minimum Set        
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the instance object
 						projection = new MillerCylindrical(
@@ -916,13 +916,13 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.Mollweide: // 13 // Minimum Set
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						projection = new Mollweide(
@@ -939,19 +939,19 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.Polyconic: // 27 // Minimum Set        
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 						      
 						// create the projection instance object
 						projection = new Polyconic(
@@ -966,19 +966,19 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.PrinceEdwardIslandDoubleStereographic:
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 						      
 						// create the projection instance object
 						projection = new DoubleStereographic(
@@ -993,13 +993,13 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.Robinson: // 12 // Minimum Set
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						projection = new Robinson(
@@ -1011,13 +1011,13 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.Sinusoidal: // 16 // Minimum Set
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[4], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						projection = new SansonFlamsteed(
@@ -1030,22 +1030,22 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.Stereographic: // 20 // Minimum Set
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the True Scale assumed value (0.0 by default)
 						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[6]);
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 8) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						projection = new Stereographic(
@@ -1066,19 +1066,19 @@ namespace TorveLin.Shapes.IO
 
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
-							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3]);
+							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
-							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4]);
+							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value
 						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5]);
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
 						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
 						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7]) * this._ToMeters;
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						projection = new TransverseMercator(
