@@ -770,24 +770,31 @@ namespace TorveLin.Shapes.IO
 					case MapInfoProjections.HotineObliqueMercator: // 7 // Minimum Set
 					case MapInfoProjections.SwissObliqueMercator:
 
+						// the Swiss form gives no azimuth or scale factor: its centre line runs east and its false offsets follow the origin
+						Int32 offsets = 7;
+						if (id == (int)MapInfoProjections.SwissObliqueMercator)
+						{
+							offsets = 5;
+							this._Parameters[ParameterIndexAzimuth] = 90;
+						}
 						// determine the Central Longitude assumed value (0.0 by default)
 						if (parameters.Length > 3)
 							this._Parameters[ParameterIndexCenterLongitude] = Double.Parse(parameters[3], CultureInfo.InvariantCulture);
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
 							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
-						// determine the First Standard Parallel assumed value (0.0 by default)
-						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
-						// determine the Second Standard Parallel assumed value (0.0 by default)
-						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexSecondStandardParallel] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
 						// determine the Azimuth assumed value (0.0 by default)
-						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexAzimuth] = Double.Parse(parameters[7], CultureInfo.InvariantCulture);
+						if (offsets == 7 && parameters.Length > 5) 
+							this._Parameters[ParameterIndexAzimuth] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value
-						if (parameters.Length > 8) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[8], CultureInfo.InvariantCulture);
+						if (offsets == 7 && parameters.Length > 6) 
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
+						// determine the False Easting assumed value (0.0 by default)
+						if (parameters.Length > offsets) 
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[offsets], CultureInfo.InvariantCulture) * this._ToMeters;
+						// determine the False Northing assumed value (0.0 by default)
+						if (parameters.Length > offsets + 1) 
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[offsets + 1], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						return new ObliqueMercator(
