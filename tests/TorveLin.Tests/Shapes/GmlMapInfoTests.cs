@@ -296,6 +296,7 @@ namespace TorveLin.Tests.Shapes
 
 		[Theory]
 		[InlineData("7, 104, \"m\", 10, 50, 45, 0.9996, 500000, 300000", 530000, 320000, 10.420167126, 50.179119434, "")]
+		[InlineData("8, 104, \"ft\", 9, 0, 0.9996, 1640419.9475065616, 0", 1968503.937007874, 21817585.30183727, 10.791635284, 59.975171886, "")]
 		[InlineData("8, 104, \"m\", 9, 0, 0.9996, 500000, 0", 600000, 6650000, 10.791635284, 59.975171886, "de-DE")]
 		[InlineData("25, 104, \"m\", 7.43958333333, 46.9524055556, 600000, 200000", 700000, 250000, 8.7642097841, 47.3945469714, "")]
 		public void ReadsEachProjectionParameterOfTheCoordSysFromItsPlace(string projection, double x, double y, double longitude, double latitude, string culture)

@@ -188,7 +188,7 @@ namespace TorveLin.Shapes.IO
 
 		private Position ReadProjectedPosition(string easting, string northing)
 		{
-			return this.Projection.ToPosition(double.Parse(easting, CultureInfo.InvariantCulture), double.Parse(northing, CultureInfo.InvariantCulture));
+			return this.Projection.ToPosition(double.Parse(easting, CultureInfo.InvariantCulture) * _Summary.ToMeters, double.Parse(northing, CultureInfo.InvariantCulture) * _Summary.ToMeters);
 		}
 
 		protected override void ReadHeader()

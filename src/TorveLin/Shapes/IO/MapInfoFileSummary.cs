@@ -276,7 +276,7 @@ namespace TorveLin.Shapes.IO
 											}
 											if (parameters.Length>2 && parameters[2].Length!=0)
 											{
-												this._ToMeters = ResolveUOM(parameters[2].ToLower(CultureInfo.InvariantCulture));
+												this._ToMeters = ResolveUOM(parameters[2].Trim().Trim('"').ToLower(CultureInfo.InvariantCulture));
 											}
 											if (parameters.Length>1 && parameters[1].Length!=0)
 											{
@@ -1357,6 +1357,17 @@ namespace TorveLin.Shapes.IO
 				get 
 				{
 					return Distance.FromMeters(this._Parameters[ParameterIndexFalseNorthing]);
+				}
+			}
+
+			/// <value>
+			/// Meters in one unit of the coordinate system, the unit of the projected coordinates.
+			/// </value>	
+			internal Double ToMeters 
+			{
+				get 
+				{
+					return this._ToMeters;
 				}
 			}
 

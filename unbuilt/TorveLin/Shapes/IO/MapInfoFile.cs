@@ -706,8 +706,8 @@ namespace TorveLin.Shapes.IO
 		private Position ReadProjectedPosition(string easting, string northing)
 		{
 			return Projection.ToPosition(
-				double.Parse(easting, CultureInfo.InvariantCulture),
-				double.Parse(northing, CultureInfo.InvariantCulture));
+				double.Parse(easting, CultureInfo.InvariantCulture) * _Summary.ToMeters,
+				double.Parse(northing, CultureInfo.InvariantCulture) * _Summary.ToMeters);
 		}
 
 		private bool IsRecordStart
