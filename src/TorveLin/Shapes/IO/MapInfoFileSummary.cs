@@ -950,15 +950,12 @@ namespace TorveLin.Shapes.IO
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
 							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
-						// determine the Scale Factor assumed value
-						if (parameters.Length > 5) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
-						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
+						if (parameters.Length > 5) 
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[5], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
-						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
+						if (parameters.Length > 6) 
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 						      
 						// create the projection instance object
 						projection = new Polyconic(
@@ -1041,18 +1038,15 @@ namespace TorveLin.Shapes.IO
 						// determine the Central Latitude assumed value (0.0 by default)
 						if (parameters.Length > 4)
 							this._Parameters[ParameterIndexCenterLatitude] = Double.Parse(parameters[4], CultureInfo.InvariantCulture);
-						// determine the True Scale assumed value (0.0 by default)
-						if (parameters.Length > 5)
-							this._Parameters[ParameterIndexFirstStandardParallel] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the Scale Factor assumed value
-						if (parameters.Length > 6) 
-							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[6], CultureInfo.InvariantCulture);
+						if (parameters.Length > 5) 
+							this._Parameters[ParameterIndexScaleFactor] = Double.Parse(parameters[5], CultureInfo.InvariantCulture);
 						// determine the False Easting assumed value (0.0 by default)
-						if (parameters.Length > 7) 
-							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
+						if (parameters.Length > 6) 
+							this._Parameters[ParameterIndexFalseEasting] = Double.Parse(parameters[6], CultureInfo.InvariantCulture) * this._ToMeters;
 						// determine the False Northing assumed value (0.0 by default)
-						if (parameters.Length > 8) 
-							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[8], CultureInfo.InvariantCulture) * this._ToMeters;
+						if (parameters.Length > 7) 
+							this._Parameters[ParameterIndexFalseNorthing] = Double.Parse(parameters[7], CultureInfo.InvariantCulture) * this._ToMeters;
 
 						// create the projection instance object
 						projection = new Stereographic(
@@ -1280,7 +1274,7 @@ namespace TorveLin.Shapes.IO
 			/// parameter should be taken as 0.0 in the case of Lambert Azimuthal
 			/// equal Area projection, Cylindrical equal area projection, and 
 			/// Sinusoidal and Equidistant Conic projections. This is also an 
-			/// optional parameter for a True Scale Mercator and Stereographic. 
+			/// optional parameter for a True Scale Mercator. 
 			/// </remarks>
 			/// <seealso cref="TorveLin.Shapes.IO.MapInfoFileSummary.SecondStandardParallel"/>
 			public Latitude FirstStandardParallel 
