@@ -324,14 +324,16 @@ namespace TorveLin.Tests.Shapes
 		}
 
 		[Theory]
-		[InlineData("Name Char(20)\nIndex Integer\n")]
-		[InlineData("  Name Char(20)\n  Version Integer\n")]
-		public void ReadsColumnsUnindentedOrNamedAfterAHeaderKeyword(string columns)
+		[InlineData("Delimiter \",\"\nColumns 2\nName Char(20)\nIndex Integer\n", ",")]
+		[InlineData("Delimiter \",\"\nColumns 2\n  Name Char(20)\n  Version Integer\n", ",")]
+		[InlineData("Columns 2\n  Name Char(20)\n  Size Integer\n", "\t")]
+		public void ReadsTheColumnsOfTheMifHeader(string columns, string delimiter)
 		{
+			// Unindented, named after a header keyword, or split by the tab that stands when no delimiter is given.
 			using (TempFolder folder = new TempFolder())
 			{
-				File.WriteAllText(folder.File("a.mif"), "Version 300\nDelimiter \",\"\nColumns 2\n" + columns + "Data\n\nPoint 10 50\n");
-				File.WriteAllText(folder.File("a.mid"), "\"Alpha\",7\n");
+				File.WriteAllText(folder.File("a.mif"), "Version 300\n" + columns + "Data\n\nPoint 10 50\n");
+				File.WriteAllText(folder.File("a.mid"), "\"Alpha\"" + delimiter + "7\n");
 
 				MapInfoFile source = new MapInfoFile(folder.File("a.mif"));
 

@@ -169,7 +169,7 @@ namespace TorveLin.Shapes.IO
 
 			private String _CurrentLine, _CurrentRecord;
 			private String _Version, _Charset; 
-			private Char _Delimiter;
+			private Char _Delimiter = '\t'; // a tab when the file has no DELIMITER line
 			private String _CoordSys;
 			private Projection _Projection;
 			private Matrix _Transform;
